@@ -1,0 +1,1296 @@
+using System;
+using System.Windows.Forms;
+using ZedGraph;
+
+namespace MET_PRINENIX_FORM
+{
+    unsafe partial class Module1
+    {
+        internal static void bqm(std.eo* self, Data_Point* _Ptr)
+        {
+        }
+        internal static void bqn(std.er* self, Chromatogram_Peak_Group_Identify_Align* _Ptr)
+        {
+            bqt(_Ptr);
+        }
+        internal static void bqo(std.ey* self, std.bu* _Ptr)
+        {
+            bfq(_Ptr, true, 0u);
+        }
+        /// <summary>
+        /// Destructor entry point. Bit 0 of flags also frees the object's memory, and the pointer
+        /// is returned either way.
+        /// </summary>
+        internal static void* bqq(Chromatogram_Peak_Group_Identify_Align* self, uint flags)
+        {
+            bqt(self);
+            if ((flags & 1u) != 0u)
+            {
+                delete(self);
+            }
+            return (void*)self;
+        }
+        /// <summary>
+        /// The same destroy-then-optionally-free pattern for a string.
+        /// </summary>
+        internal static void* bqr(std.bu* self, uint flags)
+        {
+            bfq(self, true, 0u);
+            if ((flags & 1u) != 0u)
+            {
+                delete(self);
+            }
+            return (void*)self;
+        }
+        /// <summary>
+        /// Copy-constructs a string in place at _Ptr. Size and capacity are zeroed first so the
+        /// init call below starts from an empty small buffer before the copy.
+        /// </summary>
+        internal static void bqv(std.ey* self, std.bu* _Ptr, std.bu* _Val)
+        {
+            std.bu* block = _Ptr;
+            bool done = false;
+            try
+            {
+                if (_Ptr != null)
+                {
+                    *(int*)((ulong)(long)_Ptr + (ulong)16L) = 0;
+                    *(int*)((ulong)(long)_Ptr + (ulong)20L) = 0;
+                    bfq(_Ptr, false, 0u);
+                    bfm(_Ptr, _Val, 0u, uint.MaxValue);
+                }
+                done = true;
+            }
+            finally
+            {
+                // If the copy throws, the memory at _Ptr is released so the partial object does
+                // not leak.
+                if (!done)
+                {
+                    delete(block, _Ptr);
+                }
+            }
+        }
+        internal static void bqw(std.fd* self, int* _Ptr, int* _Val)
+        {
+            if (_Ptr != null)
+            {
+                *_Ptr = *_Val;
+            }
+        }
+        internal static void bqx(std.fd* self, int* _Ptr)
+        {
+        }
+        internal static sbyte* strchr(sbyte* _Str, int _Ch)
+        {
+            return ghw(_Str, _Ch);
+        }
+        /// <summary>
+        /// Compares _Count bytes as unsigned values, as memcmp does. It returns -1, 0 or 1, and 0
+        /// when _Count is 0. The first byte pair decides at once when the left byte is smaller.
+        /// Later pairs are read through one fixed offset between the two buffers, so both advance
+        /// together.
+        /// </summary>
+        internal static int bqy(sbyte* _First1, sbyte* _First2, uint _Count)
+        {
+            int result;
+            if (_Count == 0u)
+            {
+                result = 0;
+            }
+            else
+            {
+                uint remaining = _Count;
+                sbyte* cursor = _First2;
+                int order = -1;
+                byte left = *(byte*)_First1;
+                byte right = *(byte*)_First2;
+                // When the left byte is smaller, order stays -1 and the loop is skipped.
+                if (left >= right)
+                {
+                    int offset = (int)((ulong)_First1 - (ulong)_First2);
+                    while (true)
+                    {
+                        if (left > right)
+                        {
+                            order = 1;
+                            break;
+                        }
+                        // Every byte up to _Count matched, so the ranges are equal.
+                        if (remaining == 1u)
+                        {
+                            order = 0;
+                            break;
+                        }
+                        remaining -= 1u;
+                        cursor = cursor + 1L;
+                        left = *(byte*)(offset + cursor);
+                        right = *(byte*)cursor;
+                        if (left < right)
+                        {
+                            break;
+                        }
+                    }
+                }
+                result = order;
+            }
+            return result;
+        }
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool bra(sbyte* _Left, sbyte* _Right)
+        {
+            return (*_Left == *_Right) ? true : false;
+        }
+        internal static sbyte brb(int* _Meta)
+        {
+            return (sbyte)(*_Meta);
+        }
+        internal static int brc(sbyte* _Ch)
+        {
+            return (int)(*(byte*)_Ch);
+        }
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool brd(int* _Left, int* _Right)
+        {
+            return (*_Left == *_Right) ? true : false;
+        }
+        /// <summary>
+        /// Maps the end-of-file marker -1 to 0, and passes any other value through.
+        /// </summary>
+        internal static int bre(int* _Meta)
+        {
+            int value = *_Meta;
+            int result;
+            if (value == -1)
+            {
+                result = 0;
+            }
+            else
+            {
+                result = value;
+            }
+            return result;
+        }
+        /// <summary>
+        /// The end-of-file marker used by the character-traits helpers.
+        /// </summary>
+        internal static int brf()
+        {
+            return -1;
+        }
+        internal static std._Container_base0* brg(std._Iterator_base0* self)
+        {
+            return null;
+        }
+        /// <summary>
+        /// Stores the global locale implementation in the locale object.
+        /// </summary>
+        internal static std.locale* bcd(std.locale* self)
+        {
+            *(int*)self = (int)gff(true);
+            return self;
+        }
+        internal static void brk(std.cc.sentry* self)
+        {
+            bvf((std.cc._Sentry_base*)self);
+        }
+        /// <summary>
+        /// Reads one byte. It returns false on end of file or error, and then *_Byte is left
+        /// unchanged.
+        /// </summary>
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool brn(sbyte* _Byte, _iobuf* _File)
+        {
+            int ch = fgetc(_File);
+            bool result;
+            if (ch == -1)
+            {
+                result = false;
+            }
+            else
+            {
+                *_Byte = (sbyte)ch;
+                result = true;
+            }
+            return result;
+        }
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool bro(sbyte _Byte, _iobuf* _File)
+        {
+            int result;
+            if (fputc((int)_Byte, _File) == -1)
+            {
+                result = 0;
+            }
+            else
+            {
+                result = 1;
+            }
+            return result != 0;
+        }
+        /// <summary>
+        /// Pushes a byte back onto the stream. It reports false when ungetc fails.
+        /// </summary>
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool brp(sbyte* _Byte, _iobuf* _File)
+        {
+            int result;
+            if (ungetc((int)(*(byte*)_Byte), _File) == -1)
+            {
+                result = 0;
+            }
+            else
+            {
+                result = 1;
+            }
+            return result != 0;
+        }
+
+        internal static int MessageBox(HWND__* hWnd, char* lpText, char* lpCaption, uint uType)
+        {
+            return MessageBoxW(hWnd, lpText, lpCaption, uType);
+        }
+        internal static DIR* brq(sbyte* dirname)
+        {
+            if (dirname == null)
+            {
+                // ENOENT for a null name, the same code as when the directory holds no match.
+                _set_errno(2);
+                return null;
+            }
+            sbyte* end = dirname;
+            if (*dirname != 0)
+            {
+                do
+                {
+                    end = end + 1L;
+                } while (*end != 0);
+            }
+            // The 3 extra bytes cover a possible appended backslash, the "*" wildcard and the
+            // terminator. For example, "C:\data" is 7 chars, so 10 bytes are needed, well under
+            // the 260 limit.
+            int length = (int)((ulong)end - (ulong)dirname + 3UL);
+            if ((ulong)length >= 260UL)
+            {
+                _set_errno(38);
+                return null;
+            }
+            DIR* dir = (DIR*)malloc(864u);
+            // The block is 864 bytes. Bytes 0-259 hold the current entry name, 264 its length and
+            // 268 its type. The search data lives at 272, the first-entry flag at 592, the search
+            // handle at 596 and the full search path from 600.
+            if (dir != null)
+            {
+                DIR* fullPath = (DIR*)((ulong)dir + 600UL);
+                if (GetFullPathNameA(dirname, 260u, (sbyte*)fullPath, null) != 0u)
+                {
+                    sbyte* tail = ghw((sbyte*)fullPath, 0);
+                    if ((ulong)fullPath < (ulong)tail)
+                    {
+                        sbyte last = *(tail - 1L);
+                        if (last != 92)
+                        {
+                            if (last != 58)
+                            {
+                                *tail = 92;
+                                tail = tail + 1L;
+                            }
+                        }
+                    }
+                    *tail = 42;
+                    *(tail + 1L) = 0;
+                    int handle = (int)FindFirstFileA((sbyte*)fullPath, (_WIN32_FIND_DATAA*)((ulong)dir + 272UL));
+                    *(int*)((ulong)dir + 596UL) = handle;
+                    if (handle != -1)
+                    {
+                        *(int*)((ulong)dir + 592UL) = 1;
+                        return dir;
+                    }
+                    _set_errno(2);
+                }
+                else
+                {
+                    // ENOMEM when the full path cannot be resolved. The block is freed below in
+                    // every failure case, so the caller never owns a half-built block.
+                    _set_errno(12);
+                }
+                free((void*)dir);
+                dir = null;
+            }
+            return dir;
+        }
+        internal static unsafe dirent* brr(DIR* dirp)
+        {
+            if (dirp == null)
+            {
+                _set_errno(9);
+                return null;
+            }
+            dirent* entry = (dirent*)((IntPtr)dirp);
+            if (*(int*)((System.IntPtr)dirp + 592) != 0)
+            {
+                *(int*)((System.IntPtr)dirp + 592) = 0;
+            }
+            else
+            {
+                uint handle = (uint)(*(int*)((System.IntPtr)dirp + 596));
+                if (handle == 4294967295u)
+                {
+                    return null;
+                }
+                if (FindNextFileA(handle, (_WIN32_FIND_DATAA*)((System.IntPtr)dirp + 272)) == 0)
+                {
+                    // On the end of the listing the handle is closed at once and marked -1, so
+                    // closing later will not close it twice.
+                    FindClose(*(int*)((System.IntPtr)dirp + 596));
+                    *(int*)((System.IntPtr)dirp + 596) = -1;
+                    return null;
+                }
+            }
+            // The name is copied from cFileName, at offset 44 in the find data (272 + 44 = 316).
+            // It is truncated to fit the 260-byte name area and always terminated.
+            strncpy_s((sbyte*)dirp, 261u, (sbyte*)dirp + 316L, 4294967295u);
+            *(sbyte*)((System.IntPtr)dirp + 260) = (sbyte)'\0';
+            sbyte* end = (sbyte*)entry;
+            if (*(sbyte*)entry != (sbyte)'\0')
+            {
+                do
+                {
+                    end = end + 1L;
+                } while (*end != (sbyte)'\0');
+            }
+            int length = (int)((long)end - (long)dirp);
+            *(int*)((System.IntPtr)dirp + 264) = length;
+            uint attributes = (uint)(*(int*)((System.IntPtr)dirp + 272));
+            // Type mapping: a device attribute (0x40) maps to S_IFCHR, a directory (0x10) maps to
+            // S_IFDIR, and anything else maps to S_IFREG.
+            if ((attributes & 64u) != 0u)
+            {
+                *(int*)((System.IntPtr)dirp + 268) = 8192;
+            }
+            else if ((attributes & 16u) != 0u)
+            {
+                *(int*)((System.IntPtr)dirp + 268) = 16384;
+            }
+            else
+            {
+                *(int*)((System.IntPtr)dirp + 268) = 32768;
+            }
+            return entry;
+        }
+
+        internal static int brs(DIR* dirp)
+        {
+            int result;
+            if (dirp == null)
+            {
+                // EBADF for a null handle. The return of -1 matches the POSIX closedir contract.
+                _set_errno(9);
+                result = -1;
+            }
+            else
+            {
+                uint handle = (uint)(*(int*)((System.IntPtr)dirp + 596));
+                // The search handle may already be closed by the read routine at the end of the
+                // listing. Only a live handle is closed here.
+                if (handle != 4294967295u)
+                {
+                    FindClose(handle);
+                    *(int*)((System.IntPtr)dirp + 596) = -1;
+                }
+                free((void*)dirp);
+                result = 0;
+            }
+            return result;
+        }
+        internal static sbyte* brt(CppSQLite3Buffer* self)
+        {
+            return (sbyte*)(*(int*)((IntPtr)((void*)self)));
+        }
+        internal static int bru(tm* _Tm, long* _Time)
+        {
+            return (int)_localtime64_s(_Tm, _Time);
+        }
+        internal static long brv(long* _Time)
+        {
+            return _time64(_Time);
+        }
+
+        internal static void brw(std.ni* self)
+        {
+            std.ni* list = (std.ni*)((ulong)(long)self + (ulong)112L);
+            bzg(list);
+            gdm((std.da*)list);
+        }
+        internal static void brx(std.nj* self)
+        {
+            std.nj* list = (std.nj*)((ulong)(long)self + (ulong)104L);
+            bzv(list);
+            gdm((std.da*)list);
+        }
+        /// <summary>
+        /// Puts the embedded string into the empty small-buffer state. Size and capacity must be
+        /// zeroed before the init call.
+        /// </summary>
+        internal static adduct_configure_node* bry(adduct_configure_node* self)
+        {
+            *(int*)((ulong)(long)self + 16UL) = 0;
+            *(int*)((ulong)(long)self + 20UL) = 0;
+            bfq((std.bu*)self, false, 0u);
+            return self;
+        }
+        internal static void brz(adduct_configure_node* self)
+        {
+            bfq((std.bu*)self, true, 0u);
+        }
+        internal static void bsc(std.nn* self)
+        {
+            std.nn* list = (std.nn*)((ulong)(long)self + (ulong)96L);
+            can(list);
+            gdm((std.da*)list);
+        }
+        /// <summary>
+        /// Member-wise assignment of a mass trace: a double, two ints, then the point vector at
+        /// offset 16, which is copied by its own assignment.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName]
+        internal static unsafe Mass_Trace* bds(Mass_Trace* self, Mass_Trace* other)
+        {
+            *(double*)((ulong)(long)self) = *(double*)other;
+            *(int*)((ulong)(long)self + 8UL) = *(int*)((ulong)(long)other + 8UL);
+            *(int*)((ulong)(long)self + 12UL) = *(int*)((ulong)(long)other + 12UL);
+            bea((std.dm*)((ulong)(long)self + 16UL), (std.dm*)((ulong)(long)other + 16UL));
+            return self;
+        }
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool compareByABS(double p, double q)
+        {
+            double absP;
+            if (p > 0.0)
+            {
+                absP = p;
+            }
+            else
+            {
+                absP = -p;
+            }
+            double absQ;
+            if (q > 0.0)
+            {
+                absQ = q;
+            }
+            else
+            {
+                double negQ = -q;
+                absQ = negQ;
+            }
+            int result;
+            if (absP > absQ)
+            {
+                result = 1;
+            }
+            else
+            {
+                result = 0;
+            }
+            return result != 0;
+        }
+        internal static void btb(Chromatogram_Peak_Group* self)
+        {
+            bfx((std.dm*)self);
+        }
+        /// <summary>
+        /// A vector is empty when its first, last and end pointers are all null. The same
+        /// three-field layout appears in the other zeroing constructors here.
+        /// </summary>
+        internal static Chromatogram_Peak_Group* btc(Chromatogram_Peak_Group* self)
+        {
+            *(int*)((ulong)(long)self) = 0;
+            *(int*)((ulong)(long)self + 4UL) = 0;
+            *(int*)((ulong)(long)self + 8UL) = 0;
+            return self;
+        }
+        internal static void btf(Peak_Branch* self)
+        {
+            ciq((std.oe*)self);
+        }
+        internal static void btj(std.ny* self)
+        {
+            ciq((std.oe*)((ulong)(long)self + 4UL));
+        }
+        internal static Peak_Branch* btk(Peak_Branch* self)
+        {
+            *(int*)((ulong)(long)self) = 0;
+            *(int*)((ulong)(long)self + 4UL) = 0;
+            *(int*)((ulong)(long)self + 8UL) = 0;
+            return self;
+        }
+        internal static Chromatogram_Peak* btl(Chromatogram_Peak* self)
+        {
+            *(int*)((ulong)(long)self) = 0;
+            *(int*)((ulong)(long)self + 4UL) = 0;
+            *(int*)((ulong)(long)self + 8UL) = 0;
+            return self;
+        }
+        internal static void btm(Chromatogram_Peak* self)
+        {
+            bfx((std.dm*)self);
+        }
+        /// <summary>
+        /// Assigns the point vector first, then copies the scalar fields at offsets 12-76 one by
+        /// one.
+        /// </summary>
+        internal static Chromatogram_Peak* btn(Chromatogram_Peak* self, Chromatogram_Peak* other)
+        {
+            bvs((std.dm*)self, (std.dm*)other);
+            *(int*)((ulong)(long)self + 12UL) = *(int*)((ulong)(long)other + 12UL);
+            *(int*)((ulong)(long)self + 16UL) = *(int*)((ulong)(long)other + 16UL);
+            *(double*)((ulong)(long)self + 24UL) = *(double*)((ulong)(long)other + 24UL);
+            *(int*)((ulong)(long)self + 32UL) = *(int*)((ulong)(long)other + 32UL);
+            *(double*)((ulong)(long)self + 40UL) = *(double*)((ulong)(long)other + 40UL);
+            *(double*)((ulong)(long)self + 48UL) = *(double*)((ulong)(long)other + 48UL);
+            *(double*)((ulong)(long)self + 56UL) = *(double*)((ulong)(long)other + 56UL);
+            *(double*)((ulong)(long)self + 64UL) = *(double*)((ulong)(long)other + 64UL);
+            *(int*)((ulong)(long)self + 72UL) = *(int*)((ulong)(long)other + 72UL);
+            *(int*)((ulong)(long)self + 76UL) = *(int*)((ulong)(long)other + 76UL);
+            return self;
+        }
+        internal static void bto(std.nz* self)
+        {
+            bgk((std.ds*)((ulong)(long)self + 4UL));
+        }
+        /// <summary>
+        /// Only the component vector at offset 8 is initialised. The first 8 bytes are left as they
+        /// are.
+        /// </summary>
+        internal static Sample_Group_Component* btp(Sample_Group_Component* self)
+        {
+            std.dn* components = (std.dn*)((ulong)(long)self + (ulong)8L);
+            *(int*)((ulong)(long)components) = 0;
+            *(int*)((ulong)(long)components + 4UL) = 0;
+            *(int*)((ulong)(long)components + 8UL) = 0;
+            return self;
+        }
+        internal static void btq(Sample_Group_Component* self)
+        {
+            cjb((std.dn*)((ulong)(long)self + (ulong)8L));
+        }
+        /// <summary>
+        /// Releases the seven engine buffers at offsets 176-200. Each slot is zeroed after release,
+        /// so a second call skips it and releases nothing twice. The containers that follow are
+        /// then emptied. The vectors are cleared but not shrunk.
+        /// </summary>
+        internal static void btu(CMET_PRINENIX_Engine* self)
+        {
+            uint buffer1 = (uint)(*(int*)((System.IntPtr)self + 176));
+            if (buffer1 != 0u)
+            {
+                gcb(buffer1);
+                *(int*)((System.IntPtr)self + 176) = 0;
+            }
+            uint buffer2 = (uint)(*(int*)((System.IntPtr)self + 180));
+            if (buffer2 != 0u)
+            {
+                gcb(buffer2);
+                *(int*)((System.IntPtr)self + 180) = 0;
+            }
+            uint buffer3 = (uint)(*(int*)((System.IntPtr)self + 184));
+            if (buffer3 != 0u)
+            {
+                gcb(buffer3);
+                *(int*)((System.IntPtr)self + 184) = 0;
+            }
+            uint buffer4 = (uint)(*(int*)((System.IntPtr)self + 188));
+            if (buffer4 != 0u)
+            { 
+            gcb(buffer4); *(int*)((IntPtr)self + 188) = 0;
+            }
+            uint buffer5 = (uint)(*(int*)((System.IntPtr)self + 192));
+            if (buffer5 != 0u)
+            { 
+            gcb(buffer5); *(int*)((IntPtr)self + 192) = 0;
+            }
+            uint buffer6 = (uint)(*(int*)((System.IntPtr)self + 196));
+            if (buffer6 != 0u)
+            {
+                gcb(buffer6);
+                *(int*)((System.IntPtr)self + 196) = 0;
+            }
+            uint buffer7 = (uint)(*(int*)((System.IntPtr)self + 200));
+            if (buffer7 != 0u)
+            {
+                gcb(buffer7);
+                *(int*)((System.IntPtr)self + 200) = 0;
+            }
+            bxe((std.nr*)((System.IntPtr)self + 204));
+            bxq((std.nq*)((System.IntPtr)self + 216));
+            std.nm* vectorA = (std.nm*)((System.IntPtr)self + 224);
+            gbz((std._Container_base0*)vectorA);
+            // Destroys the elements and then resets the end pointer to the start. Capacity stays
+            // allocated for reuse.
+            cku((std.nm*)vectorA, *(int*)vectorA, *(int*)((System.IntPtr)vectorA + 4));
+            *(int*)((System.IntPtr)vectorA + 4) = *(int*)vectorA;
+            std.no* vectorB = (std.no*)((System.IntPtr)self + 236);
+            gbz((std._Container_base0*)vectorB);
+            clf((std.no*)vectorB, *(int*)vectorB, *(int*)((System.IntPtr)vectorB + 4));
+            *(int*)((System.IntPtr)vectorB + 4) = *(int*)vectorB;
+            std.dr* vectorC = (std.dr*)((System.IntPtr)self + 248);
+            gbz((std._Container_base0*)vectorC);
+            bio((std.dr*)vectorC, *(int*)vectorC, *(int*)((System.IntPtr)vectorC + 4));
+            *(int*)((System.IntPtr)vectorC + 4) = *(int*)vectorC;
+            bza((std.ds*)((System.IntPtr)self + 476));
+            bza((std.ds*)((System.IntPtr)self + 488));
+            bze((std.dt*)((System.IntPtr)self + 500));
+        }
+        /// <summary>
+        /// Passes the engine's bin range and buffers to the binning routine. Note the order: the
+        /// third handle comes from offset 188 and the fourth from 184. Keep this order if the
+        /// buffers are rearranged.
+        /// </summary>
+        internal static void bup(CMET_PRINENIX_Engine* self, double mass_bin, double ppm, double bin_size, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool PPM_DA, Mass_Trace* EIC_extracted)
+        {
+            uint bin_start = (uint)(*(int*)((System.IntPtr)self + 168));
+            uint size = (uint)(*(int*)((System.IntPtr)self + 172));
+            uint bin_end = bin_start;
+            uint handle1 = (uint)(*(int*)((System.IntPtr)self + 176));
+            uint handle2 = (uint)(*(int*)((System.IntPtr)self + 180));
+            uint handle3 = (uint)(*(int*)((System.IntPtr)self + 188));
+            uint handle4 = (uint)(*(int*)((System.IntPtr)self + 184));
+            uint handle5 = (uint)(*(int*)((System.IntPtr)self + 192));
+            uint handle6 = (uint)(*(int*)((System.IntPtr)self + 196));
+            double mass_bin2 = mass_bin;
+            double ppm2 = ppm;
+            double bin_size2 = bin_size;
+            bool PPM_DA2 = PPM_DA;
+            Mass_Trace* EIC_extracted2 = EIC_extracted;
+            Module1.EIC_extraction_binning(bin_start, size, 0u, bin_end, (int)handle1, (int)handle2, (int)handle3, (int)handle4, (int)handle5, (int)handle6, mass_bin2, ppm2, bin_size2, PPM_DA2, EIC_extracted2);
+        }
+
+        /// <summary>
+        /// Assigns a zero-terminated string. Its length is measured here, and an empty string gives
+        /// length 0.
+        /// </summary>
+        internal static std.bu* bdv(std.bu* self, sbyte* _Ptr)
+        {
+            uint length;
+            if (*_Ptr == 0)
+            {
+                length = 0u;
+            }
+            else
+            {
+                sbyte* end = _Ptr;
+                do
+                {
+                    end = end + 1L;
+                } while (*end != 0);
+                length = (uint)((int)((ulong)end - (ulong)_Ptr));
+            }
+            return bfm(self, _Ptr, length);
+        }
+        internal static uint bur(std.bu* self)
+        {
+            return (uint)(*(int*)((ulong)(long)self + 16UL));
+        }
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool bus(std.bu* self)
+        {
+            return (*(int*)((ulong)(long)self + 16UL) == 0) ? true : false;
+        }
+        internal static uint but(std.bu* self, sbyte* _Ptr, uint _Off)
+        {
+            uint length;
+            if (*_Ptr == 0)
+            {
+                length = 0u;
+            }
+            else
+            {
+                sbyte* end = _Ptr;
+                do
+                {
+                    end = end + 1L;
+                } while (*end != 0);
+                length = (uint)((int)((ulong)end - (ulong)_Ptr));
+            }
+            return but(self, _Ptr, _Off, length);
+        }
+        internal static uint buu(std.bu* self, sbyte* _Ptr, uint _Off)
+        {
+            uint length;
+            if (*_Ptr == 0)
+            {
+                length = 0u;
+            }
+            else
+            {
+                sbyte* end = _Ptr;
+                do
+                {
+                    end = end + 1L;
+                } while (*end != 0);
+                length = (uint)((int)((ulong)end - (ulong)_Ptr));
+            }
+            return buu(self, _Ptr, _Off, length);
+        }
+        /// <summary>
+        /// Compares this whole string with _Right. A capacity of 16 or more means the characters
+        /// live on the heap behind the first field. Otherwise they sit inline in the object.
+        /// </summary>
+        internal static int buw(std.bu* self, std.bu* _Right)
+        {
+            uint length = (uint)(*(int*)((ulong)(long)_Right + 16UL));
+            sbyte* data;
+            if (16u <= (uint)(*(int*)((ulong)(long)_Right + 20UL)))
+            {
+                data = (sbyte*)(*(int*)((ulong)(long)_Right));
+            }
+            else
+            {
+                data = (sbyte*)_Right;
+            }
+            return buw(self, 0u, (uint)(*(int*)((ulong)(long)self + 16UL)), data, length);
+        }
+        internal static int buw(std.bu* self, sbyte* _Ptr)
+        {
+            uint length;
+            if (*_Ptr == 0)
+            {
+                length = 0u;
+            }
+            else
+            {
+                sbyte* end = _Ptr;
+                do
+                {
+                    end = end + 1L;
+                } while (*end != 0);
+                length = (uint)((int)((ulong)end - (ulong)_Ptr));
+            }
+            return buw(self, 0u, (uint)(*(int*)((ulong)(long)self + 16UL)), _Ptr, length);
+        }
+        internal static sbyte buy(std.cu* self)
+        {
+            return *(sbyte*)((ulong)(long)self + 12UL);
+        }
+        internal static sbyte buz(std.cu* self)
+        {
+            return *(sbyte*)((ulong)(long)self + 13UL);
+        }
+        internal static std.al* bvj(std.al* self, std.bu* _Cont)
+        {
+            *(int*)((ulong)(long)self) = (int)((ulong)(long)_Cont);
+            return self;
+        }
+        internal static std.od* bvk(std.od* self)
+        {
+            *(int*)((ulong)(long)self) = 0;
+            *(int*)((ulong)(long)self + 4UL) = 0;
+            *(int*)((ulong)(long)self + 8UL) = 0;
+            return self;
+        }
+        internal static void bvl(std.od* self)
+        {
+            chw(self);
+        }
+        internal static std.lr* bvm(std.od* self, std.lr* dest)
+        {
+            *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
+            return dest;
+        }
+        internal static std.lr* bvn(std.od* self, std.lr* dest)
+        {
+            *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
+            return dest;
+        }
+        /// <summary>
+        /// The byte span is shifted right by 2 to give the count of 4-byte floats.
+        /// </summary>
+        internal static uint bvo(std.od* self)
+        {
+            return (uint)(*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self) >> 2);
+        }
+        /// <summary>
+        /// Appends a float. _Val may point into this vector's own storage, and growing would then
+        /// move the buffer out from under it. So its index is taken first and the source is
+        /// re-derived after any growth.
+        /// </summary>
+        internal static void bvq(std.od* self, float* _Val)
+        {
+            uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
+            int inside;
+            if ((ulong)_Val >= last)
+            {
+                inside = 0;
+            }
+            else if ((uint)(*(int*)((ulong)(long)self)) > (ulong)_Val)
+            {
+                inside = 0;
+            }
+            else
+            {
+                inside = 1;
+            }
+            float* slot;
+            float* block;
+            if (inside != 0)
+            {
+                // The element index survives reallocation, while the raw pointer would not.
+                long index = (long)_Val - *(int*)((ulong)(long)self) >> 2;
+                // The end pointer equal to the capacity pointer means the buffer is full, so it
+                // grows by at least one before the write.
+                if ((int)last == *(int*)((ulong)(long)self + 8UL))
+                {
+                    chv(self, 1u);
+                }
+                float* source = (float*)(index * 4L + *(int*)((ulong)(long)self));
+                slot = (float*)(*(int*)((ulong)(long)self + 4UL));
+                block = slot;
+                bool done = false;
+                try
+                {
+                    if (slot != null)
+                    {
+                        *slot = *source;
+                    }
+                    done = true;
+                }
+                finally
+                {
+                    if (!done)
+                    {
+                        delete(block, slot);
+                    }
+                }
+                *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + 4;
+                return;
+            }
+
+            if ((int)last == *(int*)((ulong)(long)self + 8UL))
+            {
+                chv(self, 1u);
+            }
+            slot = (float*)(*(int*)((ulong)(long)self + 4UL));
+            if (slot != null)
+            {
+                *slot = *_Val;
+            }
+            *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + 4;
+        }
+        internal static void bvr(std.od* self)
+        {
+            gbz((std._Container_base0*)self);
+            *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self);
+        }
+
+        internal static std.lp* bvt(std.dm* self, std.lp* dest)
+        {
+            *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
+            return dest;
+        }
+        internal static std.lp* bvu(std.dm* self, std.lp* dest)
+        {
+            *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
+            return dest;
+        }
+
+        internal static Data_Point* bvv(std.dm* self)
+        {
+            return (Data_Point*)(*(int*)((ulong)(long)self));
+        }
+
+        /// <summary>
+        /// Drops the last 32-byte point without destroying it. An empty vector is left alone.
+        /// </summary>
+        internal static void bvy(std.dm* self)
+        {
+            uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
+            if ((int)last != *(int*)self)
+            {
+                *(int*)((ulong)(long)self + 4UL) = (int)last - 32;
+            }
+
+        }
+
+        internal static void bvz(std.dm* self, uint _Count, Data_Point* _Val)
+        {
+            Module1.cig(self, _Count, _Val);
+        }
+
+        internal static std.oe* bwa(std.oe* self)
+        {
+            *(int*)((ulong)(long)self) = 0;
+            *(int*)((ulong)(long)self + 4UL) = 0;
+            *(int*)((ulong)(long)self + 8UL) = 0;
+            return self;
+        }
+        internal static void bwb(std.oe* self)
+        {
+            ciq(self);
+        }
+        internal static std.of* bwc(std.oe* self, std.of* dest)
+        {
+            *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
+            return dest;
+        }
+        internal static std.of* bwd(std.oe* self, std.of* dest)
+        {
+            *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
+            return dest;
+        }
+        /// <summary>
+        /// The count of 24-byte branch records.
+        /// </summary>
+        internal static uint bwe(std.oe* self)
+        {
+            return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 24L);
+        }
+        internal static std.dn* bwh(std.dn* self)
+        {
+            *(uint*)((ulong)(long)self) = 0u;
+            *(uint*)((ulong)(long)self + 4UL) = 0u;
+            *(uint*)((ulong)(long)self + 8UL) = 0u;
+            return self;
+        }
+        internal static void bwi(std.dn* self)
+        {
+            cjb(self);
+        }
+        internal static std.mf* bwk(std.dn* self, std.mf* dest)
+        {
+            *(uint*)((ulong)(long)dest) = *(uint*)((ulong)(long)self);
+            return dest;
+        }
+        internal static std.mf* bwl(std.dn* self, std.mf* dest)
+        {
+            *(uint*)((ulong)(long)dest) = *(uint*)((ulong)(long)self + 4UL);
+            return dest;
+        }
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool bwm(std.dn* self)
+        {
+            return (*(int*)((ulong)(long)self) == *(int*)((ulong)(long)self + 4UL)) ? true : false;
+        }
+        internal static void bwo(std.dn* self)
+        {
+            gbz((std._Container_base0*)self);
+            *(uint*)((ulong)(long)self + 4UL) = *(uint*)((ulong)(long)self);
+        }
+        internal static std.dp* bwp(std.dp* self)
+        {
+            *(uint*)self = 0u;
+            *(uint*)((ulong)(long)self + 4UL) = 0u;
+            *(uint*)((ulong)(long)self + 8UL) = 0u;
+            return self;
+        }
+        internal static void bwq(std.dp* self)
+        {
+            cjp(self);
+        }
+        internal static std.dq* bws(std.dp* self, std.dq* dest)
+        {
+            *(uint*)((ulong)(long)dest) = *(uint*)((ulong)(long)self + 4UL);
+            return dest;
+        }
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool bwt(std.dp* self)
+        {
+            return (*(int*)((ulong)(long)self) == *(int*)((ulong)(long)self + 4UL)) ? true : false;
+        }
+        internal static Library_Match_Item* bwu(std.dp* self)
+        {
+            return (Library_Match_Item*)(*(int*)((ulong)(long)self));
+        }
+        internal static std.nr* bwx(std.nr* self)
+        {
+            *(uint*)self = 0u;
+            *(uint*)((ulong)(long)self + 4UL) = 0u;
+            *(uint*)((ulong)(long)self + 8UL) = 0u;
+            return self;
+        }
+        internal static void bwy(std.nr* self)
+        {
+            cka(self);
+        }
+        internal static std.og* bwz(std.nr* self, std.og* dest)
+        {
+            *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
+            return dest;
+        }
+        internal static std.og* bxa(std.nr* self, std.og* dest)
+        {
+            *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
+            return dest;
+        }
+        /// <summary>
+        /// The count of 48-byte scan records.
+        /// </summary>
+        internal static uint bxb(std.nr* self)
+        {
+            return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 48L);
+        }
+        /// <summary>
+        /// The same self-aliasing-safe append as for floats, for 48-byte scan records copied
+        /// through the scan copy routine. If that copy throws, the finally block releases the slot
+        /// and the end pointer is not advanced.
+        /// </summary>
+        internal static void bxd(std.nr* self, Spectrum_Scan* _Val)
+        {
+            uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
+            int inside;
+            if ((ulong)_Val >= last)
+            {
+                inside = 0;
+            }
+            else if ((uint)(*(int*)((ulong)(long)self)) > (ulong)_Val)
+            {
+                inside = 0;
+            }
+            else
+            {
+                inside = 1;
+            }
+            Spectrum_Scan* block;
+            if (inside != 0)
+            {
+                long index = ((long)_Val - *(int*)((ulong)(long)self)) / 48L;
+                if ((int)last == *(int*)((ulong)(long)self + 8UL))
+                {
+                    cjz(self, 1u);
+                }
+                Spectrum_Scan* source = (Spectrum_Scan*)(index * 48L + *(int*)((ulong)(long)self));
+                Spectrum_Scan* slot = (Spectrum_Scan*)(*(int*)((ulong)(long)self + 4UL));
+                block = slot;
+                bool done = false;
+                try
+                {
+                    if (slot != null)
+                    {
+                        btd(slot, source);
+                    }
+                    done = true;
+                }
+                finally
+                {
+                    if (!done)
+                    {
+                        delete(block, slot);
+                    }
+                }
+                *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + 48;
+                return;
+            }
+
+            if ((int)last == *(int*)((ulong)(long)self + 8UL))
+            {
+                cjz(self, 1u);
+            }
+            Spectrum_Scan* newSlot = (Spectrum_Scan*)(*(int*)((ulong)(long)self + 4UL));
+            block = newSlot;
+            bool copied = false;
+            try
+            {
+                if (newSlot != null)
+                {
+                    btd(newSlot, _Val);
+                }
+                copied = true;
+            }
+            finally
+            {
+                if (!copied)
+                {
+                    delete(block, newSlot);
+                }
+            }
+            *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + 48;
+        }
+        /// <summary>
+        /// Starts the list with its size at 0 and a freshly allocated sentinel head node. That node
+        /// must exist before any insert.
+        /// </summary>
+        internal static std.nq* bxf(std.nq* self)
+        {
+            *(int*)self = 0;
+            *(int*)((ulong)(long)self + 4UL) = 0;
+            *(int*)self = (int)dnu((std.qm*)self, 0u, 0);
+            return self;
+        }
+        internal static std.ls* bxi(std.nq* self, std.ls* dest)
+        {
+            *(int*)dest = *(int*)self;
+            return dest;
+        }
+        /// <summary>
+        /// The size is kept as a counter, not by walking the nodes.
+        /// </summary>
+        internal static uint bxj(std.nq* self)
+        {
+            return (uint)(*(int*)((ulong)(long)self + 4UL));
+        }
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool bxk(std.nq* self)
+        {
+            return (*(int*)((ulong)(long)self + 4UL) == 0) ? true : false;
+        }
+        internal static std.nm* bxr(std.nm* self)
+        {
+            *(int*)self = 0;
+            *(int*)((ulong)(long)self + 4UL) = 0;
+            *(int*)((ulong)(long)self + 8UL) = 0;
+            return self;
+        }
+        internal static void bxs(std.nm* self)
+        {
+            ckx(self);
+        }
+        internal static std.oh* bxt(std.nm* self, std.oh* dest)
+        {
+            *(int*)dest = *(int*)self;
+            return dest;
+        }
+        internal static std.oh* bxu(std.nm* self, std.oh* dest)
+        {
+            *(int*)dest = *(int*)((ulong)(long)self + 4UL);
+            return dest;
+        }
+        /// <summary>
+        /// The count of 80-byte peak records.
+        /// </summary>
+        internal static uint bxv(std.nm* self)
+        {
+            return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 80L);
+        }
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        internal static bool bxw(std.nm* self)
+        {
+            return (*(int*)((ulong)(long)self) == *(int*)((ulong)(long)self + 4UL)) ? true : false;
+        }
+        /// <summary>
+        /// The same self-aliasing-safe append for 80-byte peak records.
+        /// </summary>
+        internal static void bxz(std.nm* self, Chromatogram_Peak* _Val)
+        {
+            uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
+            int inside;
+            if ((ulong)_Val >= last)
+            {
+                inside = 0;
+            }
+            else if ((uint)(*(int*)((ulong)(long)self)) > (ulong)_Val)
+            {
+                inside = 0;
+            }
+            else
+            {
+                inside = 1;
+            }
+            Chromatogram_Peak* block;
+            if (inside != 0)
+            {
+                // The byte distance is divided by the 80-byte element size. For example, an offset
+                // of 160 gives element 2.
+                long index = ((long)_Val - *(int*)((ulong)(long)self)) / 80L;
+                if ((int)last == *(int*)((ulong)(long)self + 8UL))
+                {
+                    ckw(self, 1u);
+                }
+                Chromatogram_Peak* source = (Chromatogram_Peak*)(index * 80L + *(int*)((ulong)(long)self));
+                Chromatogram_Peak* slot = (Chromatogram_Peak*)(*(int*)((ulong)(long)self + 4UL));
+                block = slot;
+                bool done = false;
+                try
+                {
+                    if (slot != null)
+                    {
+                        btl(slot, source);
+                    }
+                    done = true;
+                }
+                finally
+                {
+                    if (!done)
+                    {
+                        delete(block, slot);
+                    }
+                }
+                *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + 80;
+                return;
+            }
+            if ((int)last == *(int*)((ulong)(long)self + 8UL))
+            {
+                ckw(self, 1u);
+            }
+            Chromatogram_Peak* newSlot = (Chromatogram_Peak*)(*(int*)((ulong)(long)self + 4UL));
+            block = newSlot;
+            bool copied = false;
+            try
+            {
+                if (newSlot != null)
+                {
+                    btl(newSlot, _Val);
+                }
+                copied = true;
+            }
+            finally
+            {
+                if (!copied)
+                {
+                    delete(block, newSlot);
+                }
+            }
+            *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + 80;
+        }
+        /// <summary>
+        /// Removes the last peak, destroying it before shrinking. An empty vector is left
+        /// untouched.
+        /// </summary>
+        internal static void bya(std.nm* self)
+        {
+            uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
+            if ((int)last != *(int*)self)
+            {
+                Chromatogram_Peak* back = (Chromatogram_Peak*)(last - 80u);
+                btm(back);
+                *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + -80;
+            }
+        }
+        /// <summary>
+        /// Destroys every peak, then sets the end pointer back to the start. Capacity is kept.
+        /// </summary>
+        internal static void byc(std.nm* self)
+        {
+            gbz((std._Container_base0*)self);
+            cku(self, *(int*)self, *(int*)((ulong)(long)self + 4UL));
+            *(int*)((ulong)(long)self + 4UL) = *(int*)self;
+        }
+        internal static std.no* byd(std.no* self)
+        {
+            *(int*)self = 0;
+            *(int*)((ulong)(long)self + 4UL) = 0;
+            *(int*)((ulong)(long)self + 8UL) = 0;
+            return self;
+        }
+        internal static void bye(std.no* self)
+        {
+            cli(self);
+        }
+        internal static std.mc* byf(std.no* self, std.mc* dest)
+        {
+            *(int*)dest = *(int*)self;
+            return dest;
+        }
+        internal static std.mc* byg(std.no* self, std.mc* dest)
+        {
+            *(int*)dest = *(int*)((ulong)(long)self + 4UL);
+            return dest;
+        }
+        /// <summary>
+        /// The count of 88-byte records.
+        /// </summary>
+        internal static uint byh(std.no* self)
+        {
+            return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 88L);
+        }
+    }
+}

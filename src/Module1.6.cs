@@ -1,0 +1,1299 @@
+using System;
+
+internal unsafe partial class Module1
+{
+    /// <summary>
+    /// Repairs a binary max-heap of 32-bit values after the element at _Hole has been removed, then
+    /// places *_Val into it. The children of slot i are 2i+1 and 2i+2, and _Bottom is the exclusive
+    /// end of the heap. Values compare as unsigned, so 0xFFFFFFFF ranks above 1.
+    /// </summary>
+    internal static void fon(uint* _First, int _Hole, int _Bottom, uint* _Val)
+    {
+        int _Idx = default(int), _Idx_down = default(int);
+        uint _Drop = default(uint);
+        int _Hole_old = (int)_Hole;
+        // Start at the right child. For _Hole 0 the children are 1 and 2, so _Idx is 2.
+        _Idx = (int)(((int)_Hole * 2) + 2);
+        // The loop only runs while both children exist, meaning the right child at _Idx is still
+        // below _Bottom.
+        if ((int)_Idx < (int)_Bottom)
+        {
+            do
+            {
+                // This picks the larger child. When the two children are equal the right one is
+                // kept. The left child sits at _Idx - 1, which is the "- 4" bytes in the address.
+                if ((uint)(*(int*)(((uint)_Idx * 4) + (nint)_First)) < (uint)(*(int*)(((uint)_Idx * 4) + (nint)_First - 4)))
+                    _Idx = (int)(_Idx - 1);
+                *(int*)(((uint)_Hole * 4) + (nint)_First) = (int)(*(int*)(((uint)_Idx * 4) + (nint)_First));
+                // The hole moves down one level each pass, so it always ends at a leaf or at the
+                // last parent.
+                _Hole = (int)_Idx;
+                _Idx = (int)(((int)_Idx * 2) + 2);
+            } while ((int)_Idx < (int)_Bottom);
+        }
+        // _Idx equals _Bottom only when the hole has just a left child, the last element. That
+        // child moves up on its own. Example: _Bottom 4, _Hole 1 gives _Idx 4, so slot 3 moves
+        // into slot 1.
+        if ((int)_Idx == (int)_Bottom)
+        {
+            *(int*)(((uint)_Hole * 4) + (nint)_First) = (int)(*(int*)(((uint)_Bottom * 4) + (nint)_First - 4));
+            _Hole = _Bottom - 1;
+        }
+        // Second phase: *_Val climbs from the leaf hole back toward _Hole_old and never rises
+        // above the slot it started from.
+        _Idx = (int)_Hole;
+        // The parent of slot i is (i - 1) / 2. Example: slot 5 has parent 2 and slot 6 also has
+        // parent 2.
+        _Idx_down = (int)(((int)_Hole - 1) / 2);
+        if ((int)_Hole_old < (int)_Hole)
+        {
+            do
+            {
+                _Drop = (uint)(*(int*)(((uint)_Idx_down * 4) + (nint)_First));
+                // A parent that is not smaller than the value stops the climb. Equal values
+                // therefore stay below their parent, and the heap order stays intact.
+                if ((uint)_Drop >= (uint)(*(int*)_Val))
+                    break;
+                *(int*)(((uint)_Idx * 4) + (nint)_First) = (int)_Drop;
+                _Idx = (int)_Idx_down;
+                _Idx_down = (int)(((int)_Idx_down - 1) / 2);
+            } while ((int)_Hole_old < (int)_Idx);
+        }
+        *(int*)(((uint)_Idx * 4) + (nint)_First) = (int)(*(int*)_Val);
+    }
+
+    /// <summary>
+    /// Copies [_First, _Last) so that it ends at _Dest and returns the start of the copy. memmove
+    /// keeps this correct when the two ranges overlap. Example: 5 elements are 20 bytes, so the
+    /// copy begins at _Dest - 20 bytes.
+    /// </summary>
+    internal static uint* fop(uint* _First, uint* _Last, uint* _Dest)
+    {
+        uint* _Udest = default(uint*);
+        // This is the element count times 4 bytes. It is truncated to int, so the range must stay
+        // below 2 GB.
+        uint _Count = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
+        _Udest = (uint*)((nint)_Dest - (int)_Count);
+        // An empty range gives _Count 0. The copy is then a no-op and _Dest is returned unchanged.
+        memmove(_Udest, _First, _Count);
+        return _Udest;
+    }
+
+    /// <summary>
+    /// Sorts the three values at _First, _Mid and _Last into ascending order in place, so *_Mid
+    /// ends as the median. Example: 3, 1, 2 become 1, 2, 3.
+    /// </summary>
+    internal static void foq(int* _First, int* _Mid, int* _Last)
+    {
+        int _Val = default(int), _Tmp1 = default(int), _Tmp2 = default(int);
+        _Val = (int)(*_Mid);
+        _Tmp1 = (int)(*_First);
+        // Step one orders the first and middle values.
+        if ((int)_Val < (int)_Tmp1)
+        {
+            int _Tmp = (int)_Val;
+            *_Mid = (int)_Tmp1;
+            *_First = (int)_Tmp;
+        }
+        _Tmp2 = (int)(*_Last);
+        // Step two brings the smallest of middle and last into _Mid. That value may also be
+        // smaller than *_First, so one more comparison follows.
+        if ((int)_Tmp2 < (int)*_Mid)
+        {
+            _Tmp1 = (int)_Tmp2;
+            *_Last = (int)*_Mid;
+            *_Mid = (int)_Tmp1;
+            // Reload *_First because step one may have changed it.
+            _Tmp1 = (int)(*_First);
+            if ((int)_Tmp2 < (int)_Tmp1)
+            {
+                *_Mid = (int)_Tmp1;
+                *_First = (int)_Tmp2;
+            }
+        }
+    }
+
+    internal static int** fos(int** _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Same heap repair as fon, but the values compare as signed ints, so -1 ranks below 0.
+    /// </summary>
+    internal static void fot(int* _First, int _Hole, int _Bottom, int* _Val)
+    {
+        int _Idx = default(int), _Idx_down = default(int);
+        int _Drop = default(int);
+        int _Hole_old = (int)_Hole;
+        _Idx = (int)(((int)_Hole * 2) + 2);
+        if ((int)_Idx < (int)_Bottom)
+        {
+            do
+            {
+                // Compare as signed ints. On a tie the right child is kept.
+                if ((int)(*(int*)(((uint)_Idx * 4) + (nint)_First)) < (int)(*(int*)(((uint)_Idx * 4) + (nint)_First - 4)))
+                    _Idx = (int)(_Idx - 1);
+                *(int*)(((uint)_Hole * 4) + (nint)_First) = (int)(*(int*)(((uint)_Idx * 4) + (nint)_First));
+                _Hole = (int)_Idx;
+                _Idx = (int)(((int)_Idx * 2) + 2);
+            } while ((int)_Idx < (int)_Bottom);
+        }
+        // A lone left child at the end of the heap moves up without any comparison.
+        if ((int)_Idx == (int)_Bottom)
+        {
+            *(int*)(((uint)_Hole * 4) + (nint)_First) = (int)(*(int*)(((uint)_Bottom * 4) + (nint)_First - 4));
+            _Hole = _Bottom - 1;
+        }
+        _Idx = (int)_Hole;
+        _Idx_down = (int)(((int)_Hole - 1) / 2);
+        if ((int)_Hole_old < (int)_Hole)
+        {
+            do
+            {
+                _Drop = (int)(*(int*)(((uint)_Idx_down * 4) + (nint)_First));
+                // Stop at the first parent that is not smaller than the new value.
+                if ((int)_Drop >= (int)(*_Val))
+                    break;
+                *(int*)(((uint)_Idx * 4) + (nint)_First) = (int)_Drop;
+                _Idx = (int)_Idx_down;
+                _Idx_down = (int)(((int)_Idx_down - 1) / 2);
+            } while ((int)_Hole_old < (int)_Idx);
+        }
+        *(int*)(((uint)_Idx * 4) + (nint)_First) = (int)(*(int*)_Val);
+    }
+
+    /// <summary>
+    /// Backward copy of ints ending at _Dest. It returns the new start and allows overlap through
+    /// memmove.
+    /// </summary>
+    internal static int* fov(int* _First, int* _Last, int* _Dest)
+    {
+        int* _Udest = default(int*);
+        uint _Count = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
+        _Udest = (int*)((nint)_Dest - (int)_Count);
+        memmove(_Udest, _First, _Count);
+        return _Udest;
+    }
+
+    internal static Chromatogram_Peak_Group** foy(Chromatogram_Peak_Group** _Arg) {
+        return _Arg;
+    }
+
+    internal static Chromatogram_Peak_Group* foz(Chromatogram_Peak_Group* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Copies 88-byte Chromatogram_Peak_Group records backward, last element first, so the target
+    /// ends at _Dest. fmq copies each record. Going back to front means a destination to the right
+    /// of an overlapping source is filled before the source is read over. It returns the first
+    /// destination record.
+    /// </summary>
+    internal static Chromatogram_Peak_Group* fpc(Chromatogram_Peak_Group* _First, Chromatogram_Peak_Group* _Last, Chromatogram_Peak_Group* _Dest) {
+        Chromatogram_Peak_Group* _Src = _Last;
+        // An empty range copies nothing and returns _Dest unchanged.
+        if ((_First != _Last)) {
+            do {
+                _Src = (Chromatogram_Peak_Group*)(((nint)(_Src) 
+                            + -88));
+                _Dest = (Chromatogram_Peak_Group*)(((nint)(_Dest) 
+                            + -88));
+                fmq(_Dest, _Src);
+            } while ((_Src != _First));
+        }
+        return _Dest;
+    }
+
+    internal static Spectrum_Data_Point** fpf(Spectrum_Data_Point** _Arg) {
+        return _Arg;
+    }
+
+    internal static Spectrum_Data_Point* fpg(Spectrum_Data_Point* _Arg) {
+        return _Arg;
+    }
+
+    internal static Library_Match_Item** fpm(Library_Match_Item** _Arg) {
+        return _Arg;
+    }
+
+    internal static Library_Match_Item* fpn(Library_Match_Item* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Backward copy of 48-byte Library_Match_Item records. Each record holds a double at offset 0,
+    /// a member handled by ghp at offset 8 and a member handled by bwj at offset 32.
+    /// </summary>
+    internal static Library_Match_Item* fpq(Library_Match_Item* _First, Library_Match_Item* _Last, Library_Match_Item* _Dest) {
+        Library_Match_Item* _Src = _Last;
+        if ((_First != _Last)) {
+            // Byte distance between the source end and the destination end. It is fixed for the
+            // whole loop.
+            int _Off = ((int)(((nint)(_Last) 
+                            - (nint)(_Dest))));
+            do {
+                _Src = (Library_Match_Item*)(((nint)(_Src) 
+                            + -48));
+                _Dest = (Library_Match_Item*)(((nint)(_Dest) 
+                            + -48));
+                *((double*)(_Dest)) = *((double*)(_Src));
+                ghp(((std.bu*)(((nint)(_Dest) 
+                            + 8))), ((std.bu*)(((nint)(_Dest) 
+                            + (_Off + 8)))));
+                bwj(((std.dn*)(((nint)(_Dest) 
+                            + 32))), ((std.dn*)(((nint)(_Src) 
+                            + 32))));
+            } while ((_Src != _First));
+        }
+        return _Dest;
+    }
+
+    internal static Chromatogram_Peak_Group_Identify_Align** fpt(Chromatogram_Peak_Group_Identify_Align** _Arg) {
+        return _Arg;
+    }
+
+    internal static Chromatogram_Peak_Group_Identify_Align* fpu(Chromatogram_Peak_Group_Identify_Align* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Backward copy of 168-byte records through fmr, last element first. It returns the first
+    /// destination record.
+    /// </summary>
+    internal static Chromatogram_Peak_Group_Identify_Align* fpx(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, Chromatogram_Peak_Group_Identify_Align* _Dest) {
+        Chromatogram_Peak_Group_Identify_Align* _Src = _Last;
+        if ((_First != _Last)) {
+            do {
+                _Src = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(_Src) 
+                            + -168));
+                _Dest = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(_Dest) 
+                            + -168));
+                fmr(_Dest, _Src);
+            } while ((_Src != _First));
+        }
+        return _Dest;
+    }
+
+    /// <summary>
+    /// Builds a record in place at _Ptr from _V0, an int at offset 0 and a double at offset 8. A
+    /// null _Ptr does nothing.
+    /// </summary>
+    internal static void fpy(std.wz* _Al, std.ou* _Ptr, std.ox* _V0) {
+        std.ou* _Ptr_old = _Ptr;
+        // The flag is set on every normal exit, so the finally block only frees _Ptr when the copy
+        // throws.
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            *((int*)(_Ptr)) = *((int*)(_V0));
+            *((double*)(((nint)(_Ptr) 
+                            + 8))) = *((double*)(((nint)(_V0) 
+                            + 8)));
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((std.ou*)(_Ptr_old)), ((std.ou*)(_Ptr)));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Builds a pair of ints in place at _Ptr from _V0. A null _Ptr does nothing. Storage is freed
+    /// only if the copy throws.
+    /// </summary>
+    internal static void fpz(std.xg* _Al, std.tt* _Ptr, std.xk* _V0) {
+        std.tt* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            *((int*)(_Ptr)) = *((int*)(_V0));
+            *((int*)(((nint)(_Ptr) 
+                            + 4))) = *((int*)(((nint)(_V0) 
+                            + 4)));
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((std.tt*)(_Ptr_old)), ((std.tt*)(_Ptr)));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Passes the copy on to fub with the non-scalar tag, which selects the element-by-element
+    /// path.
+    /// </summary>
+    internal static float* fqa(std.lr _First, std.lr _Last, float* _Dest, std.pn* _Al) {
+        std._Nonscalar_ptr_iterator_tag _IterCat = default(std._Nonscalar_ptr_iterator_tag);
+        return fub(_First, _Last, _Dest, _Al, _IterCat);
+    }
+
+    internal static void fqb(std.pl* _Al, float* _Ptr) {
+    }
+
+    /// <summary>
+    /// Builds a Mass_Trace in place: a double at offset 0, ints at 8 and 12, and a member at 16
+    /// copied by bea. A null _Ptr does nothing. Storage is freed only if a step throws.
+    /// </summary>
+    internal static void fqc(std.ux* _Al, Mass_Trace* _Ptr, Mass_Trace* _V0) {
+        Mass_Trace* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            *((double*)(_Ptr)) = *((double*)(_V0));
+            *((int*)(((nint)(_Ptr) 
+                            + 8))) = *((int*)(((nint)(_V0) 
+                            + 8)));
+            *((int*)(((nint)(_Ptr) 
+                            + 12))) = *((int*)(((nint)(_V0) 
+                            + 12)));
+            bea(((std.dm*)(((nint)(_Ptr) 
+                            + 16))), ((std.dm*)(((nint)(_V0) 
+                            + 16))));
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Mass_Trace*)(_Ptr_old)), ((Mass_Trace*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static void fqd(std.et* _Al, double* _Ptr) {
+    }
+
+    internal static void fqf(std.ry* _Al, uint* _Ptr) {
+    }
+
+    /// <summary>
+    /// Builds a record in place from _V0, an int at offset 0 and a member at offset 4 copied by
+    /// efm.
+    /// </summary>
+    internal static void fqg(std.wx* _Al, std.sr* _Ptr, std.ny* _V0) {
+        std.sr* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            *((int*)(_Ptr)) = *((int*)(_V0));
+            // The three ints at offset 4 are zeroed before efm copies into them, so efm starts
+            // from an empty member.
+            std.oe* p_0_0 = ((std.oe*)(((nint)(_Ptr) 
+                            + 4)));
+            *((int*)(p_0_0)) = ((int)(0));
+            ((int*)(p_0_0))[1] = ((int)(0));
+            ((int*)(p_0_0))[2] = ((int)(0));
+            efm(((std.oe*)(((nint)(_Ptr) 
+                            + 4))), ((std.oe*)(((nint)(_V0) 
+                            + 4))));
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((std.sr*)(_Ptr_old)), ((std.sr*)(_Ptr)));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Same pattern as fqg. The member at offset 4 is zeroed and then filled by eft.
+    /// </summary>
+    internal static void fqh(std.wy* _Al, std.sz* _Ptr, std.nz* _V0) {
+        std.sz* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            *((int*)(_Ptr)) = *((int*)(_V0));
+            std.ds* p_0_0 = ((std.ds*)(((nint)(_Ptr) 
+                            + 4)));
+            *((int*)(p_0_0)) = ((int)(0));
+            ((int*)(p_0_0))[1] = ((int)(0));
+            ((int*)(p_0_0))[2] = ((int)(0));
+            eft(((std.ds*)(((nint)(_Ptr) 
+                            + 4))), ((std.ds*)(((nint)(_V0) 
+                            + 4))));
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((std.sz*)(_Ptr_old)), ((std.sz*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static void fqi(std.pv* _Al, Spectrum_Data_Point* _Ptr) {
+    }
+
+    /// <summary>
+    /// Tears down the member at offset 0 of the group through bfx. The storage itself is not freed
+    /// here.
+    /// </summary>
+    internal static void fql(std.qu* _Al, Chromatogram_Peak_Group* _Ptr) {
+        bfx(((std.dm*)(_Ptr)));
+    }
+
+    /// <summary>
+    /// Tears down the member at offset 0 through bfq, passing true and 0.
+    /// </summary>
+    internal static void fqm(std.qz* _Al, adduct_configure_node* _Ptr) {
+        bfq(((std.bu*)(_Ptr)), true, 0u);
+    }
+
+    internal static void fqo(std.te* _Al, cluster_node* _Ptr) {
+    }
+
+    internal static Data_Point* fqp(Data_Point* _Arg) {
+        return _Arg;
+    }
+
+    internal static void fqr(std.pq* _Al, CWT_Data_Point* _Ptr) {
+    }
+
+    internal static CWT_Data_Point* fqs(CWT_Data_Point* _Arg) {
+        return _Arg;
+    }
+
+    internal static Spectrum_Data_Point* fqu(Spectrum_Data_Point* _Arg) {
+        return _Arg;
+    }
+
+    internal static Library_Match_Item* fqw(Library_Match_Item* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds a Library_Match_Item in place by bsf. A null _Ptr does nothing. The storage is freed
+    /// only if bsf throws.
+    /// </summary>
+    internal static void fqx(std.qa* _Al, Library_Match_Item* _Ptr, Library_Match_Item* _V0) {
+        Library_Match_Item* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            bsf(_Ptr, _V0);
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Library_Match_Item*)(_Ptr_old)), ((Library_Match_Item*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static Spectrum_Scan* fqy(Spectrum_Scan* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds a Spectrum_Scan in place by btd, with the same null handling and cleanup on failure.
+    /// </summary>
+    internal static void fqz(std.qf* _Al, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0) {
+        Spectrum_Scan* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            btd(_Ptr, _V0);
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Spectrum_Scan*)(_Ptr_old)), ((Spectrum_Scan*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static Chromatogram_Peak* fra(Chromatogram_Peak* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds a Chromatogram_Peak in place by btl, with the same null handling and cleanup on
+    /// failure.
+    /// </summary>
+    internal static void frb(std.qp* _Al, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0) {
+        Chromatogram_Peak* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            btl(_Ptr, _V0);
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Chromatogram_Peak*)(_Ptr_old)), ((Chromatogram_Peak*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static Chromatogram_Peak_Group* frc(Chromatogram_Peak_Group* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds a Chromatogram_Peak_Group in place by btc, with the same null handling and cleanup on
+    /// failure.
+    /// </summary>
+    internal static void frd(std.qu* _Al, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0) {
+        Chromatogram_Peak_Group* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            btc(_Ptr, _V0);
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Chromatogram_Peak_Group*)(_Ptr_old)), ((Chromatogram_Peak_Group*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static Chromatogram_Peak_Group_Identify_Align* fre(Chromatogram_Peak_Group_Identify_Align* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds an identify/align record in place by bsh, with the same null handling and cleanup on
+    /// failure.
+    /// </summary>
+    internal static void frf(std.er* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0) {
+        Chromatogram_Peak_Group_Identify_Align* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            bsh(_Ptr, _V0);
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Chromatogram_Peak_Group_Identify_Align*)(_Ptr_old)), ((Chromatogram_Peak_Group_Identify_Align*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static adduct_configure_node* frg(adduct_configure_node* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds an adduct_configure_node in place by bry, with the same null handling and cleanup on
+    /// failure.
+    /// </summary>
+    internal static void frh(std.qz* _Al, adduct_configure_node* _Ptr, adduct_configure_node* _V0) {
+        adduct_configure_node* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            bry(_Ptr, _V0);
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((adduct_configure_node*)(_Ptr_old)), ((adduct_configure_node*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static Detect_Compound_Identify_Item* fri(Detect_Compound_Identify_Item* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Tears down the library entry through bsb without freeing its storage.
+    /// </summary>
+    internal static void frk(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr) {
+        bsb(_Ptr);
+    }
+
+    internal static Compound_Lib_Entry_GC_MS* frl(Compound_Lib_Entry_GC_MS* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds a library entry in place by bsa, with the same null handling and cleanup on failure.
+    /// </summary>
+    internal static void frm(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0) {
+        Compound_Lib_Entry_GC_MS* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            bsa(_Ptr, _V0);
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Compound_Lib_Entry_GC_MS*)(_Ptr_old)), ((Compound_Lib_Entry_GC_MS*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static Chromatogram_Peak_Group_Compound* fro(Chromatogram_Peak_Group_Compound* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds a peak-group compound record in place by bsi, with the same null handling and cleanup
+    /// on failure.
+    /// </summary>
+    internal static void frp(std.wh* _Al, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0) {
+        Chromatogram_Peak_Group_Compound* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            bsi(_Ptr, _V0);
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Chromatogram_Peak_Group_Compound*)(_Ptr_old)), ((Chromatogram_Peak_Group_Compound*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static Chromatogram_Peak_Group_Identify* frq(Chromatogram_Peak_Group_Identify* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds a peak-group identify record in place by bsk, with the same null handling and cleanup
+    /// on failure.
+    /// </summary>
+    internal static void frr(std.fi* _Al, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0) {
+        Chromatogram_Peak_Group_Identify* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            bsk(_Ptr, _V0);
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Chromatogram_Peak_Group_Identify*)(_Ptr_old)), ((Chromatogram_Peak_Group_Identify*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static void frs(std.su* _Al, Detect_Peak* _Ptr) {
+    }
+
+    internal static Detect_Peak* frt(Detect_Peak* _Arg) {
+        return _Arg;
+    }
+
+    internal static cluster_node* frv(cluster_node* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Only the member at offset 8 needs teardown. The two ints before it need none.
+    /// </summary>
+    internal static void frx(std.tj* _Al, Sample_Group_Component* _Ptr) {
+        cjb(((std.dn*)(((nint)(_Ptr) 
+                            + 8))));
+    }
+
+    internal static Sample_Group_Component* fry(Sample_Group_Component* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Builds a Sample_Group_Component in place: two ints, then the member at offset 8 copied by
+    /// bwh.
+    /// </summary>
+    internal static void frz(std.tj* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0) {
+        Sample_Group_Component* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            *((int*)(_Ptr)) = *((int*)(_V0));
+            *((int*)(((nint)(_Ptr) 
+                            + 4))) = *((int*)(((nint)(_V0) 
+                            + 4)));
+            bwh(((std.dn*)(((nint)(_Ptr) 
+                            + 8))), ((std.dn*)(((nint)(_V0) 
+                            + 8))));
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Sample_Group_Component*)(_Ptr_old)), ((Sample_Group_Component*)(_Ptr)));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Same Mass_Trace construction as fqc, taking a different allocator type.
+    /// </summary>
+    internal static void fsa(std.qn* _Al, Mass_Trace* _Ptr, Mass_Trace* _V0) {
+        Mass_Trace* _Ptr_old = _Ptr;
+        bool static_init_guard = false;
+        try {
+            if ((_Ptr == null)) {
+                static_init_guard = true;
+                return;
+            }
+            *((double*)(_Ptr)) = *((double*)(_V0));
+            *((int*)(((nint)(_Ptr) 
+                            + 8))) = *((int*)(((nint)(_V0) 
+                            + 8)));
+            *((int*)(((nint)(_Ptr) 
+                            + 12))) = *((int*)(((nint)(_V0) 
+                            + 12)));
+            bea(((std.dm*)(((nint)(_Ptr) 
+                            + 16))), ((std.dm*)(((nint)(_V0) 
+                            + 16))));
+            static_init_guard = true;
+        }
+        finally {
+            if ((!static_init_guard)) {
+                delete(((Mass_Trace*)(_Ptr_old)), ((Mass_Trace*)(_Ptr)));
+            }
+        }
+    }
+
+    internal static std._Nonscalar_ptr_iterator_tag fsb(std.gk* _Source, Library_Match_Item** _Dest) {
+        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
+        return _Result;
+    }
+
+    /// <summary>
+    /// Destroys a Chromatogram_Peak_Group. Bit 1 of __flags also frees its storage. The pointer is
+    /// returned in both cases.
+    /// </summary>
+    internal static void* fsf(Chromatogram_Peak_Group* _This, uint __flags) {
+        bfx(((std.dm*)(_This)));
+        if (((__flags & 1) != 0)) {
+            delete(_This);
+        }
+        return _This;
+    }
+
+    /// <summary>
+    /// Destroys an adduct_configure_node. Bit 1 of __flags also frees its storage.
+    /// </summary>
+    internal static void* fsg(adduct_configure_node* _This, uint __flags) {
+        bfq(((std.bu*)(_This)), true, 0u);
+        if (((__flags & 1) != 0)) {
+            delete(_This);
+        }
+        return _This;
+    }
+
+    /// <summary>
+    /// Destroys a library entry. Bit 1 of __flags also frees its storage.
+    /// </summary>
+    internal static void* fsi(Compound_Lib_Entry_GC_MS* _This, uint __flags) {
+        bsb(_This);
+        if (((__flags & 1) != 0)) {
+            delete(_This);
+        }
+        return _This;
+    }
+
+    /// <summary>
+    /// Destroys a Sample_Group_Component through its member at offset 8. Bit 1 of __flags also
+    /// frees its storage.
+    /// </summary>
+    internal static void* fsk(Sample_Group_Component* _This, uint __flags) {
+        cjb(((std.dn*)(((nint)(_This) 
+                            + 8))));
+        if (((__flags & 1) != 0)) {
+            delete(_This);
+        }
+        return _This;
+    }
+
+    /// <summary>
+    /// Swaps the contents of two containers. Swapping a container with itself is skipped.
+    /// </summary>
+    internal static void fsl(std.bu* _Left, std.bu* _Right) {
+        int tmp__0;
+        uint tmp__1;
+        if ((_Left != _Right)) {
+            gcm(((std._Container_base0*)(_Left)), ((std._Container_base0*)(_Right)));
+            fsm(_Left, _Right);
+            // The int at offset 16 and the uint at offset 20 are swapped by hand after fsm.
+            tmp__0 = ((int)(*((int*)(((nint)(_Left) 
+                            + 16)))));
+            *((int*)(((nint)(_Left) 
+                        + 16))) = ((int)(*((int*)(((nint)(_Right) 
+                            + 16)))));
+            *((int*)(((nint)(_Right) 
+                        + 16))) = ((int)(tmp__0));
+            tmp__1 = ((uint)(*((uint*)(((nint)(_Left) 
+                            + 20)))));
+            *((uint*)(((nint)(_Left) 
+                        + 20))) = ((uint)(*((uint*)(((nint)(_Right) 
+                            + 20)))));
+            *((uint*)(((nint)(_Right) 
+                        + 20))) = ((uint)(tmp__1));
+        }
+    }
+
+    internal static void fsn(std.ea* _First, std.ea* _Last) {
+    }
+
+    /// <summary>
+    /// Moves *_Val up from _Hole toward _Top in a 24-byte-element heap. A parent moves down while
+    /// fgf(parent, value) holds.
+    /// </summary>
+    internal static void fso(std.bu* _First, int _Hole, int _Top, std.bu* _Val) {
+        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        if ((_Top < _Hole)) {
+            do {
+                std.bu* _pKe = ((std.bu*)(((nint)(_First) 
+                            + (_Idx * 24))));
+                if ((!fgf(_pKe, _Val))) {
+                    break;
+                }
+                bdv(((std.bu*)(((nint)(_First) 
+                            + (_Hole * 24)))), _pKe);
+                _Hole = ((int)(_Idx));
+                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+            } while ((_Top < _Hole));
+        }
+        bdv(((std.bu*)(((nint)(_First) 
+                        + (_Hole * 24)))), _Val);
+    }
+
+    /// <summary>
+    /// Copies 24-byte elements backward through bdv so they end at _Dest. It returns the new start.
+    /// </summary>
+    internal static std.bu* fnb(std.bu* _First, std.bu* _Last, std.bu* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
+        if ((_First != _Last)) {
+            do {
+                _Last = (std.bu*)(((nint)(_Last) 
+                            - 24));
+                _Dest = (std.bu*)(((nint)(_Dest) 
+                            - 24));
+                bdv(_Dest, _Last);
+            } while ((_Last != _First));
+        }
+        return _Dest;
+    }
+
+    internal static std._Nonscalar_ptr_iterator_tag fsq(std.lo* _Source, double** _Dest) {
+        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
+        return _Result;
+    }
+
+    /// <summary>
+    /// Adds the number of doubles in [_First, _Last) to *_Off. The &gt;&gt; 3 turns bytes into
+    /// elements. Example: 40 bytes adds 5.
+    /// </summary>
+    internal static void fss(double* _First, double* _Last, int* _Off, std.random_access_iterator_tag _Tag) {
+        *_Off = ((int)(((int)(*_Off)) + ((((nint)(_Last) 
+                            - (nint)(_First))) >> 3)));
+    }
+
+    /// <summary>
+    /// Advances *_Where by _Off doubles, so _Off 3 moves it 24 bytes. A negative _Off moves it
+    /// back.
+    /// </summary>
+    internal static void fst(double** _Where, int _Off, std.random_access_iterator_tag _Tag) {
+        *_Where = ((double*)(((nint)(*_Where) 
+                        + (_Off << 3))));
+    }
+
+    internal static std._Nonscalar_ptr_iterator_tag fsu(std.lp* _Source, Data_Point** _Dest) {
+        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
+        return _Result;
+    }
+
+    /// <summary>
+    /// Always returns null.
+    /// </summary>
+    internal static int* fsw(Data_Point* _Ptr) {
+        return ((int*)(0));
+    }
+
+    /// <summary>
+    /// Forward copy of floats to _Dest. It returns the end of the destination, _Dest plus the byte
+    /// count.
+    /// </summary>
+    internal static float* fsy(float* _First, float* _Last, float* _Dest, std.pn* _Al, std._Scalar_ptr_iterator_tag _Tag) {
+        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
+                            - (nint)(_First)) 
+                            >> 2)) 
+                            * 4))));
+        return ((float*)(((nint)(memmove(_Dest, _First, _Count)) 
+                        + (int)(_Count))));
+    }
+
+    /// <summary>
+    /// Rotates [_First, _Last) so that *_Mid becomes the first element, using cycles of swaps.
+    /// </summary>
+    internal static void fsz(float* _First, float* _Mid, float* _Last, int* _Unused1, float* _Unused2) {
+        float* _First1;
+        int _Shifts = ((int)((((nint)(_Mid) 
+                            - (nint)(_First)) 
+                            >> 2)));
+        int _Size = ((int)((((nint)(_Last) 
+                            - (nint)(_First)) 
+                            >> 2)));
+        int _Count;
+        int _Ncount;
+        float* _First2;
+        int _Shft;
+        float* _pFirst2;
+        int _Off;
+        _Count = ((int)(_Size));
+        _Ncount = ((int)(_Shifts));
+        // Euclid's algorithm leaves gcd(_Size, _Shifts) in _Count. That is the number of
+        // independent swap cycles. Example: _Size 6 and _Shifts 4 give 2.
+        if ((_Shifts != 0)) {
+            do {
+                _Off = ((int)(((int)(_Count % _Ncount))));
+                _Count = ((int)(_Ncount));
+                _Ncount = ((int)(_Off));
+            } while ((_Off != 0));
+        }
+        // When _Shifts is 0, or equals _Size, the rotation changes nothing and the cycles are
+        // skipped.
+        if (((_Count < _Size) 
+                    && (0 < _Count))) {
+            _pFirst2 = ((float*)(((nint)(_First) 
+                            + (_Count * 4))));
+            do {
+                _First1 = _pFirst2;
+                // The next slot in the cycle is _Shifts elements ahead, wrapping past _Last back
+                // to _First.
+                _First2 = ((float*)(((nint)(_pFirst2) 
+                            + (_Shifts * 4))));
+                if ((_First2 == _Last)) {
+                    _First2 = _First;
+                }
+                do {
+                    float _Tmp = ((float)(*_First1));
+                    *_First1 = ((float)(*_First2));
+                    *_First2 = ((float)(_Tmp));
+                    _First1 = _First2;
+                    _Shft = ((int)((((nint)(_Last) 
+                                    - (nint)(_First2)) 
+                                    >> 2)));
+                    // This wraps without running past _Last. Example: _Size 6, _Shifts 4, slot 4
+                    // leads to slot 2.
+                    if ((((int)(_Shifts)) < ((int)(_Shft)))) {
+                        _First2 = ((float*)(((nint)(_First2) 
+                                        + (_Shifts * 4))));
+                    }
+                    else {
+                        _First2 = ((float*)(((nint)(_First) 
+                                        + ((_Shifts - _Shft) * 4))));
+                    }
+                } while ((_First2 != _pFirst2));
+                // Each cycle starts one slot before the previous one.
+                _Count = ((int)((_Count - 1)));
+                _pFirst2 = ((float*)(((nint)(_pFirst2) 
+                            - 4)));
+            } while ((0 < _Count));
+        }
+    }
+
+    internal static std._Nonscalar_ptr_iterator_tag fta(std.lr* _Source, double** _Dest) {
+        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
+        return _Result;
+    }
+
+    /// <summary>
+    /// Moves *_Val up from _Hole toward _Top in a double max-heap. A NaN comparison fails the &lt;
+    /// test and stops the climb.
+    /// </summary>
+    internal static void ftc(double* _First, int _Hole, int _Top, double* _Val) {
+        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        if ((_Top < _Hole)) {
+            do {
+                double _Drop = ((double)(*((double*)(((nint)(_First) 
+                                    + (_Idx * 8))))));
+                if ((!(_Drop < *_Val))) {
+                    break;
+                }
+                *((double*)(((nint)(_First) 
+                            + (_Hole * 8)))) = ((double)(_Drop));
+                _Hole = ((int)(_Idx));
+                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+            } while ((_Top < _Hole));
+        }
+        *((double*)(((nint)(_First) 
+                    + (_Hole * 8)))) = ((double)(*_Val));
+    }
+
+    /// <summary>
+    /// Backward copy of doubles ending at _Dest. It returns the new start. The byte count is
+    /// elements times 8.
+    /// </summary>
+    internal static double* fnw(double* _First, double* _Last, double* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
+        double* _Udest = default(double*);
+        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
+                            - (nint)(_First)) 
+                            >> 3)) 
+                            * 8))));
+        _Udest = ((double*)(((nint)(_Dest) - (int)(_Count))));
+        memmove(_Udest, _First, _Count);
+        return _Udest;
+    }
+
+    internal static std._Nonscalar_ptr_iterator_tag fte(std.lo* _Source, float** _Dest) {
+        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
+        return _Result;
+    }
+
+    /// <summary>
+    /// Float version of ftc. The values are widened to double for the comparison.
+    /// </summary>
+    internal static void ftg(float* _First, int _Hole, int _Top, float* _Val) {
+        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        if ((_Top < _Hole)) {
+            do {
+                float _Drop = ((float)(*((float*)(((nint)(_First) 
+                                    + (_Idx * 4))))));
+                if ((!(((double)(_Drop)) < ((double)((*_Val)))))) {
+                    break;
+                }
+                *((float*)(((nint)(_First) 
+                            + (_Hole * 4)))) = ((float)(_Drop));
+                _Hole = ((int)(_Idx));
+                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+            } while ((_Top < _Hole));
+        }
+        *((float*)(((nint)(_First) 
+                    + (_Hole * 4)))) = ((float)(*_Val));
+    }
+
+    /// <summary>
+    /// Backward copy of floats ending at _Dest. It returns the new start.
+    /// </summary>
+    internal static float* foe(float* _First, float* _Last, float* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
+        float* _Udest = default(float*);
+        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
+                            - (nint)(_First)) 
+                            >> 2)) 
+                            * 4))));
+        _Udest = ((float*)(((nint)(_Dest) - (int)(_Count))));
+        memmove(_Udest, _First, _Count);
+        return _Udest;
+    }
+
+    /// <summary>
+    /// Assigns from _Right: the int at offset 0, then the member at offset 4 through bwa. It
+    /// returns _This.
+    /// </summary>
+    internal static std.sr* ftk(std.sr* _This, std.ny* _Right, void** _Unused) {
+        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        bwa(((std.oe*)(((nint)(_This) 
+                        + 4))), ((std.oe*)(((nint)(_Right) 
+                        + 4))));
+        return _This;
+    }
+
+    /// <summary>
+    /// Assigns the int at offset 0 and the member at offset 4 through bem. It returns _This.
+    /// </summary>
+    internal static std.sz* ftl(std.sz* _This, std.nz* _Right, void** _Unused) {
+        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        bem(((std.ds*)(((nint)(_This) 
+                        + 4))), ((std.ds*)(((nint)(_Right) 
+                        + 4))));
+        return _This;
+    }
+
+    /// <summary>
+    /// Assigns an int at offset 0 and a double at offset 8. Offsets 4 to 7 are padding and are not
+    /// copied.
+    /// </summary>
+    internal static std.ou* ftm(std.ou* _This, std.ox* _Right, void** _Unused) {
+        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        *((double*)(((nint)(_This) 
+                        + 8))) = ((double)(*((double*)(((nint)(_Right) 
+                        + 8)))));
+        return _This;
+    }
+
+    /// <summary>
+    /// Unsigned push-up toward _Top. It stops at the first parent that is not smaller than the
+    /// value.
+    /// </summary>
+    internal static void ftn(uint* _First, int _Hole, int _Top, uint* _Val) {
+        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        if ((_Top < _Hole)) {
+            do {
+                uint _Drop = ((uint)(*((uint*)(((nint)(_First) 
+                                    + (_Idx * 4))))));
+                if ((_Drop >= ((uint)((*_Val))))) {
+                    break;
+                }
+                *((int*)(((nint)(_First) 
+                            + (_Hole * 4)))) = ((int)(_Drop));
+                _Hole = ((int)(_Idx));
+                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+            } while ((_Top < _Hole));
+        }
+        *((int*)(((nint)(_First) 
+                    + (_Hole * 4)))) = ((int)(*_Val));
+    }
+
+    internal static uint* fop(uint* _First, uint* _Last, uint* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
+        uint* _Udest = default(uint*);
+        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
+                            - (nint)(_First)) 
+                            >> 2)) 
+                            * 4))));
+        _Udest = ((uint*)(((nint)(_Dest) - (int)(_Count))));
+        memmove(_Udest, _First, _Count);
+        return _Udest;
+    }
+
+    /// <summary>
+    /// Signed push-up toward _Top. It stops at the first parent that is not smaller than the value.
+    /// </summary>
+    internal static void ftp(int* _First, int _Hole, int _Top, int* _Val) {
+        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        if ((_Top < _Hole)) {
+            do {
+                int _Drop = ((int)(*((int*)(((nint)(_First) 
+                                    + (_Idx * 4))))));
+                if ((_Drop >= ((int)((*_Val))))) {
+                    break;
+                }
+                *((int*)(((nint)(_First) 
+                            + (_Hole * 4)))) = ((int)(_Drop));
+                _Hole = ((int)(_Idx));
+                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+            } while ((_Top < _Hole));
+        }
+        *((int*)(((nint)(_First) 
+                    + (_Hole * 4)))) = ((int)(*_Val));
+    }
+
+    internal static int* fov(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
+        int* _Udest = default(int*);
+        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
+                            - (nint)(_First)) 
+                            >> 2)) 
+                            * 4))));
+        _Udest = ((int*)(((nint)(_Dest) - (int)(_Count))));
+        memmove(_Udest, _First, _Count);
+        return _Udest;
+    }
+
+    /// <summary>
+    /// Backward copy of 88-byte groups through fmq. _Last itself walks down to _First.
+    /// </summary>
+    internal static Chromatogram_Peak_Group* fpc(Chromatogram_Peak_Group* _First, Chromatogram_Peak_Group* _Last, Chromatogram_Peak_Group* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
+        if ((_First != _Last)) {
+            do {
+                _Last = (Chromatogram_Peak_Group*)(((nint)(_Last) 
+                            - 88));
+                _Dest = (Chromatogram_Peak_Group*)(((nint)(_Dest) 
+                            - 88));
+                fmq(_Dest, _Last);
+            } while ((_Last != _First));
+        }
+        return _Dest;
+    }
+
+    /// <summary>
+    /// Backward copy of 48-byte Library_Match_Item records: the double at offset 0, then the
+    /// members at offsets 8 and 32.
+    /// </summary>
+    internal static Library_Match_Item* fpq(Library_Match_Item* _First, Library_Match_Item* _Last, Library_Match_Item* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
+        if ((_First != _Last)) {
+            do {
+                _Last = (Library_Match_Item*)(((nint)(_Last) 
+                            - 48));
+                _Dest = (Library_Match_Item*)(((nint)(_Dest) 
+                            - 48));
+                *((double*)(_Dest)) = *((double*)(_Last));
+                ghp(((std.bu*)(((nint)(_Dest) 
+                            + 8))), ((std.bu*)(((nint)(_Last) 
+                            + 32 
+                            - 24))));
+                bwj(((std.dn*)(((nint)(_Dest) 
+                            + 32))), ((std.dn*)(((nint)(_Last) 
+                            + 32))));
+            } while ((_Last != _First));
+        }
+        return _Dest;
+    }
+
+    /// <summary>
+    /// Backward copy of 168-byte records through fmr. It returns the first destination record.
+    /// </summary>
+    internal static Chromatogram_Peak_Group_Identify_Align* fpx(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, Chromatogram_Peak_Group_Identify_Align* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
+        if ((_First != _Last)) {
+            do {
+                _Last = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(_Last) 
+                            - 168));
+                _Dest = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(_Dest) 
+                            - 168));
+                fmr(_Dest, _Last);
+            } while ((_Last != _First));
+        }
+        return _Dest;
+    }
+
+    internal static std.ou* gik(std.ou* _This, std.ox* _Right, void** _Unused) {
+        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        *((double*)(((nint)(_This) 
+                        + 8))) = ((double)(*((double*)(((nint)(_Right) 
+                        + 8)))));
+        return _This;
+    }
+
+    /// <summary>
+    /// Assigns two ints from _Right and returns _This.
+    /// </summary>
+    internal static std.tt* ftz(std.tt* _This, std.xk* _Right, void** _Unused) {
+        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        *((int*)(((nint)(_This) 
+                        + 4))) = ((int)(*((int*)(((nint)(_Right) 
+                        + 4)))));
+        return _This;
+    }
+}

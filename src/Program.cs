@@ -1,0 +1,1495 @@
+using System;
+using System.Windows.Forms;
+using MET_PRINENIX_FORM;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// 设置异常指针
+    /// </summary>
+    /// <param name="Dest">异常指针</param>
+    /// <param name="Src">异常指针</param>
+    internal unsafe static std.exception_ptr* bbp(std.exception_ptr* Dest, std.exception_ptr* Src)
+    {
+        __ExceptionPtrCopy((void*)Dest, (void*)Src);
+        return Dest;
+    }
+
+    /// <summary>
+    /// 获取地址
+    /// </summary>
+    /// <param name="numBytes">字节数</param>
+    /// <param name="Where">指向地址的地址</param>
+    internal unsafe static void* @new(uint numBytes, void* Where)
+    {
+        // Placement form: no memory is allocated, and the given address is returned unchanged.
+        return Where;
+    }
+
+    internal unsafe static void delete(void* op_1, void* op_2)
+    {
+    }
+
+    /// <summary>
+    /// 获取字符长度
+    /// </summary>
+    /// <param name="_First">字符</param>
+    internal unsafe static uint bbq(sbyte* _First)
+    {
+        // An empty string returns 0 at once. The do-while loop can step past the first character
+        // only because that character is known to be non-zero.
+        if (_First[0] == 0)
+        {
+            return 0;
+        }
+        else
+        {
+            sbyte* _Ptr = _First;
+
+            do
+            {
+                ++_Ptr;
+            }
+            while (*_Ptr != '\0');
+
+            return (uint)(_Ptr - _First);
+        }
+    }
+
+    /// <summary>
+    /// 字符拷贝
+    /// </summary>
+    /// <param name="_First1">目标地址</param>
+    /// <param name="_First2">源地址</param>
+    /// <param name="_Count">拷贝长度</param>
+    internal unsafe static sbyte* bbs(sbyte* _First1, sbyte* _First2, uint _Count)
+    {
+        // A count of 0 returns the destination without calling memmove. memmove handles
+        // overlapping ranges.
+        if (_Count == 0)
+        {
+            return _First1;
+        }
+        else
+        {
+            return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
+        }
+    }
+
+    /// <summary>
+    /// 字符拷贝
+    /// </summary>
+    /// <param name="_Left">目标</param>
+    /// <param name="_Right">源地址</param>
+    internal unsafe static void bbt(sbyte* _Left, sbyte* _Right)
+    {
+        *_Left = *_Right;
+    }
+
+    internal unsafe static void bbu(std._Iterator_base0* op_1, void* op_2)
+    {
+    }
+
+    /// <summary>
+    /// The two words of Dest are cleared before bbw runs.
+    /// </summary>
+    internal unsafe static std._Iterator_base12* bbv(std._Iterator_base12* Dest, std._Iterator_base12* Src)
+    {
+        *(int*)Dest = 0;
+        *((int*)Dest + 1) = 0;
+
+        bbw(Dest, Src);
+        return Dest;
+    }
+
+    internal unsafe static void bby(std._Iterator_base12* op_1)
+    {
+    }
+
+    internal unsafe static std.bt* bbz(std.bt* Dest, std.bt* Src)
+    {
+        return Dest;
+    }
+
+    internal unsafe static void bcb(std.runtime_error* ptr)
+    {
+        gci((std.exception*)ptr);
+    }
+
+    /// <summary>
+    /// 判断是否相等
+    /// </summary>
+    /// <param name="Left">左边</param>
+    /// <param name="Right">右边</param>
+    internal unsafe static bool bcg(std.error_category* Left, std.error_category* Right)
+    {
+        // Categories are compared by address, not by content.
+        return (byte)(Left == Right ? 1 : 0) != 0;
+    }
+
+    internal unsafe static int bci(std.error_code* this_)
+    {
+        return *(int*)this_;
+    }
+
+    internal unsafe static std.error_category* bcj(std.error_code* this_)
+    {
+        return (std.error_category*)*((int*)this_ + 1);
+    }
+
+    /// <summary>
+    /// Layout: the value is at offset 0 and the category pointer at offset 4. bco writes the same
+    /// layout with its arguments in a different order.
+    /// </summary>
+    internal unsafe static std.error_condition* bck(std.error_condition* ptr, int _Val, std.error_category* _Cat)
+    {
+        *(int*)ptr = _Val;
+        *((int*)ptr + 1) = (int)_Cat;
+
+        return ptr;
+    }
+
+    internal unsafe static int bcl(std.error_condition* this_)
+    {
+        return *(int*)this_;
+    }
+
+    internal unsafe static std.error_category* bcm(std.error_condition* this_)
+    {
+        return (std.error_category*)*((int*)this_ + 1);
+    }
+
+    internal unsafe static bool bcn(std.error_condition* Left, std.error_condition* Right)
+    {
+        int result;
+
+        // Two conditions are equal only when both the category pointer at offset 4 and the value
+        // at offset 0 match.
+        if ((byte)(*((int*)Left + 1) == *((int*)Right + 1) ? 1 : 0) != 0 && *(int*)Left == *(int*)Right)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+
+        return (byte)result != 0;
+    }
+
+    internal unsafe static std.error_condition* bco(std.error_category* _Cat, std.error_condition* this_, int _Errval)
+    {
+        *(int*)this_ = _Errval;
+        *((int*)this_ + 1) = (int)_Cat;
+
+        return this_;
+    }
+
+    internal unsafe static bool bcp(std.error_category* Category, std.error_code* Right, int Errval)
+    {
+        int result;
+
+        // Matches an error code against a category and value pair. Both must be equal.
+        if ((byte)((int)Category == *((int*)Right + 1) ? 1 : 0) != 0 && *(int*)Right == Errval)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+
+        return (byte)result != 0;
+    }
+
+    internal unsafe static void bcr(std.system_error* ptr)
+    {
+        gci((std.exception*)ptr);
+    }
+
+    internal unsafe static void bdl(std.ios_base.failure* ptr)
+    {
+        gci((std.exception*)ptr);
+    }
+
+    /// <summary>
+    /// Runs btt on the engine first. The memory is freed only when bit 0 of flags is set, so flags
+    /// 0 tears down the engine without releasing its storage.
+    /// </summary>
+    internal unsafe static void* bdr(CMET_PRINENIX_Engine* this_, uint flags)
+    {
+        btt(this_);
+
+        if ((flags & 1) != 0)
+        {
+            delete((void*)this_);
+        }
+
+        return (void*)this_;
+    }
+
+    /// <summary>
+    /// A Mass_Trace holds a vector at offset 16. Its first, last and end-of-storage pointers are
+    /// zeroed, so it starts empty with nothing to free.
+    /// </summary>
+    internal unsafe static Mass_Trace* bds(Mass_Trace* this_)
+    {
+        std.dm* next = (std.dm*)((int*)this_ + 16 / sizeof(int));
+
+        *(int*)next = 0;
+        *((int*)next + 1) = 0;
+        *((int*)next + 2) = 0;
+
+        return this_;
+    }
+
+    internal unsafe static void bdt(Mass_Trace* this_)
+    {
+        bfx((std.dm*)((int*)this_ + 16 / sizeof(int)));
+    }
+
+    /// <summary>
+    /// 主方法
+    /// </summary>
+    /// <param name="args"></param>
+    [STAThread]
+    internal static int main(string[] args)
+    {
+        MainForm mainForm = null;
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        MainForm form = new MainForm();
+
+        bool isInRange = false;
+
+        // isInRange is set only when Run returns normally. The finally block then disposes the
+        // form only if Run threw, and the exception still propagates. On normal exit the form is
+        // disposed below instead, so it is never disposed twice.
+        try
+        {
+            mainForm = form;
+            Application.Run(mainForm);
+            isInRange = true;
+        }
+        finally
+        {
+            if (!isInRange)
+            {
+                mainForm.Dispose();
+            }
+        }
+
+        mainForm.Dispose();
+        // The exit code is always 0 after a normal return.
+        return 0;
+    }
+
+    /// <summary>
+    /// Copy constructor: size and capacity at offsets 16 and 20 are zeroed, so the string starts
+    /// inline, and then all of Src is copied through bfm.
+    /// </summary>
+    internal unsafe static std.bu* bdu(std.bu* Dest, std.bu* Src)
+    {
+        std._Container_base0* next = (std._Container_base0*)((int*)Dest + 16 / sizeof(int));
+
+        *(int*)next = 0;
+        *((int*)next + 1) = 0;
+
+        bfq(Dest, false, 0u);
+        bfm(Dest, Src, 0u, uint.MaxValue);
+
+        return Dest;
+    }
+
+    internal unsafe static std.bu* bdu(std.bu* this_)
+    {
+        std._Container_base0* next = (std._Container_base0*)((int*)this_ + 16 / sizeof(int));
+
+        *(int*)next = 0;
+        *((int*)next + 1) = 0;
+
+        bfq(this_, false, 0u);
+
+        return this_;
+    }
+
+    /// <summary>
+    /// Builds the string from a null-terminated C string. The length is counted here, and an empty
+    /// source gives a count of 0.
+    /// </summary>
+    internal unsafe static std.bu* bdu(std.bu* this_, sbyte* src)
+    {
+        std._Container_base0* basic = (std._Container_base0*)((int*)this_ + 16 / sizeof(int));
+
+        *(int*)basic = 0;
+        *((int*)basic + 1) = 0;
+
+        bfq(this_, false, 0u);
+
+        uint _Count;
+
+        if (*src == 0)
+        {
+            _Count = 0;
+        }
+        else
+        {
+            sbyte* ptr = src;
+
+            do
+            {
+                ++ptr;
+            }
+            while (*ptr != '\0');
+
+            _Count = (uint)(int)(ptr - src);
+        }
+
+        bfm(this_, src, _Count);
+        return this_;
+    }
+
+    /// <summary>
+    /// Move constructor: this starts empty and then takes Src's contents through bfl.
+    /// </summary>
+    internal unsafe static std.bu* gho(std.bu* Dest, std.bu* Src)
+    {
+        std._Container_base0* next = (std._Container_base0*)((int*)Dest + 16 / sizeof(int));
+
+        *(int*)next = 0;
+        *((int*)next + 1) = 0;
+
+        bfq(Dest, false, 0u);
+        bfl(Dest, Src);
+
+        return Dest;
+    }
+
+    /// <summary>
+    /// Move assignment. Self-assignment is skipped, because releasing this first would destroy the
+    /// source.
+    /// </summary>
+    internal unsafe static std.bu* bdv(std.bu* Dest, std.bu* Src)
+    {
+        if (Dest != Src)
+        {
+            bfq(Dest, true, 0u);
+            bfl(Dest, Src);
+        }
+        return Dest;
+    }
+
+    internal unsafe static void bdw(std.bu* this_)
+    {
+        bfq(this_, true, 0u);
+    }
+
+    /// <summary>
+    /// Copy assignment, with self-assignment skipped.
+    /// </summary>
+    internal unsafe static std.bu* ghp(std.bu* Dest, std.bu* Src)
+    {
+        if (Dest != Src)
+        {
+            bfm(Dest, Src, 0u, uint.MaxValue);
+        }
+        return Dest;
+    }
+
+    internal unsafe static std.dm* bea(std.dm* this_)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+
+        return this_;
+    }
+
+    internal unsafe static void beb(std.dm* this_)
+    {
+        bfx(this_);
+    }
+
+    internal unsafe static uint bec(std.dm* this_)
+    {
+        // Element count: (last - first) / 32, because these elements are 32 bytes.
+        return (uint)(*((int*)this_ + 1)
+            - *(int*)this_ >> 5);
+    }
+
+    internal unsafe static uint bee(std.dn* this_)
+    {
+        // Element count with 16-byte elements.
+        return (uint)(*((int*)this_ + 1)
+            - *(int*)this_ >> 4);
+    }
+
+    internal unsafe static std.dq* beg(std.dp* inner, std.dq* outer)
+    {
+        *(int*)outer = *(int*)inner;
+
+        return outer;
+    }
+
+    internal unsafe static std.dr* beh(std.dr* this_)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+
+        return this_;
+    }
+
+    internal unsafe static void bei(std.dr* this_)
+    {
+        bgd(this_);
+    }
+
+    internal unsafe static uint bej(std.dr* this_)
+    {
+        // Element count with 168-byte peak group elements.
+        return (uint)((*((int*)this_ + 1)
+            - *(int*)this_) / 168);
+    }
+
+    internal unsafe static std.ds* bem(std.ds* inner)
+    {
+        *(int*)inner = 0;
+        *((int*)inner + 1) = 0;
+        *((int*)inner + 2) = 0;
+
+        return inner;
+    }
+
+    internal unsafe static void ben(std.ds* inner)
+    {
+        bgk(inner);
+    }
+
+    /// <summary>
+    /// Appends a copy of *_Val. _Val may point into this vector's own elements, and bgj can move
+    /// the storage when the vector is full. So the element's offset is saved first and the source
+    /// is found again from the new base. For example, _Val at base + 24 gives _Off 3, read back as
+    /// new base + 24.
+    /// </summary>
+    internal unsafe static void bep(std.ds* this_, double* _Val)
+    {
+        uint _Mylast = (uint)*((int*)this_ + 1);
+        bool inside = !((uint)_Val >= _Mylast) && !((uint)(*(int*)this_) > (uint)_Val);
+
+        if (inside)
+        {
+            // The byte distance is shifted right by 3 because elements are 8-byte doubles.
+            int _Off = ((int)_Val - *(int*)this_) >> 3;
+
+            if ((int)_Mylast == *((int*)this_ + 2))
+            {
+                bgj(this_, 1u);
+            }
+
+            double* _P = (double*)(_Off * 8 + *(int*)this_);
+            double* _Ptr1 = (double*)*((int*)this_ + 1);
+
+            // The end slot is checked for null before writing. The end pointer is advanced in
+            // either case.
+            if (_Ptr1 != null)
+            {
+                *_Ptr1 = *_P;
+            }
+
+            *((int*)this_ + 1) += 8;
+        }
+        else
+        {
+            if ((int)_Mylast == *((int*)this_ + 2))
+            {
+                bgj(this_, 1u);
+            }
+
+            double* _Ptr2 = (double*)*((int*)this_ + 1);
+
+            if (_Ptr2 != null)
+            {
+                *_Ptr2 = *_Val;
+            }
+
+            *((int*)this_ + 1) += 8;
+        }
+    }
+
+    internal unsafe static std.du* beq(std.dt* inner, std.du* outer)
+    {
+        *(int*)outer = *(int*)inner;
+
+        return outer;
+    }
+
+    internal unsafe static std.du* ber(std.dt* inner, std.du* outer)
+    {
+        *(int*)outer = *((int*)inner + 1);
+
+        return outer;
+    }
+
+    internal unsafe static bool bes(std.dt* inner)
+    {
+        return (byte)(*(int*)inner == *((int*)inner + 1) ? 1 : 0) != 0;
+    }
+
+    internal unsafe static msclr.interop.details.dw* bet(msclr.interop.details.dw* this_, uint size)
+    {
+        *(int*)this_ = (int)gcc(size);
+        return this_;
+    }
+
+    internal unsafe static void beu(msclr.interop.details.dw* this_)
+    {
+        // Frees the buffer stored at offset 0 through gcb.
+        gcb((void*)*(int*)this_);
+    }
+
+    internal unsafe static sbyte* bev(msclr.interop.details.dw* this_)
+    {
+        return (sbyte*)*(int*)this_;
+    }
+
+    internal unsafe static sbyte* bew(msclr.interop.details.dw* this_)
+    {
+        // Hands the buffer to the caller and clears the stored pointer, so beu later frees nothing
+        // the caller now owns.
+        int result = *(int*)this_;
+        *(int*)this_ = 0;
+
+        return (sbyte*)result;
+    }
+
+    internal unsafe static std.ck* bex(std.ck* this_)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+
+        return this_;
+    }
+
+    /// <summary>
+    /// Same self-aliasing append as bep, for 24-byte strings. The slot index is kept across bgv
+    /// because the string being copied may live in this vector.
+    /// </summary>
+    internal unsafe static void bey(std.ck* this_, std.bu* _Val)
+    {
+        uint olast = (uint)*((int*)this_ + 1);
+        bool inside = !((uint)_Val >= olast) && !((uint)(*(int*)this_) > (uint)_Val);
+
+        if (inside)
+        {
+            int num = ((int)_Val - *(int*)this_) / 24;
+
+            if ((int)olast == *((int*)this_ + 2))
+            {
+                bgv(this_, 1u);
+            }
+
+            std.bu* ptr = (std.bu*)(num * 24 + *(int*)this_);
+            std.bu* b1 = (std.bu*)*((int*)this_ + 1);
+
+            if (b1 != null)
+            {
+                *((int*)b1 + 4) = 0;
+                *((int*)b1 + 5) = 0;
+
+                bfq(b1, false, 0u);
+                bfl(b1, ptr);
+            }
+
+            *((int*)this_ + 1) += 24;
+        }
+        else
+        {
+            if ((int)olast == *((int*)this_ + 2))
+            {
+                bgv(this_, 1u);
+            }
+
+            std.bu* a1 = (std.bu*)*((int*)this_ + 1);
+
+            if (a1 != null)
+            {
+                *((int*)a1 + 4) = 0;
+                *((int*)a1 + 5) = 0;
+
+                bfq(a1, false, 0u);
+                bfl(a1, _Val);
+            }
+
+            *((int*)this_ + 1) += 24;
+        }
+    }
+
+    internal unsafe static void bez(std.ck* this_)
+    {
+        bgw(this_);
+    }
+
+    internal unsafe static std.cj* bfa(std.cj* this_)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+
+        return this_;
+    }
+
+    /// <summary>
+    /// Same self-aliasing append for 4-byte ints, grown through bhh.
+    /// </summary>
+    internal unsafe static void bfb(std.cj* this_, int* _Val)
+    {
+        uint _Mylast = (uint)*((int*)this_ + 1);
+        bool inside = !((uint)_Val >= _Mylast) && !((uint)(*(int*)this_) > (uint)_Val);
+
+        if (inside)
+        {
+            int _Off = ((int)_Val - *(int*)this_) >> 2;
+
+            if ((int)_Mylast == *((int*)this_ + 2))
+            {
+                bhh(this_, 1u);
+            }
+
+            int* _P = (int*)(_Off * 4 + *(int*)this_);
+            int* _Ptr1 = (int*)*((int*)this_ + 1);
+
+            if (_Ptr1 != null)
+            {
+                *_Ptr1 = *_P;
+            }
+
+            *((int*)this_ + 1) += 4;
+        }
+        else
+        {
+            if ((int)_Mylast == *((int*)this_ + 2))
+            {
+                bhh(this_, 1u);
+            }
+
+            int* _Ptr2 = (int*)*((int*)this_ + 1);
+
+            if (_Ptr2 != null)
+            {
+                *_Ptr2 = *_Val;
+            }
+
+            *((int*)this_ + 1) += 4;
+        }
+    }
+
+    internal unsafe static void bfc(std.cj* this_)
+    {
+        bhi(this_);
+    }
+
+    internal unsafe static std.dx* bfd(std.dx* this_)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    internal unsafe static void bfe(std.dx* this_)
+    {
+        bho(this_);
+    }
+
+    internal unsafe static uint bff(std.dx* this_)
+    {
+        // Element count with 128-byte elements.
+        return (uint)(*((int*)this_ + 1)
+            - *(int*)this_ >> 7);
+    }
+
+    internal unsafe static Detect_Compound_Identify_Item* bfh(std.du* this_)
+    {
+        return (Detect_Compound_Identify_Item*)*(int*)this_;
+    }
+
+    /// <summary>
+    /// Returns true when the two iterators differ. bhu is the equality test.
+    /// </summary>
+    internal unsafe static bool bfj(std.dy* Left, std.dy* Right)
+    {
+        int result;
+
+        if ((byte)(*(int*)Left == *(int*)Right ? 1 : 0) == 0)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+
+        return (byte)result != 0;
+    }
+
+    internal unsafe static Library_Match_Item* bfk(std.dq* this_)
+    {
+        return (Library_Match_Item*)*(int*)this_;
+    }
+
+    /// <summary>
+    /// Moves Src into this string. When Src's capacity field (offset 20) is below 16, the
+    /// characters sit inline in its first 16 bytes, so size + 1 bytes are copied to include the
+    /// terminator. Otherwise the heap pointer is taken over and cleared in Src, so only this string
+    /// owns the buffer.
+    /// </summary>
+    internal unsafe static void bfl(std.bu* this_, std.bu* Src)
+    {
+        if ((uint)*((int*)Src + 5) < 16u)
+        {
+            uint _Count = (uint)(*((int*)Src + 4) + 1);
+            if (_Count != 0)
+            {
+                memmove((void*)this_, (void*)Src, _Count);
+            }
+        }
+        else
+        {
+            if (this_ != null)
+            {
+                *(int*)this_ = *(int*)Src;
+            }
+
+            *(int*)Src = 0;
+        }
+
+        *((int*)this_ + 4) = *((int*)Src + 4);
+        *((int*)this_ + 5) = *((int*)Src + 5);
+
+        // Src is reset only after its size and capacity have been copied. Resetting first would
+        // lose them.
+        bfq(Src, false, 0u);
+    }
+
+    internal unsafe static std.bu* bfm(std.bu* this_, std.bu* Src)
+    {
+        return bfm(this_, Src, 0u, uint.MaxValue);
+    }
+
+    internal unsafe static std.bu* bfm(std.bu* this_, sbyte* _Ptr)
+    {
+        uint _Count;
+        if (*_Ptr == 0)
+        {
+            _Count = 0;
+        }
+        else
+        {
+            sbyte* ptr = _Ptr;
+
+            do
+            {
+                ++ptr;
+            }
+            while (*ptr != '\0');
+            _Count = (uint)(int)(ptr - _Ptr);
+        }
+
+        return bfm(this_, _Ptr, _Count);
+    }
+
+    /// <summary>
+    /// Gives the start of the characters: the heap pointer when capacity is 16 or more, otherwise
+    /// the inline buffer at the start of the object.
+    /// </summary>
+    internal unsafe static std.ar* bfn(std.bu* this_, std.ar* outer)
+    {
+        sbyte* data;
+
+        if (16u <= (uint)*((int*)this_ + 5))
+        {
+            data = (sbyte*)*(int*)this_;
+        }
+        else
+        {
+            data = (sbyte*)this_;
+        }
+
+        *(int*)outer = (int)data;
+        return outer;
+    }
+
+    /// <summary>
+    /// Gives the end of the characters, which is the data start plus the size at offset 16.
+    /// </summary>
+    internal unsafe static std.ar* bfo(std.bu* this_, std.ar* outer)
+    {
+        sbyte* data;
+
+        if (16u <= (uint)*((int*)this_ + 5))
+        {
+            data = (sbyte*)*(int*)this_;
+        }
+        else
+        {
+            data = (sbyte*)this_;
+        }
+
+        *(int*)outer = *((int*)this_ + 4) + (int)data;
+        return outer;
+    }
+
+    internal unsafe static uint bfp(std.bu* this_)
+    {
+        return (uint)(*((int*)this_ + 4));
+    }
+
+    internal unsafe static std.dz* bfr(std.dz* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.ea* bfs(std.ea* this_, std.dz* op_1)
+    {
+        *((int*)this_ + 4) = 0;
+        *((int*)this_ + 5) = 0;
+
+        return this_;
+    }
+
+    internal unsafe static void bft(std.ea* this_, std.eb* op_1)
+    {
+    }
+
+    internal unsafe static std.eb* bfu(std.ea* this_, std.eb* outer)
+    {
+        return outer;
+    }
+
+    internal unsafe static std.eb* bfv(std.eb* this_, std.eb* outer)
+    {
+        return outer;
+    }
+
+    /// <summary>
+    /// Releases the vector's storage only when the first pointer is set. All three pointers are
+    /// then cleared, so a second call does nothing.
+    /// </summary>
+    internal unsafe static void bfx(std.dm* this_)
+    {
+        if (*(int*)this_ != 0)
+        {
+            gbz((std._Container_base0*)this_);
+            delete((void*)*(int*)this_);
+            *(int*)this_ = 0;
+            *((int*)this_ + 1) = 0;
+            *((int*)this_ + 2) = 0;
+        }
+    }
+
+    internal unsafe static std.eo* bfz(std.eo* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.ep* bga(std.ep* this_, std.eo* op_1)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    internal unsafe static std.eq* bgc(std.dr* inner, std.eq* outer)
+    {
+        *(int*)outer = *((int*)inner + 1);
+
+        return outer;
+    }
+
+    /// <summary>
+    /// Each 168-byte peak group element is destroyed through bio before the block is freed.
+    /// </summary>
+    internal unsafe static void bgd(std.dr* this_)
+    {
+        if (*(int*)this_ != 0)
+        {
+            gbz((std._Container_base0*)this_);
+            bio(this_, (Chromatogram_Peak_Group_Identify_Align*)*(int*)this_, (Chromatogram_Peak_Group_Identify_Align*)*((int*)this_ + 1));
+            delete((void*)*(int*)this_);
+            *(int*)this_ = 0;
+            *((int*)this_ + 1) = 0;
+            *((int*)this_ + 2) = 0;
+        }
+    }
+
+    internal unsafe static std.er* bgf(std.er* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.es* bgg(std.es* this_, std.er* op_1)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    internal unsafe static uint bgh(std.ds* this_)
+    {
+        return (uint)(*((int*)this_ + 1)
+            - *(int*)this_ >> 3);
+    }
+
+    /// <summary>
+    /// True only when _Ptr lies in [first, last). One past the end counts as outside.
+    /// </summary>
+    internal unsafe static bool bgi(std.ds* this_, double* _Ptr)
+    {
+        int result;
+
+        if (!((uint)_Ptr >= (uint)(*((int*)this_ + 1))) && !((uint)(*(int*)this_) > (uint)_Ptr))
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+
+        return (byte)result != 0;
+    }
+
+    internal unsafe static void bgk(std.ds* this_)
+    {
+        if (*(int*)this_ != 0)
+        {
+            gbz((std._Container_base0*)this_);
+            delete((void*)*(int*)this_);
+            *(int*)this_ = 0;
+            *((int*)this_ + 1) = 0;
+            *((int*)this_ + 2) = 0;
+        }
+    }
+
+    internal unsafe static void bgm(std.ds* this_, double* op_1, double* op_2)
+    {
+    }
+
+    internal unsafe static std.et* bgn(std.et* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.eu* bgo(std.eu* this_, std.et* op_1)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    internal unsafe static std.ev* bgp(std.eu* this_, std.ev* op_1)
+    {
+        return op_1;
+    }
+
+    internal unsafe static std.av* bgq(std.ck* inner, std.av* outer)
+    {
+        *(int*)outer = *(int*)inner;
+
+        return outer;
+    }
+
+    internal unsafe static std.av* bgr(std.ck* inner, std.av* outer)
+    {
+        *(int*)outer = *((int*)inner + 1);
+
+        return outer;
+    }
+
+    internal unsafe static uint bgs(std.ck* this_)
+    {
+        return (uint)((*((int*)this_ + 1)
+            - *(int*)this_) / 24);
+    }
+
+    internal unsafe static bool bgu(std.ck* this_, std.bu* _Ptr)
+    {
+        int result;
+
+        if (!((uint)_Ptr >= (uint)(*((int*)this_ + 1))) && !((uint)(*(int*)this_) > (uint)_Ptr))
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+
+        return (byte)result != 0;
+    }
+
+    /// <summary>
+    /// Each 24-byte string is released with bfq before the block is freed.
+    /// </summary>
+    internal unsafe static void bgw(std.ck* this_)
+    {
+        if (*(int*)this_ != 0)
+        {
+            gbz((std._Container_base0*)this_);
+            bjd(this_, (std.bu*)*(int*)this_, (std.bu*)*((int*)this_ + 1));
+            delete((void*)*(int*)this_);
+            *(int*)this_ = 0;
+            *((int*)this_ + 1) = 0;
+            *((int*)this_ + 2) = 0;
+        }
+    }
+
+    internal unsafe static void bgx(std.ck* this_, std.bu* op_1, std.bu* op_2)
+    {
+    }
+
+    internal unsafe static std.ey* bgy(std.ey* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.ez* bgz(std.ez* this_, std.ey* op_1)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    internal unsafe static std.fa* bha(std.ez* this_, std.fa* op_1)
+    {
+        return op_1;
+    }
+
+    internal unsafe static std.fa* bhb(std.fa* this_, std.fa* op_1)
+    {
+        return op_1;
+    }
+
+    internal unsafe static std.aw* bhc(std.cj* inner, std.aw* outer)
+    {
+        *(int*)outer = *(int*)inner;
+
+        return outer;
+    }
+
+    internal unsafe static std.aw* bhd(std.cj* inner, std.aw* outer)
+    {
+        *(int*)outer = *((int*)inner + 1);
+
+        return outer;
+    }
+
+    internal unsafe static uint bhe(std.cj* this_)
+    {
+        return (uint)(*((int*)this_ + 1)
+            - *(int*)this_ >> 2);
+    }
+
+    internal unsafe static bool bhg(std.cj* this_, int* _Ptr)
+    {
+        int result;
+
+        if (!((uint)_Ptr >= (uint)(*((int*)this_ + 1))) && !((uint)(*(int*)this_) > (uint)_Ptr))
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+
+        return (byte)result != 0;
+    }
+
+    internal unsafe static void bhi(std.cj* this_)
+    {
+        if (*(int*)this_ != 0)
+        {
+            gbz((std._Container_base0*)this_);
+            delete((void*)*(int*)this_);
+            *(int*)this_ = 0;
+            *((int*)this_ + 1) = 0;
+            *((int*)this_ + 2) = 0;
+        }
+    }
+
+    internal unsafe static void bhj(std.cj* this_, int* op_1, int* op_2)
+    {
+    }
+
+    internal unsafe static std.fd* bhk(std.fd* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.fe* bhl(std.fe* this_, std.fd* op_1)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    internal unsafe static std.ff* bhm(std.fe* this_, std.ff* op_1)
+    {
+        return op_1;
+    }
+
+    internal unsafe static std.ff* bhn(std.ff* this_, std.ff* op_1)
+    {
+        return op_1;
+    }
+
+    internal unsafe static std.fi* bhq(std.fi* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.fj* bhr(std.fj* this_, std.fi* op_1)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    internal unsafe static std.du* bhs(std.du* this_, Detect_Compound_Identify_Item* outer, std._Container_base0* op_1)
+    {
+        *(int*)this_ = (int)outer;
+
+        return this_;
+    }
+
+    internal unsafe static Detect_Compound_Identify_Item* bht(std.du* this_)
+    {
+        return (Detect_Compound_Identify_Item*)*(int*)this_;
+    }
+
+    /// <summary>
+    /// Steps the iterator forward by one 28-byte Detect_Compound_Identify_Item.
+    /// </summary>
+    internal unsafe static std.du* bfi(std.du* this_)
+    {
+        *(int*)this_ = *(int*)this_ + 28;
+
+        return this_;
+    }
+
+    internal unsafe static bool bhu(std.dy* Left, std.dy* Right)
+    {
+        return (byte)(*(int*)Left == *(int*)Right ? 1 : 0) != 0;
+    }
+
+    internal unsafe static std.dq* bhv(std.dq* this_, Library_Match_Item* outer, std._Container_base0* op_1)
+    {
+        *(int*)this_ = (int)outer;
+
+        return this_;
+    }
+
+    internal unsafe static Library_Match_Item* bhw(std.dq* this_)
+    {
+        return (Library_Match_Item*)*(int*)this_;
+    }
+
+    internal unsafe static Chromatogram_Peak_Group_Identify_Align* bhx(std.eq* this_)
+    {
+        return (Chromatogram_Peak_Group_Identify_Align*)*(int*)this_;
+    }
+
+    internal unsafe static Detect_Compound_Identify_Item* bhz(Detect_Compound_Identify_Item* _Val)
+    {
+        return _Val;
+    }
+
+    internal unsafe static Library_Match_Item* bia(Library_Match_Item* _Val)
+    {
+        return _Val;
+    }
+
+    internal unsafe static std.eb* big(std.eb* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.eb* big(std.eb* this_, std.dz* op_1)
+    {
+        return this_;
+    }
+
+    internal unsafe static void bih(std.eb* this_, sbyte* _Ptr, uint op_1)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal unsafe static std.dz* bii(std.dz* this_, std.dz* op_1)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.ef* bij(std.ef* this_)
+    {
+        *((int*)this_ + 4) = 0;
+        *((int*)this_ + 5) = 0;
+        return this_;
+    }
+
+    internal unsafe static void bik(std.dm* this_, Data_Point* op_1, Data_Point* op_2)
+    {
+    }
+
+    internal unsafe static std.fp* bil(std.ep* this_, std.fp* op_1)
+    {
+        return op_1;
+    }
+
+    internal unsafe static void bim(std.fp* this_, Data_Point* _Ptr, uint op_1)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal unsafe static std.fs* bin(std.fs* this_)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    /// <summary>
+    /// Walks [outer, op_1) in 168-byte steps. An empty range destroys nothing.
+    /// </summary>
+    internal unsafe static void bio(std.dr* this_,
+        Chromatogram_Peak_Group_Identify_Align* outer, Chromatogram_Peak_Group_Identify_Align* op_1)
+    {
+        Chromatogram_Peak_Group_Identify_Align* _First = outer;
+        if (outer != op_1)
+        {
+            do
+            {
+                bqt(_First);
+
+                _First = (Chromatogram_Peak_Group_Identify_Align*)((int*)_First + 168 / sizeof(int));
+            }
+            while (_First != op_1);
+        }
+    }
+
+    internal unsafe static std.ft* bip(std.es* this_, std.ft* op_1)
+    {
+        return op_1;
+    }
+
+    internal unsafe static void biq(std.ft* this_, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint op_1)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal unsafe static std.fw* bir(std.fw* this_)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    /// <summary>
+    /// Spare capacity in doubles: (end of storage - last) / 8.
+    /// </summary>
+    internal unsafe static uint bis(std.ds* this_)
+    {
+        return (uint)(*((int*)this_ + 2)
+            - *((int*)this_ + 1) >> 3);
+    }
+
+    internal unsafe static uint bit(std.ds* this_)
+    {
+        // The element limit for 8-byte doubles. 536870911 times 8 is 4294967288, which is within
+        // uint.
+        return 536870911u;
+    }
+
+    internal unsafe static void biu(std.ds* this_, double* _First, double* _Last)
+    {
+    }
+
+    /// <summary>
+    /// Growth rule: the new capacity is the old capacity plus half of it. If the requested count is
+    /// larger, the count is used. For example, capacity 10 and count 11 give 15, while capacity 10
+    /// and count 20 give 20.
+    /// </summary>
+    internal unsafe static uint biv(std.ds* this_, uint _Count)
+    {
+        uint _Newcapacity, num;
+        uint num1 = (uint)(*((int*)this_ + 2)
+            - *(int*)this_ >> 3);
+        uint i = num1 >> 1;
+        // When adding half would pass the element limit, num becomes 0, so the requested count
+        // always wins.
+        if (536870911u - i < num1)
+        {
+            num = 0u;
+        }
+        else
+        {
+            num = i + num1;
+        }
+
+        _Newcapacity = num;
+
+        uint _Count1;
+        if (num >= _Count)
+        {
+            _Count1 = _Newcapacity;
+        }
+        else
+        {
+            _Count1 = _Count;
+        }
+
+        _Newcapacity = _Count1;
+        return _Newcapacity;
+    }
+
+    internal unsafe static std.ev* biy(std.ev* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static void biz(std.ev* this_, double* _Ptr, uint op_1)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal unsafe static std.fx* bja(std.fx* this_)
+    {
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
+        return this_;
+    }
+
+    /// <summary>
+    /// Spare capacity in 24-byte strings.
+    /// </summary>
+    internal unsafe static uint bjb(std.ck* this_)
+    {
+        return (uint)((*((int*)this_ + 2)
+            - *((int*)this_ + 1)) / 24);
+    }
+
+    internal unsafe static uint bjc(std.ck* this_)
+    {
+        return 178956970u;
+    }
+
+    /// <summary>
+    /// Walks [outer, op_1) in 24-byte steps, releasing each string.
+    /// </summary>
+    internal unsafe static void bjd(std.ck* this_, std.bu* outer, std.bu* op_1)
+    {
+        std.bu* _First = outer;
+        if (outer != op_1)
+        {
+            do
+            {
+                bfq(_First, true, 0u);
+                _First = (std.bu*)((int*)_First + 24 / sizeof(int));
+            }
+            while (_First != op_1);
+        }
+    }
+
+    /// <summary>
+    /// Same 1.5x growth for 24-byte elements. The limit 178956970 times 24 is 4294967280, which
+    /// still fits in a uint.
+    /// </summary>
+    internal unsafe static uint bje(std.ck* this_, uint _Count)
+    {
+        uint _Newcapacity, num;
+        uint num1 = (uint)((*((int*)this_ + 2)
+            - *(int*)this_) / 24);
+        uint i = num1 >> 1;
+        if (178956970u - i < num1)
+        {
+            num = 0u;
+        }
+        else
+        {
+            num = i + num1;
+        }
+
+        _Newcapacity = num;
+
+        uint _Count1;
+        if (num >= _Count)
+        {
+            _Count1 = _Newcapacity;
+        }
+        else
+        {
+            _Count1 = _Count;
+        }
+
+        _Newcapacity = _Count1;
+        return _Newcapacity;
+    }
+
+    internal unsafe static std.fa* bjh(std.fa* this_)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.fa* bjh(std.fa* this_, std.ey* op_1)
+    {
+        return this_;
+    }
+
+    internal unsafe static std.bu* bji(std.fa* this_, uint _Count)
+    {
+        void* memory = null;
+
+        // A count of 0 allocates nothing and returns null.
+        if (_Count != 0)
+        {
+            // A count above the limit would overflow _Count * 24u, so gcj is called and null is
+            // returned before allocating.
+            if (178956970u < _Count)
+            {
+                gcj();
+                return null;
+            }
+
+            memory = @new(_Count * 24u);
+
+            if (memory == null)
+            {
+                gcj();
+                return null;
+            }
+        }
+
+        return (std.bu*)memory;
+    }
+
+    internal unsafe static void bjj(std.fa* this_, std.bu* _Ptr, uint op_1)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal unsafe static std.ey* bjk(std.ey* this_, std.ey* op_1)
+    {
+        return this_;
+    }
+}
