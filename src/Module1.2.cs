@@ -137,7 +137,7 @@ internal partial class Module1 {
     internal static unsafe void byn(std.dr* self)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::_Tidy
         gbz(((std._Container_base0*)(self)));
-        bio(((std.dr*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+        bio(((std.dr*)(self)),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(self),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
@@ -473,7 +473,7 @@ internal partial class Module1 {
     internal static unsafe void cae(std.ck* self)
      { // vector<Element>::_Tidy
         gbz(((std._Container_base0*)(self)));
-        bjd(((std.ck*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+        bjd(((std.ck*)(self)),(std.bu*)*(int *)(self),(std.bu*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     internal static unsafe std.nl* caf(std.nl* self)

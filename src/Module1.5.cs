@@ -896,7 +896,7 @@ internal partial class Module1
 
     internal static unsafe void fnn(float* _First, float* _Mid, float* _Last, std.random_access_iterator_tag __unnamed003)
     {
-        fsz(_First, _Mid, _Last, 0, default(std.random_access_iterator_tag));
+        fsz(_First, _Mid, _Last, null, null);
     }
 
     internal static unsafe int fno(float* _First, float* _Last)

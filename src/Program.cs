@@ -253,7 +253,7 @@ internal partial class Module1
     /// </summary>
     /// <param name="args"></param>
     [STAThread]
-    internal static int main(string[] args)
+    internal static int Main(string[] args)
     {
         MainForm mainForm = null;
         Application.EnableVisualStyles();

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using ZedGraph;
 
-namespace MET_PRINENIX_FORM
-{
     unsafe partial class Module1
     {
         internal static void bqm(std.eo* self, Data_Point* _Ptr)
@@ -636,7 +634,7 @@ namespace MET_PRINENIX_FORM
             *(int*)((System.IntPtr)vectorB + 4) = *(int*)vectorB;
             std.dr* vectorC = (std.dr*)((System.IntPtr)self + 248);
             gbz((std._Container_base0*)vectorC);
-            bio((std.dr*)vectorC, *(int*)vectorC, *(int*)((System.IntPtr)vectorC + 4));
+            bio((std.dr*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)((System.IntPtr)vectorC + 4));
             *(int*)((System.IntPtr)vectorC + 4) = *(int*)vectorC;
             bza((std.ds*)((System.IntPtr)self + 476));
             bza((std.ds*)((System.IntPtr)self + 488));
@@ -1053,7 +1051,7 @@ namespace MET_PRINENIX_FORM
             Spectrum_Scan* block;
             if (inside != 0)
             {
-                long index = ((long)_Val - *(int*)((ulong)(long)self)) / 48L;
+                long index = ((long)_Val - *(uint*)((ulong)(long)self)) / 48L;
                 if ((int)last == *(int*)((ulong)(long)self + 8UL))
                 {
                     cjz(self, 1u);
@@ -1190,7 +1188,7 @@ namespace MET_PRINENIX_FORM
             {
                 // The byte distance is divided by the 80-byte element size. For example, an offset
                 // of 160 gives element 2.
-                long index = ((long)_Val - *(int*)((ulong)(long)self)) / 80L;
+                long index = ((long)_Val - *(uint*)((ulong)(long)self)) / 80L;
                 if ((int)last == *(int*)((ulong)(long)self + 8UL))
                 {
                     ckw(self, 1u);
@@ -1293,4 +1291,3 @@ namespace MET_PRINENIX_FORM
             return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 88L);
         }
     }
-}

@@ -1,4 +1,5 @@
 using System;
+using static Met_Extract_Data.CppSQLite;
 
 
 

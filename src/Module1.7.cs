@@ -1,0 +1,795 @@
+// The string core (tidy, growth, assign, find, compare), the growth and teardown of the vectors
+// that the engine keeps, the list head node and clear, the uninitialized copy and move steps, and
+// the small runtime pieces they rest on: array new and delete, strchr, the exception and locale
+// internals.
+using System;
+
+internal unsafe partial class Module1
+{
+    /// <summary>
+    /// The characters of a string: the heap buffer at offset 0 when the capacity (offset 20) is 16
+    /// or more, otherwise the 16 inline bytes at the start of the object.
+    /// </summary>
+    internal static sbyte* StringData(std.bu* self)
+     { // basic_string::_Myptr
+        return 16u <= *(uint*)((nint)self + 20) ? (sbyte*)*(int*)self : (sbyte*)self;
+    }
+
+    /// <summary>
+    /// Sets the size at offset 16 and writes the terminator after the last character.
+    /// </summary>
+    internal static void SetStringSize(std.bu* self, uint _Newsize)
+     { // basic_string::_Eos
+        *(uint*)((nint)self + 16) = _Newsize;
+        StringData(self)[_Newsize] = 0;
+    }
+
+    /// <summary>
+    /// With _Built set and the characters on the heap, the first _Newsize of them are moved inline
+    /// and the heap buffer is freed. The string is then inline: capacity 15, size _Newsize and the
+    /// terminator after it. With _Built clear the old contents are not looked at, as in a
+    /// constructor where they are not yet set.
+    /// </summary>
+    internal static void bfq(std.bu* self, bool _Built, uint _Newsize)
+     { // basic_string::_Tidy
+        if (_Built && 16u <= *(uint*)((nint)self + 20))
+          { sbyte* heap = (sbyte*)*(int*)self;
+            bbs((sbyte*)self, heap, _Newsize);
+            delete(heap);
+          }
+        *(int*)((nint)self + 20) = 15;
+        SetStringSize(self, _Newsize);
+    }
+
+    /// <summary>
+    /// Moves the characters to a new heap buffer for at least _Newsize characters, keeping the
+    /// first _Oldlen. The new capacity is _Newsize | 15, or the old capacity plus half of it when
+    /// that is larger; the buffer has one more byte for the terminator. Example: 16 characters
+    /// asked of an inline string give capacity 31 and a 32-byte buffer.
+    /// </summary>
+    internal static void ReallocateString(std.bu* self, uint _Newsize, uint _Oldlen)
+     { // basic_string::_Copy
+        uint capacity = *(uint*)((nint)self + 20);
+        uint limit = MaxSize(self);
+        uint newCapacity = _Newsize | 15u;
+        if (limit < newCapacity)
+          newCapacity = _Newsize;
+        else if (capacity / 2u > newCapacity / 3u)
+          newCapacity = capacity <= limit - capacity / 2u ? capacity + capacity / 2u : limit;
+        sbyte* buffer = Allocate((std.dz*)self, newCapacity + 1u);
+        bbs(buffer, StringData(self), _Oldlen);
+        bfq(self, true, 0u);
+        *(int*)self = (int)buffer;
+        *(uint*)((nint)self + 20) = newCapacity;
+        SetStringSize(self, _Oldlen);
+    }
+
+    /// <summary>
+    /// Makes room for _Newsize characters, keeping the current ones, and reports whether there
+    /// are any to write. A size of 0 empties the string.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool GrowString(std.bu* self, uint _Newsize)
+     { // basic_string::_Grow
+        if (MaxSize(self) < _Newsize)
+          { gcj();
+            return false;
+          }
+        if (*(uint*)((nint)self + 20) < _Newsize)
+          ReallocateString(self, _Newsize, *(uint*)((nint)self + 16));
+        else if (_Newsize == 0u)
+          SetStringSize(self, 0u);
+        return 0u < _Newsize;
+    }
+
+    /// <summary>
+    /// Assigns the characters [_Roff, _Roff + _Count) of _Right, cut at its end; uint.MaxValue as
+    /// _Count takes all the rest. _Right may be this string: the count is then never above its
+    /// size, so nothing is reallocated and memmove brings the kept characters down.
+    /// </summary>
+    internal static std.bu* bfm(std.bu* self, std.bu* _Right, uint _Roff, uint _Count)
+     { // basic_string::assign(const basic_string&, size_type, size_type)
+        uint size = *(uint*)((nint)_Right + 16);
+        if (size < _Roff)
+          throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
+        uint count = size - _Roff < _Count ? size - _Roff : _Count;
+        if (GrowString(self, count))
+          { bbs(StringData(self), StringData(_Right) + _Roff, count);
+            SetStringSize(self, count);
+          }
+        return self;
+    }
+
+    /// <summary>
+    /// Assigns _Count characters from _Ptr. A _Ptr inside this string's own characters is taken as
+    /// a part of it, so growing cannot free the source first.
+    /// </summary>
+    internal static std.bu* bfm(std.bu* self, sbyte* _Ptr, uint _Count)
+     { // basic_string::assign(const char*, size_type)
+        if (IsInside(self, _Ptr))
+          return bfm(self, self, (uint)(_Ptr - StringData(self)), _Count);
+        if (GrowString(self, _Count))
+          { bbs(StringData(self), _Ptr, _Count);
+            SetStringSize(self, _Count);
+          }
+        return self;
+    }
+
+    /// <summary>
+    /// The first position at or after _Off where the _Count characters of _Ptr occur, or
+    /// uint.MaxValue (npos). An empty pattern is found at _Off while _Off is within the size.
+    /// </summary>
+    internal static uint but(std.bu* self, sbyte* _Ptr, uint _Off, uint _Count)
+     { // basic_string::find(const char*, size_type, size_type)
+        uint size = *(uint*)((nint)self + 16);
+        if (_Count == 0u && _Off <= size)
+          return _Off;
+        if (_Off < size && _Count <= size - _Off)
+          { sbyte* data = StringData(self);
+            for (uint at = _Off; at <= size - _Count; at++)
+              if (data[at] == *_Ptr && bqy(data + at, _Ptr, _Count) == 0)
+                return at;
+          }
+        return uint.MaxValue;
+    }
+
+    /// <summary>
+    /// The last position at or before _Off where the _Count characters of _Ptr occur, or
+    /// uint.MaxValue (npos). An empty pattern is found at _Off, or at the size when _Off is past
+    /// it.
+    /// </summary>
+    internal static uint buu(std.bu* self, sbyte* _Ptr, uint _Off, uint _Count)
+     { // basic_string::rfind(const char*, size_type, size_type)
+        uint size = *(uint*)((nint)self + 16);
+        if (_Count == 0u)
+          return _Off < size ? _Off : size;
+        if (_Count <= size)
+          { sbyte* data = StringData(self);
+            for (uint at = _Off < size - _Count ? _Off : size - _Count; ; at--)
+              { if (data[at] == *_Ptr && bqy(data + at, _Ptr, _Count) == 0)
+                  return at;
+                if (at == 0u)
+                  break;
+              }
+          }
+        return uint.MaxValue;
+    }
+
+    /// <summary>
+    /// Compares the _N0 characters from _Off (cut at the end) with the _Count characters of _Ptr:
+    /// bytes as unsigned values through bqy, then the shorter one first. Example: "sixteen chars"
+    /// against "sixteen" gives 1.
+    /// </summary>
+    internal static int buw(std.bu* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+     { // basic_string::compare(size_type, size_type, const char*, size_type)
+        uint size = *(uint*)((nint)self + 16);
+        if (size < _Off)
+          throw new ArgumentOutOfRangeException("_Off", "invalid string position");
+        if (size - _Off < _N0)
+          _N0 = size - _Off;
+        int order = bqy(StringData(self) + _Off, _Ptr, _N0 < _Count ? _N0 : _Count);
+        return order != 0 ? order : _N0 < _Count ? -1 : _N0 == _Count ? 0 : 1;
+    }
+
+    /// <summary>
+    /// Assignment of _Iterator_base12: Dest takes the proxy of the container that Src's proxy
+    /// stands for (the proxy's container at its offset 0, the container's proxy at the
+    /// container's offset 0). A null proxy in Src, or the one Dest holds already, changes nothing.
+    /// </summary>
+    internal static std._Iterator_base12* bbw(std._Iterator_base12* Dest, std._Iterator_base12* Src)
+     { // _Iterator_base12::operator=
+        int proxy = *(int*)Src;
+        if (*(int*)Dest != proxy && proxy != 0)
+          { int container = *(int*)proxy;
+            if (container != 0)
+              *(int*)Dest = *(int*)container;
+          }
+        return Dest;
+    }
+
+    /// <summary>
+    /// Storage for _Count 32-byte points. A count of 0 gives null; a count past dnp, or no
+    /// memory, calls gcj.
+    /// </summary>
+    internal static Data_Point* Allocate(std.eo* _this, uint _Count)
+    {
+        if (_Count == 0u)
+        {
+            return null;
+        }
+        if (_Count > dnp(_this))
+        {
+            gcj();
+            return null;
+        }
+        void* memory = @new(_Count << 5);
+        if (memory == null)
+        {
+            gcj();
+        }
+        return (Data_Point*)memory;
+    }
+
+    /// <summary>
+    /// Copy constructor: storage for exactly _Right's points, which are copied into it. An empty
+    /// _Right leaves all three pointers null.
+    /// </summary>
+    internal static std.dm* bea(std.dm* self, std.dm* _Right)
+     { // vector<Data_Point>::vector<Data_Point>(const vector&)
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        uint count = bec(_Right);
+        if (count != 0u)
+          { Data_Point* block = Allocate((std.eo*)self, count);
+            memmove(block, (void*)*(int*)_Right, count * 32u);
+            *(int*)self = (int)block;
+            *(int*)((nint)self + 4) = (int)block + (int)(count * 32u);
+            *(int*)((nint)self + 8) = (int)block + (int)(count * 32u);
+          }
+        return self;
+    }
+
+    /// <summary>
+    /// Copy assignment. The points are copied over the old ones while they fit in the capacity;
+    /// otherwise the old block is freed and one of exactly _Right's size is taken.
+    /// Self-assignment changes nothing.
+    /// </summary>
+    internal static std.dm* bvs(std.dm* self, std.dm* _Right)
+     { // vector<Data_Point>::operator=
+        if (self != _Right)
+          { gbz((std._Container_base0*)self);
+            uint count = bec(_Right);
+            if ((uint)(*(int*)((nint)self + 8) - *(int*)self) >> 5 < count)
+              { if (*(int*)self != 0)
+                  delete((void*)*(int*)self);
+                *(int*)self = 0;
+                *(int*)((nint)self + 4) = 0;
+                *(int*)((nint)self + 8) = 0;
+                Data_Point* block = Allocate((std.eo*)self, count);
+                *(int*)self = (int)block;
+                *(int*)((nint)self + 8) = (int)block + (int)(count * 32u);
+              }
+            if (count != 0u)
+              memmove((void*)*(int*)self, (void*)*(int*)_Right, count * 32u);
+            *(int*)((nint)self + 4) = *(int*)self + (int)(count * 32u);
+          }
+        return self;
+    }
+
+    /// <summary>
+    /// Makes the vector _Count copies of *_Val (the assign(count, value) of bvz). The value is
+    /// copied first, because _Val may point into this vector. When the capacity is too small the
+    /// old block is replaced by one of the old capacity plus half, at least _Count.
+    /// </summary>
+    internal static void cig(std.dm* self, uint _Count, Data_Point* _Val)
+     { // vector<Data_Point>::_Assign_n
+        Data_Point value = *_Val;
+        gbz((std._Container_base0*)self);
+        *(int*)((nint)self + 4) = *(int*)self;
+        if (_Count == 0u)
+          return;
+        uint capacity = (uint)(*(int*)((nint)self + 8) - *(int*)self) >> 5;
+        if (capacity < _Count)
+          { uint limit = dnp((std.eo*)self);
+            if (limit < _Count)
+              { gcj();
+                return;
+              }
+            uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
+            uint newCapacity = grown < _Count ? _Count : grown;
+            Data_Point* block = Allocate((std.eo*)self, newCapacity);
+            if (*(int*)self != 0)
+              delete((void*)*(int*)self);
+            *(int*)self = (int)block;
+            *(int*)((nint)self + 4) = (int)block;
+            *(int*)((nint)self + 8) = (int)block + (int)(newCapacity * 32u);
+          }
+        Data_Point* slot = (Data_Point*)*(int*)((nint)self + 4);
+        for (uint i = 0u; i < _Count; i++)
+          slot[i] = value;
+        *(int*)((nint)self + 4) = (int)slot + (int)(_Count * 32u);
+    }
+
+    /// <summary>
+    /// Makes room for _Count more strings. While the spare capacity suffices nothing changes.
+    /// Otherwise the strings are moved (bpm) to a block of the capacity bje gives, the old ones
+    /// destroyed and the old block freed.
+    /// </summary>
+    internal static void bgv(std.ck* self, uint _Count)
+     { // vector<string>::_Reserve
+        std.bu* first = (std.bu*)*(int*)self;
+        std.bu* last = (std.bu*)*(int*)((nint)self + 4);
+        uint size = bgs(self);
+        if (bjc(self) - _Count < size)
+          { gcj();
+            return;
+          }
+        if (bjb(self) < _Count)
+          { uint newCapacity = bje(self, size + _Count);
+            std.bu* block = bji((std.fa*)self, newCapacity);
+            UninitializedMove(first, last, block, (std.fa*)self);
+            if (first != null)
+              { bjd(self, first, last);
+                delete(first);
+              }
+            gbz((std._Container_base0*)self);
+            *(int*)((nint)self + 8) = (int)block + (int)(newCapacity * 24u);
+            *(int*)((nint)self + 4) = (int)block + (int)(size * 24u);
+            *(int*)self = (int)block;
+          }
+    }
+
+    /// <summary>
+    /// Storage for _Count 4-byte floats, with the checks of the other Allocate functions.
+    /// </summary>
+    internal static float* Allocate(std.pl* _this, uint _Count)
+    {
+        if (_Count == 0u)
+        {
+            return null;
+        }
+        if (_Count > dnn(_this))
+        {
+            gcj();
+            return null;
+        }
+        void* memory = @new(_Count << 2);
+        if (memory == null)
+        {
+            gcj();
+        }
+        return (float*)memory;
+    }
+
+    /// <summary>
+    /// The same growth for 4-byte floats, moved by fnm. Example: 10 floats in a capacity of 10
+    /// grow to 15.
+    /// </summary>
+    internal static void chv(std.od* self, uint _Count)
+     { // vector<float>::_Reserve
+        int first = *(int*)self;
+        int last = *(int*)((nint)self + 4);
+        uint size = (uint)(last - first) >> 2;
+        if ((uint)(*(int*)((nint)self + 8) - last) >> 2 < _Count)
+          { uint capacity = (uint)(*(int*)((nint)self + 8) - first) >> 2;
+            uint limit = dnn((std.pl*)self);
+            if (limit - size < _Count)
+              { gcj();
+                return;
+              }
+            uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
+            uint newCapacity = grown < size + _Count ? size + _Count : grown;
+            float* block = Allocate((std.pl*)self, newCapacity);
+            if (first != 0)
+              { fnm((float*)first, (float*)last, block, (std.pn*)self);
+                delete((void*)first);
+              }
+            gbz((std._Container_base0*)self);
+            *(int*)((nint)self + 8) = (int)block + (int)(newCapacity << 2);
+            *(int*)((nint)self + 4) = (int)block + (int)(size << 2);
+            *(int*)self = (int)block;
+          }
+    }
+
+    /// <summary>
+    /// The same growth for 48-byte scan records, copied by dws (btd).
+    /// </summary>
+    internal static void cjz(std.nr* self, uint _Count)
+     { // vector<Spectrum_Scan>::_Reserve
+        int first = *(int*)self;
+        int last = *(int*)((nint)self + 4);
+        uint size = (uint)(last - first) / 48u;
+        if ((uint)(*(int*)((nint)self + 8) - last) / 48u < _Count)
+          { uint capacity = die(self);
+            uint limit = dnt((std.qf*)self);
+            if (limit - size < _Count)
+              { gcj();
+                return;
+              }
+            uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
+            uint newCapacity = grown < size + _Count ? size + _Count : grown;
+            Spectrum_Scan* block = dih((std.qf*)self, newCapacity);
+            Spectrum_Scan* dest = block;
+            for (int source = first; source != last; source += 48)
+              { dws((std.qh*)self, dest, (Spectrum_Scan*)source);
+                dest = (Spectrum_Scan*)((nint)dest + 48);
+              }
+            if (first != 0)
+              dig((std.qf*)self, (Spectrum_Scan*)first, capacity);
+            gbz((std._Container_base0*)self);
+            *(int*)((nint)self + 8) = (int)block + (int)(newCapacity * 48u);
+            *(int*)((nint)self + 4) = (int)block + (int)(size * 48u);
+            *(int*)self = (int)block;
+          }
+    }
+
+    /// <summary>
+    /// The same growth for 80-byte peaks: dwz copies (btl), cku destroys the old ones. If a copy
+    /// throws, the copies made so far are destroyed, the new block is freed and the vector stays
+    /// as it was.
+    /// </summary>
+    internal static void ckw(std.nm* self, uint _Count)
+     { // vector<Chromatogram_Peak>::_Reserve
+        int first = *(int*)self;
+        int last = *(int*)((nint)self + 4);
+        uint size = (uint)(last - first) / 80u;
+        if ((uint)(*(int*)((nint)self + 8) - last) / 80u < _Count)
+          { uint capacity = dio(self);
+            uint limit = dnv((std.qp*)self);
+            if (limit - size < _Count)
+              { gcj();
+                return;
+              }
+            uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
+            uint newCapacity = grown < size + _Count ? size + _Count : grown;
+            Chromatogram_Peak* block = dir((std.qp*)self, newCapacity);
+            Chromatogram_Peak* dest = block;
+            bool copied = false;
+            try {
+              for (int source = first; source != last; source += 80)
+                { dwz((std.qr*)self, dest, (Chromatogram_Peak*)source);
+                  dest = (Chromatogram_Peak*)((nint)dest + 80);
+                }
+              copied = true;
+            } finally {
+              if (copied == false) {
+                cku(self, (int)block, (int)dest);
+                diq((std.qp*)self, block, newCapacity);
+              }
+            }
+            if (first != 0)
+              { cku(self, first, last);
+                diq((std.qp*)self, (Chromatogram_Peak*)first, capacity);
+              }
+            gbz((std._Container_base0*)self);
+            *(int*)((nint)self + 8) = (int)block + (int)(newCapacity * 80u);
+            *(int*)((nint)self + 4) = (int)block + (int)(size * 80u);
+            *(int*)self = (int)block;
+          }
+    }
+
+    /// <summary>
+    /// Destroys the 80-byte peaks from _First up to _Last through btm.
+    /// </summary>
+    internal static void cku(std.nm* self, int _First, int _Last)
+     { // vector<Chromatogram_Peak>::_Destroy
+        for (int item = _First; item != _Last; item += 80)
+          btm((Chromatogram_Peak*)item);
+    }
+
+    /// <summary>
+    /// Destroys the 88-byte groups from _First up to _Last through btb.
+    /// </summary>
+    internal static void clf(std.no* self, int _First, int _Last)
+     { // vector<Chromatogram_Peak_Group>::_Destroy
+        for (int item = _First; item != _Last; item += 88)
+          btb((Chromatogram_Peak_Group*)item);
+    }
+
+    /// <summary>
+    /// Frees the storage when there is any and nulls the three pointers; a second call does
+    /// nothing. Floats need no destruction.
+    /// </summary>
+    internal static void chw(std.od* self)
+     { // vector<float>::_Tidy_deallocate
+        if (*(int*)self != 0)
+          { gbz((std._Container_base0*)self);
+            delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+          }
+    }
+
+    /// <summary>
+    /// Each 24-byte branch is destroyed through btf, which releases its own branch vector, before
+    /// the storage is freed.
+    /// </summary>
+    internal static void ciq(std.oe* self)
+     { // vector<Peak_Branch>::_Tidy_deallocate
+        if (*(int*)self != 0)
+          { gbz((std._Container_base0*)self);
+            for (int item = *(int*)self; item != *(int*)((nint)self + 4); item += 24)
+              btf((Peak_Branch*)item);
+            delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+          }
+    }
+
+    /// <summary>
+    /// The 16-byte points need no destruction; only the storage is freed.
+    /// </summary>
+    internal static void cjb(std.dn* self)
+     { // vector<Spectrum_Data_Point>::_Tidy_deallocate
+        if (*(int*)self != 0)
+          { gbz((std._Container_base0*)self);
+            delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+          }
+    }
+
+    /// <summary>
+    /// Each 48-byte match is destroyed (its point vector at 32, then its string at 8) before the
+    /// storage is freed.
+    /// </summary>
+    internal static void cjp(std.dp* self)
+     { // vector<Library_Match_Item>::_Tidy_deallocate
+        if (*(int*)self != 0)
+          { gbz((std._Container_base0*)self);
+            for (int item = *(int*)self; item != *(int*)((nint)self + 4); item += 48)
+              { cjb((std.dn*)(item + 32));
+                bfq((std.bu*)(item + 8), true, 0u);
+              }
+            delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+          }
+    }
+
+    /// <summary>
+    /// The 48-byte scan records need no destruction; only the storage is freed.
+    /// </summary>
+    internal static void cka(std.nr* self)
+     { // vector<Spectrum_Scan>::_Tidy_deallocate
+        if (*(int*)self != 0)
+          { gbz((std._Container_base0*)self);
+            delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+          }
+    }
+
+    /// <summary>
+    /// The peaks are destroyed through cku before the storage is freed.
+    /// </summary>
+    internal static void ckx(std.nm* self)
+     { // vector<Chromatogram_Peak>::_Tidy_deallocate
+        if (*(int*)self != 0)
+          { gbz((std._Container_base0*)self);
+            cku(self, *(int*)self, *(int*)((nint)self + 4));
+            delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+          }
+    }
+
+    /// <summary>
+    /// The groups are destroyed through clf before the storage is freed.
+    /// </summary>
+    internal static void cli(std.no* self)
+     { // vector<Chromatogram_Peak_Group>::_Tidy_deallocate
+        if (*(int*)self != 0)
+          { gbz((std._Container_base0*)self);
+            clf(self, *(int*)self, *(int*)((nint)self + 4));
+            delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+          }
+    }
+
+    /// <summary>
+    /// The 128-byte records are destroyed (their string at 88 and point vector at 0) before the
+    /// storage is freed.
+    /// </summary>
+    internal static void bho(std.dx* self)
+     { // vector<Chromatogram_Peak_Group_Identify>::_Tidy_deallocate
+        if (*(int*)self != 0)
+          { gbz((std._Container_base0*)self);
+            DestroyRange((Chromatogram_Peak_Group_Identify*)*(int*)self, (Chromatogram_Peak_Group_Identify*)*(int*)((nint)self + 4), (std.fi*)self);
+            delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+          }
+    }
+
+    /// <summary>
+    /// The scan records need no destruction, so only the end moves back to the start; the
+    /// storage stays.
+    /// </summary>
+    internal static void bxe(std.nr* self)
+     { // vector<Spectrum_Scan>::clear
+        gbz((std._Container_base0*)self);
+        *(int*)((nint)self + 4) = *(int*)self;
+    }
+
+    /// <summary>
+    /// The 28-byte records need no destruction, so only the end moves back to the start; the
+    /// storage stays.
+    /// </summary>
+    internal static void bze(std.dt* self)
+     { // vector<mz_ratio>::clear
+        gbz((std._Container_base0*)self);
+        *(int*)((nint)self + 4) = *(int*)self;
+    }
+
+    /// <summary>
+    /// Makes a 40-byte list node: the next link at 0, the previous link at 4 and room for the
+    /// Mass_Trace at 8, which is left unbuilt. A null _Next makes both links point at the node
+    /// itself, as the head node of an empty list has them.
+    /// </summary>
+    internal static std.ql* dnu(std.qm* self, uint _Next, uint _Prev)
+     { // list<Mass_Trace>::_Buynode
+        int node = (int)@new(40u);
+        if (node == 0)
+          { gcj();
+            return null;
+          }
+        if (_Next == 0u)
+          { _Next = (uint)node;
+            _Prev = (uint)node;
+          }
+        *(int*)node = (int)_Next;
+        *(int*)(node + 4) = (int)_Prev;
+        return (std.ql*)node;
+    }
+
+    /// <summary>
+    /// Empties the list: the head node's links point back at itself and the size becomes 0, then
+    /// every other node's Mass_Trace is destroyed (bdt) and the node freed. The head node stays.
+    /// </summary>
+    internal static void bxq(std.nq* self)
+     { // list<Mass_Trace>::clear
+        int head = *(int*)self;
+        int node = *(int*)head;
+        *(int*)head = head;
+        *(int*)(head + 4) = head;
+        *(int*)((nint)self + 4) = 0;
+        while (node != head)
+          { int next = *(int*)node;
+            bdt((Mass_Trace*)(node + 8));
+            delete((void*)node);
+            node = next;
+          }
+    }
+
+    /// <summary>
+    /// Destructor: the strings at 132 and 88, then the point vector at 0.
+    /// </summary>
+    internal static void bqt(Chromatogram_Peak_Group_Identify_Align* self)
+     { // Chromatogram_Peak_Group_Identify_Align::~Chromatogram_Peak_Group_Identify_Align
+        bfq((std.bu*)((nint)self + 132), true, 0u);
+        bfq((std.bu*)((nint)self + 88), true, 0u);
+        bfx((std.dm*)self);
+    }
+
+    /// <summary>
+    /// Copy constructor: the scan record owns no memory, so all 48 bytes are copied as they are.
+    /// </summary>
+    internal static Spectrum_Scan* btd(Spectrum_Scan* self, Spectrum_Scan* _Right)
+     { // Spectrum_Scan::Spectrum_Scan(const Spectrum_Scan&)
+        *self = *_Right;
+        return self;
+    }
+
+    /// <summary>
+    /// Copy-constructs the strings of [_First, _Last) into the raw storage at _Dest and returns
+    /// the end of the copies.
+    /// </summary>
+    internal static std.bu* boz(std.av _First, std.av _Last, std.bu* _Dest, std.fa* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
+     { // _Uninit_copy
+        for (; NotEqual(&_First, &_Last); Increment(&_First))
+          { Construct(_Al, _Dest, Dereference(&_First));
+            _Dest = (std.bu*)((nint)_Dest + 24);
+          }
+        return _Dest;
+    }
+
+    /// <summary>
+    /// Copies the ints of [_First, _Last) into the raw storage at _Dest and returns the end of the
+    /// copies.
+    /// </summary>
+    internal static int* bpc(std.aw _First, std.aw _Last, int* _Dest, std.ff* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
+     { // _Uninit_copy
+        for (; NotEqual(&_First, &_Last); Increment(&_First))
+          { Construct(_Al, _Dest, Dereference(&_First));
+            _Dest++;
+          }
+        return _Dest;
+    }
+
+    /// <summary>
+    /// Move-constructs the strings of [_First, _Last) into the raw storage at _Dest (a heap
+    /// buffer changes hands, inline characters are copied, the source is left empty) and returns
+    /// the end of the moved strings.
+    /// </summary>
+    internal static std.bu* bpm(std.bu* _First, std.bu* _Last, std.bu* _Dest, std.fa* _Al, std.bu* _Kind, std._Nonscalar_ptr_iterator_tag _Tag)
+     { // _Uninit_move
+        for (; _First != _Last; _First = (std.bu*)((nint)_First + 24))
+          { ConstructGuarded(_Al, _Dest, _First);
+            _Dest = (std.bu*)((nint)_Dest + 24);
+          }
+        return _Dest;
+    }
+
+    /// <summary>
+    /// This release layout keeps no list of iterators, so there are none to orphan.
+    /// </summary>
+    internal static void gbz(std._Container_base0* self)
+     { // _Container_base0::_Orphan_all
+    }
+
+    /// <summary>
+    /// Array new: a raw block of _Size bytes.
+    /// </summary>
+    internal static void* gcc(uint _Size)
+     { // operator new[]
+        return @new(_Size);
+    }
+
+    /// <summary>
+    /// Array delete: frees a block from gcc.
+    /// </summary>
+    internal static void gcb(void* _Ptr)
+     { // operator delete[]
+        delete(_Ptr);
+    }
+
+    /// <summary>
+    /// Array delete of a block whose address is kept in a 32-bit slot.
+    /// </summary>
+    internal static void gcb(uint _Ptr)
+     { // operator delete[]
+        gcb((void*)_Ptr);
+    }
+
+    /// <summary>
+    /// Destructor of the 12-byte exception: the message at offset 4 is freed when the flag at
+    /// offset 8 says the exception owns it, and both are cleared.
+    /// </summary>
+    internal static void gci(std.exception* self)
+     { // exception::~exception
+        if (*(int*)((nint)self + 8) != 0)
+          free((void*)*(int*)((nint)self + 4));
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+    }
+
+    /// <summary>
+    /// The first occurrence of the character _Ch (as a char) in _Str, or null. The terminator
+    /// counts as part of the string, so a 0 finds the end.
+    /// </summary>
+    internal static sbyte* ghw(sbyte* _Str, int _Ch)
+     { // strchr
+        for (; *_Str != (sbyte)_Ch; _Str++)
+          if (*_Str == 0)
+            return null;
+        return _Str;
+    }
+
+    /// <summary>
+    /// The global locale implementation, made by gff on first use and kept to the end of the
+    /// program.
+    /// </summary>
+    private static int globalLocimp;
+
+    /// <summary>
+    /// Returns the global locale implementation: 32 bytes with the reference count at offset 4
+    /// (held once by the global itself) and no facets of its own (dyb hands out the one
+    /// codecvt). _Do_incref adds the caller's reference.
+    /// </summary>
+    internal static void* gff(bool _Do_incref)
+     { // locale::_Init
+        if (globalLocimp == 0)
+          { int impl = (int)@new(32u);
+            if (impl == 0)
+              gcj();
+            for (int offset = 0; offset < 32; offset += 4)
+              *(int*)(impl + offset) = 0;
+            *(int*)(impl + 4) = 1;
+            globalLocimp = impl;
+          }
+        if (_Do_incref)
+          *(int*)(globalLocimp + 4) += 1;
+        return (void*)globalLocimp;
+    }
+}

@@ -1,0 +1,706 @@
+// Stream buffer, vector, list and tree internals: the get area of basic_streambuf, the C stream
+// set-up of basic_filebuf, the growth and release of the vectors, and the head nodes and
+// iterator steps of the lists and trees.
+internal unsafe partial class Module1 {
+    /// <summary>
+    /// Reports that the storage asked for cannot be had: the count is past the bound that a 32-bit
+    /// byte size can hold, or new found no memory. It never returns.
+    /// </summary>
+    internal static void gcj()
+     { // std::_Xbad_alloc
+        throw new System.OutOfMemoryException("bad allocation");
+    }
+
+    // basic_streambuf<char> keeps its get and put areas behind pointers: offsets 12, 16, 28, 32,
+    // 44 and 48 point at the first, next and count fields of the read buffer (4, 20, 36) and of
+    // the write buffer (8, 24, 40), or at the matching fields of a C stream.
+
+    internal static unsafe sbyte* geb(std.cs* self)
+     { // basic_streambuf<char, char_traits<char>>::eback
+        return (sbyte*)(**(int **)(((nint)self)+12));
+    }
+    internal static unsafe sbyte* gec(std.cs* self)
+     { // basic_streambuf<char, char_traits<char>>::gptr
+        return (sbyte*)(**(int **)(((nint)self)+28));
+    }
+    internal static unsafe sbyte* gee(std.cs* self)
+     { // basic_streambuf<char, char_traits<char>>::pptr
+        return (sbyte*)(**(int **)(((nint)self)+32));
+    }
+    /// <summary>
+    /// The read end is the read position plus the count still readable. Example: position 100
+    /// with count 5 gives 105.
+    /// </summary>
+    internal static unsafe sbyte* gef(std.cs* self)
+     { // basic_streambuf<char, char_traits<char>>::egptr
+        return (sbyte*)(**(int **)(((nint)self)+28)+**(int **)(((nint)self)+44));
+    }
+    /// <summary>
+    /// Moves the read position by _Off and the readable count the other way, so the read end
+    /// stays where it was.
+    /// </summary>
+    internal static unsafe void geg(std.cs* self, int _Off)
+     { // basic_streambuf<char, char_traits<char>>::gbump
+        **(int **)(((nint)self)+44) = **(int **)(((nint)self)+44)-_Off;
+        **(int **)(((nint)self)+28) = **(int **)(((nint)self)+28)+_Off;
+    }
+    /// <summary>
+    /// Sets the read buffer start, the read position and the read end. The end is kept as the
+    /// count from the position to it.
+    /// </summary>
+    internal static unsafe void geh(std.cs* self, sbyte* _First, sbyte* _Next, int _Last)
+     { // basic_streambuf<char, char_traits<char>>::setg
+        **(int **)(((nint)self)+12) = (int)(_First);
+        **(int **)(((nint)self)+28) = (int)(_Next);
+        **(int **)(((nint)self)+44) = _Last-(int)(_Next);
+    }
+    /// <summary>
+    /// Steps the read position back one byte, one more byte becomes readable, and returns the new
+    /// position.
+    /// </summary>
+    internal static unsafe sbyte* gej(std.cs* self)
+     { // basic_streambuf<char, char_traits<char>>::_Gndec
+        **(int **)(((nint)self)+44) = **(int **)(((nint)self)+44)+1;
+        **(int **)(((nint)self)+28) = **(int **)(((nint)self)+28)-1;
+        return (sbyte*)(**(int **)(((nint)self)+28));
+    }
+    /// <summary>
+    /// Points the six indirections at the buffer's own fields and empties both areas, so no
+    /// buffer is in use.
+    /// </summary>
+    internal static unsafe void gex(std.cs* self)
+     { // basic_streambuf<char, char_traits<char>>::_Init
+        *(int *)(((nint)(self))+12) = (int)(((nint)self)+4);
+        *(int *)(((nint)(self))+16) = (int)(((nint)self)+8);
+        *(int *)(((nint)(self))+28) = (int)(((nint)self)+20);
+        *(int *)(((nint)(self))+32) = (int)(((nint)self)+24);
+        *(int *)(((nint)(self))+44) = (int)(((nint)self)+36);
+        *(int *)(((nint)(self))+48) = (int)(((nint)self)+40);
+        // setp(0, 0), then setg(0, 0, 0).
+        *(int *)(((nint)(self))+8) = 0;
+        *(int *)(((nint)(self))+24) = 0;
+        *(int *)(((nint)(self))+40) = 0;
+        *(int *)(((nint)(self))+4) = 0;
+        *(int *)(((nint)(self))+20) = 0;
+        *(int *)(((nint)(self))+36) = 0;
+    }
+    /// <summary>
+    /// Switches reading over to the put-back byte at offset 68. The read buffer start and end in
+    /// use are saved at 56 and 60 first, unless reading is already on that byte.
+    /// </summary>
+    internal static unsafe void cmz(std.oi* self)
+     { // basic_filebuf<char, char_traits<char>>::_Set_back
+        sbyte* pushback = (sbyte*)(((nint)(self))+68);
+        if ((nint)(geb(((std.cs*)(self))))!=(nint)(pushback))
+          { *(int *)(((nint)(self))+56) = (int)(geb(((std.cs*)(self))));
+            *(int *)(((nint)(self))+60) = (int)(gef(((std.cs*)(self))));
+          }
+        geh(((std.cs*)(self)),pushback,pushback,(int)(pushback)+1);
+    }
+    /// <summary>
+    /// Attaches _File: offset 76 records whether the stream is to be closed (only for _Openfl), 69
+    /// clears the wrote-something flag, 80 holds the stream, 72 the conversion state and 64 the
+    /// facet (none). The stream's own buffer belongs to the C library, so the get and put areas
+    /// stay empty and every character goes through the C stream calls.
+    /// </summary>
+    internal static unsafe void cmv(std.oi* self, int _File, std.oi._Initfl _Which)
+     { // basic_filebuf<char, char_traits<char>>::_Init
+        *(sbyte*)(((nint)(self))+76) = (sbyte)(_Which==std.oi._Initfl._Openfl?1:0);
+        *(sbyte*)(((nint)(self))+69) = 0;
+        gex(((std.cs*)(self)));
+        *(int *)(((nint)(self))+80) = _File;
+        *(int *)(((nint)(self))+72) = 0;
+        *(int *)(((nint)(self))+64) = 0;
+    }
+
+    /// <summary>
+    /// The one conversion facet: a codecvt&lt;char, char&gt;, built on first use and kept to the
+    /// end of the program.
+    /// </summary>
+    private static std.cr* charCodecvt;
+
+    /// <summary>
+    /// Returns the locale's codecvt&lt;char, char&gt; facet. The locales here hold no facets of
+    /// their own, so every locale hands out the same one.
+    /// </summary>
+    internal static unsafe std.cr* dyb(std.locale* _Loc)
+     { // use_facet<codecvt<char, char, _Mbstatet>>
+        if (charCodecvt==null)
+          { // A facet is a table slot and a reference count; this one is never released.
+            std.cr* facet = (std.cr*)(@new(8u));
+            if (facet==null)
+              gcj();
+            *(int *)(facet) = 0;
+            *(int *)(((nint)(facet))+4) = 1;
+            charCodecvt = facet;
+          }
+        return charCodecvt;
+    }
+    /// <summary>
+    /// True when the facet converts nothing. codecvt&lt;char, char&gt;, the only facet dyb hands
+    /// out, passes bytes through unchanged, so this is always true.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool gcw(std.codecvt_base* self)
+     { // codecvt_base::always_noconv
+        return true;
+    }
+
+    /// <summary>
+    /// Makes room for _Count more doubles. While the spare capacity suffices nothing changes;
+    /// otherwise the doubles move to a block of the old capacity plus half (at least the needed
+    /// count) and the old block is freed. Example: 10 doubles in a capacity of 10 grow to 15.
+    /// </summary>
+    internal static unsafe void bgj(std.ds* self, uint _Count)
+     { // vector<double>::_Reserve
+        if (bis(((std.ds*)(self))) < _Count)
+          { uint size = bgh(((std.ds*)(self)));
+            if (bit(((std.ds*)(self)))-size < _Count)
+              gcj();
+            uint capacity = (uint)((*(int *)(((nint)self)+8)-*(int *)(self))>>3);
+            uint newCapacity = biv(((std.ds*)(self)),size+_Count);
+            double* block = Allocate(((std.ev*)(self)),newCapacity);
+            double* first = (double*)(*(int *)(self));
+            double* last = (double*)(*(int *)(((nint)self)+4));
+            UninitializedMove(((std.ds*)(self)),first,last,block);
+            if (first!=null)
+              { biu(((std.ds*)(self)),first,last);
+                biz(((std.ev*)(self)),first,capacity);
+              }
+            gbz(((std._Container_base0*)(self)));
+            *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*8);
+            *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*8);
+            *(int *)(self) = (int)(block);
+          }
+    }
+    /// <summary>
+    /// The same growth for 4-byte ints.
+    /// </summary>
+    internal static unsafe void bhh(std.cj* self, uint _Count)
+     { // vector<int>::_Reserve
+        if (UnusedCapacity(((std.cj*)(self))) < _Count)
+          { uint size = bhe(((std.cj*)(self)));
+            if (MaxSize(((std.cj*)(self)))-size < _Count)
+              gcj();
+            uint capacity = (uint)((*(int *)(((nint)self)+8)-*(int *)(self))>>2);
+            uint newCapacity = GrowTo(((std.cj*)(self)),size+_Count);
+            int* block = Allocate(((std.ff*)(self)),newCapacity);
+            int* first = (int*)(*(int *)(self));
+            int* last = (int*)(*(int *)(((nint)self)+4));
+            UninitializedMove(((std.cj*)(self)),first,last,block);
+            if (first!=null)
+              { DestroyRange(((std.cj*)(self)),first,last);
+                Deallocate(((std.ff*)(self)),first,capacity);
+              }
+            gbz(((std._Container_base0*)(self)));
+            *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*4);
+            *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*4);
+            *(int *)(self) = (int)(block);
+          }
+    }
+    /// <summary>
+    /// Makes room for _Count more 88-byte elements. While the spare capacity suffices nothing
+    /// changes. Otherwise the new capacity is the old one plus half, at least the needed count:
+    /// the elements are copied into the new block through dxg, the old ones destroyed through clf
+    /// and the old block freed. If a copy throws, the copies made so far are destroyed, the new
+    /// block is freed and the vector stays as it was.
+    /// </summary>
+    internal static unsafe void clh(std.no* self, uint _Count)
+     { // vector<Chromatogram_Peak_Group>::_Reserve
+        int first = *(int *)(self);
+        int last = *(int *)(((nint)self)+4);
+        uint size = (uint)(last-first)/88;
+        if ((uint)(*(int *)(((nint)self)+8)-last)/88 < _Count)
+          { uint capacity = dit(((std.no*)(self)));
+            uint limit = dnw(((std.qu*)(self)));
+            if (limit-size < _Count)
+              gcj();
+            uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
+            uint newCapacity = grown < size+_Count ? size+_Count : grown;
+            Chromatogram_Peak_Group* block = diw(((std.qu*)(self)),newCapacity);
+            Chromatogram_Peak_Group* dest = block;
+            bool copied = false;
+            try {
+              for (int source = first; source!=last; source += 88)
+                { dxg(((std.qw*)(self)),dest,(Chromatogram_Peak_Group*)(source));
+                  dest = (Chromatogram_Peak_Group*)(((nint)(dest))+88);
+                }
+              copied = true;
+            } finally {
+              if (copied==false) {
+                clf(((std.no*)(self)),(int)(block),(int)(dest));
+                div(((std.qu*)(self)),block,newCapacity);
+              }
+            }
+            if (first!=0)
+              { clf(((std.no*)(self)),first,last);
+                div(((std.qu*)(self)),(Chromatogram_Peak_Group*)(first),capacity);
+              }
+            gbz(((std._Container_base0*)(self)));
+            *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*88);
+            *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*88);
+            *(int *)(self) = (int)(block);
+          }
+    }
+    /// <summary>
+    /// The same growth for 168-byte elements: dxj copies, bio destroys.
+    /// </summary>
+    internal static unsafe void clr(std.dr* self, uint _Count)
+     { // vector<Chromatogram_Peak_Group_Identify_Align>::_Reserve
+        int first = *(int *)(self);
+        int last = *(int *)(((nint)self)+4);
+        uint size = (uint)(last-first)/168;
+        if ((uint)(*(int *)(((nint)self)+8)-last)/168 < _Count)
+          { uint capacity = diy(((std.dr*)(self)));
+            uint limit = dnx(((std.er*)(self)));
+            if (limit-size < _Count)
+              gcj();
+            uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
+            uint newCapacity = grown < size+_Count ? size+_Count : grown;
+            Chromatogram_Peak_Group_Identify_Align* block = dja(((std.er*)(self)),newCapacity);
+            Chromatogram_Peak_Group_Identify_Align* dest = block;
+            bool copied = false;
+            try {
+              for (int source = first; source!=last; source += 168)
+                { dxj(((std.ft*)(self)),dest,(Chromatogram_Peak_Group_Identify_Align*)(source));
+                  dest = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(dest))+168);
+                }
+              copied = true;
+            } finally {
+              if (copied==false) {
+                bio(((std.dr*)(self)),block,dest);
+                Deallocate(((std.er*)(self)),block,newCapacity);
+              }
+            }
+            if (first!=0)
+              { bio(((std.dr*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),(Chromatogram_Peak_Group_Identify_Align*)(last));
+                Deallocate(((std.er*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),capacity);
+              }
+            gbz(((std._Container_base0*)(self)));
+            *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*168);
+            *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*168);
+            *(int *)(self) = (int)(block);
+          }
+    }
+    /// <summary>
+    /// The same growth for 48-byte elements: dxm copies, clu destroys.
+    /// </summary>
+    internal static unsafe void clw(std.nk* self, uint _Count)
+     { // vector<adduct_configure_node>::_Reserve
+        int first = *(int *)(self);
+        int last = *(int *)(((nint)self)+4);
+        uint size = (uint)(last-first)/48;
+        if ((uint)(*(int *)(((nint)self)+8)-last)/48 < _Count)
+          { uint capacity = djc(((std.nk*)(self)));
+            uint limit = dnz(((std.qz*)(self)));
+            if (limit-size < _Count)
+              gcj();
+            uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
+            uint newCapacity = grown < size+_Count ? size+_Count : grown;
+            adduct_configure_node* block = dny(((std.qz*)(self)),newCapacity);
+            adduct_configure_node* dest = block;
+            bool copied = false;
+            try {
+              for (int source = first; source!=last; source += 48)
+                { dxm(((std.rb*)(self)),dest,(adduct_configure_node*)(source));
+                  dest = (adduct_configure_node*)(((nint)(dest))+48);
+                }
+              copied = true;
+            } finally {
+              if (copied==false) {
+                clu(((std.nk*)(self)),(int)(block),(int)(dest));
+                djd(((std.qz*)(self)),block,newCapacity);
+              }
+            }
+            if (first!=0)
+              { clu(((std.nk*)(self)),first,last);
+                djd(((std.qz*)(self)),(adduct_configure_node*)(first),capacity);
+              }
+            gbz(((std._Container_base0*)(self)));
+            *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*48);
+            *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*48);
+            *(int *)(self) = (int)(block);
+          }
+    }
+    /// <summary>
+    /// Destroys the elements from _First up to _Last, 48 bytes apart: each one's string at offset
+    /// 0 is released through brz.
+    /// </summary>
+    internal static unsafe void clu(std.nk* self, int _First, int _Last)
+     { // vector<adduct_configure_node>::_Destroy
+        for (int node = _First; node!=_Last; node += 48)
+          brz(((adduct_configure_node*)(node)));
+    }
+    /// <summary>
+    /// With storage held, destroys the elements, frees the block and zeros all three addresses;
+    /// otherwise does nothing, so a second call is harmless.
+    /// </summary>
+    internal static unsafe void clx(std.nk* self)
+     { // vector<adduct_configure_node>::_Tidy
+        if (*(int *)(self)!=0)
+          { gbz(((std._Container_base0*)(self)));
+            clu(((std.nk*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+            delete(((void*)(*(int *)(self))));
+            *(int *)(self) = 0;
+            *(int *)(((nint)(self))+4) = 0;
+            *(int *)(((nint)(self))+8) = 0;
+          }
+    }
+    /// <summary>
+    /// The elements need no release, so only the block is freed before the three addresses are
+    /// zeroed.
+    /// </summary>
+    internal static unsafe void cmm(std.dt* self)
+     { // vector<mz_ratio>::_Tidy
+        if (*(int *)(self)!=0)
+          { gbz(((std._Container_base0*)(self)));
+            delete(((void*)(*(int *)(self))));
+            *(int *)(self) = 0;
+            *(int *)(((nint)(self))+4) = 0;
+            *(int *)(((nint)(self))+8) = 0;
+          }
+    }
+    /// <summary>
+    /// The same growth for 152-byte library entries: dyj copies, bsb destroys.
+    /// </summary>
+    internal static unsafe void cni(std.nl* self, uint _Count)
+     { // vector<Compound_Lib_Entry_GC_MS>::_Reserve
+        int first = *(int *)(self);
+        int last = *(int *)(((nint)self)+4);
+        uint size = (uint)(last-first)/152;
+        if ((uint)(*(int *)(((nint)self)+8)-last)/152 < _Count)
+          { uint capacity = djm(((std.nl*)(self)));
+            uint limit = dob(((std.rj*)(self)));
+            if (limit-size < _Count)
+              gcj();
+            uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
+            uint newCapacity = grown < size+_Count ? size+_Count : grown;
+            Compound_Lib_Entry_GC_MS* block = djp(((std.rj*)(self)),newCapacity);
+            Compound_Lib_Entry_GC_MS* dest = block;
+            bool copied = false;
+            try {
+              for (int source = first; source!=last; source += 152)
+                { dyj(((std.rl*)(self)),dest,(Compound_Lib_Entry_GC_MS*)(source));
+                  dest = (Compound_Lib_Entry_GC_MS*)(((nint)(dest))+152);
+                }
+              copied = true;
+            } finally {
+              if (copied==false) {
+                DestroyRange(block,dest,((std.rj*)(self)));
+                djo(((std.rj*)(self)),block,newCapacity);
+              }
+            }
+            if (first!=0)
+              { DestroyRange((Compound_Lib_Entry_GC_MS*)(first),(Compound_Lib_Entry_GC_MS*)(last),((std.rj*)(self)));
+                djo(((std.rj*)(self)),(Compound_Lib_Entry_GC_MS*)(first),capacity);
+              }
+            gbz(((std._Container_base0*)(self)));
+            *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*152);
+            *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*152);
+            *(int *)(self) = (int)(block);
+          }
+    }
+    internal static unsafe void cnj(std.nl* self)
+     { // vector<Compound_Lib_Entry_GC_MS>::_Tidy
+        if (*(int *)(self)!=0)
+          { gbz(((std._Container_base0*)(self)));
+            DestroyRange((Compound_Lib_Entry_GC_MS*)(*(int *)(self)),(Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)self)+4)),((std.rj*)(self)));
+            delete(((void*)(*(int *)(self))));
+            *(int *)(self) = 0;
+            *(int *)(((nint)(self))+4) = 0;
+            *(int *)(((nint)(self))+8) = 0;
+          }
+    }
+    /// <summary>
+    /// Destroys the library entries from _First up to _Last, 152 bytes apart, through bsb.
+    /// </summary>
+    internal static unsafe void DestroyRange(Compound_Lib_Entry_GC_MS* _First, Compound_Lib_Entry_GC_MS* _Last, std.rj* _Al)
+    {
+        for (Compound_Lib_Entry_GC_MS* item = _First; item != _Last; item = (Compound_Lib_Entry_GC_MS*)((byte*)item + 152))
+        {
+            bsb(item);
+        }
+    }
+    /// <summary>
+    /// The same growth for 136-byte elements: dym copies.
+    /// </summary>
+    internal static unsafe void cnz(std.np* self, uint _Count)
+     { // vector<Chromatogram_Peak_Group_Compound>::_Reserve
+        int first = *(int *)(self);
+        int last = *(int *)(((nint)self)+4);
+        uint size = (uint)(last-first)/136;
+        if ((uint)(*(int *)(((nint)self)+8)-last)/136 < _Count)
+          { uint capacity = djs(((std.np*)(self)));
+            uint limit = djw(((std.rp*)(self)));
+            if (limit-size < _Count)
+              gcj();
+            uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
+            uint newCapacity = grown < size+_Count ? size+_Count : grown;
+            Chromatogram_Peak_Group_Compound* block = djv(((std.rp*)(self)),newCapacity);
+            Chromatogram_Peak_Group_Compound* dest = block;
+            bool copied = false;
+            try {
+              for (int source = first; source!=last; source += 136)
+                { dym(((std.rp*)(self)),dest,(Chromatogram_Peak_Group_Compound*)(source));
+                  dest = (Chromatogram_Peak_Group_Compound*)(((nint)(dest))+136);
+                }
+              copied = true;
+            } finally {
+              if (copied==false) {
+                DestroyRange(block,dest,((std.wh*)(self)));
+                dju(((std.wh*)(self)),block,newCapacity);
+              }
+            }
+            if (first!=0)
+              { DestroyRange((Chromatogram_Peak_Group_Compound*)(first),(Chromatogram_Peak_Group_Compound*)(last),((std.wh*)(self)));
+                dju(((std.wh*)(self)),(Chromatogram_Peak_Group_Compound*)(first),capacity);
+              }
+            gbz(((std._Container_base0*)(self)));
+            *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*136);
+            *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*136);
+            *(int *)(self) = (int)(block);
+          }
+    }
+    internal static unsafe void coa(std.np* self)
+     { // vector<Chromatogram_Peak_Group_Compound>::_Tidy
+        if (*(int *)(self)!=0)
+          { gbz(((std._Container_base0*)(self)));
+            DestroyRange((Chromatogram_Peak_Group_Compound*)(*(int *)(self)),(Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)self)+4)),((std.wh*)(self)));
+            delete(((void*)(*(int *)(self))));
+            *(int *)(self) = 0;
+            *(int *)(((nint)(self))+4) = 0;
+            *(int *)(((nint)(self))+8) = 0;
+          }
+    }
+    /// <summary>
+    /// Destroys the 136-byte records from _First up to _Last: the string at 88, then the point
+    /// vector at 0.
+    /// </summary>
+    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Compound* _First, Chromatogram_Peak_Group_Compound* _Last, std.wh* _Al)
+    {
+        for (Chromatogram_Peak_Group_Compound* item = _First; item != _Last; item = (Chromatogram_Peak_Group_Compound*)((byte*)item + 136))
+        {
+            bfq((std.bu*)((byte*)item + 88), true, 0u);
+            bfx((std.dm*)item);
+        }
+    }
+    /// <summary>
+    /// The same growth for 128-byte elements: dyq copies.
+    /// </summary>
+    internal static unsafe void coj(std.dx* self, uint _Count)
+     { // vector<Chromatogram_Peak_Group_Identify>::_Reserve
+        int first = *(int *)(self);
+        int last = *(int *)(((nint)self)+4);
+        uint size = (uint)(last-first)>>7;
+        if ((uint)(*(int *)(((nint)self)+8)-last)>>7 < _Count)
+          { uint capacity = djx(((std.dx*)(self)));
+            uint limit = dka(((std.gg*)(self)));
+            if (limit-size < _Count)
+              gcj();
+            uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
+            uint newCapacity = grown < size+_Count ? size+_Count : grown;
+            Chromatogram_Peak_Group_Identify* block = djz(((std.fi*)(self)),newCapacity);
+            Chromatogram_Peak_Group_Identify* dest = block;
+            bool copied = false;
+            try {
+              for (int source = first; source!=last; source += 128)
+                { dyq(((std.gg*)(self)),dest,(Chromatogram_Peak_Group_Identify*)(source));
+                  dest = (Chromatogram_Peak_Group_Identify*)(((nint)(dest))+128);
+                }
+              copied = true;
+            } finally {
+              if (copied==false) {
+                DestroyRange(block,dest,((std.fi*)(self)));
+                Deallocate(((std.fi*)(self)),block,newCapacity);
+              }
+            }
+            if (first!=0)
+              { DestroyRange((Chromatogram_Peak_Group_Identify*)(first),(Chromatogram_Peak_Group_Identify*)(last),((std.fi*)(self)));
+                Deallocate(((std.fi*)(self)),(Chromatogram_Peak_Group_Identify*)(first),capacity);
+              }
+            gbz(((std._Container_base0*)(self)));
+            *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity<<7);
+            *(int *)(((nint)(self))+4) = (int)(block)+(int)(size<<7);
+            *(int *)(self) = (int)(block);
+          }
+    }
+    /// <summary>
+    /// Destroys the 128-byte records from _First up to _Last: the string at 88, then the point
+    /// vector at 0.
+    /// </summary>
+    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Identify* _First, Chromatogram_Peak_Group_Identify* _Last, std.fi* _Al)
+    {
+        for (Chromatogram_Peak_Group_Identify* item = _First; item != _Last; item = (Chromatogram_Peak_Group_Identify*)((byte*)item + 128))
+        {
+            bfq((std.bu*)((byte*)item + 88), true, 0u);
+            bfx((std.dm*)item);
+        }
+    }
+
+    /// <summary>
+    /// Copy constructor: the point vector at 0 is copied by bea, the peak group fields follow one
+    /// by one, and the two strings are copied by bdu.
+    /// </summary>
+    internal static unsafe Chromatogram_Peak_Group_Identify_Align* bsh(Chromatogram_Peak_Group_Identify_Align* self, Chromatogram_Peak_Group_Identify_Align* _Right)
+     { // Chromatogram_Peak_Group_Identify_Align::Chromatogram_Peak_Group_Identify_Align
+        bea((std.dm*)self, (std.dm*)_Right);
+        self->max_intensity_sum = _Right->max_intensity_sum;
+        self->area = _Right->area;
+        self->peak_time_score = _Right->peak_time_score;
+        self->peak_consistence = _Right->peak_consistence;
+        self->Annot_Compound_Adducts_Bests = _Right->Annot_Compound_Adducts_Bests;
+        self->Annot_Compound_Adducts_PPM = _Right->Annot_Compound_Adducts_PPM;
+        self->Annot_Compound_Adducts_RT_Diff = _Right->Annot_Compound_Adducts_RT_Diff;
+        self->Annot_Compound_Adducts_Fit = _Right->Annot_Compound_Adducts_Fit;
+        self->master_peak_group_id = _Right->master_peak_group_id;
+        self->child_peak_group_id = _Right->child_peak_group_id;
+        self->parallel_child_peak_group_id = _Right->parallel_child_peak_group_id;
+        bdu(&self->Annot_Compound_Adducts, &_Right->Annot_Compound_Adducts);
+        self->annot_neutral_mass = _Right->annot_neutral_mass;
+        self->maxo_ms2_score = _Right->maxo_ms2_score;
+        self->annot_in_source_unique_ms2_feature_id = _Right->annot_in_source_unique_ms2_feature_id;
+        bdu(&self->Adducts_Clusters, &_Right->Adducts_Clusters);
+        self->Identification = _Right->Identification;
+        self->libmz_diff_min = _Right->libmz_diff_min;
+        return self;
+    }
+    /// <summary>
+    /// Copy constructor. The record is laid out as the first 128 bytes of an aligned record: the
+    /// 88-byte peak group (points at 0), the adduct string at 88, the neutral mass at 112 and the
+    /// MS2 score at 120.
+    /// </summary>
+    internal static unsafe Chromatogram_Peak_Group_Identify* bsk(Chromatogram_Peak_Group_Identify* self, Chromatogram_Peak_Group_Identify* _Right)
+     { // Chromatogram_Peak_Group_Identify::Chromatogram_Peak_Group_Identify
+        Chromatogram_Peak_Group* group = (Chromatogram_Peak_Group*)self;
+        Chromatogram_Peak_Group* source = (Chromatogram_Peak_Group*)_Right;
+        bea((std.dm*)group, (std.dm*)source);
+        group->max_intensity_sum = source->max_intensity_sum;
+        group->area = source->area;
+        group->peak_time_score = source->peak_time_score;
+        group->peak_consistence = source->peak_consistence;
+        group->Annot_Compound_Adducts_Bests = source->Annot_Compound_Adducts_Bests;
+        group->Annot_Compound_Adducts_PPM = source->Annot_Compound_Adducts_PPM;
+        group->Annot_Compound_Adducts_RT_Diff = source->Annot_Compound_Adducts_RT_Diff;
+        group->Annot_Compound_Adducts_Fit = source->Annot_Compound_Adducts_Fit;
+        group->master_peak_group_id = source->master_peak_group_id;
+        group->child_peak_group_id = source->child_peak_group_id;
+        group->parallel_child_peak_group_id = source->parallel_child_peak_group_id;
+        bdu((std.bu*)((byte*)self + 88), (std.bu*)((byte*)_Right + 88));
+        *(double*)((byte*)self + 112) = *(double*)((byte*)_Right + 112);
+        *(double*)((byte*)self + 120) = *(double*)((byte*)_Right + 120);
+        return self;
+    }
+    /// <summary>
+    /// Copy constructor. The record is an identified group (the 128 bytes that bsk copies) with
+    /// the in-source MS2 feature id at 128.
+    /// </summary>
+    internal static unsafe Chromatogram_Peak_Group_Compound* bsi(Chromatogram_Peak_Group_Compound* self, Chromatogram_Peak_Group_Compound* _Right)
+     { // Chromatogram_Peak_Group_Compound::Chromatogram_Peak_Group_Compound
+        bsk((Chromatogram_Peak_Group_Identify*)self, (Chromatogram_Peak_Group_Identify*)_Right);
+        *(int*)((byte*)self + 128) = *(int*)((byte*)_Right + 128);
+        return self;
+    }
+
+    /// <summary>
+    /// Allocates a 56-byte list node and links it: to _Next and _Prev, or to itself when _Next is
+    /// 0, which is how a head node starts.
+    /// </summary>
+    internal static unsafe std.ru* dog(std.rv* self, int _Next, int _Prev)
+     { // _List_alloc::_Buynode0
+        std.ru* node = dsb(((std.wi*)(self)),1u);
+        if (_Next==0)
+          { _Next = (int)(node);
+            _Prev = (int)(node);
+          }
+        *(int *)(node) = _Next;
+        *(int *)(((nint)(node))+4) = _Prev;
+        return node;
+    }
+    /// <summary>
+    /// A head node has its left (0), parent (4) and right (8) links on itself, the color byte at
+    /// 12 set to black (1) and the nil byte at 13 set.
+    /// </summary>
+    internal static unsafe std.sg* drg(std.sh* self)
+     { // _Tree_alloc::_Buyheadnode
+        std.sg* node = dsc(((std.wj*)(self)),1u);
+        *dkp(node) = node;
+        *dkq(node) = node;
+        *dkr(node) = node;
+        *dop(node) = 1;
+        *dko(node) = 1;
+        return node;
+    }
+    internal static unsafe std.sk* drj(std.sl* self)
+     { // _Tree_alloc::_Buyheadnode
+        std.sk* node = dsd(((std.wk*)(self)),1u);
+        *dkz(node) = node;
+        *dla(node) = node;
+        *dlb(node) = node;
+        *doz(node) = 1;
+        *dky(node) = 1;
+        return node;
+    }
+    internal static unsafe std.sn* drm(std.so* self)
+     { // _Tree_alloc::_Buyheadnode
+        std.sn* node = dse(((std.wl*)(self)),1u);
+        *(std.sn**)(node) = node;
+        *dli(node) = node;
+        *dlj(node) = node;
+        *dpj(node) = 1;
+        *dlh(node) = 1;
+        return node;
+    }
+    internal static unsafe std.tr* drv(std.ts* self)
+     { // _Tree_alloc::_Buyheadnode
+        std.tr* node = dsi(((std.wn*)(self)),1u);
+        *dng(node) = node;
+        *dnh(node) = node;
+        *dni(node) = node;
+        *dqk(node) = 1;
+        *dnf(node) = 1;
+        return node;
+    }
+    /// <summary>
+    /// Steps to the next node in key order: the leftmost node of the right subtree, or else the
+    /// first ancestor reached from a left child (the head past the last node). At the head it
+    /// stays put.
+    /// </summary>
+    internal static unsafe std.st* drp(std.st* self)
+     { // _Tree_unchecked_const_iterator::operator++
+        std.sg* node = (std.sg*)(*(int *)(self));
+        if (*dko(node)==0)
+          { if (*dko(*dkr(node))==0)
+              { node = *dkr(node);
+                while (*dko(*dkp(node))==0)
+                  node = *dkp(node);
+              }
+            else
+              { std.sg* parent;
+                while (*dko(parent = *dkq(node))==0 && node==*dkr(parent))
+                  node = parent;
+                node = parent;
+              }
+            *(int *)(self) = (int)(node);
+          }
+        return self;
+    }
+    internal static unsafe std.ta* drr(std.ta* self)
+     { // _Tree_unchecked_const_iterator::operator++
+        std.sk* node = (std.sk*)(*(int *)(self));
+        if (*dky(node)==0)
+          { if (*dky(*dlb(node))==0)
+              { node = *dlb(node);
+                while (*dky(*dkz(node))==0)
+                  node = *dkz(node);
+              }
+            else
+              { std.sk* parent;
+                while (*dky(parent = *dla(node))==0 && node==*dlb(parent))
+                  node = parent;
+                node = parent;
+              }
+            *(int *)(self) = (int)(node);
+          }
+        return self;
+    }
+} // Module1

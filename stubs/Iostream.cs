@@ -1,0 +1,31 @@
+// Stand-in for the C++ file and input streams (basic_fstream, basic_ifstream, basic_ofstream,
+// basic_ios, basic_istream's sentry and getline). Their objects and the virtual calls into their
+// stream buffers are not part of this program, and nothing in it makes such a stream, so the
+// destructors have nothing to release and getline reports that it is not available.
+internal unsafe partial class Module1
+{
+    internal static void bvf(std.cc._Sentry_base* self)
+     { // basic_istream::_Sentry_base::~_Sentry_base
+    }
+
+    internal static void bzg(std.ni* self)
+     { // ~basic_fstream
+    }
+
+    internal static void bzv(std.nj* self)
+     { // ~basic_ifstream
+    }
+
+    internal static void can(std.nn* self)
+     { // ~basic_ofstream
+    }
+
+    internal static void gdm(std.da* self)
+     { // ~basic_ios
+    }
+
+    internal static std.cc* gih(std.cc* _Istr, std.bu* _Str, sbyte _Delim)
+     { // std::getline(basic_istream&, basic_string&, char)
+        throw new System.NotSupportedException("getline: input streams are not available");
+    }
+}
