@@ -51,8 +51,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Starts listing the folder of a pattern "folder\*": ".", ".." and then each entry. It
-    /// returns a search handle, or -1 when the folder cannot be read.
+    /// Starts listing the folder of a pattern "folder\*": ".", ".." and then each entry, in name
+    /// order as NTFS gives them. It returns a search handle, or -1 when the folder cannot be read.
     /// </summary>
     internal static void* FindFirstFileA(sbyte* lpFileName, _WIN32_FIND_DATAA* lpFindFileData)
     {
@@ -61,6 +61,7 @@ internal unsafe partial class Module1
         try
         {
             entries.AddRange(Directory.GetFileSystemEntries(folder.Length == 0 ? "/" : folder));
+            entries.Sort(System.StringComparer.OrdinalIgnoreCase);
         }
         catch (System.Exception)
         {

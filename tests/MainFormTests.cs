@@ -74,7 +74,7 @@ namespace Tests
         {
             form.folderBox.Text = dir;
             form.openButton.PerformClick();
-            CollectionAssert.AreEquivalent(new[] { "edges.txt", "sample.txt" }, form.fileList.Items.Cast<string>());
+            CollectionAssert.AreEqual(new[] { "edges.txt", "sample.txt" }, form.fileList.Items.Cast<string>());
             Choose("sample.txt");
 
             // 10 ppm of 100 is 0.001: 100.004 is outside, 99.9995 inside; scan 3 has no point near.
@@ -83,7 +83,7 @@ namespace Tests
 
             form.clearButton.PerformClick();
             Assert.AreEqual(0, form.graph.GraphPane.CurveList.Count);
-            Choose("sample.txt");
+            form.fileList.SelectedItem = "sample.txt";
             Assert.AreEqual(new[] { new[] { 1.0, 7 }, new[] { 2.0, 0 }, new[] { 3.0, 0 } }, Extract("200", "1", false));
         }
 

@@ -17,8 +17,10 @@ namespace MET_PRINENIX_FORM
         internal readonly TextBox folderBox = new TextBox { Left = 10, Top = 10, Width = 400 };
         internal readonly Button openButton = new Button { Left = 420, Top = 8, Text = "Open" };
         internal readonly ListBox fileList = new ListBox { Left = 10, Top = 40, Width = 200, Height = 420 };
-        internal readonly TextBox mzBox = new TextBox { Left = 220, Top = 40, Width = 100 };
-        internal readonly TextBox toleranceBox = new TextBox { Left = 330, Top = 40, Width = 60, Text = "10" };
+        private readonly System.Windows.Forms.Label mzLabel = new System.Windows.Forms.Label { Left = 220, Top = 43, Width = 32, Text = "m/z" };
+        internal readonly TextBox mzBox = new TextBox { Left = 252, Top = 40, Width = 80 };
+        private readonly System.Windows.Forms.Label toleranceLabel = new System.Windows.Forms.Label { Left = 336, Top = 43, Width = 14, Text = "±" };
+        internal readonly TextBox toleranceBox = new TextBox { Left = 350, Top = 40, Width = 45, Text = "10" };
         internal readonly RadioButton ppmButton = new RadioButton { Left = 400, Top = 40, Width = 50, Text = "ppm", Checked = true };
         internal readonly RadioButton daButton = new RadioButton { Left = 450, Top = 40, Width = 50, Text = "Da" };
         internal readonly Button extractButton = new Button { Left = 510, Top = 38, Text = "Extract" };
@@ -32,7 +34,7 @@ namespace MET_PRINENIX_FORM
         {
             Text = "MET_PRINENIX";
             ClientSize = new Size(790, 470);
-            Controls.AddRange(new Control[] { folderBox, openButton, fileList, mzBox, toleranceBox, ppmButton, daButton, extractButton, clearButton, graph });
+            Controls.AddRange(new Control[] { folderBox, openButton, fileList, mzLabel, mzBox, toleranceLabel, toleranceBox, ppmButton, daButton, extractButton, clearButton, graph });
             graph.GraphPane.Title.Text = "Extracted ion chromatogram";
             graph.GraphPane.XAxis.Title.Text = "Retention time";
             graph.GraphPane.YAxis.Title.Text = "Intensity";
@@ -132,10 +134,11 @@ namespace MET_PRINENIX_FORM
             graph.Invalidate();
         }
 
-        /// <summary>Empties the engine and the plot.</summary>
+        /// <summary>Empties the engine and the plot; choosing a file loads it again.</summary>
         private void Clear()
         {
             Module1.btu(engine);
+            fileList.ClearSelected();
             graph.GraphPane.CurveList.Clear();
             graph.Invalidate();
         }
