@@ -36,7 +36,7 @@ unsafe class Program
         {
             t.setRow(r);
             Console.WriteLine("table: {0} {1}", new string(t.fieldValue(0)),
-                t.fieldIsNull(1) ? "NULL" : new string(t.fieldValue(1)));
+                new string(t.fieldValue(1, S("NULL"))));
         }
         t.free();
 
