@@ -538,23 +538,12 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// Copy constructor: the point vector at 0 is copied by bea, the peak group fields follow one
+    /// Copy constructor: the leading peak group is copied by btc, then the own fields follow one
     /// by one, and the two strings are copied by bdu.
     /// </summary>
     internal static unsafe Chromatogram_Peak_Group_Identify_Align* bsh(Chromatogram_Peak_Group_Identify_Align* self, Chromatogram_Peak_Group_Identify_Align* _Right)
      { // Chromatogram_Peak_Group_Identify_Align::Chromatogram_Peak_Group_Identify_Align
-        bea((std.dm*)self, (std.dm*)_Right);
-        self->max_intensity_sum = _Right->max_intensity_sum;
-        self->area = _Right->area;
-        self->peak_time_score = _Right->peak_time_score;
-        self->peak_consistence = _Right->peak_consistence;
-        self->Annot_Compound_Adducts_Bests = _Right->Annot_Compound_Adducts_Bests;
-        self->Annot_Compound_Adducts_PPM = _Right->Annot_Compound_Adducts_PPM;
-        self->Annot_Compound_Adducts_RT_Diff = _Right->Annot_Compound_Adducts_RT_Diff;
-        self->Annot_Compound_Adducts_Fit = _Right->Annot_Compound_Adducts_Fit;
-        self->master_peak_group_id = _Right->master_peak_group_id;
-        self->child_peak_group_id = _Right->child_peak_group_id;
-        self->parallel_child_peak_group_id = _Right->parallel_child_peak_group_id;
+        btc((Chromatogram_Peak_Group*)self, (Chromatogram_Peak_Group*)_Right);
         bdu(&self->Annot_Compound_Adducts, &_Right->Annot_Compound_Adducts);
         self->annot_neutral_mass = _Right->annot_neutral_mass;
         self->maxo_ms2_score = _Right->maxo_ms2_score;
@@ -571,20 +560,7 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static unsafe Chromatogram_Peak_Group_Identify* bsk(Chromatogram_Peak_Group_Identify* self, Chromatogram_Peak_Group_Identify* _Right)
      { // Chromatogram_Peak_Group_Identify::Chromatogram_Peak_Group_Identify
-        Chromatogram_Peak_Group* group = (Chromatogram_Peak_Group*)self;
-        Chromatogram_Peak_Group* source = (Chromatogram_Peak_Group*)_Right;
-        bea((std.dm*)group, (std.dm*)source);
-        group->max_intensity_sum = source->max_intensity_sum;
-        group->area = source->area;
-        group->peak_time_score = source->peak_time_score;
-        group->peak_consistence = source->peak_consistence;
-        group->Annot_Compound_Adducts_Bests = source->Annot_Compound_Adducts_Bests;
-        group->Annot_Compound_Adducts_PPM = source->Annot_Compound_Adducts_PPM;
-        group->Annot_Compound_Adducts_RT_Diff = source->Annot_Compound_Adducts_RT_Diff;
-        group->Annot_Compound_Adducts_Fit = source->Annot_Compound_Adducts_Fit;
-        group->master_peak_group_id = source->master_peak_group_id;
-        group->child_peak_group_id = source->child_peak_group_id;
-        group->parallel_child_peak_group_id = source->parallel_child_peak_group_id;
+        btc((Chromatogram_Peak_Group*)self, (Chromatogram_Peak_Group*)_Right);
         bdu((std.bu*)((byte*)self + 88), (std.bu*)((byte*)_Right + 88));
         *(double*)((byte*)self + 112) = *(double*)((byte*)_Right + 112);
         *(double*)((byte*)self + 120) = *(double*)((byte*)_Right + 120);
