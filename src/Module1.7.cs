@@ -473,13 +473,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void chw(std.od* self)
      { // vector<float>::_Tidy_deallocate
-        if (*(int*)self != 0)
-          { gbz((std._Container_base0*)self);
-            delete((void*)*(int*)self);
-            *(int*)self = 0;
-            *(int*)((nint)self + 4) = 0;
-            *(int*)((nint)self + 8) = 0;
-          }
+        bfx((std.dm*)self);
     }
 
     /// <summary>
@@ -500,17 +494,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The 16-byte points need no destruction; only the storage is freed.
+    /// The 16-byte points need no destruction; only the storage is freed, as bfx frees it.
     /// </summary>
     internal static void cjb(std.dn* self)
      { // vector<Spectrum_Data_Point>::_Tidy_deallocate
-        if (*(int*)self != 0)
-          { gbz((std._Container_base0*)self);
-            delete((void*)*(int*)self);
-            *(int*)self = 0;
-            *(int*)((nint)self + 4) = 0;
-            *(int*)((nint)self + 8) = 0;
-          }
+        bfx((std.dm*)self);
     }
 
     /// <summary>
@@ -533,17 +521,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The 48-byte scan records need no destruction; only the storage is freed.
+    /// The 48-byte scan records need no destruction; only the storage is freed, as bfx frees it.
     /// </summary>
     internal static void cka(std.nr* self)
      { // vector<Spectrum_Scan>::_Tidy_deallocate
-        if (*(int*)self != 0)
-          { gbz((std._Container_base0*)self);
-            delete((void*)*(int*)self);
-            *(int*)self = 0;
-            *(int*)((nint)self + 4) = 0;
-            *(int*)((nint)self + 8) = 0;
-          }
+        bfx((std.dm*)self);
     }
 
     /// <summary>

@@ -352,13 +352,7 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static unsafe void cmm(std.dt* self)
      { // vector<mz_ratio>::_Tidy
-        if (*(int *)(self)!=0)
-          { gbz(((std._Container_base0*)(self)));
-            delete(((void*)(*(int *)(self))));
-            *(int *)(self) = 0;
-            *(int *)(((nint)(self))+4) = 0;
-            *(int *)(((nint)(self))+8) = 0;
-          }
+        bfx(((std.dm*)(self)));
     }
     /// <summary>
     /// The same growth for 152-byte library entries: dyj copies, bsb destroys.

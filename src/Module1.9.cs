@@ -141,24 +141,16 @@ internal unsafe partial class Module1
     internal static std.ds* bem(std.ds* self, std.ds* _Right)
     { // vector<double>::vector
         uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) >> 3);
-        *(int*)self = 0;
-        *(int*)((byte*)self + 4) = 0;
-        *(int*)((byte*)self + 8) = 0;
+        bem(self);
         if (count != 0u)
         {
-            if (count > 536870911u)
-            {
-                gcj();
-            }
-            else
-            {
-                std.ev allocator = default(std.ev);
-                double* block = Allocate(&allocator, count);
-                *(int*)self = (int)block;
-                *(int*)((byte*)self + 8) = (int)(block + count);
-                double* last = UninitializedCopy((double*)(*(int*)_Right), (double*)(*(int*)((byte*)_Right + 4)), block, &allocator, null, default(std._Scalar_ptr_iterator_tag));
-                *(int*)((byte*)self + 4) = (int)last;
-            }
+            // Allocate checks the count against its bound and calls gcj past it.
+            std.ev allocator = default(std.ev);
+            double* block = Allocate(&allocator, count);
+            *(int*)self = (int)block;
+            *(int*)((byte*)self + 8) = (int)(block + count);
+            double* last = UninitializedCopy((double*)(*(int*)_Right), (double*)(*(int*)((byte*)_Right + 4)), block, &allocator, null, default(std._Scalar_ptr_iterator_tag));
+            *(int*)((byte*)self + 4) = (int)last;
         }
         return self;
     }
