@@ -266,7 +266,7 @@ internal partial class Module1
 
     internal static unsafe uint Size(std.ds* _this)
     {
-        return (uint)((*(int*)((byte*)_this + 8) - *(int*)_this) >> 3);
+        return (uint)((*(int*)((byte*)_this + 4) - *(int*)_this) >> 3);
     }
 
     internal static unsafe void Deallocate(std.et* _this, double* _Ptr, uint _Count)
@@ -302,7 +302,7 @@ internal partial class Module1
 
     internal static unsafe uint Size(std.ck* _this)
     {
-        return (uint)((*(int*)((byte*)_this + 8) - *(int*)_this) / 24);
+        return (uint)((*(int*)((byte*)_this + 4) - *(int*)_this) / 24);
     }
 
     internal static unsafe std.ey* SelectOnCopy(std.ey* _this, std.ey* _Al)
@@ -349,7 +349,7 @@ internal partial class Module1
 
     internal static unsafe uint Size(std.cj* _this)
     {
-        return (uint)((*(int*)((byte*)_this + 8) - *(int*)_this) >> 2);
+        return (uint)((*(int*)((byte*)_this + 4) - *(int*)_this) >> 2);
     }
 
     internal static unsafe std.fd* SelectOnCopy(std.fd* _this, std.fd* _Al)

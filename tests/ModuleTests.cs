@@ -57,6 +57,7 @@ namespace Tests
             }
             CollectionAssert.AreEqual(new double[] { 10, 20, 10, 20, 10, 20, 10, 20 },
                 new[] { doubles.first[0], doubles.first[1], doubles.first[2], doubles.first[3], doubles.first[4], doubles.first[5], doubles.first[6], doubles.first[7] });
+            Assert.AreEqual(8u, Module1.Size(&doubles), "eight elements in storage for nine");
             Module1.ben(&doubles);
 
             std.cj ints;
@@ -70,6 +71,8 @@ namespace Tests
             }
             Assert.AreEqual(6, (*((int*)&ints + 1) - *(int*)&ints) / 4);
             Assert.AreEqual(7, ((int*)*(int*)&ints)[5]);
+            Module1.bfb(&ints, &seven);
+            Assert.AreEqual(7u, Module1.Size(&ints), "seven elements in storage for nine");
             Module1.bfc(&ints);
 
             // bey moves its element in (through bfl): the source is left empty.
@@ -84,6 +87,7 @@ namespace Tests
                 Module1.bey(&strings, (std.bu*)*(int*)&strings + i);
             }
             Assert.AreEqual(5, (*((int*)&strings + 1) - *(int*)&strings) / 24);
+            Assert.AreEqual(5u, Module1.Size(&strings), "five elements in storage for six");
             for (int i = 0; i < 5; i++)
             {
                 Assert.AreEqual(i == 4 ? "a string longer than sixteen" : "", Text((std.bu*)*(int*)&strings + i));
