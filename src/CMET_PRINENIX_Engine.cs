@@ -4,7 +4,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The engine, 512 bytes. A loaded sample (LoadSample) is kept in this layout, which bup hands on to
+/// The engine, 512 bytes. A loaded sample (LoadSample) is kept in this layout, which ExtractEic hands on to
 /// EIC_extraction_binning:
 ///   168  uint      scan count
 ///   172  uint      point count, all scans together
@@ -14,8 +14,8 @@ using System.Runtime.InteropServices;
 ///   188  int[]     point count of each scan
 ///   192  double[]  intensity of each point
 ///   196  int[]     scan number of each scan
-///   200  a buffer that btu also releases (not used by loading)
-/// The buffers come from gcc and are released by btu through gcb. The containers: 204
+///   200  a buffer that ReleaseBuffers also releases (not used by loading)
+/// The buffers come from NewArray and are released by ReleaseBuffers through DeleteArray. The containers: 204
 /// vector&lt;Spectrum_Scan&gt; (one record per scan), 216 a list, 224 vector&lt;Chromatogram_Peak&gt;,
 /// 236 vector&lt;Chromatogram_Peak_Group&gt;, 248 vector&lt;Chromatogram_Peak_Group_Identify_Align&gt;,
 /// 476 and 488 vector&lt;double&gt;, 500 vector&lt;mz_ratio&gt;.
@@ -35,32 +35,32 @@ internal unsafe partial class Module1
         {
             self[i] = 0;
         }
-        bwx((std.nr*)(self + 204));
-        bxf((std.nq*)(self + 216));
-        bxr((std.nm*)(self + 224));
-        byd((std.no*)(self + 236));
-        beh((std.dr*)(self + 248));
-        bem((std.ds*)(self + 476));
-        bem((std.ds*)(self + 488));
-        bzb((std.dt*)(self + 500));
+        ConstructVector((std.nr*)(self + 204));
+        ConstructList((std.nq*)(self + 216));
+        ConstructVector((std.nm*)(self + 224));
+        ConstructVector((std.no*)(self + 236));
+        ConstructVector((std.dr*)(self + 248));
+        ConstructVector((std.ds*)(self + 476));
+        ConstructVector((std.ds*)(self + 488));
+        ConstructVector((std.dt*)(self + 500));
         return (CMET_PRINENIX_Engine*)self;
     }
 
     /// <summary>
-    /// Engine destructor: releases what btu releases, then the containers' storage and the list's
+    /// Engine destructor: releases what ReleaseBuffers releases, then the containers' storage and the list's
     /// head node.
     /// </summary>
-    internal static void btt(CMET_PRINENIX_Engine* self)
+    internal static void DestructEngine(CMET_PRINENIX_Engine* self)
     {
-        btu(self);
-        bwy((std.nr*)((byte*)self + 204));
+        ReleaseBuffers(self);
+        DestructVector((std.nr*)((byte*)self + 204));
         delete((void*)*(int*)((byte*)self + 216));
-        bxs((std.nm*)((byte*)self + 224));
-        bye((std.no*)((byte*)self + 236));
-        bei((std.dr*)((byte*)self + 248));
-        ben((std.ds*)((byte*)self + 476));
-        ben((std.ds*)((byte*)self + 488));
-        bzc((std.dt*)((byte*)self + 500));
+        DestructVector((std.nm*)((byte*)self + 224));
+        DestructVector((std.no*)((byte*)self + 236));
+        DestructVector((std.dr*)((byte*)self + 248));
+        DestructVector((std.ds*)((byte*)self + 476));
+        DestructVector((std.ds*)((byte*)self + 488));
+        DestructVector((std.dt*)((byte*)self + 500));
     }
 
     /// <summary>
@@ -87,7 +87,7 @@ internal unsafe partial class Module1
             points.Add(new[] { double.Parse(fields[0], CultureInfo.InvariantCulture),
                 double.Parse(fields[1], CultureInfo.InvariantCulture), double.Parse(fields[2], CultureInfo.InvariantCulture) });
         }
-        btu(self);
+        ReleaseBuffers(self);
         byte* engine = (byte*)self;
         uint scans = 0;
         for (int i = 0; i < points.Count; i++)
@@ -98,12 +98,12 @@ internal unsafe partial class Module1
             }
         }
         uint count = (uint)points.Count;
-        double* rt = (double*)gcc(scans * 8u);
-        int* start = (int*)gcc(scans * 4u);
-        double* mz = (double*)gcc(count * 8u);
-        int* size = (int*)gcc(scans * 4u);
-        double* intensity = (double*)gcc(count * 8u);
-        int* number = (int*)gcc(scans * 4u);
+        double* rt = (double*)NewArray(scans * 8u);
+        int* start = (int*)NewArray(scans * 4u);
+        double* mz = (double*)NewArray(count * 8u);
+        int* size = (int*)NewArray(scans * 4u);
+        double* intensity = (double*)NewArray(count * 8u);
+        int* number = (int*)NewArray(scans * 4u);
         *(int*)(engine + 176) = (int)rt;
         *(int*)(engine + 180) = (int)start;
         *(int*)(engine + 184) = (int)mz;
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
             record.scan = number[s];
             record.point_start = start[s];
             record.point_count = size[s];
-            bxd((std.nr*)(engine + 204), &record);
+            PushBack((std.nr*)(engine + 204), &record);
         }
         return scans;
     }
@@ -160,8 +160,8 @@ internal unsafe partial class Module1
         double tolerance = PPM_DA ? mass_bin * ppm / 1000000.0 : bin_size;
         std.dm* trace = &EIC_extracted->Chromatogram_Peak_Indexes;
         Data_Point empty = default(Data_Point);
-        bvz(trace, scan_end - scan_first, &empty);
-        Data_Point* point = bvv(trace);
+        Assign(trace, scan_end - scan_first, &empty);
+        Data_Point* point = Data(trace);
         EIC_extracted->mz = mass_bin;
         EIC_extracted->max_intensity = 0;
         EIC_extracted->max_intensity_rt = 0;

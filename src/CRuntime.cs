@@ -22,7 +22,7 @@ internal struct tm
 }
 
 /// <summary>
-/// A directory stream of brq/brr/brs: the current entry (a dirent) in bytes 0-271, the find data
+/// A directory stream of opendir/readdir/closedir: the current entry (a dirent) in bytes 0-271, the find data
 /// at 272, the first-entry flag at 592, the search handle at 596 and the search path from 600.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 864)] internal struct DIR { }

@@ -4,7 +4,7 @@ internal partial class Module1 {
     /// element's address, 4 the address one past the last, and 8 the end of capacity, each as 32
     /// bits. Elements here are 88 bytes.
     /// </summary>
-    internal static unsafe void byj(std.no* self, Chromatogram_Peak_Group* _Val)
+    internal static unsafe void PushBack(std.no* self, Chromatogram_Peak_Group* _Val)
      { // vector<Chromatogram_Peak_Group>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -17,13 +17,13 @@ internal partial class Module1 {
           inside = 0;
         }
         if (inside!=0) {
-            // The element is kept as an index, not an address, because clh may move the storage
+            // The element is kept as an index, not an address, because Reserve may move the storage
             // and leave _Val dangling. Example: _Val 176 bytes past first gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/88;
-            // The storage is full when last has reached the capacity end, so clh is asked for room
+            // The storage is full when last has reached the capacity end, so Reserve is asked for room
             // for one more element before anything is written.
             if ((int)last==*(int *)(((nint)(self))+8))
-              clh(((std.no*)(self)),((uint)(1u)));
+              Reserve(((std.no*)(self)),((uint)(1u)));
             // The source address is rebuilt from the index against the possibly new first, so the
             // copy reads the moved element.
             Chromatogram_Peak_Group* source = (Chromatogram_Peak_Group*)(index*88+*(int *)(((nint)self)));
@@ -33,10 +33,10 @@ internal partial class Module1 {
             try {
               // A null slot is skipped, but last is still advanced below.
               if (slot!=null)
-                btc(((Chromatogram_Peak_Group*)(slot)),((Chromatogram_Peak_Group*)(source)));
+                ConstructChromatogramPeakGroup(((Chromatogram_Peak_Group*)(slot)),((Chromatogram_Peak_Group*)(source)));
               constructed = true;
             } finally {
-              // If btc throws, constructed stays false and delete is called on the slot before the
+              // If ConstructChromatogramPeakGroup throws, constructed stays false and delete is called on the slot before the
               // exception continues. Last is then never advanced, so the size is unchanged.
               if (constructed==false) {
                 delete(((void*)(guard)),((void*)(slot)));
@@ -46,13 +46,13 @@ internal partial class Module1 {
           } else {
             // _Val lies outside the list, so growing cannot move it and it is copied directly.
             if ((int)last==*(int *)(((nint)(self))+8))
-              clh(((std.no*)(self)),((uint)(1u)));
+              Reserve(((std.no*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group* slot = (Chromatogram_Peak_Group*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                btc(((Chromatogram_Peak_Group*)(slot)),((Chromatogram_Peak_Group*)(_Val)));
+                ConstructChromatogramPeakGroup(((Chromatogram_Peak_Group*)(slot)),((Chromatogram_Peak_Group*)(_Val)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -63,28 +63,28 @@ internal partial class Module1 {
           }
     }
     /// <summary>
-    /// Empties the list. gbz runs first, then clf receives the first and last addresses, then last
+    /// Empties the list. OrphanAll runs first, then Destroy receives the first and last addresses, then last
     /// is set back to first. The storage and the capacity at offset 8 stay as they were.
     /// </summary>
-    internal static unsafe void byk(std.no* self)
+    internal static unsafe void Clear(std.no* self)
      { // vector<Chromatogram_Peak_Group>::_Tidy
-        gbz(((std._Container_base0*)(self)));
-        clf(((std.no*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+        OrphanAll(((std._Container_base0*)(self)));
+        Destroy(((std.no*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
     /// Copies the first-element address into the caller's iterator and returns that same iterator.
     /// </summary>
-    internal static unsafe std.eq* byl(std.dr* self, std.eq* it)
+    internal static unsafe std.eq* Begin(std.dr* self, std.eq* it)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
     /// <summary>
-    /// Follows the same append rules as the 88-byte list, with 168-byte elements. clr grows the
-    /// storage and bsh copies.
+    /// Follows the same append rules as the 88-byte list, with 168-byte elements. Reserve grows the
+    /// storage and ConstructChromatogramPeakGroupIdentifyAlign copies.
     /// </summary>
-    internal static unsafe void bym(std.dr* self, Chromatogram_Peak_Group_Identify_Align* _Val)
+    internal static unsafe void PushBack(std.dr* self, Chromatogram_Peak_Group_Identify_Align* _Val)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -98,14 +98,14 @@ internal partial class Module1 {
             // Example: _Val 336 bytes past first gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/168;
             if ((int)last==*(int *)(((nint)(self))+8))
-              clr(((std.dr*)(self)),((uint)(1u)));
+              Reserve(((std.dr*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Identify_Align* source = (Chromatogram_Peak_Group_Identify_Align*)(index*168+*(int *)(((nint)self)));
             Chromatogram_Peak_Group_Identify_Align* slot = (Chromatogram_Peak_Group_Identify_Align*)(*(int *)(((nint)self)+4));
             Chromatogram_Peak_Group_Identify_Align* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                bsh(((Chromatogram_Peak_Group_Identify_Align*)(slot)),((Chromatogram_Peak_Group_Identify_Align*)(source)));
+                ConstructChromatogramPeakGroupIdentifyAlign(((Chromatogram_Peak_Group_Identify_Align*)(slot)),((Chromatogram_Peak_Group_Identify_Align*)(source)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -115,13 +115,13 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+168;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              clr(((std.dr*)(self)),((uint)(1u)));
+              Reserve(((std.dr*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Identify_Align* slot = (Chromatogram_Peak_Group_Identify_Align*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group_Identify_Align* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                bsh(((Chromatogram_Peak_Group_Identify_Align*)(slot)),((Chromatogram_Peak_Group_Identify_Align*)(_Val)));
+                ConstructChromatogramPeakGroupIdentifyAlign(((Chromatogram_Peak_Group_Identify_Align*)(slot)),((Chromatogram_Peak_Group_Identify_Align*)(_Val)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -134,39 +134,39 @@ internal partial class Module1 {
     /// <summary>
     /// Uses the same clearing order as the other _Tidy helpers, and capacity is kept.
     /// </summary>
-    internal static unsafe void byn(std.dr* self)
+    internal static unsafe void Clear(std.dr* self)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::_Tidy
-        gbz(((std._Container_base0*)(self)));
-        bio(((std.dr*)(self)),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(self),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(((nint)self)+4));
+        OrphanAll(((std._Container_base0*)(self)));
+        DestroyRange(((std.dr*)(self)),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(self),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
     /// All three addresses at zero means an empty list with no storage, so the size reads 0.
     /// </summary>
-    internal static unsafe std.nk* byo(std.nk* self)
+    internal static unsafe std.nk* ConstructVector(std.nk* self)
      { // vector<adduct_configure_node>::vector<adduct_configure_node>
         *(int *)(self) = 0;
         *(int *)(((nint)(self))+4) = 0;
         *(int *)(((nint)(self))+8) = 0;
         return self;
     }
-    internal static unsafe void byp(std.nk* self)
+    internal static unsafe void DestructVector(std.nk* self)
      { // vector<adduct_configure_node>::_Tidy_deallocate
-        clx(((std.nk*)(self)));
+        Tidy(((std.nk*)(self)));
     }
     /// <summary>
     /// The byte span is divided by the 48-byte element size. Example: last 144 bytes past first
     /// gives 3.
     /// </summary>
-    internal static unsafe uint byq(std.nk* self)
+    internal static unsafe uint Size(std.nk* self)
      { // vector<adduct_configure_node>::size
         return (uint)((*(int *)(((nint)self)+4)-*(int *)(self))/48);
     }
     /// <summary>
-    /// Appends 48-byte elements, with clw growing the storage and bry copying. An element inside
+    /// Appends 48-byte elements, with Reserve growing the storage and ConstructAdductConfigureNode copying. An element inside
     /// the list is located by index before any growth.
     /// </summary>
-    internal static unsafe void byr(std.nk* self, adduct_configure_node* _Val)
+    internal static unsafe void PushBack(std.nk* self, adduct_configure_node* _Val)
      { // vector<adduct_configure_node>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -179,14 +179,14 @@ internal partial class Module1 {
         if (inside!=0) {
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/48;
             if ((int)last==*(int *)(((nint)(self))+8))
-              clw(((std.nk*)(self)),((uint)(1u)));
+              Reserve(((std.nk*)(self)),((uint)(1u)));
             adduct_configure_node* source = (adduct_configure_node*)(index*48+*(int *)(((nint)self)));
             adduct_configure_node* slot = (adduct_configure_node*)(*(int *)(((nint)self)+4));
             adduct_configure_node* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                bry(((adduct_configure_node*)(slot)),((adduct_configure_node*)(source)));
+                ConstructAdductConfigureNode(((adduct_configure_node*)(slot)),((adduct_configure_node*)(source)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -196,13 +196,13 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+48;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              clw(((std.nk*)(self)),((uint)(1u)));
+              Reserve(((std.nk*)(self)),((uint)(1u)));
             adduct_configure_node* slot = (adduct_configure_node*)(*(int *)(((nint)(self))+4));
             adduct_configure_node* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                bry(((adduct_configure_node*)(slot)),((adduct_configure_node*)(_Val)));
+                ConstructAdductConfigureNode(((adduct_configure_node*)(slot)),((adduct_configure_node*)(_Val)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -212,10 +212,10 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+48;
           }
     }
-    internal static unsafe void bys(std.nk* self)
+    internal static unsafe void Clear(std.nk* self)
      { // vector<adduct_configure_node>::_Tidy
-        gbz(((std._Container_base0*)(self)));
-        clu(((std.nk*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+        OrphanAll(((std._Container_base0*)(self)));
+        DestroyRange(((std.nk*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
@@ -236,7 +236,7 @@ internal partial class Module1 {
             // Example: _Val 24 bytes past first gives index 3.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/8;
             if ((int)last==*(int *)(((nint)(self))+8))
-              bgj(((std.ds*)(self)),((uint)(1u)));
+              Reserve(((std.ds*)(self)),((uint)(1u)));
             double* source = (double*)(index*8+*(int *)(((nint)self)));
             double* slot = (double*)(*(int *)(((nint)self)+4));
             double* guard = slot; // _Pnext_for_mutation
@@ -253,7 +253,7 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+8;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              bgj(((std.ds*)(self)),((uint)(1u)));
+              Reserve(((std.ds*)(self)),((uint)(1u)));
             double* slot = (double*)(*(int *)(((nint)(self))+4));
             double* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
@@ -269,12 +269,12 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+8;
           }
     }
-    internal static unsafe std.lo* byu(std.ds* self, std.lo* it)
+    internal static unsafe std.lo* Begin(std.ds* self, std.lo* it)
      { // vector<double>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.lo* byv(std.ds* self, std.lo* it)
+    internal static unsafe std.lo* End(std.ds* self, std.lo* it)
      { // vector<double>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
@@ -283,42 +283,42 @@ internal partial class Module1 {
     /// Returns the first-element address. On a list set up by a zeroing constructor and never
     /// grown, this is null.
     /// </summary>
-    internal static unsafe double* byx(std.ds* self)
+    internal static unsafe double* Data(std.ds* self)
      { // vector<double>::data
         return (double*)(*(int *)(self));
     }
     /// <summary>
     /// No per-element step runs. Only last moves back to first, so the storage and capacity stay.
     /// </summary>
-    internal static unsafe void bza(std.ds* self)
+    internal static unsafe void Clear(std.ds* self)
      { // vector<double>::clear
-        gbz(((std._Container_base0*)(self)));
+        OrphanAll(((std._Container_base0*)(self)));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
-    internal static unsafe std.dt* bzb(std.dt* self)
+    internal static unsafe std.dt* ConstructVector(std.dt* self)
      { // vector<mz_ratio>::vector<mz_ratio>
         *(int *)(self) = 0;
         *(int *)(((nint)(self))+4) = 0;
         *(int *)(((nint)(self))+8) = 0;
         return self;
     }
-    internal static unsafe void bzc(std.dt* self)
+    internal static unsafe void DestructVector(std.dt* self)
      { // vector<mz_ratio>::_Tidy_deallocate
-        cmm(((std.dt*)(self)));
+        Tidy(((std.dt*)(self)));
     }
     /// <summary>
     /// Offset 80 holds the C stream, and zero there means no file is attached, so locking is
     /// skipped. Lock and unlock read the same field, so they pair up only while it is unchanged
     /// between the two calls.
     /// </summary>
-    internal static unsafe void bzj(std.oi* self)
+    internal static unsafe void Lock(std.oi* self)
      { // basic_filebuf<char, char_traits<char>>::_Lock
         uint file = (uint)(*(int *)(((nint)self)+80));
         
         if (file!=(uint)(0))
           _lock_file(file);
     }
-    internal static unsafe void bzk(std.oi* self)
+    internal static unsafe void Unlock(std.oi* self)
      { // basic_filebuf<char, char_traits<char>>::_Unlock
         uint file = (uint)(*(int *)(((nint)self)+80));
         
@@ -329,14 +329,14 @@ internal partial class Module1 {
     /// Puts one character back. It returns _Meta on success, 0 when _Meta is -1 and the step back
     /// worked, and -1 on failure.
     /// </summary>
-    internal static unsafe int bzm(std.oi* self, int _Meta)
+    internal static unsafe int Pbackfail(std.oi* self, int _Meta)
      { // basic_filebuf<char, char_traits<char>>::pbackfail
         // The first choice is to step back within the current read buffer. This is allowed only
         // when a character lies before the read position and either it matches _Meta or _Meta is
         // -1.
-        if (gec(((std.cs*)(self)))!=null && (nuint)((nint)(geb(((std.cs*)(self))))) < (nuint)((nint)(gec(((std.cs*)(self))))))
-          if (-1==_Meta || (byte)(*(sbyte*)((nint)(gec(((std.cs*)(self))))-1))==_Meta) {
-                  gej(((std.cs*)(self)));
+        if (Gptr(((std.cs*)(self)))!=null && (nuint)((nint)(Eback(((std.cs*)(self))))) < (nuint)((nint)(Gptr(((std.cs*)(self))))))
+          if (-1==_Meta || (byte)(*(sbyte*)((nint)(Gptr(((std.cs*)(self))))-1))==_Meta) {
+                  Gndec(((std.cs*)(self)));
                   int result;
                   
                   // A successful put-back of -1 returns 0 rather than -1, so the caller does not
@@ -361,10 +361,10 @@ internal partial class Module1 {
             std.oi* pushback = (std.oi*)(((nint)(self))+68);
             // If the read position already points at that byte, it is in use. A second put-back
             // then fails instead of overwriting it.
-            if ((nint)(gec(((std.cs*)(self))))!=(nint)(pushback))
+            if ((nint)(Gptr(((std.cs*)(self))))!=(nint)(pushback))
               { *(sbyte*)(pushback) = ((sbyte)(_Meta));
-                // cmz switches reading over to the stored byte.
-                cmz(((std.oi*)(self)));
+                // SetBack switches reading over to the stored byte.
+                SetBack(((std.oi*)(self)));
                 return _Meta;
               }
           }
@@ -374,15 +374,15 @@ internal partial class Module1 {
     /// Passes _Buffer and _Count to setvbuf for the attached stream. Mode 0 is passed when either a
     /// buffer or a count is given, and 4 only when the buffer is null and the count is 0.
     /// </summary>
-    internal static unsafe std.cs* bzr(std.oi* self, sbyte* _Buffer, long _Count)
+    internal static unsafe std.cs* Setbuf(std.oi* self, sbyte* _Buffer, long _Count)
      { // basic_filebuf<char, char_traits<char>>::setbuf
         uint file = ((uint)(*(int *)(((nint)self)+80)));
         
-        // Returns null when no file is attached or setvbuf reports failure. On success, cmv
+        // Returns null when no file is attached or setvbuf reports failure. On success, Init
         // re-initialises the buffer with the open flag and self is returned.
         if (file!=(uint)(0))
           if (setvbuf(((_iobuf*)(file)),_Buffer,(null!=_Buffer || 0L!=_Count?0:4),((uint)(_Count)))==0)
-            { cmv(((std.oi*)(self)),*(int *)(((nint)self)+80),std.oi._Initfl._Openfl);
+            { Init(((std.oi*)(self)),*(int *)(((nint)self)+80),std.oi._Initfl._Openfl);
               return (std.cs*)(self);
             }
         return null;
@@ -390,27 +390,27 @@ internal partial class Module1 {
     /// <summary>
     /// Decides whether a conversion facet from the locale is stored at offset 64.
     /// </summary>
-    internal static unsafe void bzt(std.oi* self, std.locale* _Loc)
+    internal static unsafe void Initcvt(std.oi* self, std.locale* _Loc)
      { // basic_filebuf<char, char_traits<char>>::_Initcvt
-        std.cr* facet = ((std.cr*)(dyb(((std.locale*)(_Loc)))));
-        // When gcw reports true, offset 64 becomes 0, which pbackfail treats as the
-        // direct-to-stream case. Otherwise the facet address is kept there and gex is called.
-        if (gcw(((std.codecvt_base*)(facet))))
+        std.cr* facet = ((std.cr*)(UseFacet(((std.locale*)(_Loc)))));
+        // When AlwaysNoconv reports true, offset 64 becomes 0, which pbackfail treats as the
+        // direct-to-stream case. Otherwise the facet address is kept there and Init is called.
+        if (AlwaysNoconv(((std.codecvt_base*)(facet))))
           *(int *)(((nint)(self))+64) = 0;
         else
           { *(int *)(((nint)(self))+64) = (int)(facet);
-            gex(((std.cs*)(self)));
+            Init(((std.cs*)(self)));
           }
     }
     /// <summary>
     /// Put-back for a string buffer. It needs a read position above the buffer start and otherwise
     /// returns -1.
     /// </summary>
-    internal static unsafe int bzy(std.oj* self, int _Meta)
+    internal static unsafe int Pbackfail(std.oj* self, int _Meta)
      { // basic_stringbuf<char, char_traits<char>, allocator<char> >::pbackfail
-        if (gec(((std.cs*)(self)))!=null && (nuint)((nint)(gec(((std.cs*)(self))))) > (nuint)((nint)(geb(((std.cs*)(self))))))
+        if (Gptr(((std.cs*)(self)))!=null && (nuint)((nint)(Gptr(((std.cs*)(self))))) > (nuint)((nint)(Eback(((std.cs*)(self))))))
           { if (-1!=_Meta)
-              { sbyte* previous = (sbyte*)((nint)(gec(((std.cs*)(self))))-1);
+              { sbyte* previous = (sbyte*)((nint)(Gptr(((std.cs*)(self))))-1);
                 // A character that differs from the one before the read position may overwrite it
                 // only when bit 2 of the mode word at offset 60 is clear.
                 if ((sbyte)(_Meta)!=*previous && 0!=(*(int *)(((nint)(self))+60)&2))
@@ -418,9 +418,9 @@ internal partial class Module1 {
               }
             // The read position moves back one. With _Meta at -1, the existing character is left
             // in place.
-            geg(((std.cs*)(self)),-1);
+            Gbump(((std.cs*)(self)),-1);
             if (-1!=_Meta)
-              *gec(((std.cs*)(self))) = ((sbyte)(_Meta));
+              *Gptr(((std.cs*)(self))) = ((sbyte)(_Meta));
             int result;
             
             if (_Meta==-1) {
@@ -435,34 +435,34 @@ internal partial class Module1 {
     /// <summary>
     /// Returns the next character without consuming it, or -1 when nothing more can be read.
     /// </summary>
-    internal static unsafe int bzz(std.oj* self)
+    internal static unsafe int Underflow(std.oj* self)
      { // basic_stringbuf<char, char_traits<char>, allocator<char> >::underflow
-        if (gec(((std.cs*)(self)))==null)
+        if (Gptr(((std.cs*)(self)))==null)
           return-1;
         // The byte is widened unsigned, so a 0xFF character reads as 255 and not as -1.
-        if ((nuint)((nint)(gec(((std.cs*)(self))))) < (nuint)((nint)(gef(((std.cs*)(self))))))
-          return(byte)(*gec(((std.cs*)(self))));
+        if ((nuint)((nint)(Gptr(((std.cs*)(self))))) < (nuint)((nint)(Egptr(((std.cs*)(self))))))
+          return(byte)(*Gptr(((std.cs*)(self))));
         // Written text can extend what is readable only when bit 4 of the mode word is clear and a
         // write area exists. Offset 56 holds the highest position written so far. It is raised to
         // the write position if it lags behind, and the read end then moves up to it.
-        if (0==(*(int *)(((nint)self)+60)&4) && gee(((std.cs*)(self)))!=null)
-          if ((nuint)((nint)(gee(((std.cs*)(self))))) > (nuint)((nint)(gec(((std.cs*)(self))))) || (uint)(*(int *)(((nint)self)+56)) > (nuint)((nint)(gec(((std.cs*)(self))))))
-            { if ((uint)(*(int *)(((nint)self)+56)) < (nuint)((nint)(gee(((std.cs*)(self))))))
-                *(int *)(((nint)(self))+56) = (int)(gee(((std.cs*)(self))));
+        if (0==(*(int *)(((nint)self)+60)&4) && Pptr(((std.cs*)(self)))!=null)
+          if ((nuint)((nint)(Pptr(((std.cs*)(self))))) > (nuint)((nint)(Gptr(((std.cs*)(self))))) || (uint)(*(int *)(((nint)self)+56)) > (nuint)((nint)(Gptr(((std.cs*)(self))))))
+            { if ((uint)(*(int *)(((nint)self)+56)) < (nuint)((nint)(Pptr(((std.cs*)(self))))))
+                *(int *)(((nint)(self))+56) = (int)(Pptr(((std.cs*)(self))));
               // The buffer start and read position are kept and only the read end changes.
               // Example: with the read position at 10 and the mark at 15, bytes 10 to 14 become
               // readable.
-              geh(((std.cs*)(self)),geb(((std.cs*)(self))),gec(((std.cs*)(self))),*(int *)(((nint)self)+56));
-              return(byte)(*gec(((std.cs*)(self))));
+              Setg(((std.cs*)(self)),Eback(((std.cs*)(self))),Gptr(((std.cs*)(self))),*(int *)(((nint)self)+56));
+              return(byte)(*Gptr(((std.cs*)(self))));
             }
         return-1;
     }
-    internal static unsafe std.lc* bgq(std.ck* self, std.lc* it)
+    internal static unsafe std.lc* Begin(std.ck* self, std.lc* it)
      { // vector<Element>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.lc* bgr(std.ck* self, std.lc* it)
+    internal static unsafe std.lc* End(std.ck* self, std.lc* it)
      { // vector<Element>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
@@ -470,37 +470,37 @@ internal partial class Module1 {
     /// <summary>
     /// Uses the same clearing order as the other _Tidy helpers.
     /// </summary>
-    internal static unsafe void cae(std.ck* self)
+    internal static unsafe void Clear(std.ck* self)
      { // vector<Element>::_Tidy
-        gbz(((std._Container_base0*)(self)));
-        bjd(((std.ck*)(self)),(std.bu*)*(int *)(self),(std.bu*)*(int *)(((nint)self)+4));
+        OrphanAll(((std._Container_base0*)(self)));
+        DestroyRange(((std.ck*)(self)),(std.bu*)*(int *)(self),(std.bu*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
-    internal static unsafe std.nl* caf(std.nl* self)
+    internal static unsafe std.nl* ConstructVector(std.nl* self)
      { // vector<Compound_Lib_Entry_GC_MS>::vector<Compound_Lib_Entry_GC_MS>
         *(int *)(self) = 0;
         *(int *)(((nint)(self))+4) = 0;
         *(int *)(((nint)(self))+8) = 0;
         return self;
     }
-    internal static unsafe void cag(std.nl* self)
+    internal static unsafe void DestructVector(std.nl* self)
      { // vector<Compound_Lib_Entry_GC_MS>::_Tidy_deallocate
-        cnj(((std.nl*)(self)));
+        Tidy(((std.nl*)(self)));
     }
-    internal static unsafe std.ok* cah(std.nl* self, std.ok* it)
+    internal static unsafe std.ok* Begin(std.nl* self, std.ok* it)
      { // vector<Compound_Lib_Entry_GC_MS>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.ok* cai(std.nl* self, std.ok* it)
+    internal static unsafe std.ok* End(std.nl* self, std.ok* it)
      { // vector<Compound_Lib_Entry_GC_MS>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
     }
     /// <summary>
-    /// Appends 152-byte elements, with cni growing the storage and bsa copying.
+    /// Appends 152-byte elements, with Reserve growing the storage and ConstructCompoundLibEntryGCMS copying.
     /// </summary>
-    internal static unsafe void caj(std.nl* self, Compound_Lib_Entry_GC_MS* _Val)
+    internal static unsafe void PushBack(std.nl* self, Compound_Lib_Entry_GC_MS* _Val)
      { // vector<Compound_Lib_Entry_GC_MS>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -514,14 +514,14 @@ internal partial class Module1 {
             // Example: _Val 304 bytes past first gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/152;
             if ((int)last==*(int *)(((nint)(self))+8))
-              cni(((std.nl*)(self)),((uint)(1u)));
+              Reserve(((std.nl*)(self)),((uint)(1u)));
             Compound_Lib_Entry_GC_MS* source = (Compound_Lib_Entry_GC_MS*)(index*152+*(int *)(((nint)self)));
             Compound_Lib_Entry_GC_MS* slot = (Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)self)+4));
             Compound_Lib_Entry_GC_MS* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                bsa(((Compound_Lib_Entry_GC_MS*)(slot)),((Compound_Lib_Entry_GC_MS*)(source)));
+                ConstructCompoundLibEntryGCMS(((Compound_Lib_Entry_GC_MS*)(slot)),((Compound_Lib_Entry_GC_MS*)(source)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -531,13 +531,13 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+152;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              cni(((std.nl*)(self)),((uint)(1u)));
+              Reserve(((std.nl*)(self)),((uint)(1u)));
             Compound_Lib_Entry_GC_MS* slot = (Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)(self))+4));
             Compound_Lib_Entry_GC_MS* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                bsa(((Compound_Lib_Entry_GC_MS*)(slot)),((Compound_Lib_Entry_GC_MS*)(_Val)));
+                ConstructCompoundLibEntryGCMS(((Compound_Lib_Entry_GC_MS*)(slot)),((Compound_Lib_Entry_GC_MS*)(_Val)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -550,13 +550,13 @@ internal partial class Module1 {
     /// <summary>
     /// Adds 1 to the 32-bit count at offset 0 and returns self.
     /// </summary>
-    internal static unsafe std.ar* cak(std.ar* self)
+    internal static unsafe std.ar* Increment(std.ar* self)
      { // increments the stored count
         *(int *)(self) = *(int *)(self)+1;
         return self;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cal(std.ay* self, std.ay* _Right)
+    internal static unsafe bool NotEqual(std.ay* self, std.ay* _Right)
      { // std::operator!=<BinaryData, BinaryData, std::default_delete<BinaryData>>
         // Only the stored addresses are compared, so two owners of equal contents still count as
         // different.
@@ -574,14 +574,14 @@ internal partial class Module1 {
         return (Chromatogram_Peak*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cas(std.lw* self, std.lw* _Right)
+    internal static unsafe bool NotEqual(std.lw* self, std.lw* _Right)
      { // std::operator!=<Chromatogram_Peak, Chromatogram_Peak, std::default_delete<Chromatogram_Peak>>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     /// <summary>
     /// A zero address means nothing is held.
     /// </summary>
-    internal static unsafe std.mc* cat(std.mc* self)
+    internal static unsafe std.mc* ConstructIterator(std.mc* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak>>, Chromatogram_Peak *, true>::_Compressed_pair[abi:v160]<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak>>, void>
         *(int *)(self) = 0;
         return self;
@@ -598,20 +598,20 @@ internal partial class Module1 {
         return (Chromatogram_Peak_Group*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cay(std.mv* self, std.mv* _Right)
+    internal static unsafe bool NotEqual(std.mv* self, std.mv* _Right)
      { // std::operator!=<Chromatogram_Peak_Group, Chromatogram_Peak_Group, std::default_delete<Chromatogram_Peak_Group>>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe void caz(std.np* self)
+    internal static unsafe void DestructVector(std.np* self)
      { // vector<Chromatogram_Peak_Group_Compound>::_Tidy_deallocate
-        coa(((std.np*)(self)));
+        Tidy(((std.np*)(self)));
     }
-    internal static unsafe std.ol* cba(std.np* self, std.ol* it)
+    internal static unsafe std.ol* Begin(std.np* self, std.ol* it)
      { // vector<Chromatogram_Peak_Group_Compound>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.ol* cbb(std.np* self, std.ol* it)
+    internal static unsafe std.ol* End(std.np* self, std.ol* it)
      { // vector<Chromatogram_Peak_Group_Compound>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
@@ -619,14 +619,14 @@ internal partial class Module1 {
     /// <summary>
     /// The byte span is divided by 136. Example: 272 bytes gives 2.
     /// </summary>
-    internal static unsafe uint cbc(std.np* self)
+    internal static unsafe uint Size(std.np* self)
      { // vector<Chromatogram_Peak_Group_Compound>::size
         return (uint)((*(int *)(((nint)self)+4)-*(int *)(self))/136);
     }
     /// <summary>
-    /// Appends 136-byte elements, with cnz growing the storage and bsi copying.
+    /// Appends 136-byte elements, with Reserve growing the storage and ConstructChromatogramPeakGroupCompound copying.
     /// </summary>
-    internal static unsafe void cbe(std.np* self, Chromatogram_Peak_Group_Compound* _Val)
+    internal static unsafe void PushBack(std.np* self, Chromatogram_Peak_Group_Compound* _Val)
      { // vector<Chromatogram_Peak_Group_Compound>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -639,7 +639,7 @@ internal partial class Module1 {
         if (inside!=0) {
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/136;
             if ((int)last==*(int *)(((nint)(self))+8))
-              cnz(((std.np*)(self)),((uint)(1u)));
+              Reserve(((std.np*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Compound* source
              = (Chromatogram_Peak_Group_Compound*)(index*136+*(int *)(((nint)self)));
             Chromatogram_Peak_Group_Compound* slot = (Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)self)+4));
@@ -647,7 +647,7 @@ internal partial class Module1 {
             bool constructed = false;
             try {
               if (slot!=null)
-                bsi(((Chromatogram_Peak_Group_Compound*)(slot)),((Chromatogram_Peak_Group_Compound*)(source)));
+                ConstructChromatogramPeakGroupCompound(((Chromatogram_Peak_Group_Compound*)(slot)),((Chromatogram_Peak_Group_Compound*)(source)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -657,13 +657,13 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+136;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              cnz(((std.np*)(self)),((uint)(1u)));
+              Reserve(((std.np*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Compound* slot = (Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group_Compound* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                bsi(((Chromatogram_Peak_Group_Compound*)(slot)),((Chromatogram_Peak_Group_Compound*)(_Val)));
+                ConstructChromatogramPeakGroupCompound(((Chromatogram_Peak_Group_Compound*)(slot)),((Chromatogram_Peak_Group_Compound*)(_Val)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -673,21 +673,21 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+136;
           }
     }
-    internal static unsafe Chromatogram_Peak_Group_Compound* cbf(std.ol* self)
+    internal static unsafe Chromatogram_Peak_Group_Compound* Arrow(std.ol* self)
      { // vector<Chromatogram_Peak_Group_Compound>::iterator::operator->
         return (Chromatogram_Peak_Group_Compound*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cbh(std.om* self, std.om* _Right)
+    internal static unsafe bool NotEqual(std.om* self, std.om* _Right)
      { // std::operator!=<Chromatogram_Peak_Group_Compound, Chromatogram_Peak_Group_Compound, std::_Vector_const_iterator<std::_Vector_val<std::_Simple_types<Chromatogram_Peak_Group_Compound>>>>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.oo* cbi(std.dx* self, std.oo* it)
+    internal static unsafe std.oo* Begin(std.dx* self, std.oo* it)
      { // vector<Chromatogram_Peak_Group_Identify>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.oo* cbj(std.dx* self, std.oo* it)
+    internal static unsafe std.oo* End(std.dx* self, std.oo* it)
      { // vector<Chromatogram_Peak_Group_Identify>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
@@ -695,7 +695,7 @@ internal partial class Module1 {
     /// <summary>
     /// Appends 128-byte elements. The shifts by 7 stand for dividing and multiplying by 128.
     /// </summary>
-    internal static unsafe void cbk(std.dx* self, Chromatogram_Peak_Group_Identify* _Val)
+    internal static unsafe void PushBack(std.dx* self, Chromatogram_Peak_Group_Identify* _Val)
      { // vector<Chromatogram_Peak_Group_Identify>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -709,14 +709,14 @@ internal partial class Module1 {
             // Example: _Val 256 bytes past first, shifted right by 7, gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))>>7;
             if ((int)last==*(int *)(((nint)(self))+8))
-              coj(((std.dx*)(self)),((uint)(1u)));
+              Reserve(((std.dx*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Identify* source = (Chromatogram_Peak_Group_Identify*)((index<<7)+*(int *)(((nint)self)));
             Chromatogram_Peak_Group_Identify* slot = (Chromatogram_Peak_Group_Identify*)(*(int *)(((nint)self)+4));
             Chromatogram_Peak_Group_Identify* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                bsk(((Chromatogram_Peak_Group_Identify*)(slot)),((Chromatogram_Peak_Group_Identify*)(source)));
+                ConstructChromatogramPeakGroupIdentify(((Chromatogram_Peak_Group_Identify*)(slot)),((Chromatogram_Peak_Group_Identify*)(source)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -726,13 +726,13 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+128;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              coj(((std.dx*)(self)),((uint)(1u)));
+              Reserve(((std.dx*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Identify* slot = (Chromatogram_Peak_Group_Identify*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group_Identify* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                bsk(((Chromatogram_Peak_Group_Identify*)(slot)),((Chromatogram_Peak_Group_Identify*)(_Val)));
+                ConstructChromatogramPeakGroupIdentify(((Chromatogram_Peak_Group_Identify*)(slot)),((Chromatogram_Peak_Group_Identify*)(_Val)));
               constructed = true;
             } finally {
               if (constructed==false) {
@@ -742,16 +742,16 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+128;
           }
     }
-    internal static unsafe Chromatogram_Peak_Group_Identify* cbm(std.oo* self)
+    internal static unsafe Chromatogram_Peak_Group_Identify* Arrow(std.oo* self)
      { // vector<Chromatogram_Peak_Group_Identify>::iterator::operator->
         return (Chromatogram_Peak_Group_Identify*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cbo(std.mx* self, std.mx* _Right)
+    internal static unsafe bool NotEqual(std.mx* self, std.mx* _Right)
      { // std::operator!=<Chromatogram_Peak_Group_Identify, Chromatogram_Peak_Group_Identify, std::_Vector_const_iterator<std::_Vector_val<std::_Simple_types<Chromatogram_Peak_Group_Identify>>>>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.mf* cbp(std.mf* self)
+    internal static unsafe std.mf* ConstructIterator(std.mf* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Spectrum_Data_Point>>, Spectrum_Data_Point *, true>::_Compressed_pair[abi:v160]<std::_Default_allocator_traits<std::allocator<Spectrum_Data_Point>>, void>
         *(int *)(self) = 0;
         return self;
@@ -761,16 +761,16 @@ internal partial class Module1 {
         return (Spectrum_Data_Point*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cbs(std.ms* self, std.ms* _Right)
+    internal static unsafe bool NotEqual(std.ms* self, std.ms* _Right)
      { // std::operator!=<Spectrum_Data_Point, Spectrum_Data_Point>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cbu(std.gk* self, std.gk* _Right)
+    internal static unsafe bool NotEqual(std.gk* self, std.gk* _Right)
      { // std::operator!=<mzPoint, mzPoint, std::_Default_allocator_traits<std::allocator<mzPoint>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.eq* bki(std.eq* self)
+    internal static unsafe std.eq* ConstructIterator(std.eq* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group_Identify_Align>>, Chromatogram_Peak_Group_Identify_Align *, true>::_Compressed_pair[abi:v160]<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group_Identify_Align>>, void>
         *(int *)(self) = 0;
         return self;
@@ -780,22 +780,22 @@ internal partial class Module1 {
         return (Chromatogram_Peak_Group_Identify_Align*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cbx(std.gl* self, std.gl* _Right)
+    internal static unsafe bool NotEqual(std.gl* self, std.gl* _Right)
      { // std::operator!=<Mass_Trace, Mass_Trace, std::_Default_allocator_traits<std::allocator<Mass_Trace>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.ma* bhc(std.cj* self, std.ma* it)
+    internal static unsafe std.ma* Begin(std.cj* self, std.ma* it)
      { // vector<int>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.ma* bhd(std.cj* self, std.ma* it)
+    internal static unsafe std.ma* End(std.cj* self, std.ma* it)
      { // vector<int>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cby(std.cj* self)
+    internal static unsafe bool Empty(std.cj* self)
      { // vector<int>::empty
         // The list is empty when first equals last, which includes the all-zero state.
         return((*(int *)(self)==*(int *)(((nint)self)+4)?1:0)!=0);
@@ -816,7 +816,7 @@ internal partial class Module1 {
         if (inside!=0) {
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))>>2;
             if ((int)last==*(int *)(((nint)(self))+8))
-              bhh(((std.cj*)(self)),((uint)(1u)));
+              Reserve(((std.cj*)(self)),((uint)(1u)));
             int* source = (int*)((index<<2)+*(int *)(((nint)self)));
             int* slot = (int*)(*(int *)(((nint)self)+4));
             int* guard = slot; // _Pnext_for_mutation
@@ -834,7 +834,7 @@ internal partial class Module1 {
           } else {
             // The outside path copies directly, without the guard used above.
             if ((int)last==*(int *)(((nint)(self))+8))
-              bhh(((std.cj*)(self)),((uint)(1u)));
+              Reserve(((std.cj*)(self)),((uint)(1u)));
             int* slot = (int*)(*(int *)(((nint)(self))+4));
             if (slot!=null)
               *((int*)(slot)) = *((int*)(_Val));
@@ -845,7 +845,7 @@ internal partial class Module1 {
     /// On an empty list, where first equals last, nothing changes. Otherwise last moves back one
     /// 4-byte element.
     /// </summary>
-    internal static unsafe void ccb(std.cj* self)
+    internal static unsafe void PopBack(std.cj* self)
      { // vector<int>::pop_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         if (*(int *)(self)!=(int)last)
@@ -854,81 +854,81 @@ internal partial class Module1 {
     /// <summary>
     /// Storage and capacity are kept.
     /// </summary>
-    internal static unsafe void ccc(std.cj* self)
+    internal static unsafe void Clear(std.cj* self)
      { // vector<int>::clear
-        gbz(((std._Container_base0*)(self)));
+        OrphanAll(((std._Container_base0*)(self)));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
-    internal static unsafe std.lo* ccd(std.lo* self)
+    internal static unsafe std.lo* ConstructIterator(std.lo* self)
      { // vector<double>::iterator::iterator[abi:v160]
         *(int *)(self) = 0;
         return self;
     }
-    internal static unsafe double* cce(std.lo* self)
+    internal static unsafe double* Dereference(std.lo* self)
      { // vector<double>::iterator::operator*
         return (double*)(*(int *)(self));
     }
-    internal static unsafe int cch(std.lo* self, std.mb* _Right)
+    internal static unsafe int Difference(std.lo* self, std.mb* _Right)
      { // vector<double>::iterator::operator-
         // The distance in elements is the byte difference shifted right by 3. Example: 40 bytes
         // apart gives 5.
         return (*(int *)(self)-*(int *)(_Right))>>3;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cci(std.mb* self, std.mb* _Right)
+    internal static unsafe bool NotEqual(std.mb* self, std.mb* _Right)
      { // std::operator!=<double, double, std::_Default_allocator_traits<std::allocator<double>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.lp* ccj(std.lp* self)
+    internal static unsafe std.lp* ConstructIterator(std.lp* self)
      { // vector<Data_Point>::iterator::iterator[abi:v160]
         *(int *)(self) = 0;
         return self;
     }
-    internal static unsafe Data_Point* cck(std.lp* self)
+    internal static unsafe Data_Point* Dereference(std.lp* self)
      { // vector<Data_Point>::iterator::operator*
         return (Data_Point*)(*(int *)(self));
     }
-    internal static unsafe Data_Point* ccl(std.lp* self)
+    internal static unsafe Data_Point* Arrow(std.lp* self)
      { // vector<Data_Point>::iterator::operator->
         return (Data_Point*)(*(int *)(self));
     }
-    internal static unsafe int cco(std.lp* self, std.mq* _Right)
+    internal static unsafe int Difference(std.lp* self, std.mq* _Right)
      { // vector<Data_Point>::iterator::operator-
         // Data_Point elements are 32 bytes, hence the shift by 5. Example: 96 bytes apart gives 3.
         return (*(int *)(self)-*(int *)(_Right))>>5;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ccp(std.mq* self, std.mq* _Right)
+    internal static unsafe bool AreEqual(std.mq* self, std.mq* _Right)
      { // std::operator==<Data_Point, Data_Point, std::_Vector_iterator<std::_Vector_val<std::_Simple_types<Data_Point>>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?1:0)!=0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ccq(std.mq* self, std.mq* _Right)
+    internal static unsafe bool NotEqual(std.mq* self, std.mq* _Right)
      { // std::operator!=<Data_Point, Data_Point, std::_Vector_iterator<std::_Vector_val<std::_Simple_types<Data_Point>>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ccr(std.mq* self, std.mq* _Right)
+    internal static unsafe bool Less(std.mq* self, std.mq* _Right)
      { // std::operator<<Data_Point, Data_Point, std::_Vector_iterator<std::_Vector_val<std::_Simple_types<Data_Point>>>, void>
         // Orders by unsigned address, which is meaningful only for two iterators into the same
         // list.
         return (((uint)(*(int *)(self)) < (uint)(*(int *)(_Right))?1:0)!=0);
     }
-    internal static unsafe std.lr* ccs(std.lr* self)
+    internal static unsafe std.lr* ConstructIterator(std.lr* self)
      { // vector<float>::iterator::iterator[abi:v160]
         *(int *)(self) = 0;
         return self;
     }
-    internal static unsafe float* cct(std.lr* self)
+    internal static unsafe float* Dereference(std.lr* self)
      { // vector<float>::iterator::operator*
         return (float*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ccv(std.mp* self, std.mp* _Right)
+    internal static unsafe bool NotEqual(std.mp* self, std.mp* _Right)
      { // std::operator!=<float, float, std::_Default_allocator_traits<std::allocator<float>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.ls* ccw(std.ls* self)
+    internal static unsafe std.ls* ConstructIterator(std.ls* self)
      { // iterator default constructor
         *(int *)(self) = 0;
         return self;
@@ -939,12 +939,12 @@ internal partial class Module1 {
         return (Mass_Trace*)(*(int *)(self)+8);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ccz(std.lt* self, std.lt* _Right)
+    internal static unsafe bool AreEqual(std.lt* self, std.lt* _Right)
      { // std::operator==<Mass_Trace, Mass_Trace, std::_Vector_iterator<std::_Vector_val<std::_Simple_types<Mass_Trace>>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?1:0)!=0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cda(std.lt* self, std.lt* _Right)
+    internal static unsafe bool NotEqual(std.lt* self, std.lt* _Right)
      { // std::operator!=<Mass_Trace, Mass_Trace, std::_Vector_iterator<std::_Vector_val<std::_Simple_types<Mass_Trace>>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
@@ -953,34 +953,34 @@ internal partial class Module1 {
         return (Spectrum_Scan*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cdd(std.mt* self, std.mt* _Right)
+    internal static unsafe bool NotEqual(std.mt* self, std.mt* _Right)
      { // std::operator!=<mz_ratio, mz_ratio>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     /// <summary>
-    /// Head and size are zeroed before dog runs, and dog's result becomes the head address.
+    /// Head and size are zeroed before Buynode0 runs, and Buynode0's result becomes the head address.
     /// </summary>
-    internal static unsafe std.ns* cde(std.ns* self)
+    internal static unsafe std.ns* ConstructList(std.ns* self)
      { // node-based container constructor: clears head and size, then allocates the head node
         *(int *)(self) = 0;
         *(int *)(((nint)(self))+4) = 0;
-        *(int *)(self) = (int)(dog(((std.rv*)(self)),0,0));
+        *(int *)(self) = (int)(Buynode0(((std.rv*)(self)),0,0));
         return self;
     }
     /// <summary>
     /// The returned iterator sits at the head node itself.
     /// </summary>
-    internal static unsafe std.op* cdi(std.ns* self, std.op* it)
+    internal static unsafe std.op* End(std.ns* self, std.op* it)
      { // iterator at the head node
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe uint cdj(std.ns* self)
+    internal static unsafe uint Size(std.ns* self)
      { // size
         // The size is read from offset 4, not counted.
         return (uint)(*(int *)(((nint)self)+4));
     }
-    internal static unsafe std.op* cdn(std.op* self)
+    internal static unsafe std.op* ConstructIterator(std.op* self)
      { // iterator default constructor
         *(int *)(self) = 0;
         return self;
@@ -992,14 +992,14 @@ internal partial class Module1 {
         return (Peak_Branch*)(*(int *)(self)+8);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cdq(std.lv* self, std.lv* _Right)
+    internal static unsafe bool NotEqual(std.lv* self, std.lv* _Right)
      { // std::operator!=<Peak_Branch, Peak_Branch>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     /// <summary>
     /// All three addresses at zero means an empty list with no storage.
     /// </summary>
-    internal static unsafe std.nw* cdr(std.nw* self)
+    internal static unsafe std.nw* ConstructVector(std.nw* self)
      { // vector<DaAverageMass::Formula>::vector<DaAverageMass::Formula>
         *(int *)(self) = 0;
         *(int *)(((nint)(self))+4) = 0;

@@ -6,24 +6,24 @@ using std;
 internal partial class Module1
 {
 	/// <summary>
-	/// Same value as the 16-byte bound checked in dms.
+	/// Same value as the 16-byte bound checked in Allocate.
 	/// </summary>
-	internal static unsafe uint dib(std.px* e)
+	internal static unsafe uint MaxSize(std.px* e)
 	{
 		return unchecked((uint)268435455);
 	}
 
-	internal static unsafe Library_Match_Item* dic(std.qa* e, uint _Count)
+	internal static unsafe Library_Match_Item* Allocate(std.qa* e, uint _Count)
 	{
 		void* result = null;
-		// A zero count returns null without allocating and without calling gcj.
+		// A zero count returns null without allocating and without calling XbadAlloc.
 		if (_Count != 0)
 		{
 			// This is the largest count whose byte size still fits a 32-bit uint: 89478485 * 48 =
 			// 4294967280. The multiplication below therefore cannot wrap into a short block.
 			if (_Count > 89478485)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -31,7 +31,7 @@ internal partial class Module1
 				result = @new(_Count * 48u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -39,13 +39,13 @@ internal partial class Module1
 		return (Library_Match_Item*)result;
 	}
 
-	internal static unsafe uint did(std.qc* e)
+	internal static unsafe uint MaxSize(std.qc* e)
 	{
-		// Reports the bound checked for 48-byte elements in dih, dic and dje.
+		// Reports the bound checked for 48-byte elements in Allocate, Allocate and Allocate.
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe uint die(std.nr* e)
+	internal static unsafe uint Capacity(std.nr* e)
 	{
 		// Count is the byte distance from the pointer at offset 0 to the pointer at offset 8,
 		// divided by 48. For example, 480 bytes gives 10; any partial element is dropped by the
@@ -53,13 +53,13 @@ internal partial class Module1
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 48);
 	}
 
-	internal static unsafe std.qf* dif(std.qf* e, std.qf* f)
+	internal static unsafe std.qf* SelectOnCopy(std.qf* e, std.qf* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.qf* ckd(std.qf* e, std.qf* A_0)
+	internal static unsafe std.qf* ConstructAllocator(std.qf* e, std.qf* A_0)
 	{
 		return e;
 	}
@@ -67,20 +67,20 @@ internal partial class Module1
 	/// <summary>
 	/// The count argument is ignored; the whole block goes back through delete.
 	/// </summary>
-	internal static unsafe void dig(std.qf* e, Spectrum_Scan* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.qf* e, Spectrum_Scan* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Spectrum_Scan* dih(std.qf* e, uint _Count)
+	internal static unsafe Spectrum_Scan* Allocate(std.qf* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
 		{
-			// Same 48-byte bound and failure handling as dic.
+			// Same 48-byte bound and failure handling as Allocate.
 			if (_Count > 89478485)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -88,7 +88,7 @@ internal partial class Module1
 				result = @new(_Count * 48u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -96,33 +96,33 @@ internal partial class Module1
 		return (Spectrum_Scan*)result;
 	}
 
-	internal static unsafe uint dii(std.qh* e)
+	internal static unsafe uint MaxSize(std.qh* e)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe std.ql* dij(std.qm* e)
+	internal static unsafe std.ql* Buyheadnode(std.qm* e)
 	{
-		return dnu(e, 0, 0);
+		return Buynode(e, 0, 0);
 	}
 
-	internal static unsafe std.ux* dik(std.ux* e, std.ux* f)
+	internal static unsafe std.ux* SelectOnCopy(std.ux* e, std.ux* f)
 	{
 		return f;
 	}
 
-	internal static unsafe std.ux* dil(std.ux* e)
+	internal static unsafe std.ux* ConstructAllocator(std.ux* e)
 	{
 		return e;
 	}
 
 	[SpecialName]
-	internal static unsafe std.ux* dil(std.ux* e, std.ux* A_0)
+	internal static unsafe std.ux* ConstructAllocator(std.ux* e, std.ux* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void dim(std.ux* e, std.ql* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.ux* e, std.ql* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -130,36 +130,36 @@ internal partial class Module1
 	/// <summary>
 	/// Both fields are zeroed.
 	/// </summary>
-	internal static unsafe std.qo* din(std.qo* e)
+	internal static unsafe std.qo* ResetListValue(std.qo* e)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
 		return e;
 	}
 
-	internal static unsafe uint dio(std.nm* e)
+	internal static unsafe uint Capacity(std.nm* e)
 	{
 		// Same measure with 80-byte elements; 800 bytes gives 10.
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 80);
 	}
 
-	internal static unsafe std.qp* dip(std.qp* e, std.qp* f)
+	internal static unsafe std.qp* SelectOnCopy(std.qp* e, std.qp* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.qp* cla(std.qp* e, std.qp* A_0)
+	internal static unsafe std.qp* ConstructAllocator(std.qp* e, std.qp* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void diq(std.qp* e, Chromatogram_Peak* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.qp* e, Chromatogram_Peak* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Chromatogram_Peak* dir(std.qp* e, uint _Count)
+	internal static unsafe Chromatogram_Peak* Allocate(std.qp* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -167,7 +167,7 @@ internal partial class Module1
 			// 53687091 * 80 = 4294967280, the largest multiple of 80 within the uint range.
 			if (_Count > 53687091)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -175,7 +175,7 @@ internal partial class Module1
 				result = @new(_Count * 80u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -183,33 +183,33 @@ internal partial class Module1
 		return (Chromatogram_Peak*)result;
 	}
 
-	internal static unsafe uint dis(std.qr* e)
+	internal static unsafe uint MaxSize(std.qr* e)
 	{
 		return unchecked((uint)53687091);
 	}
 
-	internal static unsafe uint dit(std.no* e)
+	internal static unsafe uint Capacity(std.no* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 88);
 	}
 
-	internal static unsafe std.qu* diu(std.qu* e, std.qu* f)
+	internal static unsafe std.qu* SelectOnCopy(std.qu* e, std.qu* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.qu* cll(std.qu* e, std.qu* A_0)
+	internal static unsafe std.qu* ConstructAllocator(std.qu* e, std.qu* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void div(std.qu* e, Chromatogram_Peak_Group* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.qu* e, Chromatogram_Peak_Group* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Chromatogram_Peak_Group* diw(std.qu* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group* Allocate(std.qu* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -217,7 +217,7 @@ internal partial class Module1
 			// 48806446 * 88 = 4294967248 still fits a uint; one more element would not.
 			if (_Count > 48806446)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -225,7 +225,7 @@ internal partial class Module1
 				result = @new(_Count * 88u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -233,28 +233,28 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group*)result;
 	}
 
-	internal static unsafe uint dix(std.qw* e)
+	internal static unsafe uint MaxSize(std.qw* e)
 	{
 		return unchecked((uint)48806446);
 	}
 
-	internal static unsafe uint diy(std.dr* e)
+	internal static unsafe uint Capacity(std.dr* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 168);
 	}
 
-	internal static unsafe std.er* diz(std.er* e, std.er* f)
+	internal static unsafe std.er* SelectOnCopy(std.er* e, std.er* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.er* bgf(std.er* e, std.er* A_0)
+	internal static unsafe std.er* ConstructAllocator(std.er* e, std.er* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Identify_Align* dja(std.er* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Identify_Align* Allocate(std.er* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -262,7 +262,7 @@ internal partial class Module1
 			// 25565281 * 168 = 4294967208 still fits a uint.
 			if (_Count > 25565281)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -270,7 +270,7 @@ internal partial class Module1
 				result = @new(_Count * 168u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -278,30 +278,30 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Identify_Align*)result;
 	}
 
-	internal static unsafe uint djb(std.ft* e)
+	internal static unsafe uint MaxSize(std.ft* e)
 	{
 		return unchecked((uint)25565281);
 	}
 
-	internal static unsafe uint djc(std.nk* e)
+	internal static unsafe uint Capacity(std.nk* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 48);
 	}
 
-	internal static unsafe void djd(std.qz* e, adduct_configure_node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.qz* e, adduct_configure_node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe adduct_configure_node* dje(std.rb* e, uint _Count)
+	internal static unsafe adduct_configure_node* Allocate(std.rb* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
 		{
-			// Same 48-byte bound as dic.
+			// Same 48-byte bound as Allocate.
 			if (_Count > 89478485)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -309,7 +309,7 @@ internal partial class Module1
 				result = @new(_Count * 48u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -317,44 +317,44 @@ internal partial class Module1
 		return (adduct_configure_node*)result;
 	}
 
-	internal static unsafe uint djf(std.rb* e)
+	internal static unsafe uint MaxSize(std.rb* e)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe std.et* djg(std.et* e, std.et* f)
+	internal static unsafe std.et* SelectOnCopy(std.et* e, std.et* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.et* bgn(std.et* e, std.et* A_0)
+	internal static unsafe std.et* ConstructAllocator(std.et* e, std.et* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe uint djh(std.dt* e)
+	internal static unsafe uint Capacity(std.dt* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 28);
 	}
 
-	internal static unsafe std.re* dji(std.re* e, std.re* f)
+	internal static unsafe std.re* SelectOnCopy(std.re* e, std.re* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.re* cmo(std.re* e, std.re* A_0)
+	internal static unsafe std.re* ConstructAllocator(std.re* e, std.re* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void djj(std.re* e, Detect_Compound_Identify_Item* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.re* e, Detect_Compound_Identify_Item* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Detect_Compound_Identify_Item* djk(std.re* e, uint _Count)
+	internal static unsafe Detect_Compound_Identify_Item* Allocate(std.re* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -362,7 +362,7 @@ internal partial class Module1
 			// 153391689 * 28 = 4294967292 still fits a uint.
 			if (_Count > 153391689)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -370,7 +370,7 @@ internal partial class Module1
 				result = @new(_Count * 28u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -378,33 +378,33 @@ internal partial class Module1
 		return (Detect_Compound_Identify_Item*)result;
 	}
 
-	internal static unsafe uint djl(std.rg* e)
+	internal static unsafe uint MaxSize(std.rg* e)
 	{
 		return unchecked((uint)153391689);
 	}
 
-	internal static unsafe uint djm(std.nl* e)
+	internal static unsafe uint Capacity(std.nl* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 152);
 	}
 
-	internal static unsafe std.rj* djn(std.rj* e, std.rj* f)
+	internal static unsafe std.rj* SelectOnCopy(std.rj* e, std.rj* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.rj* cnl(std.rj* e, std.rj* A_0)
+	internal static unsafe std.rj* ConstructAllocator(std.rj* e, std.rj* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void djo(std.rj* e, Compound_Lib_Entry_GC_MS* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.rj* e, Compound_Lib_Entry_GC_MS* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Compound_Lib_Entry_GC_MS* djp(std.rj* e, uint _Count)
+	internal static unsafe Compound_Lib_Entry_GC_MS* Allocate(std.rj* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -412,7 +412,7 @@ internal partial class Module1
 			// 28256363 * 152 = 4294967176 still fits a uint.
 			if (_Count > 28256363)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -420,7 +420,7 @@ internal partial class Module1
 				result = @new(_Count * 152u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -428,7 +428,7 @@ internal partial class Module1
 		return (Compound_Lib_Entry_GC_MS*)result;
 	}
 
-	internal static unsafe uint djq(std.rl* e)
+	internal static unsafe uint MaxSize(std.rl* e)
 	{
 		return unchecked((uint)28256363);
 	}
@@ -436,28 +436,28 @@ internal partial class Module1
 	/// <summary>
 	/// Moves the stored address by _Off whole 80-byte elements; a negative _Off moves it back.
 	/// </summary>
-	internal static unsafe std.oh* djr(std.oh* e, int _Off)
+	internal static unsafe std.oh* AddAssign(std.oh* e, int _Off)
 	{
 		*(int*)e += _Off * 80;
 		return e;
 	}
 
-	internal static unsafe uint djs(std.np* e)
+	internal static unsafe uint Capacity(std.np* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 136);
 	}
 
-	internal static unsafe std.wh* djt(std.wh* e)
+	internal static unsafe std.wh* ConstructAllocator(std.wh* e)
 	{
 		return e;
 	}
 
-	internal static unsafe void dju(std.wh* e, Chromatogram_Peak_Group_Compound* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wh* e, Chromatogram_Peak_Group_Compound* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Compound* djv(std.rp* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std.rp* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -465,7 +465,7 @@ internal partial class Module1
 			// 31580641 * 136 = 4294967176 still fits a uint.
 			if (_Count > 31580641)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -473,7 +473,7 @@ internal partial class Module1
 				result = @new(_Count * 136u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -481,29 +481,29 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Compound*)result;
 	}
 
-	internal static unsafe uint djw(std.rp* e)
+	internal static unsafe uint MaxSize(std.rp* e)
 	{
 		return unchecked((uint)31580641);
 	}
 
-	internal static unsafe uint djx(std.dx* e)
+	internal static unsafe uint Capacity(std.dx* e)
 	{
-		// Shifting by 7 divides by 128, the element size allocated in djz.
+		// Shifting by 7 divides by 128, the element size allocated in Allocate.
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) >> 7);
 	}
 
-	internal static unsafe std.fi* djy(std.fi* e, std.fi* f)
+	internal static unsafe std.fi* SelectOnCopy(std.fi* e, std.fi* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.fi* bhq(std.fi* e, std.fi* A_0)
+	internal static unsafe std.fi* ConstructAllocator(std.fi* e, std.fi* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Identify* djz(std.fi* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Identify* Allocate(std.fi* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -511,7 +511,7 @@ internal partial class Module1
 			// 33554431 * 128 = 4294967168 still fits a uint.
 			if (_Count > 33554431)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -519,7 +519,7 @@ internal partial class Module1
 				result = @new(_Count * 128u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -527,45 +527,45 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Identify*)result;
 	}
 
-	internal static unsafe uint dka(std.gg* e)
+	internal static unsafe uint MaxSize(std.gg* e)
 	{
 		return unchecked((uint)33554431);
 	}
 
-	internal static unsafe std.ru* dkb(std.rv* e)
+	internal static unsafe std.ru* Buyheadnode(std.rv* e)
 	{
-		return dog(e, 0, 0);
+		return Buynode0(e, 0, 0);
 	}
 
-	internal static unsafe std.wi* dkc(std.wi* e)
+	internal static unsafe std.wi* ConstructAllocator(std.wi* e)
 	{
 		return e;
 	}
 
-	internal static unsafe void dkd(std.wi* e, std.ru* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wi* e, std.ru* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe std.rx* dke(std.rx* e)
+	internal static unsafe std.rx* ResetListValue(std.rx* e)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
 		return e;
 	}
 
-	internal static unsafe std.ry* dkf(std.ry* e, std.ry* f)
+	internal static unsafe std.ry* SelectOnCopy(std.ry* e, std.ry* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.ry* cqx(std.ry* e, std.ry* A_0)
+	internal static unsafe std.ry* ConstructAllocator(std.ry* e, std.ry* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe uint* dkg(std.ry* e, uint _Count)
+	internal static unsafe uint* Allocate(std.ry* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -573,7 +573,7 @@ internal partial class Module1
 			// 1073741823 * 4 = 4294967292 still fits a uint.
 			if (_Count > 1073741823)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -581,7 +581,7 @@ internal partial class Module1
 				result = @new(_Count * 4u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -589,174 +589,174 @@ internal partial class Module1
 		return (uint*)result;
 	}
 
-	internal static unsafe uint dkh(std.sa* e)
+	internal static unsafe uint MaxSize(std.sa* e)
 	{
 		return unchecked((uint)1073741823);
 	}
 
-	internal static unsafe std.sg** dkj(std.oq* e)
+	internal static unsafe std.sg** Lmost(std.oq* e)
 	{
 		// The first field points to the head node, and the head's link at offset 0 is returned.
 		return (std.sg**)(*(int*)e);
 	}
 
-	internal static unsafe std.sg** dkk(std.oq* e)
+	internal static unsafe std.sg** Root(std.oq* e)
 	{
 		// Returns the head node's link at offset 4.
 		return (std.sg**)(*(int*)e + 4);
 	}
 
 	/// <summary>
-	/// Both fields start at zero, then the head node returned by drg is stored at offset 0.
+	/// Both fields start at zero, then the head node returned by Buyheadnode is stored at offset 0.
 	/// </summary>
-	internal static unsafe std.ph* dkl(std.ph* e, std.se* _Al)
+	internal static unsafe std.ph* ConstructTreeBuy(std.ph* e, std.se* _Al)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)drg((std.sh*)e);
+		*(int*)e = (int)Buyheadnode((std.sh*)e);
 		return e;
 	}
 
-	internal static unsafe std.wj* dkm(std.sh* e, std.wj* f)
+	internal static unsafe std.wj* Getal(std.sh* e, std.wj* f)
 	{
 		return f;
 	}
 
-	internal static unsafe void dkn(std.wj* e, std.sg* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wj* e, std.sg* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* dko(std.sg* _Pnode)
+	internal unsafe static sbyte* Isnil(std.sg* _Pnode)
 	{
 		// Byte 13 is the flag that the freeing walks test to stop.
 		byte* num = (byte*)_Pnode + 13;
 		return (sbyte*)num;
 	}
 
-	internal unsafe static std.sg** dkp(std.sg* _Pnode)
+	internal unsafe static std.sg** Left(std.sg* _Pnode)
 	{
 		return (std.sg**)_Pnode;
 	}
 
-	internal unsafe static std.sg** dkq(std.sg* _Pnode)
+	internal unsafe static std.sg** Parent(std.sg* _Pnode)
 	{
 		return (std.sg**)((byte*)_Pnode + 4);
 	}
 
-	internal unsafe static std.sg** dkr(std.sg* _Pnode)
+	internal unsafe static std.sg** Right(std.sg* _Pnode)
 	{
 		return (std.sg**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std.sk** dkt(std.os* e)
+	internal static unsafe std.sk** Lmost(std.os* e)
 	{
 		return (std.sk**)(*(int*)e);
 	}
 
-	internal static unsafe std.sk** dku(std.os* e)
+	internal static unsafe std.sk** Root(std.os* e)
 	{
 		return (std.sk**)(*(int*)e + 4);
 	}
 
-	internal static unsafe std.pi* dkv(std.pi* e, std.si* _Al)
+	internal static unsafe std.pi* ConstructTreeBuy(std.pi* e, std.si* _Al)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)drj((std.sl*)e);
+		*(int*)e = (int)Buyheadnode((std.sl*)e);
 		return e;
 	}
 
-	internal static unsafe std.wk* dkw(std.sl* e, std.wk* f)
+	internal static unsafe std.wk* Getal(std.sl* e, std.wk* f)
 	{
 		return f;
 	}
 
-	internal static unsafe void dkx(std.wk* e, std.sk* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wk* e, std.sk* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* dky(std.sk* _Pnode)
+	internal unsafe static sbyte* Isnil(std.sk* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 13;
 		return (sbyte*)num;
 	}
 
-	internal unsafe static std.sk** dkz(std.sk* _Pnode)
+	internal unsafe static std.sk** Left(std.sk* _Pnode)
 	{
 		return (std.sk**)_Pnode;
 	}
 
-	internal unsafe static std.sk** dla(std.sk* _Pnode)
+	internal unsafe static std.sk** Parent(std.sk* _Pnode)
 	{
 		return (std.sk**)((byte*)_Pnode + 4);
 	}
 
-	internal unsafe static std.sk** dlb(std.sk* _Pnode)
+	internal unsafe static std.sk** Right(std.sk* _Pnode)
 	{
 		return (std.sk**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std.sn** dld(std.ot* e)
+	internal static unsafe std.sn** Root(std.ot* e)
 	{
 		return (std.sn**)(*(int*)e + 4);
 	}
 
-	internal static unsafe std.pj* dle(std.pj* e, std.sm* _Al)
+	internal static unsafe std.pj* ConstructTreeBuy(std.pj* e, std.sm* _Al)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)drm((std.so*)e);
+		*(int*)e = (int)Buyheadnode((std.so*)e);
 		return e;
 	}
 
-	internal static unsafe std.wl* dlf(std.so* e, std.wl* f)
+	internal static unsafe std.wl* Getal(std.so* e, std.wl* f)
 	{
 		return f;
 	}
 
-	internal static unsafe void dlg(std.wl* e, std.sn* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wl* e, std.sn* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* dlh(std.sn* _Pnode)
+	internal unsafe static sbyte* Isnil(std.sn* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 13;
 		return (sbyte*)num;
 	}
 
-	internal unsafe static std.sn** dli(std.sn* _Pnode)
+	internal unsafe static std.sn** Parent(std.sn* _Pnode)
 	{
 		return (std.sn**)((byte*)_Pnode + 4);
 	}
 
-	internal unsafe static std.sn** dlj(std.sn* _Pnode)
+	internal unsafe static std.sn** Right(std.sn* _Pnode)
 	{
 		return (std.sn**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std.sq* dei(std.sq* e, std.sn* _Pnode, std.sp* _Plist)
+	internal static unsafe std.sq* ConstructIterator(std.sq* e, std.sn* _Pnode, std.sp* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
-	internal static unsafe std.na* dll(std.na* e, std.sg* _Pnode, std.vu* _Plist)
+	internal static unsafe std.na* ConstructIterator(std.na* e, std.sg* _Pnode, std.vu* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
-	internal static unsafe std.sr* dlm(std.na* e)
+	internal static unsafe std.sr* Dereference(std.na* e)
 	{
 		// A node's value starts at offset 16, after the three links and the flag bytes.
 		return (std.sr*)(*(int*)e + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dlo(std.na* e, std.na* _Right)
+	internal static unsafe bool NotEqual(std.na* e, std.na* _Right)
 	{
 		int num;
 		// Iterators compare by node address alone.
@@ -774,23 +774,23 @@ internal partial class Module1
 	/// <summary>
 	/// Moves the stored address by _Off whole 24-byte elements.
 	/// </summary>
-	internal static unsafe std.of* dlp(std.of* e, int _Off)
+	internal static unsafe std.of* AddAssign(std.of* e, int _Off)
 	{
 		*(int*)e += _Off * 24;
 		return e;
 	}
 
-	internal static unsafe uint dlq(std.nt* e)
+	internal static unsafe uint Capacity(std.nt* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 40);
 	}
 
-	internal static unsafe void dlr(std.su* e, Detect_Peak* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.su* e, Detect_Peak* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Detect_Peak* dls(std.sw* e, uint _Count)
+	internal static unsafe Detect_Peak* Allocate(std.sw* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -798,7 +798,7 @@ internal partial class Module1
 			// 107374182 * 40 = 4294967280 still fits a uint.
 			if (_Count > 107374182)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -806,7 +806,7 @@ internal partial class Module1
 				result = @new(_Count * 40u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -814,7 +814,7 @@ internal partial class Module1
 		return (Detect_Peak*)result;
 	}
 
-	internal static unsafe uint dlt(std.sw* e)
+	internal static unsafe uint MaxSize(std.sw* e)
 	{
 		return unchecked((uint)107374182);
 	}
@@ -822,25 +822,25 @@ internal partial class Module1
 	/// <summary>
 	/// The shift by 2 steps in 4-byte elements.
 	/// </summary>
-	internal static unsafe std.mz* dlu(std.mz* e, int _Off)
+	internal static unsafe std.mz* AddAssign(std.mz* e, int _Off)
 	{
 		*(int*)e += (_Off << 2);
 		return e;
 	}
 
-	internal static unsafe std.nb* dlv(std.nb* e, std.sk* _Pnode, std.vv* _Plist)
+	internal static unsafe std.nb* ConstructIterator(std.nb* e, std.sk* _Pnode, std.vv* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
-	internal static unsafe std.sz* dlw(std.nb* e)
+	internal static unsafe std.sz* Dereference(std.nb* e)
 	{
 		return (std.sz*)(*(int*)e + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dly(std.nb* e, std.nb* _Right)
+	internal static unsafe bool NotEqual(std.nb* e, std.nb* _Right)
 	{
 		int num;
 		if (*(int*)e != *(int*)_Right)
@@ -854,7 +854,7 @@ internal partial class Module1
 		return num != 0;
 	}
 
-	internal static unsafe uint dlz(std.oa* e)
+	internal static unsafe uint MaxSize(std.oa* e)
 	{
 		// Returns 0xFFFFFFFF, the full uint range.
 		return unchecked((uint)(-1));
@@ -863,53 +863,53 @@ internal partial class Module1
 	/// <summary>
 	/// The iterator is set to the pointer at offset 0, the first element.
 	/// </summary>
-	internal static unsafe std.ly* dmd(std.vx* e, std.ly* f)
+	internal static unsafe std.ly* Begin(std.vx* e, std.ly* f)
 	{
 		*(int*)f = *(int*)e;
 		return f;
 	}
 
-	internal static unsafe std.mz* dmd(std.vx* e, std.mz* f)
+	internal static unsafe std.mz* Begin(std.vx* e, std.mz* f)
 	{
 		*(int*)f = *(int*)e;
 		return f;
 	}
 
 	/// <summary>
-	/// The iterator is set to the pointer at offset 4, the same end that dmf counts to.
+	/// The iterator is set to the pointer at offset 4, the same end that Size counts to.
 	/// </summary>
-	internal static unsafe std.ly* dme(std.vx* e, std.ly* f)
+	internal static unsafe std.ly* End(std.vx* e, std.ly* f)
 	{
 		*(int*)f = *(int*)((byte*)e + 4);
 		return f;
 	}
 
-	internal static unsafe std.mz* dme(std.vx* e, std.mz* f)
+	internal static unsafe std.mz* End(std.vx* e, std.mz* f)
 	{
 		*(int*)f = *(int*)((byte*)e + 4);
 		return f;
 	}
 
-	internal static unsafe uint dmf(std.vx* e)
+	internal static unsafe uint Size(std.vx* e)
 	{
 		// The end is read from offset 4 here, not offset 8, and the shift by 2 counts 4-byte
 		// values. For example, 40 bytes gives 10.
 		return (uint)((*(int*)((byte*)e + 4) - *(int*)e) >> 2);
 	}
 
-	internal unsafe static uint* dmg(std.vx* e, uint _Pos)
+	internal unsafe static uint* Subscript(std.vx* e, uint _Pos)
 	{
 		// The address is the base plus _Pos * 4; _Pos 3 gives base + 12.
 		return (uint*)((int)(_Pos * 4u) + *(int*)e);
 	}
 
-	internal unsafe static void dmj(std.vx* e)
+	internal unsafe static void Tidy(std.vx* e)
 	{
 		// A zero buffer pointer means nothing is held, so a repeated call does nothing.
 		if (*(int*)e != 0)
 		{
-			// gbz runs on the container before its buffer is deleted.
-			gbz((std._Container_base0*)e);
+			// OrphanAll runs on the container before its buffer is deleted.
+			OrphanAll((std._Container_base0*)e);
 			// After the delete, all three pointers are zeroed, so later counts read 0 and a second
 			// call skips the delete.
 			delete((void*)(*(int*)e));
@@ -922,7 +922,7 @@ internal partial class Module1
 	/// <summary>
 	/// All three pointers are zeroed, so every count over this object reads 0.
 	/// </summary>
-	internal static unsafe std.wm* dmk(std.wm* e, std.tc* A_0)
+	internal static unsafe std.wm* ConstructVectorAlloc(std.wm* e, std.tc* A_0)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
@@ -930,12 +930,12 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe std.sa* dml(std.wm* e, std.sa* f)
+	internal static unsafe std.sa* Getal(std.wm* e, std.sa* f)
 	{
 		return f;
 	}
 
-	internal static unsafe int dmm(std.nc* e, std.nc* _Right)
+	internal static unsafe int Difference(std.nc* e, std.nc* _Right)
 	{
 		// Bit distance is 32 per 4-byte word plus the difference in bit index. For example, e two
 		// words ahead at bit 3 against _Right at bit 30 gives 2 * 32 - 30 + 3 = 37.
@@ -945,7 +945,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dmn(std.nc* e, std.nc* _Right)
+	internal static unsafe bool AreEqual(std.nc* e, std.nc* _Right)
 	{
 		int num;
 		// Positions are equal only when both the word address and the bit index match.
@@ -960,7 +960,7 @@ internal partial class Module1
 		return num != 0;
 	}
 
-	internal static unsafe void dmo(std.nc* e)
+	internal static unsafe void Inc(std.nc* e)
 	{
 		uint num = (uint)(*(int*)((byte*)e + 4));
 		// The bit index runs from 0 to 31. Stepping past 31 resets it to 0 and moves the word
@@ -976,29 +976,29 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe uint dmp(std.ob* e)
+	internal static unsafe uint Capacity(std.ob* e)
 	{
-		// Shifting by 4 divides by 16, the element size allocated in dms.
+		// Shifting by 4 divides by 16, the element size allocated in Allocate.
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) >> 4);
 	}
 
-	internal static unsafe std.te* dmq(std.te* e, std.te* f)
+	internal static unsafe std.te* SelectOnCopy(std.te* e, std.te* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.te* cua(std.te* e, std.te* A_0)
+	internal static unsafe std.te* ConstructAllocator(std.te* e, std.te* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void dmr(std.te* e, cluster_node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.te* e, cluster_node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe cluster_node* dms(std.te* e, uint _Count)
+	internal static unsafe cluster_node* Allocate(std.te* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1006,7 +1006,7 @@ internal partial class Module1
 			// 268435455 * 16 = 4294967280 still fits a uint.
 			if (_Count > 268435455)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -1014,7 +1014,7 @@ internal partial class Module1
 				result = @new(_Count * 16u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -1022,28 +1022,28 @@ internal partial class Module1
 		return (cluster_node*)result;
 	}
 
-	internal static unsafe uint dmt(std.tg* e)
+	internal static unsafe uint MaxSize(std.tg* e)
 	{
 		return unchecked((uint)268435455);
 	}
 
-	internal static unsafe std.ma* dmu(std.ma* e, int _Off)
+	internal static unsafe std.ma* AddAssign(std.ma* e, int _Off)
 	{
 		*(int*)e += (_Off << 2);
 		return e;
 	}
 
-	internal static unsafe uint dmv(std.oz* e)
+	internal static unsafe uint Capacity(std.oz* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 20);
 	}
 
-	internal static unsafe void dmw(std.tj* e, Sample_Group_Component* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.tj* e, Sample_Group_Component* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Sample_Group_Component* dmx(std.tl* e, uint _Count)
+	internal static unsafe Sample_Group_Component* Allocate(std.tl* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1051,7 +1051,7 @@ internal partial class Module1
 			// 214748364 * 20 = 4294967280 still fits a uint.
 			if (_Count > 214748364)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -1059,7 +1059,7 @@ internal partial class Module1
 				result = @new(_Count * 20u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -1067,73 +1067,73 @@ internal partial class Module1
 		return (Sample_Group_Component*)result;
 	}
 
-	internal static unsafe uint dmy(std.tl* e)
+	internal static unsafe uint MaxSize(std.tl* e)
 	{
 		return unchecked((uint)214748364);
 	}
 
-	internal static unsafe std.tr** dna(std.pa* e)
+	internal static unsafe std.tr** Lmost(std.pa* e)
 	{
 		return (std.tr**)(*(int*)e);
 	}
 
-	internal static unsafe std.tr** dnb(std.pa* e)
+	internal static unsafe std.tr** Root(std.pa* e)
 	{
 		return (std.tr**)(*(int*)e + 4);
 	}
 
-	internal static unsafe std.pk* dnc(std.pk* e, std.tp* _Al)
+	internal static unsafe std.pk* ConstructTreeBuy(std.pk* e, std.tp* _Al)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)drv((std.ts*)e);
+		*(int*)e = (int)Buyheadnode((std.ts*)e);
 		return e;
 	}
 
-	internal static unsafe std.wn* dnd(std.ts* e, std.wn* f)
+	internal static unsafe std.wn* Getal(std.ts* e, std.wn* f)
 	{
 		return f;
 	}
 
-	internal static unsafe void dne(std.wn* e, std.tr* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wn* e, std.tr* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* dnf(std.tr* _Pnode)
+	internal unsafe static sbyte* Isnil(std.tr* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 13;
 		return (sbyte*)num;
 	}
 
-	internal unsafe static std.tr** dng(std.tr* _Pnode)
+	internal unsafe static std.tr** Left(std.tr* _Pnode)
 	{
 		return (std.tr**)_Pnode;
 	}
 
-	internal unsafe static std.tr** dnh(std.tr* _Pnode)
+	internal unsafe static std.tr** Parent(std.tr* _Pnode)
 	{
 		return (std.tr**)((byte*)_Pnode + 4);
 	}
 
-	internal unsafe static std.tr** dni(std.tr* _Pnode)
+	internal unsafe static std.tr** Right(std.tr* _Pnode)
 	{
 		return (std.tr**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std.ne* dnj(std.ne* e, std.tr* _Pnode, std.wd* _Plist)
+	internal static unsafe std.ne* ConstructIterator(std.ne* e, std.tr* _Pnode, std.wd* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
-	internal static unsafe std.tt* dnk(std.ne* e)
+	internal static unsafe std.tt* Dereference(std.ne* e)
 	{
 		return (std.tt*)(*(int*)e + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dnm(std.ne* e, std.ne* _Right)
+	internal static unsafe bool NotEqual(std.ne* e, std.ne* _Right)
 	{
 		int num;
 		if (*(int*)e != *(int*)_Right)
@@ -1147,62 +1147,62 @@ internal partial class Module1
 		return num != 0;
 	}
 
-	internal static unsafe uint dnn(std.pl* _Al)
+	internal static unsafe uint MaxSize(std.pl* _Al)
 	{
 		return unchecked((uint)1073741823);
 	}
 
-	internal static unsafe uint dnp(std.eo* _Al)
+	internal static unsafe uint MaxSize(std.eo* _Al)
 	{
 		// 134217727 * 32 = 4294967264, the count bound for 32-byte elements.
 		return unchecked((uint)134217727);
 	}
 
-	internal static unsafe uint dnq(std.pq* _Al)
+	internal static unsafe uint MaxSize(std.pq* _Al)
 	{
 		// 178956970 * 24 = 4294967280, the count bound for 24-byte elements.
 		return unchecked((uint)178956970);
 	}
 
-	internal static unsafe uint dnr(std.pv* _Al)
+	internal static unsafe uint MaxSize(std.pv* _Al)
 	{
 		return unchecked((uint)268435455);
 	}
 
-	internal static unsafe uint dns(std.qa* _Al)
+	internal static unsafe uint MaxSize(std.qa* _Al)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe uint dnt(std.qf* _Al)
+	internal static unsafe uint MaxSize(std.qf* _Al)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe uint dnv(std.qp* _Al)
+	internal static unsafe uint MaxSize(std.qp* _Al)
 	{
 		return unchecked((uint)53687091);
 	}
 
-	internal static unsafe uint dnw(std.qu* _Al)
+	internal static unsafe uint MaxSize(std.qu* _Al)
 	{
 		return unchecked((uint)48806446);
 	}
 
-	internal static unsafe uint dnx(std.er* _Al)
+	internal static unsafe uint MaxSize(std.er* _Al)
 	{
 		return unchecked((uint)25565281);
 	}
 
-	internal static unsafe adduct_configure_node* dny(std.qz* e, uint _Count)
+	internal static unsafe adduct_configure_node* Allocate(std.qz* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
 		{
-			// Same 48-byte bound as dje, reached through a different owner type.
+			// Same 48-byte bound as Allocate, reached through a different owner type.
 			if (_Count > 89478485)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -1210,7 +1210,7 @@ internal partial class Module1
 				result = @new(_Count * 48u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -1218,36 +1218,36 @@ internal partial class Module1
 		return (adduct_configure_node*)result;
 	}
 
-	internal static unsafe uint dnz(std.qz* _Al)
+	internal static unsafe uint MaxSize(std.qz* _Al)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe uint doa(std.re* _Al)
+	internal static unsafe uint MaxSize(std.re* _Al)
 	{
 		return unchecked((uint)153391689);
 	}
 
-	internal static unsafe uint dob(std.rj* _Al)
+	internal static unsafe uint MaxSize(std.rj* _Al)
 	{
 		return unchecked((uint)28256363);
 	}
 
-	internal static unsafe std.lw* doc(std.lw* e, int _Off)
+	internal static unsafe std.lw* AddAssign(std.lw* e, int _Off)
 	{
 		*(int*)e += _Off * 80;
 		return e;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Compound* dod(std.wh* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std.wh* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
 		{
-			// Same 136-byte bound as djv.
+			// Same 136-byte bound as Allocate.
 			if (_Count > 31580641)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -1255,7 +1255,7 @@ internal partial class Module1
 				result = @new(_Count * 136u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -1263,22 +1263,22 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Compound*)result;
 	}
 
-	internal static unsafe uint doe(std.wh* _Al)
+	internal static unsafe uint MaxSize(std.wh* _Al)
 	{
 		return unchecked((uint)31580641);
 	}
 
-	internal static unsafe uint dof(std.fi* _Al)
+	internal static unsafe uint MaxSize(std.fi* _Al)
 	{
 		return unchecked((uint)33554431);
 	}
 
-	internal static unsafe uint doh(std.ry* _Al)
+	internal static unsafe uint MaxSize(std.ry* _Al)
 	{
 		return unchecked((uint)1073741823);
 	}
 
-	internal unsafe static void doi(std.oq* e, std.sg* _Rootnode)
+	internal unsafe static void Erase(std.oq* e, std.sg* _Rootnode)
 	{
 		std.sg* ptr = _Rootnode;
 		// A nonzero byte at offset 13 marks a node this walk never frees. Passing such a node as
@@ -1290,14 +1290,14 @@ internal partial class Module1
 				// The subtree under the link at offset 8 is freed by recursion, while the link at
 				// offset 0 is followed by this loop. Recursion depth therefore grows only along
 				// offset-8 links.
-				doi(e, (std.sg*)(*(int*)((byte*)ptr + 8)));
+				Erase(e, (std.sg*)(*(int*)((byte*)ptr + 8)));
 				// The next node is read before the delete below, because the current node cannot
 				// be touched once freed.
 				ptr = (std.sg*)(*(int*)ptr);
 				std.sg* e2 = (std.sg*)((byte*)_Rootnode + 16);
 				// The stored value starts at offset 16. The part at offset 20 is released through
-				// ciq before the node memory is deleted.
-				ciq((std.oe*)((byte*)e2 + 4));
+				// Tidy before the node memory is deleted.
+				Tidy((std.oe*)((byte*)e2 + 4));
 				delete((void*)_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -1305,49 +1305,49 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.sg** dok(std.oq* e)
+	internal static unsafe std.sg** Rmost(std.oq* e)
 	{
 		// Returns the head node's link at offset 8.
 		return (std.sg**)(*(int*)e + 8);
 	}
 
-	internal static unsafe std.sh* dom(std.sh* e, std.se* A_0)
+	internal static unsafe std.sh* ConstructTreeAlloc(std.sh* e, std.se* A_0)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)drg(e);
+		*(int*)e = (int)Buyheadnode(e);
 		return e;
 	}
 
-	internal static unsafe std.wj* don(std.wj* e)
+	internal static unsafe std.wj* ConstructAllocator(std.wj* e)
 	{
 		return e;
 	}
 
-	internal static unsafe void doo(std.wx* e, std.sg* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wx* e, std.sg* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* dop(std.sg* _Pnode)
+	internal unsafe static sbyte* Color(std.sg* _Pnode)
 	{
 		// Byte 12 is a separate flag from the one at byte 13 that stops the walks.
 		byte* num = (byte*)_Pnode + 12;
 		return (sbyte*)num;
 	}
 
-	internal static unsafe void dos(std.os* e, std.sk* _Rootnode)
+	internal static unsafe void Erase(std.os* e, std.sk* _Rootnode)
 	{
 		std.sk* ptr = _Rootnode;
 		if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
 		{
 			do
 			{
-				// Same walk as doi, but the value part at offset 20 is released through bgk.
-				dos(e, (std.sk*)(*(int*)((byte*)ptr + 8)));
+				// Same walk as Erase, but the value part at offset 20 is released through Tidy.
+				Erase(e, (std.sk*)(*(int*)((byte*)ptr + 8)));
 				ptr = (std.sk*)(*(int*)ptr);
 				std.sk* e2 = (std.sk*)((byte*)_Rootnode + 16);
-				bgk((std.ds*)((byte*)e2 + 4));
+				Tidy((std.ds*)((byte*)e2 + 4));
 				delete((void*)_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -1355,45 +1355,45 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.sk** dou(std.os* e)
+	internal static unsafe std.sk** Rmost(std.os* e)
 	{
 		return (std.sk**)(*(int*)e + 8);
 	}
 
-	internal static unsafe std.sl* dow(std.sl* e, std.si* A_0)
+	internal static unsafe std.sl* ConstructTreeAlloc(std.sl* e, std.si* A_0)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)drj(e);
+		*(int*)e = (int)Buyheadnode(e);
 		return e;
 	}
 
-	internal static unsafe std.wk* dox(std.wk* e)
+	internal static unsafe std.wk* ConstructAllocator(std.wk* e)
 	{
 		return e;
 	}
 
-	internal static unsafe void doy(std.wy* e, std.sk* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wy* e, std.sk* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* doz(std.sk* _Pnode)
+	internal unsafe static sbyte* Color(std.sk* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 12;
 		return (sbyte*)num;
 	}
 
-	internal static unsafe void dpc(std.ot* e, std.sn* _Rootnode)
+	internal static unsafe void Erase(std.ot* e, std.sn* _Rootnode)
 	{
 		std.sn* ptr = _Rootnode;
 		if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
 		{
 			do
 			{
-				// Same walk as doi, but each node is deleted without releasing any stored value
+				// Same walk as Erase, but each node is deleted without releasing any stored value
 				// first.
-				dpc(e, (std.sn*)(*(int*)((byte*)ptr + 8)));
+				Erase(e, (std.sn*)(*(int*)((byte*)ptr + 8)));
 				ptr = (std.sn*)(*(int*)ptr);
 				delete((void*)_Rootnode);
 				_Rootnode = ptr;
@@ -1402,62 +1402,62 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.sn** dpe(std.ot* e)
+	internal static unsafe std.sn** Rmost(std.ot* e)
 	{
 		return (std.sn**)(*(int*)e + 8);
 	}
 
-	internal static unsafe std.so* dpg(std.so* e, std.sm* A_0)
+	internal static unsafe std.so* ConstructTreeAlloc(std.so* e, std.sm* A_0)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)drm(e);
+		*(int*)e = (int)Buyheadnode(e);
 		return e;
 	}
 
-	internal static unsafe std.wl* dph(std.wl* e)
+	internal static unsafe std.wl* ConstructAllocator(std.wl* e)
 	{
 		return e;
 	}
 
-	internal static unsafe void dpi(std.wz* e, std.sn* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wz* e, std.sn* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* dpj(std.sn* _Pnode)
+	internal unsafe static sbyte* Color(std.sn* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 12;
 		return (sbyte*)num;
 	}
 
-	internal static unsafe std.na* dln(std.na* e)
+	internal static unsafe std.na* Increment(std.na* e)
 	{
-		drp((std.st*)e);
+		Increment((std.st*)e);
 		return e;
 	}
 
-	internal static unsafe std.st* dpm(std.st* e, std.sg* _Pnode, std.vu* _Plist)
+	internal static unsafe std.st* ConstructIterator(std.st* e, std.sg* _Pnode, std.vu* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
-	internal static unsafe std.mr* dpn(std.mr* e, int _Off)
+	internal static unsafe std.mr* AddAssign(std.mr* e, int _Off)
 	{
 		*(int*)e += _Off * 24;
 		return e;
 	}
 
-	internal static unsafe Detect_Peak* dpo(std.su* e, uint _Count)
+	internal static unsafe Detect_Peak* Allocate(std.su* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
 		{
-			// Same 40-byte bound as dls.
+			// Same 40-byte bound as Allocate.
 			if (_Count > 107374182)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -1465,7 +1465,7 @@ internal partial class Module1
 				result = @new(_Count * 40u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}
@@ -1473,48 +1473,48 @@ internal partial class Module1
 		return (Detect_Peak*)result;
 	}
 
-	internal static unsafe uint dpp(std.su* _Al)
+	internal static unsafe uint MaxSize(std.su* _Al)
 	{
 		return unchecked((uint)107374182);
 	}
 
-	internal static unsafe std.nb* dlx(std.nb* e)
+	internal static unsafe std.nb* Increment(std.nb* e)
 	{
-		drr((std.ta*)e);
+		Increment((std.ta*)e);
 		return e;
 	}
 
-	internal static unsafe std.ta* dpq(std.ta* e, std.sk* _Pnode, std.vv* _Plist)
+	internal static unsafe std.ta* ConstructIterator(std.ta* e, std.sk* _Pnode, std.vv* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpr(std.oa* e)
+	internal static unsafe bool Empty(std.oa* e)
 	{
 		// True only when the 32-bit field at offset 12 is zero.
 		return *(int*)((byte*)e + 12) == 0;
 	}
 
-	internal static unsafe uint dpu(std.vx* e)
+	internal static unsafe uint MaxSize(std.vx* e)
 	{
 		return unchecked((uint)1073741823);
 	}
 
-	internal static unsafe void dpv(std.vx* e)
+	internal static unsafe void Clear(std.vx* e)
 	{
 		// Only the pointer at offset 4 is reset to the start. The buffer at offset 0 and the
 		// pointer at offset 8 are left unchanged, so the memory stays allocated.
-		gbz((std._Container_base0*)e);
+		OrphanAll((std._Container_base0*)e);
 		*(int*)((byte*)e + 4) = *(int*)e;
 	}
 
-	internal static unsafe void dpw(std.vx* e, uint* _First, uint* _Last)
+	internal static unsafe void DestroyRange(std.vx* e, uint* _First, uint* _Last)
 	{
 	}
 
-	internal static unsafe uint* dpx(std.vx* e, uint* _Ptr, uint _Count, uint* _Pval)
+	internal static unsafe uint* Ufill(std.vx* e, uint* _Ptr, uint _Count, uint* _Pval)
 	{
 		uint num = _Count;
 		uint* ptr = _Ptr;
@@ -1533,26 +1533,26 @@ internal partial class Module1
 		return (uint*)((byte*)_Ptr + (int)(_Count * 4u));
 	}
 
-	internal static unsafe uint dpz(std.te* _Al)
+	internal static unsafe uint MaxSize(std.te* _Al)
 	{
 		return unchecked((uint)268435455);
 	}
 
-	internal static unsafe std.aw* dqa(std.aw* e, int _Off)
+	internal static unsafe std.aw* AddAssign(std.aw* e, int _Off)
 	{
 		*(int*)e += (_Off << 2);
 		return e;
 	}
 
-	internal static unsafe Sample_Group_Component* dqb(std.tj* e, uint _Count)
+	internal static unsafe Sample_Group_Component* Allocate(std.tj* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
 		{
-			// Same 20-byte bound as dmx.
+			// Same 20-byte bound as Allocate.
 			if (_Count > 214748364)
 			{
-				gcj();
+				XbadAlloc();
 				result = null;
 			}
 			else
@@ -1560,7 +1560,7 @@ internal partial class Module1
 				result = @new(_Count * 20u);
 				if (result == null)
 				{
-					gcj();
+					XbadAlloc();
 					result = null;
 				}
 			}

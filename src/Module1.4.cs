@@ -6,7 +6,7 @@ using std;
 
 internal partial class Module1
 {
-	internal static unsafe uint dqc(tj* _Al)
+	internal static unsafe uint MaxSize(tj* _Al)
 	{
 		return 214748364;
 	}
@@ -15,7 +15,7 @@ internal partial class Module1
 	/// Frees a whole subtree. A node whose byte at offset 13 is nonzero ends the walk and is never
 	/// freed, so an empty tree deletes nothing.
 	/// </summary>
-	internal static unsafe void dqd(pa* e, tr* _Rootnode)
+	internal static unsafe void Erase(pa* e, tr* _Rootnode)
 	{
 		tr* _Node = _Rootnode;
 		// Same end test as the loop condition. Without it, a call on an end node would free it.
@@ -25,7 +25,7 @@ internal partial class Module1
 			{
 				// The subtree at offset 8 is freed by recursion first. The loop then follows
 				// offset 0, so recursion depth only grows with the offset 8 links.
-				dqd(e, *(tr**)((byte*)_Node + 8));
+				Erase(e, *(tr**)((byte*)_Node + 8));
 				_Node = *(tr**)_Node;
 				// _Rootnode still holds the node just left, so it is deleted only after its links
 				// have been read.
@@ -36,84 +36,84 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe tr** dqf(pa* e)
+	internal static unsafe tr** Rmost(pa* e)
 	{
 		// Returns the address of the field at offset 8 of the node stored first in e, not that
 		// field's value.
 		return (tr**)((byte*)*(tr**)e + 8);
 	}
 
-	internal static unsafe ts* dqh(ts* e, tp* A_0)
+	internal static unsafe ts* ConstructTreeAlloc(ts* e, tp* A_0)
 	{
 		*(tr**)e = null;
 		*(uint*)((byte*)e + 4) = 0;
-		*(tr**)e = drv(e);
+		*(tr**)e = Buyheadnode(e);
 		return e;
 	}
 
-	internal static unsafe wn* dqi(wn* e)
+	internal static unsafe wn* ConstructAllocator(wn* e)
 	{
 		return e;
 	}
 
-	internal static unsafe void dqj(xg* e, tr* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(xg* e, tr* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe sbyte* dqk(tr* _Pnode)
+	internal static unsafe sbyte* Color(tr* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 12);
 	}
 
-	internal static unsafe ne* dnl(ne* e)
+	internal static unsafe ne* Increment(ne* e)
 	{
-		dry((tu*)e);
+		Increment((tu*)e);
 		return e;
 	}
 
-	internal static unsafe tu* dqn(tu* e, tr* _Pnode, wd* _Plist)
+	internal static unsafe tu* ConstructIterator(tu* e, tr* _Pnode, wd* _Plist)
 	{
 		*(tr**)e = _Pnode;
 		return e;
 	}
 
-	internal static unsafe uint dqo(pl* e)
+	internal static unsafe uint MaxCount(pl* e)
 	{
 		return 1073741823;
 	}
 
-	internal static unsafe uint dqp(eo* e)
+	internal static unsafe uint MaxCount(eo* e)
 	{
 		return 134217727;
 	}
 
-	internal static unsafe uint dqq(pq* e)
+	internal static unsafe uint MaxCount(pq* e)
 	{
 		return 178956970;
 	}
 
-	internal static unsafe uint dqr(pv* e)
+	internal static unsafe uint MaxCount(pv* e)
 	{
 		return 268435455;
 	}
 
-	internal static unsafe uint dqs(qa* e)
+	internal static unsafe uint MaxCount(qa* e)
 	{
 		return 89478485;
 	}
 
-	internal static unsafe uint dqt(qf* e)
+	internal static unsafe uint MaxCount(qf* e)
 	{
 		return 89478485;
 	}
 
 	/// <summary>
-	/// Returns null for a count of zero without allocating or calling gcj. Above 107374182 elements
-	/// nothing is allocated and gcj runs before null is returned. The cap keeps the 32-bit byte
+	/// Returns null for a count of zero without allocating or calling XbadAlloc. Above 107374182 elements
+	/// nothing is allocated and XbadAlloc runs before null is returned. The cap keeps the 32-bit byte
 	/// count from wrapping: 107374182 * 40 = 4294967280.
 	/// </summary>
-	internal static unsafe ql* dqu(qn* e, uint _Count)
+	internal static unsafe ql* Allocate(qn* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -126,49 +126,49 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
 		return (ql*)p;
 	}
 
-	internal static unsafe uint dqv(qp* e)
+	internal static unsafe uint MaxCount(qp* e)
 	{
 		return 53687091;
 	}
 
-	internal static unsafe uint dqw(qu* e)
+	internal static unsafe uint MaxCount(qu* e)
 	{
 		return 48806446;
 	}
 
-	internal static unsafe uint dqx(er* e)
+	internal static unsafe uint MaxCount(er* e)
 	{
 		return 25565281;
 	}
 
-	internal static unsafe uint dqy(qz* e)
+	internal static unsafe uint MaxCount(qz* e)
 	{
 		return 89478485;
 	}
 
-	internal static unsafe uint dqz(re* e)
+	internal static unsafe uint MaxCount(re* e)
 	{
 		return 153391689;
 	}
 
-	internal static unsafe uint dra(rj* e)
+	internal static unsafe uint MaxCount(rj* e)
 	{
 		return 28256363;
 	}
 
-	internal static unsafe uint drc(wh* e)
+	internal static unsafe uint MaxCount(wh* e)
 	{
 		return 31580641;
 	}
 
-	internal static unsafe uint drd(fi* e)
+	internal static unsafe uint MaxCount(fi* e)
 	{
 		return 33554431;
 	}
@@ -176,7 +176,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern for 56-byte elements: 76695844 * 56 = 4294967264 still fits in a uint.
 	/// </summary>
-	internal static unsafe ru* dre(rw* e, uint _Count)
+	internal static unsafe ru* Allocate(rw* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -187,19 +187,19 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
 		return (ru*)p;
 	}
 
-	internal static unsafe uint drf(ry* e)
+	internal static unsafe uint MaxCount(ry* e)
 	{
 		return 1073741823;
 	}
 
-	internal static unsafe wx* drh(wx* e)
+	internal static unsafe wx* ConstructAllocator(wx* e)
 	{
 		return e;
 	}
@@ -207,65 +207,65 @@ internal partial class Module1
 	/// <summary>
 	/// Clears both the pointer and the count, so the object reads as empty.
 	/// </summary>
-	internal static unsafe vu* dri(vu* e)
+	internal static unsafe vu* ConstructTreeVal(vu* e)
 	{
 		*(tr**)e = null;
 		*(uint*)((byte*)e + 4) = 0;
 		return e;
 	}
 
-	internal static unsafe wy* drk(wy* e)
+	internal static unsafe wy* ConstructAllocator(wy* e)
 	{
 		return e;
 	}
 
-	internal static unsafe vv* drl(vv* e)
-	{
-		*(tr**)e = null;
-		*(uint*)((byte*)e + 4) = 0;
-		return e;
-	}
-
-	internal static unsafe wz* drn(wz* e)
-	{
-		return e;
-	}
-
-	internal static unsafe sp* dro(sp* e)
+	internal static unsafe vv* ConstructTreeVal(vv* e)
 	{
 		*(tr**)e = null;
 		*(uint*)((byte*)e + 4) = 0;
 		return e;
 	}
 
-	internal static unsafe uint drq(su* e)
+	internal static unsafe wz* ConstructAllocator(wz* e)
+	{
+		return e;
+	}
+
+	internal static unsafe sp* ConstructTreeVal(sp* e)
+	{
+		*(tr**)e = null;
+		*(uint*)((byte*)e + 4) = 0;
+		return e;
+	}
+
+	internal static unsafe uint MaxCount(su* e)
 	{
 		return 107374182;
 	}
 
-	internal static unsafe uint drt(te* e)
+	internal static unsafe uint MaxCount(te* e)
 	{
 		return 268435455;
 	}
 
-	internal static unsafe uint dru(tj* e)
+	internal static unsafe uint MaxCount(tj* e)
 	{
 		return 214748364;
 	}
 
-	internal static unsafe xg* drw(xg* e)
+	internal static unsafe xg* ConstructAllocator(xg* e)
 	{
 		return e;
 	}
 
-	internal static unsafe wd* drx(wd* e)
+	internal static unsafe wd* ConstructTreeVal(wd* e)
 	{
 		*(tr**)e = null;
 		*(uint*)((byte*)e + 4) = 0;
 		return e;
 	}
 
-	internal static unsafe ql* drz(ux* e, uint _Count)
+	internal static unsafe ql* Allocate(ux* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -276,7 +276,7 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -286,13 +286,13 @@ internal partial class Module1
 	/// <summary>
 	/// The stored pointer is an sbyte*, so _Off moves it by bytes, not elements.
 	/// </summary>
-	internal static unsafe ar* dsa(ar* e, int _Off)
+	internal static unsafe ar* AddAssign(ar* e, int _Off)
 	{
 		*(sbyte**)e = *(sbyte**)e + _Off;
 		return e;
 	}
 
-	internal static unsafe ru* dsb(wi* e, uint _Count)
+	internal static unsafe ru* Allocate(wi* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -303,7 +303,7 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -313,7 +313,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern for 32-byte elements: 134217727 * 32 = 4294967264.
 	/// </summary>
-	internal static unsafe sg* dsc(wj* e, uint _Count)
+	internal static unsafe sg* Allocate(wj* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -324,14 +324,14 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
 		return (sg*)p;
 	}
 
-	internal static unsafe sk* dsd(wk* e, uint _Count)
+	internal static unsafe sk* Allocate(wk* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -342,14 +342,14 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
 		return (sk*)p;
 	}
 
-	internal static unsafe sn* dse(wl* e, uint _Count)
+	internal static unsafe sn* Allocate(wl* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -360,14 +360,14 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
 		return (sn*)p;
 	}
 
-	internal static unsafe uint dsf(vx* e)
+	internal static unsafe uint UnusedCapacity(vx* e)
 	{
 		// Counts 4-byte slots between the pointers at offsets 4 and 8.
 		return *(uint*)((byte*)e + 8) - *(uint*)((byte*)e + 4) >> 2;
@@ -378,7 +378,7 @@ internal partial class Module1
 	/// and 8. For example, 10 slots gives 15. A request larger than that wins: 10 slots with _Count
 	/// 20 gives 20.
 	/// </summary>
-	internal static unsafe uint dsg(vx* e, uint _Count)
+	internal static unsafe uint GrowTo(vx* e, uint _Count)
 	{
 		uint _Off = *(uint*)((byte*)e + 8) - *(uint*)e >> 2;
 		uint num = _Off >> 1;
@@ -401,14 +401,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dsh(vx* e, uint* A_0, uint* A_1)
+	internal static unsafe void OrphanRange(vx* e, uint* A_0, uint* A_1)
 	{
 	}
 
 	/// <summary>
 	/// Same pattern for 24-byte elements: 178956970 * 24 = 4294967280.
 	/// </summary>
-	internal static unsafe tr* dsi(wn* e, uint _Count)
+	internal static unsafe tr* Allocate(wn* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -419,20 +419,20 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
 		return (tr*)p;
 	}
 
-	internal static unsafe ay* dsj(ay* e, int _Off)
+	internal static unsafe ay* AddAssign(ay* e, int _Off)
 	{
 		*(sbyte**)e = *(sbyte**)e + _Off;
 		return e;
 	}
 
-	internal static unsafe sg* dsk(wx* e, uint _Count)
+	internal static unsafe sg* Allocate(wx* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -443,14 +443,14 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
 		return (sg*)p;
 	}
 
-	internal static unsafe sk* dsl(wy* e, uint _Count)
+	internal static unsafe sk* Allocate(wy* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -461,14 +461,14 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
 		return (sk*)p;
 	}
 
-	internal static unsafe sn* dsm(wz* e, uint _Count)
+	internal static unsafe sn* Allocate(wz* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -479,20 +479,20 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
 		return (sn*)p;
 	}
 
-	internal static unsafe uint dsn(vx* e)
+	internal static unsafe uint Capacity(vx* e)
 	{
 		// Counts 4-byte slots between the pointers at offsets 0 and 8.
 		return *(uint*)((byte*)e + 8) - *(uint*)e >> 2;
 	}
 
-	internal static unsafe tr* dso(xg* e, uint _Count)
+	internal static unsafe tr* Allocate(xg* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -503,7 +503,7 @@ internal partial class Module1
 			}
 			if (p == null)
 			{
-				gcj();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -517,19 +517,19 @@ internal partial class Module1
 		*_Right = num;
 	}
 
-	internal static unsafe bool dsw(bu* _Left, sbyte* _Right)
+	internal static unsafe bool NotEqual(bu* _Left, sbyte* _Right)
 	{
-		return buw(_Left, _Right) != 0;
+		return Compare(_Left, _Right) != 0;
 	}
 
-	internal static unsafe bool dsx(bu* _Left, sbyte* _Right)
+	internal static unsafe bool AreEqual(bu* _Left, sbyte* _Right)
 	{
-		return buw(_Left, _Right) == 0;
+		return Compare(_Left, _Right) == 0;
 	}
 
 	internal static unsafe cc* dsy(cc* _Istr, bu* _Str, sbyte _Delim)
 	{
-		return gih(_Istr, _Str, _Delim);
+		return GetLine(_Istr, _Str, _Delim);
 	}
 
 	/// <summary>
@@ -537,7 +537,7 @@ internal partial class Module1
 	/// offset 0. Otherwise they sit inline from offset 0. The length is at offset 16 for both
 	/// operands.
 	/// </summary>
-	internal static unsafe bool dsx(bu* _Left, bu* _Right)
+	internal static unsafe bool AreEqual(bu* _Left, bu* _Right)
 	{
 		sbyte* ptr;
 		if (16 <= *(uint*)((byte*)_Right + 20))
@@ -548,16 +548,16 @@ internal partial class Module1
 		{
 			ptr = (sbyte*)_Right;
 		}
-		return buw(_Left, 0u, *(uint*)((byte*)_Left + 16), ptr, *(uint*)((byte*)_Right + 16)) == 0;
+		return Compare(_Left, 0u, *(uint*)((byte*)_Left + 16), ptr, *(uint*)((byte*)_Right + 16)) == 0;
 	}
 
-	internal static unsafe double dtx(uint _Left)
+	internal static unsafe double Log(uint _Left)
 	{
 		// Math.Log(0) returns negative infinity, not an exception.
 		return Math.Log(_Left);
 	}
 
-	internal static unsafe double dub(uint _Left)
+	internal static unsafe double Sqrt(uint _Left)
 	{
 		return Math.Sqrt(_Left);
 	}
@@ -565,19 +565,19 @@ internal partial class Module1
 	/// <summary>
 	/// A negative argument makes Math.Sqrt return NaN.
 	/// </summary>
-	internal static unsafe double duk(int _Left)
+	internal static unsafe double Sqrt(int _Left)
 	{
 		return Math.Sqrt(_Left);
 	}
 
-	internal static unsafe ox* dvd(ox* e, uint* _Val1, double* _Val2, void** __unnamed002)
+	internal static unsafe ox* ConstructPair(ox* e, uint* _Val1, double* _Val2, void** __unnamed002)
 	{
 		*(uint*)e = *_Val1;
 		*(double*)((byte*)e + 8) = *_Val2;
 		return e;
 	}
 
-	internal static unsafe xk* dvf(xk* e, uint* _Val1, uint* _Val2, void** __unnamed002)
+	internal static unsafe xk* ConstructPair(xk* e, uint* _Val1, uint* _Val2, void** __unnamed002)
 	{
 		*(uint*)e = *_Val1;
 		*(uint*)((byte*)e + 4) = *_Val2;
@@ -587,14 +587,14 @@ internal partial class Module1
 	/// <summary>
 	/// Steps the iterator forward _Off times or back -_Off times. Zero leaves it unchanged.
 	/// </summary>
-	internal static unsafe void dvk(ml* _Where, int _Off)
+	internal static unsafe void Advance(ml* _Where, int _Off)
 	{
 		int num = _Off;
 		if (0 < _Off)
 		{
 			do
 			{
-				dlk((sq*)_Where);
+				Increment((sq*)_Where);
 				num--;
 			}
 			while (num > 0);
@@ -605,7 +605,7 @@ internal partial class Module1
 			uint num2 = (uint)(-num);
 			do
 			{
-				evo((sq*)_Where);
+				Decrement((sq*)_Where);
 				num2 -= 1u;
 			}
 			while (num2 > 0u);
@@ -616,7 +616,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe float* dvp(float* _Val)
+	internal static unsafe float* AddressOf(float* _Val)
 	{
 		return _Val;
 	}
@@ -625,7 +625,7 @@ internal partial class Module1
 	/// A null _Ptr constructs nothing. The flag is set on both paths, so the delete in finally runs
 	/// only when the copy throws.
 	/// </summary>
-	internal static unsafe void dvq(pn* e, float* _Ptr, float* _V0)
+	internal static unsafe void ConstructGuarded(pn* e, float* _Ptr, float* _V0)
 	{
 		float* ptr = _Ptr;
 		bool flag = false;
@@ -650,7 +650,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dvr(pn* e, float* _Ptr, float* _V0)
+	internal static unsafe void Construct(pn* e, float* _Ptr, float* _V0)
 	{
 		if (_Ptr != null)
 		{
@@ -661,38 +661,38 @@ internal partial class Module1
 	/// <summary>
 	/// Always false, whatever the operands.
 	/// </summary>
-	internal static unsafe bool dvt(fp* _Left, fp* _Right)
+	internal static unsafe bool NotEqual(fp* _Left, fp* _Right)
 	{
 		return false;
 	}
 
-	internal static unsafe Data_Point* dvw(Data_Point* _Val)
+	internal static unsafe Data_Point* AddressOf(Data_Point* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe CWT_Data_Point* dwa(CWT_Data_Point* _Val)
+	internal static unsafe CWT_Data_Point* AddressOf(CWT_Data_Point* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe bool dwe(px* _Left, px* _Right)
+	internal static unsafe bool NotEqual(px* _Left, px* _Right)
 	{
 		return false;
 	}
 
-	internal static unsafe Spectrum_Data_Point* dwh(Spectrum_Data_Point* _Val)
+	internal static unsafe Spectrum_Data_Point* AddressOf(Spectrum_Data_Point* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe bool dwk(qc* _Left, qc* _Right)
+	internal static unsafe bool NotEqual(qc* _Left, qc* _Right)
 	{
 		return false;
 	}
 
 	/// <summary>
-	/// Copies 48-byte items: the double at 0, the bu at 8 through ghp and the dn at 32 through bwj.
+	/// Copies 48-byte items: the double at 0, the bu at 8 through CopyAssign and the dn at 32 through Assign.
 	/// Returns one past the last item written. An empty range returns _Dest.
 	/// </summary>
 	internal static unsafe Library_Match_Item* dwl(Library_Match_Item* _First, Library_Match_Item* _Last, Library_Match_Item* _Dest)
@@ -707,8 +707,8 @@ internal partial class Module1
 			do
 			{
 				*(double*)ptr = *(double*)ptr2;
-				ghp((bu*)((byte*)ptr + 8), (bu*)((byte*)ptr + num + 8));
-				bwj((dn*)((byte*)ptr + 32), (dn*)((byte*)ptr2 + 32));
+				CopyAssign((bu*)((byte*)ptr + 8), (bu*)((byte*)ptr + num + 8));
+				Assign((dn*)((byte*)ptr + 32), (dn*)((byte*)ptr2 + 32));
 				ptr = (Library_Match_Item*)((byte*)ptr + 48);
 				ptr2 = (Library_Match_Item*)((byte*)ptr2 + 48);
 			}
@@ -723,9 +723,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same guarded construction as the float version, using bsf to copy the item.
+	/// Same guarded construction as the float version, using ConstructLibraryMatchItem to copy the item.
 	/// </summary>
-	internal static unsafe void dwo(qc* e, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
+	internal static unsafe void ConstructWithCleanup(qc* e, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
 	{
 		Library_Match_Item* ptr = _Ptr;
 		bool flag = false;
@@ -737,7 +737,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsf(_Ptr, _V0);
+				ConstructLibraryMatchItem(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -762,7 +762,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsf(_Ptr, _V0);
+				ConstructLibraryMatchItem(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -775,12 +775,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe Spectrum_Scan* dwr(Spectrum_Scan* _Val)
+	internal static unsafe Spectrum_Scan* AddressOf(Spectrum_Scan* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void dws(qh* e, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
+	internal static unsafe void ConstructWithCleanup(qh* e, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
 	{
 		Spectrum_Scan* ptr = _Ptr;
 		bool flag = false;
@@ -792,7 +792,7 @@ internal partial class Module1
 			}
 			else
 			{
-				btd(_Ptr, _V0);
+				ConstructSpectrumScan(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -817,7 +817,7 @@ internal partial class Module1
 			}
 			else
 			{
-				btd(_Ptr, _V0);
+				ConstructSpectrumScan(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -830,17 +830,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe qk* dwu(qk* e, ux* A_0)
+	internal static unsafe qk* ConstructAllocator(qk* e, ux* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe Chromatogram_Peak* dwy(Chromatogram_Peak* _Val)
+	internal static unsafe Chromatogram_Peak* AddressOf(Chromatogram_Peak* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void dwz(qr* e, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
+	internal static unsafe void ConstructWithCleanup(qr* e, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
 	{
 		Chromatogram_Peak* ptr = _Ptr;
 		bool flag = false;
@@ -852,7 +852,7 @@ internal partial class Module1
 			}
 			else
 			{
-				btl(_Ptr, _V0);
+				ConstructChromatogramPeak(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -877,7 +877,7 @@ internal partial class Module1
 			}
 			else
 			{
-				btl(_Ptr, _V0);
+				ConstructChromatogramPeak(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -890,13 +890,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dxb(qr* e, Chromatogram_Peak* _Ptr)
+	internal static unsafe void Destroy(qr* e, Chromatogram_Peak* _Ptr)
 	{
-		bfx((dm*)_Ptr);
+		Tidy((dm*)_Ptr);
 	}
 
 	/// <summary>
-	/// Copies 80-byte peaks one by one with btn and returns one past the last one written. An empty
+	/// Copies 80-byte peaks one by one with Assign and returns one past the last one written. An empty
 	/// range returns _Dest unchanged.
 	/// </summary>
 	internal static unsafe Chromatogram_Peak* dxc(Chromatogram_Peak* _First, Chromatogram_Peak* _Last, Chromatogram_Peak* _Dest)
@@ -904,13 +904,13 @@ internal partial class Module1
 		Chromatogram_Peak* ptr = _Dest;
 		for (Chromatogram_Peak* ptr2 = _First; ptr2 != _Last; ptr2 = (Chromatogram_Peak*)((byte*)ptr2 + 80))
 		{
-			btn(ptr, ptr2);
+			Assign(ptr, ptr2);
 			ptr = (Chromatogram_Peak*)((byte*)ptr + 80);
 		}
 		return ptr;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group* dxe(Chromatogram_Peak_Group* _Val)
+	internal static unsafe Chromatogram_Peak_Group* AddressOf(Chromatogram_Peak_Group* _Val)
 	{
 		return _Val;
 	}
@@ -927,7 +927,7 @@ internal partial class Module1
 			}
 			else
 			{
-				btc(_Ptr, _V0);
+				ConstructChromatogramPeakGroup(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -940,7 +940,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dxg(qw* e, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
+	internal static unsafe void ConstructWithCleanup(qw* e, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
 	{
 		Chromatogram_Peak_Group* ptr = _Ptr;
 		bool flag = false;
@@ -952,7 +952,7 @@ internal partial class Module1
 			}
 			else
 			{
-				btc(_Ptr, _V0);
+				ConstructChromatogramPeakGroup(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -965,12 +965,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Identify_Align* dxi(Chromatogram_Peak_Group_Identify_Align* _Val)
+	internal static unsafe Chromatogram_Peak_Group_Identify_Align* AddressOf(Chromatogram_Peak_Group_Identify_Align* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void dxj(ft* e, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
+	internal static unsafe void ConstructWithCleanup(ft* e, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
 	{
 		Chromatogram_Peak_Group_Identify_Align* ptr = _Ptr;
 		bool flag = false;
@@ -982,7 +982,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsh(_Ptr, _V0);
+				ConstructChromatogramPeakGroupIdentifyAlign(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1007,7 +1007,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsh(_Ptr, _V0);
+				ConstructChromatogramPeakGroupIdentifyAlign(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1020,12 +1020,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe adduct_configure_node* dxl(adduct_configure_node* _Val)
+	internal static unsafe adduct_configure_node* AddressOf(adduct_configure_node* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void dxm(rb* e, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
+	internal static unsafe void ConstructWithCleanup(rb* e, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
 	{
 		adduct_configure_node* ptr = _Ptr;
 		bool flag = false;
@@ -1037,7 +1037,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bry(_Ptr, _V0);
+				ConstructAdductConfigureNode(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1062,7 +1062,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bry(_Ptr, _V0);
+				ConstructAdductConfigureNode(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1085,7 +1085,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void dxr(ev* e, double* _Ptr, double* _V0)
+	internal static unsafe void ConstructWithCleanup(ev* e, double* _Ptr, double* _V0)
 	{
 		double* ptr = _Ptr;
 		bool flag = false;
@@ -1110,7 +1110,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe bool dxs(ev* _Left, ev* _Right)
+	internal static unsafe bool NotEqual(ev* _Left, ev* _Right)
 	{
 		return false;
 	}
@@ -1124,7 +1124,7 @@ internal partial class Module1
 		return (double*)((long)_Dest + (long)(ulong)num);
 	}
 
-	internal static unsafe double* dxu(ds* e, double* _First, double* _Last, double* _Ptr)
+	internal static unsafe double* UninitializedCopy(ds* e, double* _First, double* _Last, double* _Ptr)
 	{
 		uint num = (uint)(((long)_Last - (long)_First >> 3) * 8);
 		// memmove returns its destination, so the result is one past the last double written.
@@ -1134,7 +1134,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sets _Count doubles to 0.0. A count of zero writes nothing.
 	/// </summary>
-	internal static unsafe void dxv(double* _First, uint _Count, ev* _Al)
+	internal static unsafe void UninitializedDefaultFillN(double* _First, uint _Count, ev* _Al)
 	{
 		uint num = _Count;
 		double* ptr = _First;
@@ -1162,15 +1162,15 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe bool dyc(fa* _Left, fa* _Right)
+	internal static unsafe bool NotEqual(fa* _Left, fa* _Right)
 	{
 		return false;
 	}
 
 	/// <summary>
-	/// Copies 24-byte bu objects with ghp and returns one past the last one written.
+	/// Copies 24-byte bu objects with CopyAssign and returns one past the last one written.
 	/// </summary>
-	internal static unsafe bu* dyd(bu* _First, bu* _Last, bu* _Dest)
+	internal static unsafe bu* Copy(bu* _First, bu* _Last, bu* _Dest)
 	{
 		bu* ptr = _Dest;
 		bu* ptr2 = _First;
@@ -1178,7 +1178,7 @@ internal partial class Module1
 		{
 			do
 			{
-				ghp(ptr, ptr2);
+				CopyAssign(ptr, ptr2);
 				ptr = (bu*)((byte*)ptr + 24);
 				ptr2 = (bu*)((byte*)ptr2 + 24);
 			}
@@ -1197,12 +1197,12 @@ internal partial class Module1
 		fbg((ey*)e, _Ptr, _V0);
 	}
 
-	internal static unsafe Compound_Lib_Entry_GC_MS* dyi(Compound_Lib_Entry_GC_MS* _Val)
+	internal static unsafe Compound_Lib_Entry_GC_MS* AddressOf(Compound_Lib_Entry_GC_MS* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void dyj(rl* e, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
+	internal static unsafe void ConstructWithCleanup(rl* e, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
 	{
 		Compound_Lib_Entry_GC_MS* ptr = _Ptr;
 		bool flag = false;
@@ -1214,7 +1214,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsa(_Ptr, _V0);
+				ConstructCompoundLibEntryGCMS(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1239,7 +1239,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsa(_Ptr, _V0);
+				ConstructCompoundLibEntryGCMS(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1252,12 +1252,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Compound* dyl(Chromatogram_Peak_Group_Compound* _Val)
+	internal static unsafe Chromatogram_Peak_Group_Compound* AddressOf(Chromatogram_Peak_Group_Compound* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void dym(rp* e, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
+	internal static unsafe void ConstructWithCleanup(rp* e, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
 	{
 		Chromatogram_Peak_Group_Compound* ptr = _Ptr;
 		bool flag = false;
@@ -1269,7 +1269,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsi(_Ptr, _V0);
+				ConstructChromatogramPeakGroupCompound(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1294,7 +1294,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsi(_Ptr, _V0);
+				ConstructChromatogramPeakGroupCompound(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1307,12 +1307,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Identify* dyp(Chromatogram_Peak_Group_Identify* _Val)
+	internal static unsafe Chromatogram_Peak_Group_Identify* AddressOf(Chromatogram_Peak_Group_Identify* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void dyq(gg* e, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
+	internal static unsafe void ConstructWithCleanup(gg* e, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
 	{
 		Chromatogram_Peak_Group_Identify* ptr = _Ptr;
 		bool flag = false;
@@ -1324,7 +1324,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsk(_Ptr, _V0);
+				ConstructChromatogramPeakGroupIdentify(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1349,7 +1349,7 @@ internal partial class Module1
 			}
 			else
 			{
-				bsk(_Ptr, _V0);
+				ConstructChromatogramPeakGroupIdentify(_Ptr, _V0);
 				flag = true;
 			}
 		}
@@ -1367,7 +1367,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void dyt(ff* e, int* _Ptr, int* _V0)
+	internal static unsafe void ConstructWithCleanup(ff* e, int* _Ptr, int* _V0)
 	{
 		int* ptr = _Ptr;
 		bool flag = false;
@@ -1392,22 +1392,22 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe bool dyu(rw* _Left, rw* _Right)
+	internal static unsafe bool NotEqual(rw* _Left, rw* _Right)
 	{
 		return false;
 	}
 
-	internal static unsafe uint* dyy(uint* _Val)
+	internal static unsafe uint* AddressOf(uint* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe uint* dyz(uint* _Arg)
+	internal static unsafe uint* Forward(uint* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe void dza(sa* e, uint* _Ptr, uint* _V0)
+	internal static unsafe void ConstructGuarded(sa* e, uint* _Ptr, uint* _V0)
 	{
 		uint* ptr = _Ptr;
 		bool flag = false;
@@ -1432,7 +1432,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe bool dzb(sa* _Left, sa* _Right)
+	internal static unsafe bool NotEqual(sa* _Left, sa* _Right)
 	{
 		return false;
 	}
@@ -1457,7 +1457,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void dzg(sa* e, uint* _Ptr, uint* _V0)
+	internal static unsafe void ConstructWithCleanup(sa* e, uint* _Ptr, uint* _V0)
 	{
 		uint* ptr = _Ptr;
 		bool flag = false;
@@ -1482,7 +1482,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dzh(sa* e, uint* _Ptr, uint* _V0)
+	internal static unsafe void Construct(sa* e, uint* _Ptr, uint* _V0)
 	{
 		if (_Ptr != null)
 		{
@@ -1494,7 +1494,7 @@ internal partial class Module1
 	/// The three fields after the key are zeroed before efm runs, so efm starts from an empty
 	/// object.
 	/// </summary>
-	internal static unsafe ny* dzi(ny* e, uint* _Val1, oe* _Val2, void** __unnamed002)
+	internal static unsafe ny* ConstructPair(ny* e, uint* _Val1, oe* _Val2, void** __unnamed002)
 	{
 		*(uint*)e = *_Val1;
 		oe* ptr = (oe*)((byte*)e + 4);
@@ -1506,13 +1506,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// eox builds the node, and eoy links it at _Where, passing the value part that starts 16 bytes
+	/// Buynode builds the node, and InsertHint links it at _Where, passing the value part that starts 16 bytes
 	/// into the node.
 	/// </summary>
-	internal static unsafe sf* dzj(oq* e, sf* f, na _Where, ny* _Val)
+	internal static unsafe sf* EmplaceHint(oq* e, sf* f, na _Where, ny* _Val)
 	{
-		sg* ptr = eox((ph*)e, _Val);
-		eoy(e, f, _Where, (sr*)((byte*)ptr + 16), ptr);
+		sg* ptr = Buynode((ph*)e, _Val);
+		InsertHint(e, f, _Where, (sr*)((byte*)ptr + 16), ptr);
 		return f;
 	}
 
@@ -1524,7 +1524,7 @@ internal partial class Module1
 	/// <summary>
 	/// As above: the object at offset 4 is zeroed before eft copies into it.
 	/// </summary>
-	internal static unsafe nz* dzl(nz* e, uint* _Val1, ds* _Val2, void** __unnamed002)
+	internal static unsafe nz* ConstructPair(nz* e, uint* _Val1, ds* _Val2, void** __unnamed002)
 	{
 		*(uint*)e = *_Val1;
 		ds* ptr = (ds*)((byte*)e + 4);

@@ -8,7 +8,7 @@ internal partial class Module1
     /// ranges return untouched. Equal values keep their order because only a strictly smaller value
     /// moves left. The third parameter is never read.
     /// </summary>
-    internal static unsafe void fjd(int* _First, int* _Last, int* __unnamed002)
+    internal static unsafe void InsertionSort1(int* _First, int* _Last, int* __unnamed002)
     {
         if (_First != _Last)
         {
@@ -59,24 +59,24 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fjf(Chromatogram_Peak_Group* _Left, Chromatogram_Peak_Group* _Right)
+    internal static unsafe void IterSwap(Chromatogram_Peak_Group* _Left, Chromatogram_Peak_Group* _Right)
     {
-        fox(_Left, _Right);
+        Swap(_Left, _Right);
     }
 
-    internal static unsafe std.ya* fjg(std.ya* _Pair, Chromatogram_Peak_Group** _Val1, Chromatogram_Peak_Group** _Val2, void** __unnamed002)
+    internal static unsafe std.ya* ConstructPair(std.ya* _Pair, Chromatogram_Peak_Group** _Val1, Chromatogram_Peak_Group** _Val2, void** __unnamed002)
     {
         _Pair->first = *_Val1;
         _Pair->second = *_Val2;
         return (_Pair);
     }
 
-    internal static unsafe Chromatogram_Peak_Group** fjh(Chromatogram_Peak_Group** _Arg)
+    internal static unsafe Chromatogram_Peak_Group** Forward(Chromatogram_Peak_Group** _Arg)
     {
         return (_Arg);
     }
 
-    internal static unsafe Chromatogram_Peak_Group* fji(Chromatogram_Peak_Group* _Src)
+    internal static unsafe Chromatogram_Peak_Group* Unchecked(Chromatogram_Peak_Group* _Src)
     {
         return (_Src);
     }
@@ -84,12 +84,12 @@ internal partial class Module1
     /// <summary>
     /// Always returns a null pointer. The argument is never read.
     /// </summary>
-    internal static unsafe int* fjj(Chromatogram_Peak_Group* _Ptr)
+    internal static unsafe int* NullPointer(Chromatogram_Peak_Group* _Ptr)
     {
         return default(int*);
     }
 
-    internal static unsafe std.random_access_iterator_tag* fjn(std.random_access_iterator_tag* value, Chromatogram_Peak_Group** _Arg)
+    internal static unsafe std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* value, Chromatogram_Peak_Group** _Arg)
     {
         return value;
     }
@@ -99,7 +99,7 @@ internal partial class Module1
     /// *_Off. The count is the byte distance divided by 88, the stride taken per
     /// Chromatogram_Peak_Group. It stays right only while that struct occupies 88 bytes.
     /// </summary>
-    internal static unsafe void fjo(Chromatogram_Peak_Group* _First, Chromatogram_Peak_Group* _Last, int* _Off, std.random_access_iterator_tag __unnamed003)
+    internal static unsafe void Distance2(Chromatogram_Peak_Group* _First, Chromatogram_Peak_Group* _Last, int* _Off, std.random_access_iterator_tag __unnamed003)
     {
         *_Off = (int)(*_Off + ((byte*)_Last - (byte*)_First) / 88);
     }
@@ -108,34 +108,34 @@ internal partial class Module1
     /// Advances *_Where by _Off elements, using the same 88-byte stride. A negative _Off moves it
     /// backward.
     /// </summary>
-    internal static unsafe void fjp(Chromatogram_Peak_Group** _Where, int _Off, std.random_access_iterator_tag __unnamed002)
+    internal static unsafe void Advance(Chromatogram_Peak_Group** _Where, int _Off, std.random_access_iterator_tag __unnamed002)
     {
         *_Where = (Chromatogram_Peak_Group*)((byte*)*_Where + _Off * 88);
     }
 
-    internal static unsafe std.yb* fjs(std.yb* _Pair, Spectrum_Data_Point** _Val1, Spectrum_Data_Point** _Val2, void** __unnamed002)
+    internal static unsafe std.yb* ConstructPair(std.yb* _Pair, Spectrum_Data_Point** _Val1, Spectrum_Data_Point** _Val2, void** __unnamed002)
     {
         _Pair->first = *_Val1;
         _Pair->second = *_Val2;
         return (_Pair);
     }
 
-    internal static unsafe Spectrum_Data_Point** fjt(Spectrum_Data_Point** _Arg)
+    internal static unsafe Spectrum_Data_Point** Forward(Spectrum_Data_Point** _Arg)
     {
         return (_Arg);
     }
 
-    internal static unsafe Spectrum_Data_Point* fju(Spectrum_Data_Point* _Src)
+    internal static unsafe Spectrum_Data_Point* Unchecked(Spectrum_Data_Point* _Src)
     {
         return (_Src);
     }
 
-    internal static unsafe int* fjv(Spectrum_Data_Point* _Ptr)
+    internal static unsafe int* NullPointer(Spectrum_Data_Point* _Ptr)
     {
         return default(int*);
     }
 
-    internal static unsafe std.random_access_iterator_tag* fjz(std.random_access_iterator_tag* value, Spectrum_Data_Point** _Arg)
+    internal static unsafe std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* value, Spectrum_Data_Point** _Arg)
     {
         return value;
     }
@@ -144,74 +144,74 @@ internal partial class Module1
     /// Byte distance &gt;&gt; 4 is the element count for a 16-byte Spectrum_Data_Point. For
     /// example, 48 bytes apart adds 3.
     /// </summary>
-    internal static unsafe void fka(Spectrum_Data_Point* _First, Spectrum_Data_Point* _Last, int* _Off, std.random_access_iterator_tag __unnamed003)
+    internal static unsafe void Distance2(Spectrum_Data_Point* _First, Spectrum_Data_Point* _Last, int* _Off, std.random_access_iterator_tag __unnamed003)
     {
         *_Off = (int)(*_Off + (((byte*)_Last - (byte*)_First) >> 4));
     }
 
     /// <summary>
-    /// Steps 16 bytes per element and must match the shift in fka.
+    /// Steps 16 bytes per element and must match the shift in Distance2.
     /// </summary>
-    internal static unsafe void fkb(Spectrum_Data_Point** _Where, int _Off, std.random_access_iterator_tag __unnamed002)
+    internal static unsafe void Advance(Spectrum_Data_Point** _Where, int _Off, std.random_access_iterator_tag __unnamed002)
     {
         *_Where = (Spectrum_Data_Point*)((byte*)*_Where + _Off * 16);
     }
 
-    internal static unsafe void fkd(Library_Match_Item* _Left, Library_Match_Item* _Right)
+    internal static unsafe void IterSwap(Library_Match_Item* _Left, Library_Match_Item* _Right)
     {
-        fpl(_Left, _Right);
+        Swap(_Left, _Right);
     }
 
-    internal static unsafe std.yc* fke(std.yc* _Pair, Library_Match_Item** _Val1, Library_Match_Item** _Val2, void** __unnamed002)
-    {
-        _Pair->first = *_Val1;
-        _Pair->second = *_Val2;
-        return (_Pair);
-    }
-
-    internal static unsafe Library_Match_Item** fkf(Library_Match_Item** _Arg)
-    {
-        return (_Arg);
-    }
-
-    internal static unsafe Library_Match_Item* fkg(Library_Match_Item* _Src)
-    {
-        return (_Src);
-    }
-
-    internal static unsafe int* fkh(Library_Match_Item* _Ptr)
-    {
-        return default(int*);
-    }
-
-    internal static unsafe void fkm(Chromatogram_Peak_Group_Identify_Align* _Left, Chromatogram_Peak_Group_Identify_Align* _Right)
-    {
-        fps(_Left, _Right);
-    }
-
-    internal static unsafe std.yd* fkn(std.yd* _Pair, Chromatogram_Peak_Group_Identify_Align** _Val1, Chromatogram_Peak_Group_Identify_Align** _Val2, void** __unnamed002)
+    internal static unsafe std.yc* ConstructPair(std.yc* _Pair, Library_Match_Item** _Val1, Library_Match_Item** _Val2, void** __unnamed002)
     {
         _Pair->first = *_Val1;
         _Pair->second = *_Val2;
         return (_Pair);
     }
 
-    internal static unsafe Chromatogram_Peak_Group_Identify_Align** fko(Chromatogram_Peak_Group_Identify_Align** _Arg)
+    internal static unsafe Library_Match_Item** Forward(Library_Match_Item** _Arg)
     {
         return (_Arg);
     }
 
-    internal static unsafe Chromatogram_Peak_Group_Identify_Align* fkp(Chromatogram_Peak_Group_Identify_Align* _Src)
+    internal static unsafe Library_Match_Item* Unchecked(Library_Match_Item* _Src)
     {
         return (_Src);
     }
 
-    internal static unsafe int* fkq(Chromatogram_Peak_Group_Identify_Align* _Ptr)
+    internal static unsafe int* NullPointer(Library_Match_Item* _Ptr)
     {
         return default(int*);
     }
 
-    internal static unsafe std.random_access_iterator_tag* fku(std.random_access_iterator_tag* value, Chromatogram_Peak_Group_Identify_Align** _Arg)
+    internal static unsafe void IterSwap(Chromatogram_Peak_Group_Identify_Align* _Left, Chromatogram_Peak_Group_Identify_Align* _Right)
+    {
+        Swap(_Left, _Right);
+    }
+
+    internal static unsafe std.yd* ConstructPair(std.yd* _Pair, Chromatogram_Peak_Group_Identify_Align** _Val1, Chromatogram_Peak_Group_Identify_Align** _Val2, void** __unnamed002)
+    {
+        _Pair->first = *_Val1;
+        _Pair->second = *_Val2;
+        return (_Pair);
+    }
+
+    internal static unsafe Chromatogram_Peak_Group_Identify_Align** Forward(Chromatogram_Peak_Group_Identify_Align** _Arg)
+    {
+        return (_Arg);
+    }
+
+    internal static unsafe Chromatogram_Peak_Group_Identify_Align* Unchecked(Chromatogram_Peak_Group_Identify_Align* _Src)
+    {
+        return (_Src);
+    }
+
+    internal static unsafe int* NullPointer(Chromatogram_Peak_Group_Identify_Align* _Ptr)
+    {
+        return default(int*);
+    }
+
+    internal static unsafe std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* value, Chromatogram_Peak_Group_Identify_Align** _Arg)
     {
         return value;
     }
@@ -219,20 +219,20 @@ internal partial class Module1
     /// <summary>
     /// Counts elements at a 168-byte stride. The total is added to *_Off.
     /// </summary>
-    internal static unsafe void fkv(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, int* _Off, std.random_access_iterator_tag __unnamed003)
+    internal static unsafe void Distance2(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, int* _Off, std.random_access_iterator_tag __unnamed003)
     {
         *_Off = (int)(*_Off + ((byte*)_Last - (byte*)_First) / 168);
     }
 
     /// <summary>
-    /// Moves by 168 bytes per element and must stay in step with fkv.
+    /// Moves by 168 bytes per element and must stay in step with Distance2.
     /// </summary>
-    internal static unsafe void fkw(Chromatogram_Peak_Group_Identify_Align** _Where, int _Off, std.random_access_iterator_tag __unnamed002)
+    internal static unsafe void Advance(Chromatogram_Peak_Group_Identify_Align** _Where, int _Off, std.random_access_iterator_tag __unnamed002)
     {
         *_Where = (Chromatogram_Peak_Group_Identify_Align*)((byte*)*_Where + _Off * 168);
     }
 
-    internal static unsafe void fkx(std.wz* _Al, std.ou* _Ptr, std.ox* _V0)
+    internal static unsafe void ConstructGuarded(std.wz* _Al, std.ou* _Ptr, std.ox* _V0)
     {
         // In-place copy construction. A null target is skipped but still counts as success. If the
         // copy throws before _Success is set, the finally block hands the slot to delete.
@@ -257,7 +257,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fky(std.xg* _Al, std.tt* _Ptr, std.xk* _V0)
+    internal static unsafe void ConstructGuarded(std.xg* _Al, std.tt* _Ptr, std.xk* _V0)
     {
         std.tt* _Pinit = _Ptr;
         bool _Success = false;
@@ -290,11 +290,11 @@ internal partial class Module1
         return (_Arg);
     }
 
-    internal static unsafe void flc(std.pn* __unnamed000, float* _Ptr)
+    internal static unsafe void Destroy(std.pn* __unnamed000, float* _Ptr)
     {
     }
 
-    internal static unsafe void fld(std.ux* _Al, Mass_Trace* _Ptr, Mass_Trace* _V0)
+    internal static unsafe void ConstructGuarded(std.ux* _Al, Mass_Trace* _Ptr, Mass_Trace* _V0)
     {
         Mass_Trace* _Pinit = _Ptr;
         bool _Success = false;
@@ -305,9 +305,9 @@ internal partial class Module1
                 _Ptr->mz = _V0->mz;
                 _Ptr->max_intensity = _V0->max_intensity;
                 _Ptr->max_intensity_rt = _V0->max_intensity_rt;
-                // The scalar fields are copied directly, but the index collection goes through bea
+                // The scalar fields are copied directly, but the index collection goes through ConstructVector
                 // so it gets its own storage.
-                bea((std.dm*)&_Ptr->Chromatogram_Peak_Indexes, (std.dm*)&_V0->Chromatogram_Peak_Indexes);
+                ConstructVector((std.dm*)&_Ptr->Chromatogram_Peak_Indexes, (std.dm*)&_V0->Chromatogram_Peak_Indexes);
             }
 
             _Success = true;
@@ -321,15 +321,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fle(std.ev* __unnamed000, double* _Ptr)
+    internal static unsafe void Destroy(std.ev* __unnamed000, double* _Ptr)
     {
     }
 
-    internal static unsafe void flg(std.sa* __unnamed000, uint* _Ptr)
+    internal static unsafe void Destroy(std.sa* __unnamed000, uint* _Ptr)
     {
     }
 
-    internal static unsafe void flh(std.wx* _Al, std.sr* _Ptr, std.ny* _V0)
+    internal static unsafe void ConstructGuarded(std.wx* _Al, std.sr* _Ptr, std.ny* _V0)
     {
         std.sr* _Pinit = _Ptr;
         bool _Success = false;
@@ -358,7 +358,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fli(std.wy* _Al, std.sz* _Ptr, std.nz* _V0)
+    internal static unsafe void ConstructGuarded(std.wy* _Al, std.sz* _Ptr, std.nz* _V0)
     {
         std.sz* _Pinit = _Ptr;
         bool _Success = false;
@@ -386,31 +386,31 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void flj(std.pv* _Al, Spectrum_Data_Point* _Ptr)
+    internal static unsafe void Destroy(std.pv* _Al, Spectrum_Data_Point* _Ptr)
     {
     }
 
-    internal static unsafe void flm(std.qu* _Al, Chromatogram_Peak_Group* _Ptr)
+    internal static unsafe void Destroy(std.qu* _Al, Chromatogram_Peak_Group* _Ptr)
     {
         // The group is torn down through its std.dm-shaped leading part.
-        bfx((std.dm*)_Ptr);
+        Tidy((std.dm*)_Ptr);
     }
 
-    internal static unsafe void fln(std.qz* _Al, adduct_configure_node* _Ptr)
+    internal static unsafe void Destroy(std.qz* _Al, adduct_configure_node* _Ptr)
     {
-        // Calls bfq with true and 0 on the node viewed as std.bu.
-        bfq((std.bu*)_Ptr, true, 0);
+        // Calls Tidy with true and 0 on the node viewed as std.bu.
+        Tidy((std.bu*)_Ptr, true, 0);
     }
 
-    internal static unsafe void flp(std.te* _Al, cluster_node* _Ptr)
-    {
-    }
-
-    internal static unsafe void flr(std.pq* _Al, CWT_Data_Point* _Ptr)
+    internal static unsafe void Destroy(std.te* _Al, cluster_node* _Ptr)
     {
     }
 
-    internal static unsafe void flu(std.qc* _Al, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
+    internal static unsafe void Destroy(std.pq* _Al, CWT_Data_Point* _Ptr)
+    {
+    }
+
+    internal static unsafe void ConstructGuarded(std.qc* _Al, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
     {
         Library_Match_Item* _Pinit = _Ptr;
         bool _Success = false;
@@ -418,7 +418,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bsf(_Ptr, _V0);
+                ConstructLibraryMatchItem(_Ptr, _V0);
             }
 
             _Success = true;
@@ -432,7 +432,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void flv(std.qh* _Al, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
+    internal static unsafe void ConstructGuarded(std.qh* _Al, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
     {
         Spectrum_Scan* _Pinit = _Ptr;
         bool _Success = false;
@@ -440,7 +440,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                btd(_Ptr, _V0);
+                ConstructSpectrumScan(_Ptr, _V0);
             }
 
             _Success = true;
@@ -454,7 +454,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void flw(std.qr* _Al, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
+    internal static unsafe void ConstructGuarded(std.qr* _Al, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
     {
         Chromatogram_Peak* _Pinit = _Ptr;
         bool _Success = false;
@@ -462,7 +462,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                btl(_Ptr, _V0);
+                ConstructChromatogramPeak(_Ptr, _V0);
             }
 
             _Success = true;
@@ -476,7 +476,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void flx(std.qw* _Al, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
+    internal static unsafe void ConstructGuarded(std.qw* _Al, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
     {
         Chromatogram_Peak_Group* _Pinit = _Ptr;
         bool _Success = false;
@@ -484,7 +484,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                btc(_Ptr, _V0);
+                ConstructChromatogramPeakGroup(_Ptr, _V0);
             }
 
             _Success = true;
@@ -498,7 +498,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fly(std.ft* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
+    internal static unsafe void ConstructGuarded(std.ft* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
     {
         Chromatogram_Peak_Group_Identify_Align* _Pinit = _Ptr;
         bool _Success = false;
@@ -506,7 +506,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bsh(_Ptr, _V0);
+                ConstructChromatogramPeakGroupIdentifyAlign(_Ptr, _V0);
             }
 
             _Success = true;
@@ -520,7 +520,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void flz(std.rb* _Al, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
+    internal static unsafe void ConstructGuarded(std.rb* _Al, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
     {
         adduct_configure_node* _Pinit = _Ptr;
         bool _Success = false;
@@ -528,7 +528,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bry(_Ptr, _V0);
+                ConstructAdductConfigureNode(_Ptr, _V0);
             }
 
             _Success = true;
@@ -542,12 +542,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fmb(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr)
+    internal static unsafe void Destroy(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr)
     {
-        bsb(_Ptr);
+        DestructCompoundLibEntryGCMS(_Ptr);
     }
 
-    internal static unsafe void fmc(std.rl* _Al, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
+    internal static unsafe void ConstructGuarded(std.rl* _Al, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
     {
         Compound_Lib_Entry_GC_MS* _Pinit = _Ptr;
         bool _Success = false;
@@ -555,7 +555,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bsa(_Ptr, _V0);
+                ConstructCompoundLibEntryGCMS(_Ptr, _V0);
             }
 
             _Success = true;
@@ -569,7 +569,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fme(std.rp* _Al, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
+    internal static unsafe void ConstructGuarded(std.rp* _Al, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
     {
         Chromatogram_Peak_Group_Compound* _Pinit = _Ptr;
         bool _Success = false;
@@ -577,7 +577,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bsi(_Ptr, _V0);
+                ConstructChromatogramPeakGroupCompound(_Ptr, _V0);
             }
 
             _Success = true;
@@ -591,7 +591,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fmf(std.gg* _Al, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
+    internal static unsafe void ConstructGuarded(std.gg* _Al, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
     {
         Chromatogram_Peak_Group_Identify* _Pinit = _Ptr;
         bool _Success = false;
@@ -599,7 +599,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bsk(_Ptr, _V0);
+                ConstructChromatogramPeakGroupIdentify(_Ptr, _V0);
             }
 
             _Success = true;
@@ -613,17 +613,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fmg(std.su* _Al, Detect_Peak* _Ptr)
+    internal static unsafe void Destroy(std.su* _Al, Detect_Peak* _Ptr)
     {
     }
 
-    internal static unsafe void fmj(std.tj* _Al, Sample_Group_Component* _Ptr)
+    internal static unsafe void Destroy(std.tj* _Al, Sample_Group_Component* _Ptr)
     {
-        // Only the second member is released, through cjb. first and count need no cleanup here.
-        cjb((std.dn*)&_Ptr->second);
+        // Only the second member is released, through Tidy. first and count need no cleanup here.
+        Tidy((std.dn*)&_Ptr->second);
     }
 
-    internal static unsafe void fmk(std.tl* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0)
+    internal static unsafe void ConstructGuarded(std.tl* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0)
     {
         Sample_Group_Component* _Pinit = _Ptr;
         bool _Success = false;
@@ -634,8 +634,8 @@ internal partial class Module1
                 _Ptr->first = _V0->first;
                 _Ptr->count = _V0->count;
                 // first and count are copied by value, and the nested second member is copied
-                // through bwh.
-                bwh((std.dn*)&_Ptr->second, (std.dn*)&_V0->second);
+                // through ConstructVector.
+                ConstructVector((std.dn*)&_Ptr->second, (std.dn*)&_V0->second);
             }
 
             _Success = true;
@@ -653,27 +653,27 @@ internal partial class Module1
     /// Always reports equal, whatever the two arguments are.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fml(std.pq* __unnamed000, std.pq* __unnamed001)
+    internal static unsafe bool AreEqual(std.pq* __unnamed000, std.pq* __unnamed001)
     {
         return (true);
     }
 
-    internal static unsafe std.ql** fmn(std.ql** _Arg)
+    internal static unsafe std.ql** Forward(std.ql** _Arg)
     {
         return (_Arg);
     }
 
-    internal static unsafe Library_Match_Item* fmp(std.gk _First, std.gk _Last, Library_Match_Item* _Dest, std.qc* _Al)
+    internal static unsafe Library_Match_Item* UninitializedCopy(std.gk _First, std.gk _Last, Library_Match_Item* _Dest, std.qc* _Al)
     {
-        return (fsc(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
+        return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
 
-    internal static unsafe Chromatogram_Peak_Group* fmq(Chromatogram_Peak_Group* _Dest, Chromatogram_Peak_Group* _Right)
+    internal static unsafe Chromatogram_Peak_Group* Assign(Chromatogram_Peak_Group* _Dest, Chromatogram_Peak_Group* _Right)
     {
-        // The shared leading part is copied by bvs through a std.dm view before the group's own
+        // The shared leading part is copied by Assign through a std.dm view before the group's own
         // fields are copied. The fields are assigned one by one, so a new field needs its own line
         // here.
-        bvs((std.dm*)_Dest, (std.dm*)_Right);
+        Assign((std.dm*)_Dest, (std.dm*)_Right);
         _Dest->max_intensity_sum = _Right->max_intensity_sum;
         _Dest->area = _Right->area;
         _Dest->peak_time_score = _Right->peak_time_score;
@@ -688,9 +688,9 @@ internal partial class Module1
         return (_Dest);
     }
 
-    internal static unsafe Chromatogram_Peak_Group_Identify_Align* fmr(Chromatogram_Peak_Group_Identify_Align* _Dest, Chromatogram_Peak_Group_Identify_Align* _Right)
+    internal static unsafe Chromatogram_Peak_Group_Identify_Align* Assign(Chromatogram_Peak_Group_Identify_Align* _Dest, Chromatogram_Peak_Group_Identify_Align* _Right)
     {
-        bvs((std.dm*)_Dest, (std.dm*)_Right);
+        Assign((std.dm*)_Dest, (std.dm*)_Right);
         _Dest->max_intensity_sum = _Right->max_intensity_sum;
         _Dest->area = _Right->area;
         _Dest->peak_time_score = _Right->peak_time_score;
@@ -702,13 +702,13 @@ internal partial class Module1
         _Dest->master_peak_group_id = _Right->master_peak_group_id;
         _Dest->child_peak_group_id = _Right->child_peak_group_id;
         _Dest->parallel_child_peak_group_id = _Right->parallel_child_peak_group_id;
-        // These two members go through ghp rather than plain assignment. The other fields are
+        // These two members go through CopyAssign rather than plain assignment. The other fields are
         // scalars copied by value.
-        ghp((std.bu*)&_Dest->Annot_Compound_Adducts, (std.bu*)&_Right->Annot_Compound_Adducts);
+        CopyAssign((std.bu*)&_Dest->Annot_Compound_Adducts, (std.bu*)&_Right->Annot_Compound_Adducts);
         _Dest->annot_neutral_mass = _Right->annot_neutral_mass;
         _Dest->maxo_ms2_score = _Right->maxo_ms2_score;
         _Dest->annot_in_source_unique_ms2_feature_id = _Right->annot_in_source_unique_ms2_feature_id;
-        ghp((std.bu*)&_Dest->Adducts_Clusters, (std.bu*)&_Right->Adducts_Clusters);
+        CopyAssign((std.bu*)&_Dest->Adducts_Clusters, (std.bu*)&_Right->Adducts_Clusters);
         _Dest->Identification = _Right->Identification;
         _Dest->libmz_diff_min = _Right->libmz_diff_min;
         return (_Dest);
@@ -736,31 +736,31 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Orders three std.bu elements with fgf as "less" and fsl as swap. The result is first &lt;=
+    /// Orders three std.bu elements with Invoke as "less" and Swap as swap. The result is first &lt;=
     /// mid &lt;= last.
     /// </summary>
-    internal static unsafe void fmv(std.bu* _First, std.bu* _Mid, std.bu* _Last)
+    internal static unsafe void Med3(std.bu* _First, std.bu* _Mid, std.bu* _Last)
     {
-        if (fgf(_Mid, _First))
+        if (Invoke(_Mid, _First))
         {
-            fsl(_Mid, _First);
+            Swap(_Mid, _First);
         }
-        if (fgf(_Last, _Mid))
+        if (Invoke(_Last, _Mid))
         {
-            fsl(_Last, _Mid);
-            if (fgf(_Mid, _First))
+            Swap(_Last, _Mid);
+            if (Invoke(_Mid, _First))
             {
-                fsl(_Mid, _First);
+                Swap(_Mid, _First);
             }
         }
     }
 
-    internal static unsafe void fmw(std.bu* _Left, std.bu* _Right)
+    internal static unsafe void IterSwap(std.bu* _Left, std.bu* _Right)
     {
-        fsl(_Left, _Right);
+        Swap(_Left, _Right);
     }
 
-    internal static unsafe std.bu** fmx(std.bu** _Arg)
+    internal static unsafe std.bu** Forward(std.bu** _Arg)
     {
         return (_Arg);
     }
@@ -771,10 +771,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same hole-sinking heap step for std.bu elements. fgf supplies the ordering and bdv moves
-    /// each element. The final sift-up is left to fso, bounded by the original hole _Top.
+    /// Same hole-sinking heap step for std.bu elements. Invoke supplies the ordering and CopyAssign moves
+    /// each element. The final sift-up is left to PushHeap, bounded by the original hole _Top.
     /// </summary>
-    internal static unsafe void fmz(std.bu* _First, int _Hole, int _Bottom, std.bu* _Val)
+    internal static unsafe void AdjustHeap(std.bu* _First, int _Hole, int _Bottom, std.bu* _Val)
     {
         int _Idx;
         int _Top = _Hole;
@@ -785,11 +785,11 @@ internal partial class Module1
             do
             {
                 std.bu* _Pidx = (std.bu*)_First + _Idx;
-                if (fgf(_Pidx, _Pidx - 1))
+                if (Invoke(_Pidx, _Pidx - 1))
                 {
                     --_Idx;
                 }
-                bdv(_First + _Hole, _First + _Idx);
+                MoveAssign(_First + _Hole, _First + _Idx);
                 _Hole = _Idx;
                 _Idx = _Idx * 2 + 2;
             }
@@ -798,24 +798,24 @@ internal partial class Module1
 
         if (_Idx == _Bottom)
         {
-            bdv(_First + _Hole, _First + _Bottom - 1);
+            MoveAssign(_First + _Hole, _First + _Bottom - 1);
             _Hole = _Bottom - 1;
         }
 
-        fso(_First, _Hole, _Top, _Val);
+        PushHeap(_First, _Hole, _Top, _Val);
     }
 
-    internal static unsafe void fna(std.bu* _First, std.bu* _Last)
+    internal static unsafe void InsertionSort(std.bu* _First, std.bu* _Last)
     {
-        fsp(_First, _Last, 0);
+        InsertionSort1(_First, _Last, 0);
     }
 
     /// <summary>
-    /// Element-by-element backward copy through bdv, starting from the end. Overlap therefore stays
+    /// Element-by-element backward copy through CopyAssign, starting from the end. Overlap therefore stays
     /// correct when _Dest lies after _First. It returns the start of the written block, and for an
     /// empty range that is _Dest itself.
     /// </summary>
-    internal static unsafe std.bu* fnb(std.bu* _First, std.bu* _Last, std.bu* _Dest)
+    internal static unsafe std.bu* MoveBackward(std.bu* _First, std.bu* _Last, std.bu* _Dest)
     {
         std.bu* _Next;
         std.bu* _P = _Dest;
@@ -826,7 +826,7 @@ internal partial class Module1
             {
                 --_Next;
                 --_P;
-                bdv(_P, _Next);
+                MoveAssign(_P, _Next);
             }
             while (_Next != _First);
         }
@@ -834,12 +834,12 @@ internal partial class Module1
         return (_P);
     }
 
-    internal static unsafe double* fnd(std.lo _First, std.lo _Last, double* _Dest, std.ev* _Al)
+    internal static unsafe double* UninitializedCopy(std.lo _First, std.lo _Last, double* _Dest, std.ev* _Al)
     {
-        return (fsr(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
+        return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
 
-    internal static unsafe std.random_access_iterator_tag* fne(std.random_access_iterator_tag* value, double** _Arg)
+    internal static unsafe std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* value, double** _Arg)
     {
         return value;
     }
@@ -847,31 +847,31 @@ internal partial class Module1
     /// <summary>
     /// Returns the element count truncated to int. It is negative if _Last precedes _First.
     /// </summary>
-    internal static unsafe int fnf(double* _First, double* _Last)
+    internal static unsafe int Distance(double* _First, double* _Last)
     {
         return ((int)(_Last - _First));
     }
 
-    internal static unsafe void fng(double** _Where, int _Off)
+    internal static unsafe void Advance(double** _Where, int _Off)
     {
         *_Where = *_Where + _Off;
     }
 
-    internal static unsafe Data_Point* fni(std.lp _First, std.lp _Last, Data_Point* _Dest, std.fp* _Al)
+    internal static unsafe Data_Point* UninitializedCopy(std.lp _First, std.lp _Last, Data_Point* _Dest, std.fp* _Al)
     {
-        return (fsv(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
+        return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
 
-    internal static unsafe void fnj(Data_Point* _First, Data_Point* _Mid, Data_Point* _Last, std.random_access_iterator_tag __unnamed003)
+    internal static unsafe void Rotate(Data_Point* _First, Data_Point* _Mid, Data_Point* _Last, std.random_access_iterator_tag __unnamed003)
     {
-        fsx(_First, _Mid, _Last, 0, default(std.random_access_iterator_tag));
+        Rotate(_First, _Mid, _Last, 0, default(std.random_access_iterator_tag));
     }
 
     /// <summary>
     /// Byte distance &gt;&gt; 5, so 32 bytes count as one Data_Point. For example, 96 bytes gives
     /// 3.
     /// </summary>
-    internal static unsafe int fnk(Data_Point* _First, Data_Point* _Last)
+    internal static unsafe int Distance(Data_Point* _First, Data_Point* _Last)
     {
         return ((int)(((byte*)_Last - (byte*)_First) >> 5));
     }
@@ -879,7 +879,7 @@ internal partial class Module1
     /// <summary>
     /// Adds the float count to *_Off as an unsigned value. The caller initialises it.
     /// </summary>
-    internal static unsafe void fnl(float* _First, float* _Last, uint* _Off, std.random_access_iterator_tag __unnamed003)
+    internal static unsafe void Distance2(float* _First, float* _Last, uint* _Off, std.random_access_iterator_tag __unnamed003)
     {
         *_Off = (uint)(*_Off + (_Last - _First));
     }
@@ -888,25 +888,25 @@ internal partial class Module1
     /// Forward block copy. It returns one past the last written float, which is _Dest plus the
     /// element count. An empty range copies nothing and returns _Dest.
     /// </summary>
-    internal static unsafe float* fnm(float* _First, float* _Last, float* _Dest, std.pn* _Al)
+    internal static unsafe float* UninitializedMove(float* _First, float* _Last, float* _Dest, std.pn* _Al)
     {
         uint _Count = (uint)((_Last - _First) * 4);
         return ((float*)((byte*)memmove(_Dest, _First, _Count) + _Count));
     }
 
-    internal static unsafe void fnn(float* _First, float* _Mid, float* _Last, std.random_access_iterator_tag __unnamed003)
+    internal static unsafe void Rotate(float* _First, float* _Mid, float* _Last, std.random_access_iterator_tag __unnamed003)
     {
-        fsz(_First, _Mid, _Last, null, null);
+        Rotate(_First, _Mid, _Last, null, null);
     }
 
-    internal static unsafe int fno(float* _First, float* _Last)
+    internal static unsafe int Distance(float* _First, float* _Last)
     {
         return ((int)(_Last - _First));
     }
 
-    internal static unsafe double* fnq(std.lr _First, std.lr _Last, double* _Dest, std.ev* _Al)
+    internal static unsafe double* UninitializedCopy(std.lr _First, std.lr _Last, double* _Dest, std.ev* _Al)
     {
-        return (ftb(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
+        return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
 
     /// <summary>
@@ -914,7 +914,7 @@ internal partial class Module1
     /// Example: 3,1,2 -&gt; swap to 1,3,2 -&gt; last &lt; mid gives 1,2,3 -&gt; the final check
     /// finds 2 not below 1.
     /// </summary>
-    internal static unsafe void fnr(double* _First, double* _Mid, double* _Last)
+    internal static unsafe void Med3(double* _First, double* _Mid, double* _Last)
     {
         double _Val;
         double _Val1;
@@ -945,7 +945,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe double** fns(double** _Arg)
+    internal static unsafe double** Forward(double** _Arg)
     {
         return (_Arg);
     }
@@ -960,7 +960,7 @@ internal partial class Module1
     /// leaf, always taking the larger child, then sifts *_Val back up, never above the starting
     /// _Top2. Children of h are 2h+1 and 2h+2, and _Bottom is the heap length.
     /// </summary>
-    internal static unsafe void fnu(double* _First, int _Hole, int _Bottom, double* _Val)
+    internal static unsafe void AdjustHeap(double* _First, int _Hole, int _Bottom, double* _Val)
     {
         int _Idx;
 
@@ -1023,7 +1023,7 @@ internal partial class Module1
     /// give 24 bytes and a start of _Dest - 3. memmove keeps the copy correct when the ranges
     /// overlap.
     /// </summary>
-    internal static unsafe double* fnw(double* _First, double* _Last, double* _Dest)
+    internal static unsafe double* MoveBackward(double* _First, double* _Last, double* _Dest)
     {
         double* _Result;
         uint _Count = (uint)((_Last - _First) * 8);
@@ -1032,16 +1032,16 @@ internal partial class Module1
         return (_Result);
     }
 
-    internal static unsafe float* fnx(std.lo _First, std.lo _Last, float* _Dest, std.pn* _Al)
+    internal static unsafe float* UninitializedCopy(std.lo _First, std.lo _Last, float* _Dest, std.pn* _Al)
     {
-        return (ftf(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
+        return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
 
     /// <summary>
     /// Float version of the three-value ordering above. It has the same comparisons, and the same
     /// example holds.
     /// </summary>
-    internal static unsafe void fny(float* _First, float* _Mid, float* _Last)
+    internal static unsafe void Med3(float* _First, float* _Mid, float* _Last)
     {
         float _Val;
         float _Val1;
@@ -1078,7 +1078,7 @@ internal partial class Module1
         *_Right = _Tmp;
     }
 
-    internal static unsafe float** foa(float** _Arg)
+    internal static unsafe float** Forward(float** _Arg)
     {
         return (_Arg);
     }
@@ -1089,9 +1089,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same heap adjust for floats. Only the sift-up is handed to ftg.
+    /// Same heap adjust for floats. Only the sift-up is handed to PushHeap.
     /// </summary>
-    internal static unsafe void foc(float* _First, int _Hole, int _Bottom, float* _Val)
+    internal static unsafe void AdjustHeap(float* _First, int _Hole, int _Bottom, float* _Val)
     {
         int _Idx;
         int _Top = _Hole;
@@ -1118,13 +1118,13 @@ internal partial class Module1
             _Hole = _Bottom - 1;
         }
 
-        ftg(_First, _Hole, _Top, _Val);
+        PushHeap(_First, _Hole, _Top, _Val);
     }
 
     /// <summary>
     /// Float counterpart of the backward block copy, at 4 bytes per element.
     /// </summary>
-    internal static unsafe float* foe(float* _First, float* _Last, float* _Dest)
+    internal static unsafe float* MoveBackward(float* _First, float* _Last, float* _Dest)
     {
         float* _Result;
         uint _Count = (uint)((_Last - _First) * 4);
@@ -1134,9 +1134,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies first by value and copy-constructs the second member through bwa.
+    /// Copies first by value and copy-constructs the second member through ConstructVector.
     /// </summary>
-    internal static unsafe void foi(std.wx* _Al, std.sr* _Ptr, std.ny* _V0)
+    internal static unsafe void ConstructWithCleanup(std.wx* _Al, std.sr* _Ptr, std.ny* _V0)
     {
         std.sr* _Pinit = _Ptr;
         bool _Success = false;
@@ -1145,7 +1145,7 @@ internal partial class Module1
             if (_Ptr != null)
             {
                 _Ptr->first = _V0->first;
-                bwa((std.oe*)&_Ptr->second, (std.oe*)&_V0->second);
+                ConstructVector((std.oe*)&_Ptr->second, (std.oe*)&_V0->second);
             }
 
             _Success = true;
@@ -1160,9 +1160,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies first by value and the second member through bem.
+    /// Copies first by value and the second member through ConstructVector.
     /// </summary>
-    internal static unsafe void foj(std.wy* _Al, std.sz* _Ptr, std.nz* _V0)
+    internal static unsafe void ConstructWithCleanup(std.wy* _Al, std.sz* _Ptr, std.nz* _V0)
     {
         std.sz* _Pinit = _Ptr;
         bool _Success = false;
@@ -1171,7 +1171,7 @@ internal partial class Module1
             if (_Ptr != null)
             {
                 _Ptr->first = _V0->first;
-                bem((std.ds*)&_Ptr->second, (std.ds*)&_V0->second);
+                ConstructVector((std.ds*)&_Ptr->second, (std.ds*)&_V0->second);
             }
 
             _Success = true;
@@ -1186,9 +1186,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This is a plain two-field copy, with the same rollback on failure as fkx.
+    /// This is a plain two-field copy, with the same rollback on failure as ConstructGuarded.
     /// </summary>
-    internal static unsafe void fok(std.wz* _Al, std.ou* _Ptr, std.ox* _V0)
+    internal static unsafe void ConstructWithCleanup(std.wz* _Al, std.ou* _Ptr, std.ox* _V0)
     {
         std.ou* _Pinit = _Ptr;
         bool _Success = false;
@@ -1214,7 +1214,7 @@ internal partial class Module1
     /// <summary>
     /// Unsigned-int version of the three-value ordering. Comparisons are unsigned.
     /// </summary>
-    internal static unsafe void fol(uint* _First, uint* _Mid, uint* _Last)
+    internal static unsafe void Med3(uint* _First, uint* _Mid, uint* _Last)
     {
         uint _Val;
         uint _Val1;
@@ -1243,7 +1243,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint** fom(uint** _Arg)
+    internal static unsafe uint** Forward(uint** _Arg)
     {
         return (_Arg);
     }

@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     /// places *_Val into it. The children of slot i are 2i+1 and 2i+2, and _Bottom is the exclusive
     /// end of the heap. Values compare as unsigned, so 0xFFFFFFFF ranks above 1.
     /// </summary>
-    internal static void fon(uint* _First, int _Hole, int _Bottom, uint* _Val)
+    internal static void AdjustHeap(uint* _First, int _Hole, int _Bottom, uint* _Val)
     {
         int _Idx = default(int), _Idx_down = default(int);
         uint _Drop = default(uint);
@@ -67,7 +67,7 @@ internal unsafe partial class Module1
     /// keeps this correct when the two ranges overlap. Example: 5 elements are 20 bytes, so the
     /// copy begins at _Dest - 20 bytes.
     /// </summary>
-    internal static uint* fop(uint* _First, uint* _Last, uint* _Dest)
+    internal static uint* MoveBackward(uint* _First, uint* _Last, uint* _Dest)
     {
         uint* _Udest = default(uint*);
         // This is the element count times 4 bytes. It is truncated to int, so the range must stay
@@ -83,7 +83,7 @@ internal unsafe partial class Module1
     /// Sorts the three values at _First, _Mid and _Last into ascending order in place, so *_Mid
     /// ends as the median. Example: 3, 1, 2 become 1, 2, 3.
     /// </summary>
-    internal static void foq(int* _First, int* _Mid, int* _Last)
+    internal static void Med3(int* _First, int* _Mid, int* _Last)
     {
         int _Val = default(int), _Tmp1 = default(int), _Tmp2 = default(int);
         _Val = (int)(*_Mid);
@@ -119,9 +119,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same heap repair as fon, but the values compare as signed ints, so -1 ranks below 0.
+    /// Same heap repair as AdjustHeap, but the values compare as signed ints, so -1 ranks below 0.
     /// </summary>
-    internal static void fot(int* _First, int _Hole, int _Bottom, int* _Val)
+    internal static void AdjustHeap(int* _First, int _Hole, int _Bottom, int* _Val)
     {
         int _Idx = default(int), _Idx_down = default(int);
         int _Drop = default(int);
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     /// Backward copy of ints ending at _Dest. It returns the new start and allows overlap through
     /// memmove.
     /// </summary>
-    internal static int* fov(int* _First, int* _Last, int* _Dest)
+    internal static int* MoveBackward(int* _First, int* _Last, int* _Dest)
     {
         int* _Udest = default(int*);
         uint _Count = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
@@ -186,11 +186,11 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Copies 88-byte Chromatogram_Peak_Group records backward, last element first, so the target
-    /// ends at _Dest. fmq copies each record. Going back to front means a destination to the right
+    /// ends at _Dest. Assign copies each record. Going back to front means a destination to the right
     /// of an overlapping source is filled before the source is read over. It returns the first
     /// destination record.
     /// </summary>
-    internal static Chromatogram_Peak_Group* fpc(Chromatogram_Peak_Group* _First, Chromatogram_Peak_Group* _Last, Chromatogram_Peak_Group* _Dest) {
+    internal static Chromatogram_Peak_Group* MoveBackward(Chromatogram_Peak_Group* _First, Chromatogram_Peak_Group* _Last, Chromatogram_Peak_Group* _Dest) {
         Chromatogram_Peak_Group* _Src = _Last;
         // An empty range copies nothing and returns _Dest unchanged.
         if ((_First != _Last)) {
@@ -199,7 +199,7 @@ internal unsafe partial class Module1
                             + -88));
                 _Dest = (Chromatogram_Peak_Group*)(((nint)(_Dest) 
                             + -88));
-                fmq(_Dest, _Src);
+                Assign(_Dest, _Src);
             } while ((_Src != _First));
         }
         return _Dest;
@@ -223,9 +223,9 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Backward copy of 48-byte Library_Match_Item records. Each record holds a double at offset 0,
-    /// a member handled by ghp at offset 8 and a member handled by bwj at offset 32.
+    /// a member handled by CopyAssign at offset 8 and a member handled by Assign at offset 32.
     /// </summary>
-    internal static Library_Match_Item* fpq(Library_Match_Item* _First, Library_Match_Item* _Last, Library_Match_Item* _Dest) {
+    internal static Library_Match_Item* MoveBackward(Library_Match_Item* _First, Library_Match_Item* _Last, Library_Match_Item* _Dest) {
         Library_Match_Item* _Src = _Last;
         if ((_First != _Last)) {
             // Byte distance between the source end and the destination end. It is fixed for the
@@ -238,10 +238,10 @@ internal unsafe partial class Module1
                 _Dest = (Library_Match_Item*)(((nint)(_Dest) 
                             + -48));
                 *((double*)(_Dest)) = *((double*)(_Src));
-                ghp(((std.bu*)(((nint)(_Dest) 
+                CopyAssign(((std.bu*)(((nint)(_Dest) 
                             + 8))), ((std.bu*)(((nint)(_Dest) 
                             + (_Off + 8)))));
-                bwj(((std.dn*)(((nint)(_Dest) 
+                Assign(((std.dn*)(((nint)(_Dest) 
                             + 32))), ((std.dn*)(((nint)(_Src) 
                             + 32))));
             } while ((_Src != _First));
@@ -258,10 +258,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Backward copy of 168-byte records through fmr, last element first. It returns the first
+    /// Backward copy of 168-byte records through Assign, last element first. It returns the first
     /// destination record.
     /// </summary>
-    internal static Chromatogram_Peak_Group_Identify_Align* fpx(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, Chromatogram_Peak_Group_Identify_Align* _Dest) {
+    internal static Chromatogram_Peak_Group_Identify_Align* MoveBackward(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, Chromatogram_Peak_Group_Identify_Align* _Dest) {
         Chromatogram_Peak_Group_Identify_Align* _Src = _Last;
         if ((_First != _Last)) {
             do {
@@ -269,7 +269,7 @@ internal unsafe partial class Module1
                             + -168));
                 _Dest = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(_Dest) 
                             + -168));
-                fmr(_Dest, _Src);
+                Assign(_Dest, _Src);
             } while ((_Src != _First));
         }
         return _Dest;
@@ -279,7 +279,7 @@ internal unsafe partial class Module1
     /// Builds a record in place at _Ptr from _V0, an int at offset 0 and a double at offset 8. A
     /// null _Ptr does nothing.
     /// </summary>
-    internal static void fpy(std.wz* _Al, std.ou* _Ptr, std.ox* _V0) {
+    internal static void ConstructValue(std.wz* _Al, std.ou* _Ptr, std.ox* _V0) {
         std.ou* _Ptr_old = _Ptr;
         // The flag is set on every normal exit, so the finally block only frees _Ptr when the copy
         // throws.
@@ -306,7 +306,7 @@ internal unsafe partial class Module1
     /// Builds a pair of ints in place at _Ptr from _V0. A null _Ptr does nothing. Storage is freed
     /// only if the copy throws.
     /// </summary>
-    internal static void fpz(std.xg* _Al, std.tt* _Ptr, std.xk* _V0) {
+    internal static void ConstructValue(std.xg* _Al, std.tt* _Ptr, std.xk* _V0) {
         std.tt* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -328,22 +328,22 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Passes the copy on to fub with the non-scalar tag, which selects the element-by-element
+    /// Passes the copy on to UninitializedCopy with the non-scalar tag, which selects the element-by-element
     /// path.
     /// </summary>
-    internal static float* fqa(std.lr _First, std.lr _Last, float* _Dest, std.pn* _Al) {
+    internal static float* UninitializedCopy(std.lr _First, std.lr _Last, float* _Dest, std.pn* _Al) {
         std._Nonscalar_ptr_iterator_tag _IterCat = default(std._Nonscalar_ptr_iterator_tag);
-        return fub(_First, _Last, _Dest, _Al, _IterCat);
+        return UninitializedCopy(_First, _Last, _Dest, _Al, _IterCat);
     }
 
-    internal static void fqb(std.pl* _Al, float* _Ptr) {
+    internal static void Destroy(std.pl* _Al, float* _Ptr) {
     }
 
     /// <summary>
     /// Builds a Mass_Trace in place: a double at offset 0, ints at 8 and 12, and a member at 16
-    /// copied by bea. A null _Ptr does nothing. Storage is freed only if a step throws.
+    /// copied by ConstructVector. A null _Ptr does nothing. Storage is freed only if a step throws.
     /// </summary>
-    internal static void fqc(std.ux* _Al, Mass_Trace* _Ptr, Mass_Trace* _V0) {
+    internal static void ConstructValue(std.ux* _Al, Mass_Trace* _Ptr, Mass_Trace* _V0) {
         Mass_Trace* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -358,7 +358,7 @@ internal unsafe partial class Module1
             *((int*)(((nint)(_Ptr) 
                             + 12))) = *((int*)(((nint)(_V0) 
                             + 12)));
-            bea(((std.dm*)(((nint)(_Ptr) 
+            ConstructVector(((std.dm*)(((nint)(_Ptr) 
                             + 16))), ((std.dm*)(((nint)(_V0) 
                             + 16))));
             static_init_guard = true;
@@ -370,17 +370,17 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void fqd(std.et* _Al, double* _Ptr) {
+    internal static void Destroy(std.et* _Al, double* _Ptr) {
     }
 
-    internal static void fqf(std.ry* _Al, uint* _Ptr) {
+    internal static void Destroy(std.ry* _Al, uint* _Ptr) {
     }
 
     /// <summary>
     /// Builds a record in place from _V0, an int at offset 0 and a member at offset 4 copied by
     /// efm.
     /// </summary>
-    internal static void fqg(std.wx* _Al, std.sr* _Ptr, std.ny* _V0) {
+    internal static void ConstructValue(std.wx* _Al, std.sr* _Ptr, std.ny* _V0) {
         std.sr* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -409,9 +409,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same pattern as fqg. The member at offset 4 is zeroed and then filled by eft.
+    /// Same pattern as ConstructValue. The member at offset 4 is zeroed and then filled by eft.
     /// </summary>
-    internal static void fqh(std.wy* _Al, std.sz* _Ptr, std.nz* _V0) {
+    internal static void ConstructValue(std.wy* _Al, std.sz* _Ptr, std.nz* _V0) {
         std.sz* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -437,51 +437,51 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void fqi(std.pv* _Al, Spectrum_Data_Point* _Ptr) {
+    internal static void DestroyElement(std.pv* _Al, Spectrum_Data_Point* _Ptr) {
     }
 
     /// <summary>
-    /// Tears down the member at offset 0 of the group through bfx. The storage itself is not freed
+    /// Tears down the member at offset 0 of the group through Tidy. The storage itself is not freed
     /// here.
     /// </summary>
-    internal static void fql(std.qu* _Al, Chromatogram_Peak_Group* _Ptr) {
-        bfx(((std.dm*)(_Ptr)));
+    internal static void DestroyElement(std.qu* _Al, Chromatogram_Peak_Group* _Ptr) {
+        Tidy(((std.dm*)(_Ptr)));
     }
 
     /// <summary>
-    /// Tears down the member at offset 0 through bfq, passing true and 0.
+    /// Tears down the member at offset 0 through Tidy, passing true and 0.
     /// </summary>
-    internal static void fqm(std.qz* _Al, adduct_configure_node* _Ptr) {
-        bfq(((std.bu*)(_Ptr)), true, 0u);
+    internal static void DestroyElement(std.qz* _Al, adduct_configure_node* _Ptr) {
+        Tidy(((std.bu*)(_Ptr)), true, 0u);
     }
 
-    internal static void fqo(std.te* _Al, cluster_node* _Ptr) {
+    internal static void DestroyElement(std.te* _Al, cluster_node* _Ptr) {
     }
 
-    internal static Data_Point* fqp(Data_Point* _Arg) {
+    internal static Data_Point* Forward(Data_Point* _Arg) {
         return _Arg;
     }
 
-    internal static void fqr(std.pq* _Al, CWT_Data_Point* _Ptr) {
+    internal static void DestroyElement(std.pq* _Al, CWT_Data_Point* _Ptr) {
     }
 
-    internal static CWT_Data_Point* fqs(CWT_Data_Point* _Arg) {
+    internal static CWT_Data_Point* Forward(CWT_Data_Point* _Arg) {
         return _Arg;
     }
 
-    internal static Spectrum_Data_Point* fqu(Spectrum_Data_Point* _Arg) {
+    internal static Spectrum_Data_Point* Forward(Spectrum_Data_Point* _Arg) {
         return _Arg;
     }
 
-    internal static Library_Match_Item* fqw(Library_Match_Item* _Arg) {
+    internal static Library_Match_Item* Forward(Library_Match_Item* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Builds a Library_Match_Item in place by bsf. A null _Ptr does nothing. The storage is freed
-    /// only if bsf throws.
+    /// Builds a Library_Match_Item in place by ConstructLibraryMatchItem. A null _Ptr does nothing. The storage is freed
+    /// only if ConstructLibraryMatchItem throws.
     /// </summary>
-    internal static void fqx(std.qa* _Al, Library_Match_Item* _Ptr, Library_Match_Item* _V0) {
+    internal static void ConstructGuarded(std.qa* _Al, Library_Match_Item* _Ptr, Library_Match_Item* _V0) {
         Library_Match_Item* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -489,7 +489,7 @@ internal unsafe partial class Module1
                 static_init_guard = true;
                 return;
             }
-            bsf(_Ptr, _V0);
+            ConstructLibraryMatchItem(_Ptr, _V0);
             static_init_guard = true;
         }
         finally {
@@ -499,14 +499,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Spectrum_Scan* fqy(Spectrum_Scan* _Arg) {
+    internal static Spectrum_Scan* Forward(Spectrum_Scan* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Builds a Spectrum_Scan in place by btd, with the same null handling and cleanup on failure.
+    /// Builds a Spectrum_Scan in place by ConstructSpectrumScan, with the same null handling and cleanup on failure.
     /// </summary>
-    internal static void fqz(std.qf* _Al, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0) {
+    internal static void ConstructGuarded(std.qf* _Al, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0) {
         Spectrum_Scan* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -514,7 +514,7 @@ internal unsafe partial class Module1
                 static_init_guard = true;
                 return;
             }
-            btd(_Ptr, _V0);
+            ConstructSpectrumScan(_Ptr, _V0);
             static_init_guard = true;
         }
         finally {
@@ -524,15 +524,15 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Chromatogram_Peak* fra(Chromatogram_Peak* _Arg) {
+    internal static Chromatogram_Peak* Forward(Chromatogram_Peak* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Builds a Chromatogram_Peak in place by btl, with the same null handling and cleanup on
+    /// Builds a Chromatogram_Peak in place by ConstructChromatogramPeak, with the same null handling and cleanup on
     /// failure.
     /// </summary>
-    internal static void frb(std.qp* _Al, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0) {
+    internal static void ConstructGuarded(std.qp* _Al, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0) {
         Chromatogram_Peak* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -540,7 +540,7 @@ internal unsafe partial class Module1
                 static_init_guard = true;
                 return;
             }
-            btl(_Ptr, _V0);
+            ConstructChromatogramPeak(_Ptr, _V0);
             static_init_guard = true;
         }
         finally {
@@ -550,15 +550,15 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Chromatogram_Peak_Group* frc(Chromatogram_Peak_Group* _Arg) {
+    internal static Chromatogram_Peak_Group* Forward(Chromatogram_Peak_Group* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Builds a Chromatogram_Peak_Group in place by btc, with the same null handling and cleanup on
+    /// Builds a Chromatogram_Peak_Group in place by ConstructChromatogramPeakGroup, with the same null handling and cleanup on
     /// failure.
     /// </summary>
-    internal static void frd(std.qu* _Al, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0) {
+    internal static void ConstructGuarded(std.qu* _Al, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0) {
         Chromatogram_Peak_Group* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -566,7 +566,7 @@ internal unsafe partial class Module1
                 static_init_guard = true;
                 return;
             }
-            btc(_Ptr, _V0);
+            ConstructChromatogramPeakGroup(_Ptr, _V0);
             static_init_guard = true;
         }
         finally {
@@ -576,15 +576,15 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Chromatogram_Peak_Group_Identify_Align* fre(Chromatogram_Peak_Group_Identify_Align* _Arg) {
+    internal static Chromatogram_Peak_Group_Identify_Align* Forward(Chromatogram_Peak_Group_Identify_Align* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Builds an identify/align record in place by bsh, with the same null handling and cleanup on
+    /// Builds an identify/align record in place by ConstructChromatogramPeakGroupIdentifyAlign, with the same null handling and cleanup on
     /// failure.
     /// </summary>
-    internal static void frf(std.er* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0) {
+    internal static void ConstructGuarded(std.er* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0) {
         Chromatogram_Peak_Group_Identify_Align* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -592,7 +592,7 @@ internal unsafe partial class Module1
                 static_init_guard = true;
                 return;
             }
-            bsh(_Ptr, _V0);
+            ConstructChromatogramPeakGroupIdentifyAlign(_Ptr, _V0);
             static_init_guard = true;
         }
         finally {
@@ -602,15 +602,15 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static adduct_configure_node* frg(adduct_configure_node* _Arg) {
+    internal static adduct_configure_node* Forward(adduct_configure_node* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Builds an adduct_configure_node in place by bry, with the same null handling and cleanup on
+    /// Builds an adduct_configure_node in place by ConstructAdductConfigureNode, with the same null handling and cleanup on
     /// failure.
     /// </summary>
-    internal static void frh(std.qz* _Al, adduct_configure_node* _Ptr, adduct_configure_node* _V0) {
+    internal static void ConstructGuarded(std.qz* _Al, adduct_configure_node* _Ptr, adduct_configure_node* _V0) {
         adduct_configure_node* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -618,7 +618,7 @@ internal unsafe partial class Module1
                 static_init_guard = true;
                 return;
             }
-            bry(_Ptr, _V0);
+            ConstructAdductConfigureNode(_Ptr, _V0);
             static_init_guard = true;
         }
         finally {
@@ -628,25 +628,25 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Detect_Compound_Identify_Item* fri(Detect_Compound_Identify_Item* _Arg) {
+    internal static Detect_Compound_Identify_Item* Forward(Detect_Compound_Identify_Item* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Tears down the library entry through bsb without freeing its storage.
+    /// Tears down the library entry through DestructCompoundLibEntryGCMS without freeing its storage.
     /// </summary>
-    internal static void frk(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr) {
-        bsb(_Ptr);
+    internal static void DestroyElement(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr) {
+        DestructCompoundLibEntryGCMS(_Ptr);
     }
 
-    internal static Compound_Lib_Entry_GC_MS* frl(Compound_Lib_Entry_GC_MS* _Arg) {
+    internal static Compound_Lib_Entry_GC_MS* Forward(Compound_Lib_Entry_GC_MS* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Builds a library entry in place by bsa, with the same null handling and cleanup on failure.
+    /// Builds a library entry in place by ConstructCompoundLibEntryGCMS, with the same null handling and cleanup on failure.
     /// </summary>
-    internal static void frm(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0) {
+    internal static void ConstructGuarded(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0) {
         Compound_Lib_Entry_GC_MS* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -654,7 +654,7 @@ internal unsafe partial class Module1
                 static_init_guard = true;
                 return;
             }
-            bsa(_Ptr, _V0);
+            ConstructCompoundLibEntryGCMS(_Ptr, _V0);
             static_init_guard = true;
         }
         finally {
@@ -664,15 +664,15 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Chromatogram_Peak_Group_Compound* fro(Chromatogram_Peak_Group_Compound* _Arg) {
+    internal static Chromatogram_Peak_Group_Compound* Forward(Chromatogram_Peak_Group_Compound* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Builds a peak-group compound record in place by bsi, with the same null handling and cleanup
+    /// Builds a peak-group compound record in place by ConstructChromatogramPeakGroupCompound, with the same null handling and cleanup
     /// on failure.
     /// </summary>
-    internal static void frp(std.wh* _Al, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0) {
+    internal static void ConstructGuarded(std.wh* _Al, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0) {
         Chromatogram_Peak_Group_Compound* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -680,7 +680,7 @@ internal unsafe partial class Module1
                 static_init_guard = true;
                 return;
             }
-            bsi(_Ptr, _V0);
+            ConstructChromatogramPeakGroupCompound(_Ptr, _V0);
             static_init_guard = true;
         }
         finally {
@@ -690,15 +690,15 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Chromatogram_Peak_Group_Identify* frq(Chromatogram_Peak_Group_Identify* _Arg) {
+    internal static Chromatogram_Peak_Group_Identify* Forward(Chromatogram_Peak_Group_Identify* _Arg) {
         return _Arg;
     }
 
     /// <summary>
-    /// Builds a peak-group identify record in place by bsk, with the same null handling and cleanup
+    /// Builds a peak-group identify record in place by ConstructChromatogramPeakGroupIdentify, with the same null handling and cleanup
     /// on failure.
     /// </summary>
-    internal static void frr(std.fi* _Al, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0) {
+    internal static void ConstructGuarded(std.fi* _Al, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0) {
         Chromatogram_Peak_Group_Identify* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -706,7 +706,7 @@ internal unsafe partial class Module1
                 static_init_guard = true;
                 return;
             }
-            bsk(_Ptr, _V0);
+            ConstructChromatogramPeakGroupIdentify(_Ptr, _V0);
             static_init_guard = true;
         }
         finally {
@@ -716,34 +716,34 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void frs(std.su* _Al, Detect_Peak* _Ptr) {
+    internal static void DestroyElement(std.su* _Al, Detect_Peak* _Ptr) {
     }
 
-    internal static Detect_Peak* frt(Detect_Peak* _Arg) {
+    internal static Detect_Peak* Forward(Detect_Peak* _Arg) {
         return _Arg;
     }
 
-    internal static cluster_node* frv(cluster_node* _Arg) {
+    internal static cluster_node* Forward(cluster_node* _Arg) {
         return _Arg;
     }
 
     /// <summary>
     /// Only the member at offset 8 needs teardown. The two ints before it need none.
     /// </summary>
-    internal static void frx(std.tj* _Al, Sample_Group_Component* _Ptr) {
-        cjb(((std.dn*)(((nint)(_Ptr) 
+    internal static void DestroyElement(std.tj* _Al, Sample_Group_Component* _Ptr) {
+        Tidy(((std.dn*)(((nint)(_Ptr) 
                             + 8))));
     }
 
-    internal static Sample_Group_Component* fry(Sample_Group_Component* _Arg) {
+    internal static Sample_Group_Component* Forward(Sample_Group_Component* _Arg) {
         return _Arg;
     }
 
     /// <summary>
     /// Builds a Sample_Group_Component in place: two ints, then the member at offset 8 copied by
-    /// bwh.
+    /// ConstructVector.
     /// </summary>
-    internal static void frz(std.tj* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0) {
+    internal static void ConstructGuarded(std.tj* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0) {
         Sample_Group_Component* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -755,7 +755,7 @@ internal unsafe partial class Module1
             *((int*)(((nint)(_Ptr) 
                             + 4))) = *((int*)(((nint)(_V0) 
                             + 4)));
-            bwh(((std.dn*)(((nint)(_Ptr) 
+            ConstructVector(((std.dn*)(((nint)(_Ptr) 
                             + 8))), ((std.dn*)(((nint)(_V0) 
                             + 8))));
             static_init_guard = true;
@@ -768,9 +768,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same Mass_Trace construction as fqc, taking a different allocator type.
+    /// Same Mass_Trace construction as ConstructValue, taking a different allocator type.
     /// </summary>
-    internal static void fsa(std.qn* _Al, Mass_Trace* _Ptr, Mass_Trace* _V0) {
+    internal static void ConstructGuarded(std.qn* _Al, Mass_Trace* _Ptr, Mass_Trace* _V0) {
         Mass_Trace* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -785,7 +785,7 @@ internal unsafe partial class Module1
             *((int*)(((nint)(_Ptr) 
                             + 12))) = *((int*)(((nint)(_V0) 
                             + 12)));
-            bea(((std.dm*)(((nint)(_Ptr) 
+            ConstructVector(((std.dm*)(((nint)(_Ptr) 
                             + 16))), ((std.dm*)(((nint)(_V0) 
                             + 16))));
             static_init_guard = true;
@@ -797,7 +797,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag fsb(std.gk* _Source, Library_Match_Item** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.gk* _Source, Library_Match_Item** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
@@ -806,8 +806,8 @@ internal unsafe partial class Module1
     /// Destroys a Chromatogram_Peak_Group. Bit 1 of __flags also frees its storage. The pointer is
     /// returned in both cases.
     /// </summary>
-    internal static void* fsf(Chromatogram_Peak_Group* _This, uint __flags) {
-        bfx(((std.dm*)(_This)));
+    internal static void* ScalarDeletingDestructor(Chromatogram_Peak_Group* _This, uint __flags) {
+        Tidy(((std.dm*)(_This)));
         if (((__flags & 1) != 0)) {
             delete(_This);
         }
@@ -817,8 +817,8 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys an adduct_configure_node. Bit 1 of __flags also frees its storage.
     /// </summary>
-    internal static void* fsg(adduct_configure_node* _This, uint __flags) {
-        bfq(((std.bu*)(_This)), true, 0u);
+    internal static void* ScalarDeletingDestructor(adduct_configure_node* _This, uint __flags) {
+        Tidy(((std.bu*)(_This)), true, 0u);
         if (((__flags & 1) != 0)) {
             delete(_This);
         }
@@ -828,8 +828,8 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys a library entry. Bit 1 of __flags also frees its storage.
     /// </summary>
-    internal static void* fsi(Compound_Lib_Entry_GC_MS* _This, uint __flags) {
-        bsb(_This);
+    internal static void* ScalarDeletingDestructor(Compound_Lib_Entry_GC_MS* _This, uint __flags) {
+        DestructCompoundLibEntryGCMS(_This);
         if (((__flags & 1) != 0)) {
             delete(_This);
         }
@@ -840,8 +840,8 @@ internal unsafe partial class Module1
     /// Destroys a Sample_Group_Component through its member at offset 8. Bit 1 of __flags also
     /// frees its storage.
     /// </summary>
-    internal static void* fsk(Sample_Group_Component* _This, uint __flags) {
-        cjb(((std.dn*)(((nint)(_This) 
+    internal static void* ScalarDeletingDestructor(Sample_Group_Component* _This, uint __flags) {
+        Tidy(((std.dn*)(((nint)(_This) 
                             + 8))));
         if (((__flags & 1) != 0)) {
             delete(_This);
@@ -852,13 +852,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Swaps the contents of two containers. Swapping a container with itself is skipped.
     /// </summary>
-    internal static void fsl(std.bu* _Left, std.bu* _Right) {
+    internal static void Swap(std.bu* _Left, std.bu* _Right) {
         int tmp__0;
         uint tmp__1;
         if ((_Left != _Right)) {
-            gcm(((std._Container_base0*)(_Left)), ((std._Container_base0*)(_Right)));
-            fsm(_Left, _Right);
-            // The int at offset 16 and the uint at offset 20 are swapped by hand after fsm.
+            SwapAll(((std._Container_base0*)(_Left)), ((std._Container_base0*)(_Right)));
+            SwapBuffer(_Left, _Right);
+            // The int at offset 16 and the uint at offset 20 are swapped by hand after SwapBuffer.
             tmp__0 = ((int)(*((int*)(((nint)(_Left) 
                             + 16)))));
             *((int*)(((nint)(_Left) 
@@ -881,44 +881,44 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Moves *_Val up from _Hole toward _Top in a 24-byte-element heap. A parent moves down while
-    /// fgf(parent, value) holds.
+    /// Invoke(parent, value) holds.
     /// </summary>
-    internal static void fso(std.bu* _First, int _Hole, int _Top, std.bu* _Val) {
+    internal static void PushHeap(std.bu* _First, int _Hole, int _Top, std.bu* _Val) {
         int _Idx = ((int)(((int)(_Hole - 1)) / 2));
         if ((_Top < _Hole)) {
             do {
                 std.bu* _pKe = ((std.bu*)(((nint)(_First) 
                             + (_Idx * 24))));
-                if ((!fgf(_pKe, _Val))) {
+                if ((!Invoke(_pKe, _Val))) {
                     break;
                 }
-                bdv(((std.bu*)(((nint)(_First) 
+                MoveAssign(((std.bu*)(((nint)(_First) 
                             + (_Hole * 24)))), _pKe);
                 _Hole = ((int)(_Idx));
                 _Idx = ((int)(((int)(_Idx - 1)) / 2));
             } while ((_Top < _Hole));
         }
-        bdv(((std.bu*)(((nint)(_First) 
+        MoveAssign(((std.bu*)(((nint)(_First) 
                         + (_Hole * 24)))), _Val);
     }
 
     /// <summary>
-    /// Copies 24-byte elements backward through bdv so they end at _Dest. It returns the new start.
+    /// Copies 24-byte elements backward through CopyAssign so they end at _Dest. It returns the new start.
     /// </summary>
-    internal static std.bu* fnb(std.bu* _First, std.bu* _Last, std.bu* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
+    internal static std.bu* MoveBackward(std.bu* _First, std.bu* _Last, std.bu* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
         if ((_First != _Last)) {
             do {
                 _Last = (std.bu*)(((nint)(_Last) 
                             - 24));
                 _Dest = (std.bu*)(((nint)(_Dest) 
                             - 24));
-                bdv(_Dest, _Last);
+                MoveAssign(_Dest, _Last);
             } while ((_Last != _First));
         }
         return _Dest;
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag fsq(std.lo* _Source, double** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.lo* _Source, double** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
@@ -927,7 +927,7 @@ internal unsafe partial class Module1
     /// Adds the number of doubles in [_First, _Last) to *_Off. The &gt;&gt; 3 turns bytes into
     /// elements. Example: 40 bytes adds 5.
     /// </summary>
-    internal static void fss(double* _First, double* _Last, int* _Off, std.random_access_iterator_tag _Tag) {
+    internal static void Distance2(double* _First, double* _Last, int* _Off, std.random_access_iterator_tag _Tag) {
         *_Off = ((int)(((int)(*_Off)) + ((((nint)(_Last) 
                             - (nint)(_First))) >> 3)));
     }
@@ -936,12 +936,12 @@ internal unsafe partial class Module1
     /// Advances *_Where by _Off doubles, so _Off 3 moves it 24 bytes. A negative _Off moves it
     /// back.
     /// </summary>
-    internal static void fst(double** _Where, int _Off, std.random_access_iterator_tag _Tag) {
+    internal static void Advance(double** _Where, int _Off, std.random_access_iterator_tag _Tag) {
         *_Where = ((double*)(((nint)(*_Where) 
                         + (_Off << 3))));
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag fsu(std.lp* _Source, Data_Point** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.lp* _Source, Data_Point** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
@@ -949,7 +949,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Always returns null.
     /// </summary>
-    internal static int* fsw(Data_Point* _Ptr) {
+    internal static int* NullPointer(Data_Point* _Ptr) {
         return ((int*)(0));
     }
 
@@ -957,7 +957,7 @@ internal unsafe partial class Module1
     /// Forward copy of floats to _Dest. It returns the end of the destination, _Dest plus the byte
     /// count.
     /// </summary>
-    internal static float* fsy(float* _First, float* _Last, float* _Dest, std.pn* _Al, std._Scalar_ptr_iterator_tag _Tag) {
+    internal static float* UninitializedCopy(float* _First, float* _Last, float* _Dest, std.pn* _Al, std._Scalar_ptr_iterator_tag _Tag) {
         uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
                             - (nint)(_First)) 
                             >> 2)) 
@@ -969,7 +969,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Rotates [_First, _Last) so that *_Mid becomes the first element, using cycles of swaps.
     /// </summary>
-    internal static void fsz(float* _First, float* _Mid, float* _Last, int* _Unused1, float* _Unused2) {
+    internal static void Rotate(float* _First, float* _Mid, float* _Last, int* _Unused1, float* _Unused2) {
         float* _First1;
         int _Shifts = ((int)((((nint)(_Mid) 
                             - (nint)(_First)) 
@@ -1036,7 +1036,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag fta(std.lr* _Source, double** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.lr* _Source, double** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
@@ -1045,7 +1045,7 @@ internal unsafe partial class Module1
     /// Moves *_Val up from _Hole toward _Top in a double max-heap. A NaN comparison fails the &lt;
     /// test and stops the climb.
     /// </summary>
-    internal static void ftc(double* _First, int _Hole, int _Top, double* _Val) {
+    internal static void PushHeap(double* _First, int _Hole, int _Top, double* _Val) {
         int _Idx = ((int)(((int)(_Hole - 1)) / 2));
         if ((_Top < _Hole)) {
             do {
@@ -1068,7 +1068,7 @@ internal unsafe partial class Module1
     /// Backward copy of doubles ending at _Dest. It returns the new start. The byte count is
     /// elements times 8.
     /// </summary>
-    internal static double* fnw(double* _First, double* _Last, double* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
+    internal static double* MoveBackward(double* _First, double* _Last, double* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
         double* _Udest = default(double*);
         uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
                             - (nint)(_First)) 
@@ -1079,15 +1079,15 @@ internal unsafe partial class Module1
         return _Udest;
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag fte(std.lo* _Source, float** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.lo* _Source, float** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
 
     /// <summary>
-    /// Float version of ftc. The values are widened to double for the comparison.
+    /// Float version of PushHeap. The values are widened to double for the comparison.
     /// </summary>
-    internal static void ftg(float* _First, int _Hole, int _Top, float* _Val) {
+    internal static void PushHeap(float* _First, int _Hole, int _Top, float* _Val) {
         int _Idx = ((int)(((int)(_Hole - 1)) / 2));
         if ((_Top < _Hole)) {
             do {
@@ -1109,7 +1109,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Backward copy of floats ending at _Dest. It returns the new start.
     /// </summary>
-    internal static float* foe(float* _First, float* _Last, float* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
+    internal static float* MoveBackward(float* _First, float* _Last, float* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
         float* _Udest = default(float*);
         uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
                             - (nint)(_First)) 
@@ -1121,23 +1121,23 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Assigns from _Right: the int at offset 0, then the member at offset 4 through bwa. It
+    /// Assigns from _Right: the int at offset 0, then the member at offset 4 through ConstructVector. It
     /// returns _This.
     /// </summary>
-    internal static std.sr* ftk(std.sr* _This, std.ny* _Right, void** _Unused) {
+    internal static std.sr* ConstructPair(std.sr* _This, std.ny* _Right, void** _Unused) {
         *((int*)(_This)) = ((int)(*((int*)(_Right))));
-        bwa(((std.oe*)(((nint)(_This) 
+        ConstructVector(((std.oe*)(((nint)(_This) 
                         + 4))), ((std.oe*)(((nint)(_Right) 
                         + 4))));
         return _This;
     }
 
     /// <summary>
-    /// Assigns the int at offset 0 and the member at offset 4 through bem. It returns _This.
+    /// Assigns the int at offset 0 and the member at offset 4 through ConstructVector. It returns _This.
     /// </summary>
-    internal static std.sz* ftl(std.sz* _This, std.nz* _Right, void** _Unused) {
+    internal static std.sz* ConstructPair(std.sz* _This, std.nz* _Right, void** _Unused) {
         *((int*)(_This)) = ((int)(*((int*)(_Right))));
-        bem(((std.ds*)(((nint)(_This) 
+        ConstructVector(((std.ds*)(((nint)(_This) 
                         + 4))), ((std.ds*)(((nint)(_Right) 
                         + 4))));
         return _This;
@@ -1147,7 +1147,7 @@ internal unsafe partial class Module1
     /// Assigns an int at offset 0 and a double at offset 8. Offsets 4 to 7 are padding and are not
     /// copied.
     /// </summary>
-    internal static std.ou* ftm(std.ou* _This, std.ox* _Right, void** _Unused) {
+    internal static std.ou* ConstructPair(std.ou* _This, std.ox* _Right, void** _Unused) {
         *((int*)(_This)) = ((int)(*((int*)(_Right))));
         *((double*)(((nint)(_This) 
                         + 8))) = ((double)(*((double*)(((nint)(_Right) 
@@ -1159,7 +1159,7 @@ internal unsafe partial class Module1
     /// Unsigned push-up toward _Top. It stops at the first parent that is not smaller than the
     /// value.
     /// </summary>
-    internal static void ftn(uint* _First, int _Hole, int _Top, uint* _Val) {
+    internal static void PushHeap(uint* _First, int _Hole, int _Top, uint* _Val) {
         int _Idx = ((int)(((int)(_Hole - 1)) / 2));
         if ((_Top < _Hole)) {
             do {
@@ -1178,7 +1178,7 @@ internal unsafe partial class Module1
                     + (_Hole * 4)))) = ((int)(*_Val));
     }
 
-    internal static uint* fop(uint* _First, uint* _Last, uint* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
+    internal static uint* MoveBackward(uint* _First, uint* _Last, uint* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
         uint* _Udest = default(uint*);
         uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
                             - (nint)(_First)) 
@@ -1192,7 +1192,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Signed push-up toward _Top. It stops at the first parent that is not smaller than the value.
     /// </summary>
-    internal static void ftp(int* _First, int _Hole, int _Top, int* _Val) {
+    internal static void PushHeap(int* _First, int _Hole, int _Top, int* _Val) {
         int _Idx = ((int)(((int)(_Hole - 1)) / 2));
         if ((_Top < _Hole)) {
             do {
@@ -1211,7 +1211,7 @@ internal unsafe partial class Module1
                     + (_Hole * 4)))) = ((int)(*_Val));
     }
 
-    internal static int* fov(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
+    internal static int* MoveBackward(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
         int* _Udest = default(int*);
         uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
                             - (nint)(_First)) 
@@ -1223,16 +1223,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Backward copy of 88-byte groups through fmq. _Last itself walks down to _First.
+    /// Backward copy of 88-byte groups through Assign. _Last itself walks down to _First.
     /// </summary>
-    internal static Chromatogram_Peak_Group* fpc(Chromatogram_Peak_Group* _First, Chromatogram_Peak_Group* _Last, Chromatogram_Peak_Group* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
+    internal static Chromatogram_Peak_Group* MoveBackward(Chromatogram_Peak_Group* _First, Chromatogram_Peak_Group* _Last, Chromatogram_Peak_Group* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
         if ((_First != _Last)) {
             do {
                 _Last = (Chromatogram_Peak_Group*)(((nint)(_Last) 
                             - 88));
                 _Dest = (Chromatogram_Peak_Group*)(((nint)(_Dest) 
                             - 88));
-                fmq(_Dest, _Last);
+                Assign(_Dest, _Last);
             } while ((_Last != _First));
         }
         return _Dest;
@@ -1242,7 +1242,7 @@ internal unsafe partial class Module1
     /// Backward copy of 48-byte Library_Match_Item records: the double at offset 0, then the
     /// members at offsets 8 and 32.
     /// </summary>
-    internal static Library_Match_Item* fpq(Library_Match_Item* _First, Library_Match_Item* _Last, Library_Match_Item* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
+    internal static Library_Match_Item* MoveBackward(Library_Match_Item* _First, Library_Match_Item* _Last, Library_Match_Item* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
         if ((_First != _Last)) {
             do {
                 _Last = (Library_Match_Item*)(((nint)(_Last) 
@@ -1250,11 +1250,11 @@ internal unsafe partial class Module1
                 _Dest = (Library_Match_Item*)(((nint)(_Dest) 
                             - 48));
                 *((double*)(_Dest)) = *((double*)(_Last));
-                ghp(((std.bu*)(((nint)(_Dest) 
+                CopyAssign(((std.bu*)(((nint)(_Dest) 
                             + 8))), ((std.bu*)(((nint)(_Last) 
                             + 32 
                             - 24))));
-                bwj(((std.dn*)(((nint)(_Dest) 
+                Assign(((std.dn*)(((nint)(_Dest) 
                             + 32))), ((std.dn*)(((nint)(_Last) 
                             + 32))));
             } while ((_Last != _First));
@@ -1263,16 +1263,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Backward copy of 168-byte records through fmr. It returns the first destination record.
+    /// Backward copy of 168-byte records through Assign. It returns the first destination record.
     /// </summary>
-    internal static Chromatogram_Peak_Group_Identify_Align* fpx(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, Chromatogram_Peak_Group_Identify_Align* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
+    internal static Chromatogram_Peak_Group_Identify_Align* MoveBackward(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, Chromatogram_Peak_Group_Identify_Align* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
         if ((_First != _Last)) {
             do {
                 _Last = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(_Last) 
                             - 168));
                 _Dest = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(_Dest) 
                             - 168));
-                fmr(_Dest, _Last);
+                Assign(_Dest, _Last);
             } while ((_Last != _First));
         }
         return _Dest;
@@ -1289,7 +1289,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assigns two ints from _Right and returns _This.
     /// </summary>
-    internal static std.tt* ftz(std.tt* _This, std.xk* _Right, void** _Unused) {
+    internal static std.tt* ConstructPair(std.tt* _This, std.xk* _Right, void** _Unused) {
         *((int*)(_This)) = ((int)(*((int*)(_Right))));
         *((int*)(((nint)(_This) 
                         + 4))) = ((int)(*((int*)(((nint)(_Right) 

@@ -30,11 +30,11 @@ internal unsafe partial class Module1
     /// terminator after it. With _Built clear the old contents are not looked at, as in a
     /// constructor where they are not yet set.
     /// </summary>
-    internal static void bfq(std.bu* self, bool _Built, uint _Newsize)
+    internal static void Tidy(std.bu* self, bool _Built, uint _Newsize)
      { // basic_string::_Tidy
         if (_Built && 16u <= *(uint*)((nint)self + 20))
           { sbyte* heap = (sbyte*)*(int*)self;
-            bbs((sbyte*)self, heap, _Newsize);
+            Copy((sbyte*)self, heap, _Newsize);
             delete(heap);
           }
         *(int*)((nint)self + 20) = 15;
@@ -57,8 +57,8 @@ internal unsafe partial class Module1
         else if (capacity / 2u > newCapacity / 3u)
           newCapacity = capacity <= limit - capacity / 2u ? capacity + capacity / 2u : limit;
         sbyte* buffer = Allocate((std.dz*)self, newCapacity + 1u);
-        bbs(buffer, StringData(self), _Oldlen);
-        bfq(self, true, 0u);
+        Copy(buffer, StringData(self), _Oldlen);
+        Tidy(self, true, 0u);
         *(int*)self = (int)buffer;
         *(uint*)((nint)self + 20) = newCapacity;
         SetStringSize(self, _Oldlen);
@@ -72,7 +72,7 @@ internal unsafe partial class Module1
     internal static bool GrowString(std.bu* self, uint _Newsize)
      { // basic_string::_Grow
         if (MaxSize(self) < _Newsize)
-          { gcj();
+          { XbadAlloc();
             return false;
           }
         if (*(uint*)((nint)self + 20) < _Newsize)
@@ -87,14 +87,14 @@ internal unsafe partial class Module1
     /// _Count takes all the rest. _Right may be this string: the count is then never above its
     /// size, so nothing is reallocated and memmove brings the kept characters down.
     /// </summary>
-    internal static std.bu* bfm(std.bu* self, std.bu* _Right, uint _Roff, uint _Count)
+    internal static std.bu* Assign(std.bu* self, std.bu* _Right, uint _Roff, uint _Count)
      { // basic_string::assign(const basic_string&, size_type, size_type)
         uint size = *(uint*)((nint)_Right + 16);
         if (size < _Roff)
           throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
         uint count = size - _Roff < _Count ? size - _Roff : _Count;
         if (GrowString(self, count))
-          { bbs(StringData(self), StringData(_Right) + _Roff, count);
+          { Copy(StringData(self), StringData(_Right) + _Roff, count);
             SetStringSize(self, count);
           }
         return self;
@@ -104,12 +104,12 @@ internal unsafe partial class Module1
     /// Assigns _Count characters from _Ptr. A _Ptr inside this string's own characters is taken as
     /// a part of it, so growing cannot free the source first.
     /// </summary>
-    internal static std.bu* bfm(std.bu* self, sbyte* _Ptr, uint _Count)
+    internal static std.bu* Assign(std.bu* self, sbyte* _Ptr, uint _Count)
      { // basic_string::assign(const char*, size_type)
         if (IsInside(self, _Ptr))
-          return bfm(self, self, (uint)(_Ptr - StringData(self)), _Count);
+          return Assign(self, self, (uint)(_Ptr - StringData(self)), _Count);
         if (GrowString(self, _Count))
-          { bbs(StringData(self), _Ptr, _Count);
+          { Copy(StringData(self), _Ptr, _Count);
             SetStringSize(self, _Count);
           }
         return self;
@@ -119,7 +119,7 @@ internal unsafe partial class Module1
     /// The first position at or after _Off where the _Count characters of _Ptr occur, or
     /// uint.MaxValue (npos). An empty pattern is found at _Off while _Off is within the size.
     /// </summary>
-    internal static uint but(std.bu* self, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static uint Find(std.bu* self, sbyte* _Ptr, uint _Off, uint _Count)
      { // basic_string::find(const char*, size_type, size_type)
         uint size = *(uint*)((nint)self + 16);
         if (_Count == 0u && _Off <= size)
@@ -127,7 +127,7 @@ internal unsafe partial class Module1
         if (_Off < size && _Count <= size - _Off)
           { sbyte* data = StringData(self);
             for (uint at = _Off; at <= size - _Count; at++)
-              if (data[at] == *_Ptr && bqy(data + at, _Ptr, _Count) == 0)
+              if (data[at] == *_Ptr && Compare(data + at, _Ptr, _Count) == 0)
                 return at;
           }
         return uint.MaxValue;
@@ -138,7 +138,7 @@ internal unsafe partial class Module1
     /// uint.MaxValue (npos). An empty pattern is found at _Off, or at the size when _Off is past
     /// it.
     /// </summary>
-    internal static uint buu(std.bu* self, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static uint Rfind(std.bu* self, sbyte* _Ptr, uint _Off, uint _Count)
      { // basic_string::rfind(const char*, size_type, size_type)
         uint size = *(uint*)((nint)self + 16);
         if (_Count == 0u)
@@ -146,7 +146,7 @@ internal unsafe partial class Module1
         if (_Count <= size)
           { sbyte* data = StringData(self);
             for (uint at = _Off < size - _Count ? _Off : size - _Count; ; at--)
-              { if (data[at] == *_Ptr && bqy(data + at, _Ptr, _Count) == 0)
+              { if (data[at] == *_Ptr && Compare(data + at, _Ptr, _Count) == 0)
                   return at;
                 if (at == 0u)
                   break;
@@ -157,17 +157,17 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Compares the _N0 characters from _Off (cut at the end) with the _Count characters of _Ptr:
-    /// bytes as unsigned values through bqy, then the shorter one first. Example: "sixteen chars"
+    /// bytes as unsigned values through Compare, then the shorter one first. Example: "sixteen chars"
     /// against "sixteen" gives 1.
     /// </summary>
-    internal static int buw(std.bu* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static int Compare(std.bu* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
      { // basic_string::compare(size_type, size_type, const char*, size_type)
         uint size = *(uint*)((nint)self + 16);
         if (size < _Off)
           throw new ArgumentOutOfRangeException("_Off", "invalid string position");
         if (size - _Off < _N0)
           _N0 = size - _Off;
-        int order = bqy(StringData(self) + _Off, _Ptr, _N0 < _Count ? _N0 : _Count);
+        int order = Compare(StringData(self) + _Off, _Ptr, _N0 < _Count ? _N0 : _Count);
         return order != 0 ? order : _N0 < _Count ? -1 : _N0 == _Count ? 0 : 1;
     }
 
@@ -176,7 +176,7 @@ internal unsafe partial class Module1
     /// stands for (the proxy's container at its offset 0, the container's proxy at the
     /// container's offset 0). A null proxy in Src, or the one Dest holds already, changes nothing.
     /// </summary>
-    internal static std._Iterator_base12* bbw(std._Iterator_base12* Dest, std._Iterator_base12* Src)
+    internal static std._Iterator_base12* Assign(std._Iterator_base12* Dest, std._Iterator_base12* Src)
      { // _Iterator_base12::operator=
         int proxy = *(int*)Src;
         if (*(int*)Dest != proxy && proxy != 0)
@@ -188,8 +188,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Storage for _Count 32-byte points. A count of 0 gives null; a count past dnp, or no
-    /// memory, calls gcj.
+    /// Storage for _Count 32-byte points. A count of 0 gives null; a count past MaxSize, or no
+    /// memory, calls XbadAlloc.
     /// </summary>
     internal static Data_Point* Allocate(std.eo* _this, uint _Count)
     {
@@ -197,15 +197,15 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        if (_Count > dnp(_this))
+        if (_Count > MaxSize(_this))
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count << 5);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (Data_Point*)memory;
     }
@@ -214,12 +214,12 @@ internal unsafe partial class Module1
     /// Copy constructor: storage for exactly _Right's points, which are copied into it. An empty
     /// _Right leaves all three pointers null.
     /// </summary>
-    internal static std.dm* bea(std.dm* self, std.dm* _Right)
+    internal static std.dm* ConstructVector(std.dm* self, std.dm* _Right)
      { // vector<Data_Point>::vector<Data_Point>(const vector&)
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
-        uint count = bec(_Right);
+        uint count = Size(_Right);
         if (count != 0u)
           { Data_Point* block = Allocate((std.eo*)self, count);
             memmove(block, (void*)*(int*)_Right, count * 32u);
@@ -235,11 +235,11 @@ internal unsafe partial class Module1
     /// otherwise the old block is freed and one of exactly _Right's size is taken.
     /// Self-assignment changes nothing.
     /// </summary>
-    internal static std.dm* bvs(std.dm* self, std.dm* _Right)
+    internal static std.dm* Assign(std.dm* self, std.dm* _Right)
      { // vector<Data_Point>::operator=
         if (self != _Right)
-          { gbz((std._Container_base0*)self);
-            uint count = bec(_Right);
+          { OrphanAll((std._Container_base0*)self);
+            uint count = Size(_Right);
             if ((uint)(*(int*)((nint)self + 8) - *(int*)self) >> 5 < count)
               { if (*(int*)self != 0)
                   delete((void*)*(int*)self);
@@ -258,22 +258,22 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Makes the vector _Count copies of *_Val (the assign(count, value) of bvz). The value is
+    /// Makes the vector _Count copies of *_Val (the assign(count, value) of Assign). The value is
     /// copied first, because _Val may point into this vector. When the capacity is too small the
     /// old block is replaced by one of the old capacity plus half, at least _Count.
     /// </summary>
-    internal static void cig(std.dm* self, uint _Count, Data_Point* _Val)
+    internal static void AssignN(std.dm* self, uint _Count, Data_Point* _Val)
      { // vector<Data_Point>::_Assign_n
         Data_Point value = *_Val;
-        gbz((std._Container_base0*)self);
+        OrphanAll((std._Container_base0*)self);
         *(int*)((nint)self + 4) = *(int*)self;
         if (_Count == 0u)
           return;
         uint capacity = (uint)(*(int*)((nint)self + 8) - *(int*)self) >> 5;
         if (capacity < _Count)
-          { uint limit = dnp((std.eo*)self);
+          { uint limit = MaxSize((std.eo*)self);
             if (limit < _Count)
-              { gcj();
+              { XbadAlloc();
                 return;
               }
             uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
@@ -293,27 +293,27 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Makes room for _Count more strings. While the spare capacity suffices nothing changes.
-    /// Otherwise the strings are moved (bpm) to a block of the capacity bje gives, the old ones
+    /// Otherwise the strings are moved (UninitializedMove) to a block of the capacity GrowTo gives, the old ones
     /// destroyed and the old block freed.
     /// </summary>
-    internal static void bgv(std.ck* self, uint _Count)
+    internal static void Reserve(std.ck* self, uint _Count)
      { // vector<string>::_Reserve
         std.bu* first = (std.bu*)*(int*)self;
         std.bu* last = (std.bu*)*(int*)((nint)self + 4);
         uint size = bgs(self);
-        if (bjc(self) - _Count < size)
-          { gcj();
+        if (MaxSize(self) - _Count < size)
+          { XbadAlloc();
             return;
           }
-        if (bjb(self) < _Count)
-          { uint newCapacity = bje(self, size + _Count);
-            std.bu* block = bji((std.fa*)self, newCapacity);
+        if (UnusedCapacity(self) < _Count)
+          { uint newCapacity = GrowTo(self, size + _Count);
+            std.bu* block = Allocate((std.fa*)self, newCapacity);
             UninitializedMove(first, last, block, (std.fa*)self);
             if (first != null)
-              { bjd(self, first, last);
+              { DestroyRange(self, first, last);
                 delete(first);
               }
-            gbz((std._Container_base0*)self);
+            OrphanAll((std._Container_base0*)self);
             *(int*)((nint)self + 8) = (int)block + (int)(newCapacity * 24u);
             *(int*)((nint)self + 4) = (int)block + (int)(size * 24u);
             *(int*)self = (int)block;
@@ -329,43 +329,43 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        if (_Count > dnn(_this))
+        if (_Count > MaxSize(_this))
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count << 2);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (float*)memory;
     }
 
     /// <summary>
-    /// The same growth for 4-byte floats, moved by fnm. Example: 10 floats in a capacity of 10
+    /// The same growth for 4-byte floats, moved by UninitializedMove. Example: 10 floats in a capacity of 10
     /// grow to 15.
     /// </summary>
-    internal static void chv(std.od* self, uint _Count)
+    internal static void Reserve(std.od* self, uint _Count)
      { // vector<float>::_Reserve
         int first = *(int*)self;
         int last = *(int*)((nint)self + 4);
         uint size = (uint)(last - first) >> 2;
         if ((uint)(*(int*)((nint)self + 8) - last) >> 2 < _Count)
           { uint capacity = (uint)(*(int*)((nint)self + 8) - first) >> 2;
-            uint limit = dnn((std.pl*)self);
+            uint limit = MaxSize((std.pl*)self);
             if (limit - size < _Count)
-              { gcj();
+              { XbadAlloc();
                 return;
               }
             uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
             uint newCapacity = grown < size + _Count ? size + _Count : grown;
             float* block = Allocate((std.pl*)self, newCapacity);
             if (first != 0)
-              { fnm((float*)first, (float*)last, block, (std.pn*)self);
+              { UninitializedMove((float*)first, (float*)last, block, (std.pn*)self);
                 delete((void*)first);
               }
-            gbz((std._Container_base0*)self);
+            OrphanAll((std._Container_base0*)self);
             *(int*)((nint)self + 8) = (int)block + (int)(newCapacity << 2);
             *(int*)((nint)self + 4) = (int)block + (int)(size << 2);
             *(int*)self = (int)block;
@@ -373,31 +373,31 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The same growth for 48-byte scan records, copied by dws (btd).
+    /// The same growth for 48-byte scan records, copied by ConstructWithCleanup (ConstructSpectrumScan).
     /// </summary>
-    internal static void cjz(std.nr* self, uint _Count)
+    internal static void Reserve(std.nr* self, uint _Count)
      { // vector<Spectrum_Scan>::_Reserve
         int first = *(int*)self;
         int last = *(int*)((nint)self + 4);
         uint size = (uint)(last - first) / 48u;
         if ((uint)(*(int*)((nint)self + 8) - last) / 48u < _Count)
-          { uint capacity = die(self);
-            uint limit = dnt((std.qf*)self);
+          { uint capacity = Capacity(self);
+            uint limit = MaxSize((std.qf*)self);
             if (limit - size < _Count)
-              { gcj();
+              { XbadAlloc();
                 return;
               }
             uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
             uint newCapacity = grown < size + _Count ? size + _Count : grown;
-            Spectrum_Scan* block = dih((std.qf*)self, newCapacity);
+            Spectrum_Scan* block = Allocate((std.qf*)self, newCapacity);
             Spectrum_Scan* dest = block;
             for (int source = first; source != last; source += 48)
-              { dws((std.qh*)self, dest, (Spectrum_Scan*)source);
+              { ConstructWithCleanup((std.qh*)self, dest, (Spectrum_Scan*)source);
                 dest = (Spectrum_Scan*)((nint)dest + 48);
               }
             if (first != 0)
-              dig((std.qf*)self, (Spectrum_Scan*)first, capacity);
-            gbz((std._Container_base0*)self);
+              Deallocate((std.qf*)self, (Spectrum_Scan*)first, capacity);
+            OrphanAll((std._Container_base0*)self);
             *(int*)((nint)self + 8) = (int)block + (int)(newCapacity * 48u);
             *(int*)((nint)self + 4) = (int)block + (int)(size * 48u);
             *(int*)self = (int)block;
@@ -405,44 +405,44 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The same growth for 80-byte peaks: dwz copies (btl), cku destroys the old ones. If a copy
+    /// The same growth for 80-byte peaks: ConstructWithCleanup copies (ConstructChromatogramPeak), Destroy destroys the old ones. If a copy
     /// throws, the copies made so far are destroyed, the new block is freed and the vector stays
     /// as it was.
     /// </summary>
-    internal static void ckw(std.nm* self, uint _Count)
+    internal static void Reserve(std.nm* self, uint _Count)
      { // vector<Chromatogram_Peak>::_Reserve
         int first = *(int*)self;
         int last = *(int*)((nint)self + 4);
         uint size = (uint)(last - first) / 80u;
         if ((uint)(*(int*)((nint)self + 8) - last) / 80u < _Count)
-          { uint capacity = dio(self);
-            uint limit = dnv((std.qp*)self);
+          { uint capacity = Capacity(self);
+            uint limit = MaxSize((std.qp*)self);
             if (limit - size < _Count)
-              { gcj();
+              { XbadAlloc();
                 return;
               }
             uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
             uint newCapacity = grown < size + _Count ? size + _Count : grown;
-            Chromatogram_Peak* block = dir((std.qp*)self, newCapacity);
+            Chromatogram_Peak* block = Allocate((std.qp*)self, newCapacity);
             Chromatogram_Peak* dest = block;
             bool copied = false;
             try {
               for (int source = first; source != last; source += 80)
-                { dwz((std.qr*)self, dest, (Chromatogram_Peak*)source);
+                { ConstructWithCleanup((std.qr*)self, dest, (Chromatogram_Peak*)source);
                   dest = (Chromatogram_Peak*)((nint)dest + 80);
                 }
               copied = true;
             } finally {
               if (copied == false) {
-                cku(self, (int)block, (int)dest);
-                diq((std.qp*)self, block, newCapacity);
+                Destroy(self, (int)block, (int)dest);
+                Deallocate((std.qp*)self, block, newCapacity);
               }
             }
             if (first != 0)
-              { cku(self, first, last);
-                diq((std.qp*)self, (Chromatogram_Peak*)first, capacity);
+              { Destroy(self, first, last);
+                Deallocate((std.qp*)self, (Chromatogram_Peak*)first, capacity);
               }
-            gbz((std._Container_base0*)self);
+            OrphanAll((std._Container_base0*)self);
             *(int*)((nint)self + 8) = (int)block + (int)(newCapacity * 80u);
             *(int*)((nint)self + 4) = (int)block + (int)(size * 80u);
             *(int*)self = (int)block;
@@ -450,42 +450,42 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Destroys the 80-byte peaks from _First up to _Last through btm.
+    /// Destroys the 80-byte peaks from _First up to _Last through DestructChromatogramPeak.
     /// </summary>
-    internal static void cku(std.nm* self, int _First, int _Last)
+    internal static void Destroy(std.nm* self, int _First, int _Last)
      { // vector<Chromatogram_Peak>::_Destroy
         for (int item = _First; item != _Last; item += 80)
-          btm((Chromatogram_Peak*)item);
+          DestructChromatogramPeak((Chromatogram_Peak*)item);
     }
 
     /// <summary>
-    /// Destroys the 88-byte groups from _First up to _Last through btb.
+    /// Destroys the 88-byte groups from _First up to _Last through DestructChromatogramPeakGroup.
     /// </summary>
-    internal static void clf(std.no* self, int _First, int _Last)
+    internal static void Destroy(std.no* self, int _First, int _Last)
      { // vector<Chromatogram_Peak_Group>::_Destroy
         for (int item = _First; item != _Last; item += 88)
-          btb((Chromatogram_Peak_Group*)item);
+          DestructChromatogramPeakGroup((Chromatogram_Peak_Group*)item);
     }
 
     /// <summary>
     /// Frees the storage when there is any and nulls the three pointers; a second call does
     /// nothing. Floats need no destruction.
     /// </summary>
-    internal static void chw(std.od* self)
+    internal static void Tidy(std.od* self)
      { // vector<float>::_Tidy_deallocate
-        bfx((std.dm*)self);
+        Tidy((std.dm*)self);
     }
 
     /// <summary>
-    /// Each 24-byte branch is destroyed through btf, which releases its own branch vector, before
+    /// Each 24-byte branch is destroyed through DestructPeakBranch, which releases its own branch vector, before
     /// the storage is freed.
     /// </summary>
-    internal static void ciq(std.oe* self)
+    internal static void Tidy(std.oe* self)
      { // vector<Peak_Branch>::_Tidy_deallocate
         if (*(int*)self != 0)
-          { gbz((std._Container_base0*)self);
+          { OrphanAll((std._Container_base0*)self);
             for (int item = *(int*)self; item != *(int*)((nint)self + 4); item += 24)
-              btf((Peak_Branch*)item);
+              DestructPeakBranch((Peak_Branch*)item);
             delete((void*)*(int*)self);
             *(int*)self = 0;
             *(int*)((nint)self + 4) = 0;
@@ -494,24 +494,24 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The 16-byte points need no destruction; only the storage is freed, as bfx frees it.
+    /// The 16-byte points need no destruction; only the storage is freed, as Tidy frees it.
     /// </summary>
-    internal static void cjb(std.dn* self)
+    internal static void Tidy(std.dn* self)
      { // vector<Spectrum_Data_Point>::_Tidy_deallocate
-        bfx((std.dm*)self);
+        Tidy((std.dm*)self);
     }
 
     /// <summary>
     /// Each 48-byte match is destroyed (its point vector at 32, then its string at 8) before the
     /// storage is freed.
     /// </summary>
-    internal static void cjp(std.dp* self)
+    internal static void Tidy(std.dp* self)
      { // vector<Library_Match_Item>::_Tidy_deallocate
         if (*(int*)self != 0)
-          { gbz((std._Container_base0*)self);
+          { OrphanAll((std._Container_base0*)self);
             for (int item = *(int*)self; item != *(int*)((nint)self + 4); item += 48)
-              { cjb((std.dn*)(item + 32));
-                bfq((std.bu*)(item + 8), true, 0u);
+              { Tidy((std.dn*)(item + 32));
+                Tidy((std.bu*)(item + 8), true, 0u);
               }
             delete((void*)*(int*)self);
             *(int*)self = 0;
@@ -521,21 +521,21 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The 48-byte scan records need no destruction; only the storage is freed, as bfx frees it.
+    /// The 48-byte scan records need no destruction; only the storage is freed, as Tidy frees it.
     /// </summary>
-    internal static void cka(std.nr* self)
+    internal static void Tidy(std.nr* self)
      { // vector<Spectrum_Scan>::_Tidy_deallocate
-        bfx((std.dm*)self);
+        Tidy((std.dm*)self);
     }
 
     /// <summary>
-    /// The peaks are destroyed through cku before the storage is freed.
+    /// The peaks are destroyed through Destroy before the storage is freed.
     /// </summary>
-    internal static void ckx(std.nm* self)
+    internal static void Tidy(std.nm* self)
      { // vector<Chromatogram_Peak>::_Tidy_deallocate
         if (*(int*)self != 0)
-          { gbz((std._Container_base0*)self);
-            cku(self, *(int*)self, *(int*)((nint)self + 4));
+          { OrphanAll((std._Container_base0*)self);
+            Destroy(self, *(int*)self, *(int*)((nint)self + 4));
             delete((void*)*(int*)self);
             *(int*)self = 0;
             *(int*)((nint)self + 4) = 0;
@@ -544,13 +544,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The groups are destroyed through clf before the storage is freed.
+    /// The groups are destroyed through Destroy before the storage is freed.
     /// </summary>
-    internal static void cli(std.no* self)
+    internal static void Tidy(std.no* self)
      { // vector<Chromatogram_Peak_Group>::_Tidy_deallocate
         if (*(int*)self != 0)
-          { gbz((std._Container_base0*)self);
-            clf(self, *(int*)self, *(int*)((nint)self + 4));
+          { OrphanAll((std._Container_base0*)self);
+            Destroy(self, *(int*)self, *(int*)((nint)self + 4));
             delete((void*)*(int*)self);
             *(int*)self = 0;
             *(int*)((nint)self + 4) = 0;
@@ -562,10 +562,10 @@ internal unsafe partial class Module1
     /// The 128-byte records are destroyed (their string at 88 and point vector at 0) before the
     /// storage is freed.
     /// </summary>
-    internal static void bho(std.dx* self)
+    internal static void Tidy(std.dx* self)
      { // vector<Chromatogram_Peak_Group_Identify>::_Tidy_deallocate
         if (*(int*)self != 0)
-          { gbz((std._Container_base0*)self);
+          { OrphanAll((std._Container_base0*)self);
             DestroyRange((Chromatogram_Peak_Group_Identify*)*(int*)self, (Chromatogram_Peak_Group_Identify*)*(int*)((nint)self + 4), (std.fi*)self);
             delete((void*)*(int*)self);
             *(int*)self = 0;
@@ -578,9 +578,9 @@ internal unsafe partial class Module1
     /// The scan records need no destruction, so only the end moves back to the start; the
     /// storage stays.
     /// </summary>
-    internal static void bxe(std.nr* self)
+    internal static void Clear(std.nr* self)
      { // vector<Spectrum_Scan>::clear
-        gbz((std._Container_base0*)self);
+        OrphanAll((std._Container_base0*)self);
         *(int*)((nint)self + 4) = *(int*)self;
     }
 
@@ -588,9 +588,9 @@ internal unsafe partial class Module1
     /// The 28-byte records need no destruction, so only the end moves back to the start; the
     /// storage stays.
     /// </summary>
-    internal static void bze(std.dt* self)
+    internal static void Clear(std.dt* self)
      { // vector<mz_ratio>::clear
-        gbz((std._Container_base0*)self);
+        OrphanAll((std._Container_base0*)self);
         *(int*)((nint)self + 4) = *(int*)self;
     }
 
@@ -599,11 +599,11 @@ internal unsafe partial class Module1
     /// Mass_Trace at 8, which is left unbuilt. A null _Next makes both links point at the node
     /// itself, as the head node of an empty list has them.
     /// </summary>
-    internal static std.ql* dnu(std.qm* self, uint _Next, uint _Prev)
+    internal static std.ql* Buynode(std.qm* self, uint _Next, uint _Prev)
      { // list<Mass_Trace>::_Buynode
         int node = (int)@new(40u);
         if (node == 0)
-          { gcj();
+          { XbadAlloc();
             return null;
           }
         if (_Next == 0u)
@@ -617,9 +617,9 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Empties the list: the head node's links point back at itself and the size becomes 0, then
-    /// every other node's Mass_Trace is destroyed (bdt) and the node freed. The head node stays.
+    /// every other node's Mass_Trace is destroyed (DestructMassTrace) and the node freed. The head node stays.
     /// </summary>
-    internal static void bxq(std.nq* self)
+    internal static void Clear(std.nq* self)
      { // list<Mass_Trace>::clear
         int head = *(int*)self;
         int node = *(int*)head;
@@ -628,7 +628,7 @@ internal unsafe partial class Module1
         *(int*)((nint)self + 4) = 0;
         while (node != head)
           { int next = *(int*)node;
-            bdt((Mass_Trace*)(node + 8));
+            DestructMassTrace((Mass_Trace*)(node + 8));
             delete((void*)node);
             node = next;
           }
@@ -637,17 +637,17 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destructor: the strings at 132 and 88, then the point vector at 0.
     /// </summary>
-    internal static void bqt(Chromatogram_Peak_Group_Identify_Align* self)
+    internal static void DestructChromatogramPeakGroupIdentifyAlign(Chromatogram_Peak_Group_Identify_Align* self)
      { // Chromatogram_Peak_Group_Identify_Align::~Chromatogram_Peak_Group_Identify_Align
-        bfq((std.bu*)((nint)self + 132), true, 0u);
-        bfq((std.bu*)((nint)self + 88), true, 0u);
-        bfx((std.dm*)self);
+        Tidy((std.bu*)((nint)self + 132), true, 0u);
+        Tidy((std.bu*)((nint)self + 88), true, 0u);
+        Tidy((std.dm*)self);
     }
 
     /// <summary>
     /// Copy constructor: the scan record owns no memory, so all 48 bytes are copied as they are.
     /// </summary>
-    internal static Spectrum_Scan* btd(Spectrum_Scan* self, Spectrum_Scan* _Right)
+    internal static Spectrum_Scan* ConstructSpectrumScan(Spectrum_Scan* self, Spectrum_Scan* _Right)
      { // Spectrum_Scan::Spectrum_Scan(const Spectrum_Scan&)
         *self = *_Right;
         return self;
@@ -657,7 +657,7 @@ internal unsafe partial class Module1
     /// Copy-constructs the strings of [_First, _Last) into the raw storage at _Dest and returns
     /// the end of the copies.
     /// </summary>
-    internal static std.bu* boz(std.av _First, std.av _Last, std.bu* _Dest, std.fa* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
+    internal static std.bu* UninitializedCopy(std.av _First, std.av _Last, std.bu* _Dest, std.fa* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
      { // _Uninit_copy
         for (; NotEqual(&_First, &_Last); Increment(&_First))
           { Construct(_Al, _Dest, Dereference(&_First));
@@ -670,7 +670,7 @@ internal unsafe partial class Module1
     /// Copies the ints of [_First, _Last) into the raw storage at _Dest and returns the end of the
     /// copies.
     /// </summary>
-    internal static int* bpc(std.aw _First, std.aw _Last, int* _Dest, std.ff* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
+    internal static int* UninitializedCopy(std.aw _First, std.aw _Last, int* _Dest, std.ff* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
      { // _Uninit_copy
         for (; NotEqual(&_First, &_Last); Increment(&_First))
           { Construct(_Al, _Dest, Dereference(&_First));
@@ -684,7 +684,7 @@ internal unsafe partial class Module1
     /// buffer changes hands, inline characters are copied, the source is left empty) and returns
     /// the end of the moved strings.
     /// </summary>
-    internal static std.bu* bpm(std.bu* _First, std.bu* _Last, std.bu* _Dest, std.fa* _Al, std.bu* _Kind, std._Nonscalar_ptr_iterator_tag _Tag)
+    internal static std.bu* UninitializedMove(std.bu* _First, std.bu* _Last, std.bu* _Dest, std.fa* _Al, std.bu* _Kind, std._Nonscalar_ptr_iterator_tag _Tag)
      { // _Uninit_move
         for (; _First != _Last; _First = (std.bu*)((nint)_First + 24))
           { ConstructGuarded(_Al, _Dest, _First);
@@ -696,22 +696,22 @@ internal unsafe partial class Module1
     /// <summary>
     /// This release layout keeps no list of iterators, so there are none to orphan.
     /// </summary>
-    internal static void gbz(std._Container_base0* self)
+    internal static void OrphanAll(std._Container_base0* self)
      { // _Container_base0::_Orphan_all
     }
 
     /// <summary>
     /// Array new: a raw block of _Size bytes.
     /// </summary>
-    internal static void* gcc(uint _Size)
+    internal static void* NewArray(uint _Size)
      { // operator new[]
         return @new(_Size);
     }
 
     /// <summary>
-    /// Array delete: frees a block from gcc.
+    /// Array delete: frees a block from NewArray.
     /// </summary>
-    internal static void gcb(void* _Ptr)
+    internal static void DeleteArray(void* _Ptr)
      { // operator delete[]
         delete(_Ptr);
     }
@@ -719,16 +719,16 @@ internal unsafe partial class Module1
     /// <summary>
     /// Array delete of a block whose address is kept in a 32-bit slot.
     /// </summary>
-    internal static void gcb(uint _Ptr)
+    internal static void DeleteArray(uint _Ptr)
      { // operator delete[]
-        gcb((void*)_Ptr);
+        DeleteArray((void*)_Ptr);
     }
 
     /// <summary>
     /// Destructor of the 12-byte exception: the message at offset 4 is freed when the flag at
     /// offset 8 says the exception owns it, and both are cleared.
     /// </summary>
-    internal static void gci(std.exception* self)
+    internal static void DestructException(std.exception* self)
      { // exception::~exception
         if (*(int*)((nint)self + 8) != 0)
           free((void*)*(int*)((nint)self + 4));
@@ -749,22 +749,22 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The global locale implementation, made by gff on first use and kept to the end of the
+    /// The global locale implementation, made by Init on first use and kept to the end of the
     /// program.
     /// </summary>
     private static int globalLocimp;
 
     /// <summary>
     /// Returns the global locale implementation: 32 bytes with the reference count at offset 4
-    /// (held once by the global itself) and no facets of its own (dyb hands out the one
+    /// (held once by the global itself) and no facets of its own (UseFacet hands out the one
     /// codecvt). _Do_incref adds the caller's reference.
     /// </summary>
-    internal static void* gff(bool _Do_incref)
+    internal static void* Init(bool _Do_incref)
      { // locale::_Init
         if (globalLocimp == 0)
           { int impl = (int)@new(32u);
             if (impl == 0)
-              gcj();
+              XbadAlloc();
             for (int offset = 0; offset < 32; offset += 4)
               *(int*)(impl + offset) = 0;
             *(int*)(impl + 4) = 1;

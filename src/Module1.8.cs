@@ -6,7 +6,7 @@ internal unsafe partial class Module1 {
     /// Reports that the storage asked for cannot be had: the count is past the bound that a 32-bit
     /// byte size can hold, or new found no memory. It never returns.
     /// </summary>
-    internal static void gcj()
+    internal static void XbadAlloc()
      { // std::_Xbad_alloc
         throw new System.OutOfMemoryException("bad allocation");
     }
@@ -15,15 +15,15 @@ internal unsafe partial class Module1 {
     // 44 and 48 point at the first, next and count fields of the read buffer (4, 20, 36) and of
     // the write buffer (8, 24, 40), or at the matching fields of a C stream.
 
-    internal static unsafe sbyte* geb(std.cs* self)
+    internal static unsafe sbyte* Eback(std.cs* self)
      { // basic_streambuf<char, char_traits<char>>::eback
         return (sbyte*)(**(int **)(((nint)self)+12));
     }
-    internal static unsafe sbyte* gec(std.cs* self)
+    internal static unsafe sbyte* Gptr(std.cs* self)
      { // basic_streambuf<char, char_traits<char>>::gptr
         return (sbyte*)(**(int **)(((nint)self)+28));
     }
-    internal static unsafe sbyte* gee(std.cs* self)
+    internal static unsafe sbyte* Pptr(std.cs* self)
      { // basic_streambuf<char, char_traits<char>>::pptr
         return (sbyte*)(**(int **)(((nint)self)+32));
     }
@@ -31,7 +31,7 @@ internal unsafe partial class Module1 {
     /// The read end is the read position plus the count still readable. Example: position 100
     /// with count 5 gives 105.
     /// </summary>
-    internal static unsafe sbyte* gef(std.cs* self)
+    internal static unsafe sbyte* Egptr(std.cs* self)
      { // basic_streambuf<char, char_traits<char>>::egptr
         return (sbyte*)(**(int **)(((nint)self)+28)+**(int **)(((nint)self)+44));
     }
@@ -39,7 +39,7 @@ internal unsafe partial class Module1 {
     /// Moves the read position by _Off and the readable count the other way, so the read end
     /// stays where it was.
     /// </summary>
-    internal static unsafe void geg(std.cs* self, int _Off)
+    internal static unsafe void Gbump(std.cs* self, int _Off)
      { // basic_streambuf<char, char_traits<char>>::gbump
         **(int **)(((nint)self)+44) = **(int **)(((nint)self)+44)-_Off;
         **(int **)(((nint)self)+28) = **(int **)(((nint)self)+28)+_Off;
@@ -48,7 +48,7 @@ internal unsafe partial class Module1 {
     /// Sets the read buffer start, the read position and the read end. The end is kept as the
     /// count from the position to it.
     /// </summary>
-    internal static unsafe void geh(std.cs* self, sbyte* _First, sbyte* _Next, int _Last)
+    internal static unsafe void Setg(std.cs* self, sbyte* _First, sbyte* _Next, int _Last)
      { // basic_streambuf<char, char_traits<char>>::setg
         **(int **)(((nint)self)+12) = (int)(_First);
         **(int **)(((nint)self)+28) = (int)(_Next);
@@ -58,7 +58,7 @@ internal unsafe partial class Module1 {
     /// Steps the read position back one byte, one more byte becomes readable, and returns the new
     /// position.
     /// </summary>
-    internal static unsafe sbyte* gej(std.cs* self)
+    internal static unsafe sbyte* Gndec(std.cs* self)
      { // basic_streambuf<char, char_traits<char>>::_Gndec
         **(int **)(((nint)self)+44) = **(int **)(((nint)self)+44)+1;
         **(int **)(((nint)self)+28) = **(int **)(((nint)self)+28)-1;
@@ -68,7 +68,7 @@ internal unsafe partial class Module1 {
     /// Points the six indirections at the buffer's own fields and empties both areas, so no
     /// buffer is in use.
     /// </summary>
-    internal static unsafe void gex(std.cs* self)
+    internal static unsafe void Init(std.cs* self)
      { // basic_streambuf<char, char_traits<char>>::_Init
         *(int *)(((nint)(self))+12) = (int)(((nint)self)+4);
         *(int *)(((nint)(self))+16) = (int)(((nint)self)+8);
@@ -88,14 +88,14 @@ internal unsafe partial class Module1 {
     /// Switches reading over to the put-back byte at offset 68. The read buffer start and end in
     /// use are saved at 56 and 60 first, unless reading is already on that byte.
     /// </summary>
-    internal static unsafe void cmz(std.oi* self)
+    internal static unsafe void SetBack(std.oi* self)
      { // basic_filebuf<char, char_traits<char>>::_Set_back
         sbyte* pushback = (sbyte*)(((nint)(self))+68);
-        if ((nint)(geb(((std.cs*)(self))))!=(nint)(pushback))
-          { *(int *)(((nint)(self))+56) = (int)(geb(((std.cs*)(self))));
-            *(int *)(((nint)(self))+60) = (int)(gef(((std.cs*)(self))));
+        if ((nint)(Eback(((std.cs*)(self))))!=(nint)(pushback))
+          { *(int *)(((nint)(self))+56) = (int)(Eback(((std.cs*)(self))));
+            *(int *)(((nint)(self))+60) = (int)(Egptr(((std.cs*)(self))));
           }
-        geh(((std.cs*)(self)),pushback,pushback,(int)(pushback)+1);
+        Setg(((std.cs*)(self)),pushback,pushback,(int)(pushback)+1);
     }
     /// <summary>
     /// Attaches _File: offset 76 records whether the stream is to be closed (only for _Openfl), 69
@@ -103,11 +103,11 @@ internal unsafe partial class Module1 {
     /// facet (none). The stream's own buffer belongs to the C library, so the get and put areas
     /// stay empty and every character goes through the C stream calls.
     /// </summary>
-    internal static unsafe void cmv(std.oi* self, int _File, std.oi._Initfl _Which)
+    internal static unsafe void Init(std.oi* self, int _File, std.oi._Initfl _Which)
      { // basic_filebuf<char, char_traits<char>>::_Init
         *(sbyte*)(((nint)(self))+76) = (sbyte)(_Which==std.oi._Initfl._Openfl?1:0);
         *(sbyte*)(((nint)(self))+69) = 0;
-        gex(((std.cs*)(self)));
+        Init(((std.cs*)(self)));
         *(int *)(((nint)(self))+80) = _File;
         *(int *)(((nint)(self))+72) = 0;
         *(int *)(((nint)(self))+64) = 0;
@@ -123,13 +123,13 @@ internal unsafe partial class Module1 {
     /// Returns the locale's codecvt&lt;char, char&gt; facet. The locales here hold no facets of
     /// their own, so every locale hands out the same one.
     /// </summary>
-    internal static unsafe std.cr* dyb(std.locale* _Loc)
+    internal static unsafe std.cr* UseFacet(std.locale* _Loc)
      { // use_facet<codecvt<char, char, _Mbstatet>>
         if (charCodecvt==null)
           { // A facet is a table slot and a reference count; this one is never released.
             std.cr* facet = (std.cr*)(@new(8u));
             if (facet==null)
-              gcj();
+              XbadAlloc();
             *(int *)(facet) = 0;
             *(int *)(((nint)(facet))+4) = 1;
             charCodecvt = facet;
@@ -137,11 +137,11 @@ internal unsafe partial class Module1 {
         return charCodecvt;
     }
     /// <summary>
-    /// True when the facet converts nothing. codecvt&lt;char, char&gt;, the only facet dyb hands
+    /// True when the facet converts nothing. codecvt&lt;char, char&gt;, the only facet UseFacet hands
     /// out, passes bytes through unchanged, so this is always true.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool gcw(std.codecvt_base* self)
+    internal static unsafe bool AlwaysNoconv(std.codecvt_base* self)
      { // codecvt_base::always_noconv
         return true;
     }
@@ -151,23 +151,23 @@ internal unsafe partial class Module1 {
     /// otherwise the doubles move to a block of the old capacity plus half (at least the needed
     /// count) and the old block is freed. Example: 10 doubles in a capacity of 10 grow to 15.
     /// </summary>
-    internal static unsafe void bgj(std.ds* self, uint _Count)
+    internal static unsafe void Reserve(std.ds* self, uint _Count)
      { // vector<double>::_Reserve
-        if (bis(((std.ds*)(self))) < _Count)
+        if (UnusedCapacity(((std.ds*)(self))) < _Count)
           { uint size = bgh(((std.ds*)(self)));
-            if (bit(((std.ds*)(self)))-size < _Count)
-              gcj();
+            if (MaxSize(((std.ds*)(self)))-size < _Count)
+              XbadAlloc();
             uint capacity = (uint)((*(int *)(((nint)self)+8)-*(int *)(self))>>3);
-            uint newCapacity = biv(((std.ds*)(self)),size+_Count);
+            uint newCapacity = GrowTo(((std.ds*)(self)),size+_Count);
             double* block = Allocate(((std.ev*)(self)),newCapacity);
             double* first = (double*)(*(int *)(self));
             double* last = (double*)(*(int *)(((nint)self)+4));
             UninitializedMove(((std.ds*)(self)),first,last,block);
             if (first!=null)
-              { biu(((std.ds*)(self)),first,last);
-                biz(((std.ev*)(self)),first,capacity);
+              { DestroyRange(((std.ds*)(self)),first,last);
+                Deallocate(((std.ev*)(self)),first,capacity);
               }
-            gbz(((std._Container_base0*)(self)));
+            OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*8);
             *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*8);
             *(int *)(self) = (int)(block);
@@ -176,12 +176,12 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// The same growth for 4-byte ints.
     /// </summary>
-    internal static unsafe void bhh(std.cj* self, uint _Count)
+    internal static unsafe void Reserve(std.cj* self, uint _Count)
      { // vector<int>::_Reserve
         if (UnusedCapacity(((std.cj*)(self))) < _Count)
           { uint size = bhe(((std.cj*)(self)));
             if (MaxSize(((std.cj*)(self)))-size < _Count)
-              gcj();
+              XbadAlloc();
             uint capacity = (uint)((*(int *)(((nint)self)+8)-*(int *)(self))>>2);
             uint newCapacity = GrowTo(((std.cj*)(self)),size+_Count);
             int* block = Allocate(((std.ff*)(self)),newCapacity);
@@ -192,7 +192,7 @@ internal unsafe partial class Module1 {
               { DestroyRange(((std.cj*)(self)),first,last);
                 Deallocate(((std.ff*)(self)),first,capacity);
               }
-            gbz(((std._Container_base0*)(self)));
+            OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*4);
             *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*4);
             *(int *)(self) = (int)(block);
@@ -201,122 +201,122 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Makes room for _Count more 88-byte elements. While the spare capacity suffices nothing
     /// changes. Otherwise the new capacity is the old one plus half, at least the needed count:
-    /// the elements are copied into the new block through dxg, the old ones destroyed through clf
+    /// the elements are copied into the new block through ConstructWithCleanup, the old ones destroyed through Destroy
     /// and the old block freed. If a copy throws, the copies made so far are destroyed, the new
     /// block is freed and the vector stays as it was.
     /// </summary>
-    internal static unsafe void clh(std.no* self, uint _Count)
+    internal static unsafe void Reserve(std.no* self, uint _Count)
      { // vector<Chromatogram_Peak_Group>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/88;
         if ((uint)(*(int *)(((nint)self)+8)-last)/88 < _Count)
-          { uint capacity = dit(((std.no*)(self)));
-            uint limit = dnw(((std.qu*)(self)));
+          { uint capacity = Capacity(((std.no*)(self)));
+            uint limit = MaxSize(((std.qu*)(self)));
             if (limit-size < _Count)
-              gcj();
+              XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Chromatogram_Peak_Group* block = diw(((std.qu*)(self)),newCapacity);
+            Chromatogram_Peak_Group* block = Allocate(((std.qu*)(self)),newCapacity);
             Chromatogram_Peak_Group* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 88)
-                { dxg(((std.qw*)(self)),dest,(Chromatogram_Peak_Group*)(source));
+                { ConstructWithCleanup(((std.qw*)(self)),dest,(Chromatogram_Peak_Group*)(source));
                   dest = (Chromatogram_Peak_Group*)(((nint)(dest))+88);
                 }
               copied = true;
             } finally {
               if (copied==false) {
-                clf(((std.no*)(self)),(int)(block),(int)(dest));
-                div(((std.qu*)(self)),block,newCapacity);
+                Destroy(((std.no*)(self)),(int)(block),(int)(dest));
+                Deallocate(((std.qu*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { clf(((std.no*)(self)),first,last);
-                div(((std.qu*)(self)),(Chromatogram_Peak_Group*)(first),capacity);
+              { Destroy(((std.no*)(self)),first,last);
+                Deallocate(((std.qu*)(self)),(Chromatogram_Peak_Group*)(first),capacity);
               }
-            gbz(((std._Container_base0*)(self)));
+            OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*88);
             *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*88);
             *(int *)(self) = (int)(block);
           }
     }
     /// <summary>
-    /// The same growth for 168-byte elements: dxj copies, bio destroys.
+    /// The same growth for 168-byte elements: ConstructWithCleanup copies, DestroyRange destroys.
     /// </summary>
-    internal static unsafe void clr(std.dr* self, uint _Count)
+    internal static unsafe void Reserve(std.dr* self, uint _Count)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/168;
         if ((uint)(*(int *)(((nint)self)+8)-last)/168 < _Count)
-          { uint capacity = diy(((std.dr*)(self)));
-            uint limit = dnx(((std.er*)(self)));
+          { uint capacity = Capacity(((std.dr*)(self)));
+            uint limit = MaxSize(((std.er*)(self)));
             if (limit-size < _Count)
-              gcj();
+              XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Chromatogram_Peak_Group_Identify_Align* block = dja(((std.er*)(self)),newCapacity);
+            Chromatogram_Peak_Group_Identify_Align* block = Allocate(((std.er*)(self)),newCapacity);
             Chromatogram_Peak_Group_Identify_Align* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 168)
-                { dxj(((std.ft*)(self)),dest,(Chromatogram_Peak_Group_Identify_Align*)(source));
+                { ConstructWithCleanup(((std.ft*)(self)),dest,(Chromatogram_Peak_Group_Identify_Align*)(source));
                   dest = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(dest))+168);
                 }
               copied = true;
             } finally {
               if (copied==false) {
-                bio(((std.dr*)(self)),block,dest);
+                DestroyRange(((std.dr*)(self)),block,dest);
                 Deallocate(((std.er*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { bio(((std.dr*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),(Chromatogram_Peak_Group_Identify_Align*)(last));
+              { DestroyRange(((std.dr*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),(Chromatogram_Peak_Group_Identify_Align*)(last));
                 Deallocate(((std.er*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),capacity);
               }
-            gbz(((std._Container_base0*)(self)));
+            OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*168);
             *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*168);
             *(int *)(self) = (int)(block);
           }
     }
     /// <summary>
-    /// The same growth for 48-byte elements: dxm copies, clu destroys.
+    /// The same growth for 48-byte elements: ConstructWithCleanup copies, DestroyRange destroys.
     /// </summary>
-    internal static unsafe void clw(std.nk* self, uint _Count)
+    internal static unsafe void Reserve(std.nk* self, uint _Count)
      { // vector<adduct_configure_node>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/48;
         if ((uint)(*(int *)(((nint)self)+8)-last)/48 < _Count)
-          { uint capacity = djc(((std.nk*)(self)));
-            uint limit = dnz(((std.qz*)(self)));
+          { uint capacity = Capacity(((std.nk*)(self)));
+            uint limit = MaxSize(((std.qz*)(self)));
             if (limit-size < _Count)
-              gcj();
+              XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            adduct_configure_node* block = dny(((std.qz*)(self)),newCapacity);
+            adduct_configure_node* block = Allocate(((std.qz*)(self)),newCapacity);
             adduct_configure_node* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 48)
-                { dxm(((std.rb*)(self)),dest,(adduct_configure_node*)(source));
+                { ConstructWithCleanup(((std.rb*)(self)),dest,(adduct_configure_node*)(source));
                   dest = (adduct_configure_node*)(((nint)(dest))+48);
                 }
               copied = true;
             } finally {
               if (copied==false) {
-                clu(((std.nk*)(self)),(int)(block),(int)(dest));
-                djd(((std.qz*)(self)),block,newCapacity);
+                DestroyRange(((std.nk*)(self)),(int)(block),(int)(dest));
+                Deallocate(((std.qz*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { clu(((std.nk*)(self)),first,last);
-                djd(((std.qz*)(self)),(adduct_configure_node*)(first),capacity);
+              { DestroyRange(((std.nk*)(self)),first,last);
+                Deallocate(((std.qz*)(self)),(adduct_configure_node*)(first),capacity);
               }
-            gbz(((std._Container_base0*)(self)));
+            OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*48);
             *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*48);
             *(int *)(self) = (int)(block);
@@ -324,22 +324,22 @@ internal unsafe partial class Module1 {
     }
     /// <summary>
     /// Destroys the elements from _First up to _Last, 48 bytes apart: each one's string at offset
-    /// 0 is released through brz.
+    /// 0 is released through DestructAdductConfigureNode.
     /// </summary>
-    internal static unsafe void clu(std.nk* self, int _First, int _Last)
+    internal static unsafe void DestroyRange(std.nk* self, int _First, int _Last)
      { // vector<adduct_configure_node>::_Destroy
         for (int node = _First; node!=_Last; node += 48)
-          brz(((adduct_configure_node*)(node)));
+          DestructAdductConfigureNode(((adduct_configure_node*)(node)));
     }
     /// <summary>
     /// With storage held, destroys the elements, frees the block and zeros all three addresses;
     /// otherwise does nothing, so a second call is harmless.
     /// </summary>
-    internal static unsafe void clx(std.nk* self)
+    internal static unsafe void Tidy(std.nk* self)
      { // vector<adduct_configure_node>::_Tidy
         if (*(int *)(self)!=0)
-          { gbz(((std._Container_base0*)(self)));
-            clu(((std.nk*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+          { OrphanAll(((std._Container_base0*)(self)));
+            DestroyRange(((std.nk*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
             delete(((void*)(*(int *)(self))));
             *(int *)(self) = 0;
             *(int *)(((nint)(self))+4) = 0;
@@ -350,54 +350,54 @@ internal unsafe partial class Module1 {
     /// The elements need no release, so only the block is freed before the three addresses are
     /// zeroed.
     /// </summary>
-    internal static unsafe void cmm(std.dt* self)
+    internal static unsafe void Tidy(std.dt* self)
      { // vector<mz_ratio>::_Tidy
-        bfx(((std.dm*)(self)));
+        Tidy(((std.dm*)(self)));
     }
     /// <summary>
-    /// The same growth for 152-byte library entries: dyj copies, bsb destroys.
+    /// The same growth for 152-byte library entries: ConstructWithCleanup copies, DestructCompoundLibEntryGCMS destroys.
     /// </summary>
-    internal static unsafe void cni(std.nl* self, uint _Count)
+    internal static unsafe void Reserve(std.nl* self, uint _Count)
      { // vector<Compound_Lib_Entry_GC_MS>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/152;
         if ((uint)(*(int *)(((nint)self)+8)-last)/152 < _Count)
-          { uint capacity = djm(((std.nl*)(self)));
-            uint limit = dob(((std.rj*)(self)));
+          { uint capacity = Capacity(((std.nl*)(self)));
+            uint limit = MaxSize(((std.rj*)(self)));
             if (limit-size < _Count)
-              gcj();
+              XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Compound_Lib_Entry_GC_MS* block = djp(((std.rj*)(self)),newCapacity);
+            Compound_Lib_Entry_GC_MS* block = Allocate(((std.rj*)(self)),newCapacity);
             Compound_Lib_Entry_GC_MS* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 152)
-                { dyj(((std.rl*)(self)),dest,(Compound_Lib_Entry_GC_MS*)(source));
+                { ConstructWithCleanup(((std.rl*)(self)),dest,(Compound_Lib_Entry_GC_MS*)(source));
                   dest = (Compound_Lib_Entry_GC_MS*)(((nint)(dest))+152);
                 }
               copied = true;
             } finally {
               if (copied==false) {
                 DestroyRange(block,dest,((std.rj*)(self)));
-                djo(((std.rj*)(self)),block,newCapacity);
+                Deallocate(((std.rj*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
               { DestroyRange((Compound_Lib_Entry_GC_MS*)(first),(Compound_Lib_Entry_GC_MS*)(last),((std.rj*)(self)));
-                djo(((std.rj*)(self)),(Compound_Lib_Entry_GC_MS*)(first),capacity);
+                Deallocate(((std.rj*)(self)),(Compound_Lib_Entry_GC_MS*)(first),capacity);
               }
-            gbz(((std._Container_base0*)(self)));
+            OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*152);
             *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*152);
             *(int *)(self) = (int)(block);
           }
     }
-    internal static unsafe void cnj(std.nl* self)
+    internal static unsafe void Tidy(std.nl* self)
      { // vector<Compound_Lib_Entry_GC_MS>::_Tidy
         if (*(int *)(self)!=0)
-          { gbz(((std._Container_base0*)(self)));
+          { OrphanAll(((std._Container_base0*)(self)));
             DestroyRange((Compound_Lib_Entry_GC_MS*)(*(int *)(self)),(Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)self)+4)),((std.rj*)(self)));
             delete(((void*)(*(int *)(self))));
             *(int *)(self) = 0;
@@ -406,59 +406,59 @@ internal unsafe partial class Module1 {
           }
     }
     /// <summary>
-    /// Destroys the library entries from _First up to _Last, 152 bytes apart, through bsb.
+    /// Destroys the library entries from _First up to _Last, 152 bytes apart, through DestructCompoundLibEntryGCMS.
     /// </summary>
     internal static unsafe void DestroyRange(Compound_Lib_Entry_GC_MS* _First, Compound_Lib_Entry_GC_MS* _Last, std.rj* _Al)
     {
         for (Compound_Lib_Entry_GC_MS* item = _First; item != _Last; item = (Compound_Lib_Entry_GC_MS*)((byte*)item + 152))
         {
-            bsb(item);
+            DestructCompoundLibEntryGCMS(item);
         }
     }
     /// <summary>
-    /// The same growth for 136-byte elements: dym copies.
+    /// The same growth for 136-byte elements: ConstructWithCleanup copies.
     /// </summary>
-    internal static unsafe void cnz(std.np* self, uint _Count)
+    internal static unsafe void Reserve(std.np* self, uint _Count)
      { // vector<Chromatogram_Peak_Group_Compound>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/136;
         if ((uint)(*(int *)(((nint)self)+8)-last)/136 < _Count)
-          { uint capacity = djs(((std.np*)(self)));
-            uint limit = djw(((std.rp*)(self)));
+          { uint capacity = Capacity(((std.np*)(self)));
+            uint limit = MaxSize(((std.rp*)(self)));
             if (limit-size < _Count)
-              gcj();
+              XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Chromatogram_Peak_Group_Compound* block = djv(((std.rp*)(self)),newCapacity);
+            Chromatogram_Peak_Group_Compound* block = Allocate(((std.rp*)(self)),newCapacity);
             Chromatogram_Peak_Group_Compound* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 136)
-                { dym(((std.rp*)(self)),dest,(Chromatogram_Peak_Group_Compound*)(source));
+                { ConstructWithCleanup(((std.rp*)(self)),dest,(Chromatogram_Peak_Group_Compound*)(source));
                   dest = (Chromatogram_Peak_Group_Compound*)(((nint)(dest))+136);
                 }
               copied = true;
             } finally {
               if (copied==false) {
                 DestroyRange(block,dest,((std.wh*)(self)));
-                dju(((std.wh*)(self)),block,newCapacity);
+                Deallocate(((std.wh*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
               { DestroyRange((Chromatogram_Peak_Group_Compound*)(first),(Chromatogram_Peak_Group_Compound*)(last),((std.wh*)(self)));
-                dju(((std.wh*)(self)),(Chromatogram_Peak_Group_Compound*)(first),capacity);
+                Deallocate(((std.wh*)(self)),(Chromatogram_Peak_Group_Compound*)(first),capacity);
               }
-            gbz(((std._Container_base0*)(self)));
+            OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*136);
             *(int *)(((nint)(self))+4) = (int)(block)+(int)(size*136);
             *(int *)(self) = (int)(block);
           }
     }
-    internal static unsafe void coa(std.np* self)
+    internal static unsafe void Tidy(std.np* self)
      { // vector<Chromatogram_Peak_Group_Compound>::_Tidy
         if (*(int *)(self)!=0)
-          { gbz(((std._Container_base0*)(self)));
+          { OrphanAll(((std._Container_base0*)(self)));
             DestroyRange((Chromatogram_Peak_Group_Compound*)(*(int *)(self)),(Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)self)+4)),((std.wh*)(self)));
             delete(((void*)(*(int *)(self))));
             *(int *)(self) = 0;
@@ -474,31 +474,31 @@ internal unsafe partial class Module1 {
     {
         for (Chromatogram_Peak_Group_Compound* item = _First; item != _Last; item = (Chromatogram_Peak_Group_Compound*)((byte*)item + 136))
         {
-            bfq((std.bu*)((byte*)item + 88), true, 0u);
-            bfx((std.dm*)item);
+            Tidy((std.bu*)((byte*)item + 88), true, 0u);
+            Tidy((std.dm*)item);
         }
     }
     /// <summary>
-    /// The same growth for 128-byte elements: dyq copies.
+    /// The same growth for 128-byte elements: ConstructWithCleanup copies.
     /// </summary>
-    internal static unsafe void coj(std.dx* self, uint _Count)
+    internal static unsafe void Reserve(std.dx* self, uint _Count)
      { // vector<Chromatogram_Peak_Group_Identify>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)>>7;
         if ((uint)(*(int *)(((nint)self)+8)-last)>>7 < _Count)
-          { uint capacity = djx(((std.dx*)(self)));
-            uint limit = dka(((std.gg*)(self)));
+          { uint capacity = Capacity(((std.dx*)(self)));
+            uint limit = MaxSize(((std.gg*)(self)));
             if (limit-size < _Count)
-              gcj();
+              XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Chromatogram_Peak_Group_Identify* block = djz(((std.fi*)(self)),newCapacity);
+            Chromatogram_Peak_Group_Identify* block = Allocate(((std.fi*)(self)),newCapacity);
             Chromatogram_Peak_Group_Identify* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 128)
-                { dyq(((std.gg*)(self)),dest,(Chromatogram_Peak_Group_Identify*)(source));
+                { ConstructWithCleanup(((std.gg*)(self)),dest,(Chromatogram_Peak_Group_Identify*)(source));
                   dest = (Chromatogram_Peak_Group_Identify*)(((nint)(dest))+128);
                 }
               copied = true;
@@ -512,7 +512,7 @@ internal unsafe partial class Module1 {
               { DestroyRange((Chromatogram_Peak_Group_Identify*)(first),(Chromatogram_Peak_Group_Identify*)(last),((std.fi*)(self)));
                 Deallocate(((std.fi*)(self)),(Chromatogram_Peak_Group_Identify*)(first),capacity);
               }
-            gbz(((std._Container_base0*)(self)));
+            OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity<<7);
             *(int *)(((nint)(self))+4) = (int)(block)+(int)(size<<7);
             *(int *)(self) = (int)(block);
@@ -526,23 +526,23 @@ internal unsafe partial class Module1 {
     {
         for (Chromatogram_Peak_Group_Identify* item = _First; item != _Last; item = (Chromatogram_Peak_Group_Identify*)((byte*)item + 128))
         {
-            bfq((std.bu*)((byte*)item + 88), true, 0u);
-            bfx((std.dm*)item);
+            Tidy((std.bu*)((byte*)item + 88), true, 0u);
+            Tidy((std.dm*)item);
         }
     }
 
     /// <summary>
-    /// Copy constructor: the leading peak group is copied by btc, then the own fields follow one
-    /// by one, and the two strings are copied by bdu.
+    /// Copy constructor: the leading peak group is copied by ConstructChromatogramPeakGroup, then the own fields follow one
+    /// by one, and the two strings are copied by ConstructString.
     /// </summary>
-    internal static unsafe Chromatogram_Peak_Group_Identify_Align* bsh(Chromatogram_Peak_Group_Identify_Align* self, Chromatogram_Peak_Group_Identify_Align* _Right)
+    internal static unsafe Chromatogram_Peak_Group_Identify_Align* ConstructChromatogramPeakGroupIdentifyAlign(Chromatogram_Peak_Group_Identify_Align* self, Chromatogram_Peak_Group_Identify_Align* _Right)
      { // Chromatogram_Peak_Group_Identify_Align::Chromatogram_Peak_Group_Identify_Align
-        btc((Chromatogram_Peak_Group*)self, (Chromatogram_Peak_Group*)_Right);
-        bdu(&self->Annot_Compound_Adducts, &_Right->Annot_Compound_Adducts);
+        ConstructChromatogramPeakGroup((Chromatogram_Peak_Group*)self, (Chromatogram_Peak_Group*)_Right);
+        ConstructString(&self->Annot_Compound_Adducts, &_Right->Annot_Compound_Adducts);
         self->annot_neutral_mass = _Right->annot_neutral_mass;
         self->maxo_ms2_score = _Right->maxo_ms2_score;
         self->annot_in_source_unique_ms2_feature_id = _Right->annot_in_source_unique_ms2_feature_id;
-        bdu(&self->Adducts_Clusters, &_Right->Adducts_Clusters);
+        ConstructString(&self->Adducts_Clusters, &_Right->Adducts_Clusters);
         self->Identification = _Right->Identification;
         self->libmz_diff_min = _Right->libmz_diff_min;
         return self;
@@ -552,21 +552,21 @@ internal unsafe partial class Module1 {
     /// 88-byte peak group (points at 0), the adduct string at 88, the neutral mass at 112 and the
     /// MS2 score at 120.
     /// </summary>
-    internal static unsafe Chromatogram_Peak_Group_Identify* bsk(Chromatogram_Peak_Group_Identify* self, Chromatogram_Peak_Group_Identify* _Right)
+    internal static unsafe Chromatogram_Peak_Group_Identify* ConstructChromatogramPeakGroupIdentify(Chromatogram_Peak_Group_Identify* self, Chromatogram_Peak_Group_Identify* _Right)
      { // Chromatogram_Peak_Group_Identify::Chromatogram_Peak_Group_Identify
-        btc((Chromatogram_Peak_Group*)self, (Chromatogram_Peak_Group*)_Right);
-        bdu((std.bu*)((byte*)self + 88), (std.bu*)((byte*)_Right + 88));
+        ConstructChromatogramPeakGroup((Chromatogram_Peak_Group*)self, (Chromatogram_Peak_Group*)_Right);
+        ConstructString((std.bu*)((byte*)self + 88), (std.bu*)((byte*)_Right + 88));
         *(double*)((byte*)self + 112) = *(double*)((byte*)_Right + 112);
         *(double*)((byte*)self + 120) = *(double*)((byte*)_Right + 120);
         return self;
     }
     /// <summary>
-    /// Copy constructor. The record is an identified group (the 128 bytes that bsk copies) with
+    /// Copy constructor. The record is an identified group (the 128 bytes that ConstructChromatogramPeakGroupIdentify copies) with
     /// the in-source MS2 feature id at 128.
     /// </summary>
-    internal static unsafe Chromatogram_Peak_Group_Compound* bsi(Chromatogram_Peak_Group_Compound* self, Chromatogram_Peak_Group_Compound* _Right)
+    internal static unsafe Chromatogram_Peak_Group_Compound* ConstructChromatogramPeakGroupCompound(Chromatogram_Peak_Group_Compound* self, Chromatogram_Peak_Group_Compound* _Right)
      { // Chromatogram_Peak_Group_Compound::Chromatogram_Peak_Group_Compound
-        bsk((Chromatogram_Peak_Group_Identify*)self, (Chromatogram_Peak_Group_Identify*)_Right);
+        ConstructChromatogramPeakGroupIdentify((Chromatogram_Peak_Group_Identify*)self, (Chromatogram_Peak_Group_Identify*)_Right);
         *(int*)((byte*)self + 128) = *(int*)((byte*)_Right + 128);
         return self;
     }
@@ -575,9 +575,9 @@ internal unsafe partial class Module1 {
     /// Allocates a 56-byte list node and links it: to _Next and _Prev, or to itself when _Next is
     /// 0, which is how a head node starts.
     /// </summary>
-    internal static unsafe std.ru* dog(std.rv* self, int _Next, int _Prev)
+    internal static unsafe std.ru* Buynode0(std.rv* self, int _Next, int _Prev)
      { // _List_alloc::_Buynode0
-        std.ru* node = dsb(((std.wi*)(self)),1u);
+        std.ru* node = Allocate(((std.wi*)(self)),1u);
         if (_Next==0)
           { _Next = (int)(node);
             _Prev = (int)(node);
@@ -590,44 +590,44 @@ internal unsafe partial class Module1 {
     /// A head node has its left (0), parent (4) and right (8) links on itself, the color byte at
     /// 12 set to black (1) and the nil byte at 13 set.
     /// </summary>
-    internal static unsafe std.sg* drg(std.sh* self)
+    internal static unsafe std.sg* Buyheadnode(std.sh* self)
      { // _Tree_alloc::_Buyheadnode
-        std.sg* node = dsc(((std.wj*)(self)),1u);
-        *dkp(node) = node;
-        *dkq(node) = node;
-        *dkr(node) = node;
-        *dop(node) = 1;
-        *dko(node) = 1;
+        std.sg* node = Allocate(((std.wj*)(self)),1u);
+        *Left(node) = node;
+        *Parent(node) = node;
+        *Right(node) = node;
+        *Color(node) = 1;
+        *Isnil(node) = 1;
         return node;
     }
-    internal static unsafe std.sk* drj(std.sl* self)
+    internal static unsafe std.sk* Buyheadnode(std.sl* self)
      { // _Tree_alloc::_Buyheadnode
-        std.sk* node = dsd(((std.wk*)(self)),1u);
-        *dkz(node) = node;
-        *dla(node) = node;
-        *dlb(node) = node;
-        *doz(node) = 1;
-        *dky(node) = 1;
+        std.sk* node = Allocate(((std.wk*)(self)),1u);
+        *Left(node) = node;
+        *Parent(node) = node;
+        *Right(node) = node;
+        *Color(node) = 1;
+        *Isnil(node) = 1;
         return node;
     }
-    internal static unsafe std.sn* drm(std.so* self)
+    internal static unsafe std.sn* Buyheadnode(std.so* self)
      { // _Tree_alloc::_Buyheadnode
-        std.sn* node = dse(((std.wl*)(self)),1u);
+        std.sn* node = Allocate(((std.wl*)(self)),1u);
         *(std.sn**)(node) = node;
-        *dli(node) = node;
-        *dlj(node) = node;
-        *dpj(node) = 1;
-        *dlh(node) = 1;
+        *Parent(node) = node;
+        *Right(node) = node;
+        *Color(node) = 1;
+        *Isnil(node) = 1;
         return node;
     }
-    internal static unsafe std.tr* drv(std.ts* self)
+    internal static unsafe std.tr* Buyheadnode(std.ts* self)
      { // _Tree_alloc::_Buyheadnode
-        std.tr* node = dsi(((std.wn*)(self)),1u);
-        *dng(node) = node;
-        *dnh(node) = node;
-        *dni(node) = node;
-        *dqk(node) = 1;
-        *dnf(node) = 1;
+        std.tr* node = Allocate(((std.wn*)(self)),1u);
+        *Left(node) = node;
+        *Parent(node) = node;
+        *Right(node) = node;
+        *Color(node) = 1;
+        *Isnil(node) = 1;
         return node;
     }
     /// <summary>
@@ -635,18 +635,18 @@ internal unsafe partial class Module1 {
     /// first ancestor reached from a left child (the head past the last node). At the head it
     /// stays put.
     /// </summary>
-    internal static unsafe std.st* drp(std.st* self)
+    internal static unsafe std.st* Increment(std.st* self)
      { // _Tree_unchecked_const_iterator::operator++
         std.sg* node = (std.sg*)(*(int *)(self));
-        if (*dko(node)==0)
-          { if (*dko(*dkr(node))==0)
-              { node = *dkr(node);
-                while (*dko(*dkp(node))==0)
-                  node = *dkp(node);
+        if (*Isnil(node)==0)
+          { if (*Isnil(*Right(node))==0)
+              { node = *Right(node);
+                while (*Isnil(*Left(node))==0)
+                  node = *Left(node);
               }
             else
               { std.sg* parent;
-                while (*dko(parent = *dkq(node))==0 && node==*dkr(parent))
+                while (*Isnil(parent = *Parent(node))==0 && node==*Right(parent))
                   node = parent;
                 node = parent;
               }
@@ -654,18 +654,18 @@ internal unsafe partial class Module1 {
           }
         return self;
     }
-    internal static unsafe std.ta* drr(std.ta* self)
+    internal static unsafe std.ta* Increment(std.ta* self)
      { // _Tree_unchecked_const_iterator::operator++
         std.sk* node = (std.sk*)(*(int *)(self));
-        if (*dky(node)==0)
-          { if (*dky(*dlb(node))==0)
-              { node = *dlb(node);
-                while (*dky(*dkz(node))==0)
-                  node = *dkz(node);
+        if (*Isnil(node)==0)
+          { if (*Isnil(*Right(node))==0)
+              { node = *Right(node);
+                while (*Isnil(*Left(node))==0)
+                  node = *Left(node);
               }
             else
               { std.sk* parent;
-                while (*dky(parent = *dla(node))==0 && node==*dlb(parent))
+                while (*Isnil(parent = *Parent(node))==0 && node==*Right(parent))
                   node = parent;
                 node = parent;
               }

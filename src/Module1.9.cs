@@ -3,12 +3,12 @@
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Copy constructor. The point vector at 0 gets its own copy through bea, then the group's own
-    /// fields are copied one by one, as fmq assigns them.
+    /// Copy constructor. The point vector at 0 gets its own copy through ConstructVector, then the group's own
+    /// fields are copied one by one, as Assign assigns them.
     /// </summary>
-    internal static Chromatogram_Peak_Group* btc(Chromatogram_Peak_Group* self, Chromatogram_Peak_Group* _Right)
+    internal static Chromatogram_Peak_Group* ConstructChromatogramPeakGroup(Chromatogram_Peak_Group* self, Chromatogram_Peak_Group* _Right)
     { // Chromatogram_Peak_Group::Chromatogram_Peak_Group
-        bea((std.dm*)self, (std.dm*)_Right);
+        ConstructVector((std.dm*)self, (std.dm*)_Right);
         self->max_intensity_sum = _Right->max_intensity_sum;
         self->area = _Right->area;
         self->peak_time_score = _Right->peak_time_score;
@@ -24,12 +24,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copy constructor. The point vector at 0 gets its own copy through bea, then the scalar
-    /// fields at offsets 12-76 are copied as btn assigns them.
+    /// Copy constructor. The point vector at 0 gets its own copy through ConstructVector, then the scalar
+    /// fields at offsets 12-76 are copied as Assign assigns them.
     /// </summary>
-    internal static Chromatogram_Peak* btl(Chromatogram_Peak* self, Chromatogram_Peak* _Right)
+    internal static Chromatogram_Peak* ConstructChromatogramPeak(Chromatogram_Peak* self, Chromatogram_Peak* _Right)
     { // Chromatogram_Peak::Chromatogram_Peak
-        bea((std.dm*)self, (std.dm*)_Right);
+        ConstructVector((std.dm*)self, (std.dm*)_Right);
         *(int*)((byte*)self + 12) = *(int*)((byte*)_Right + 12);
         *(int*)((byte*)self + 16) = *(int*)((byte*)_Right + 16);
         *(double*)((byte*)self + 24) = *(double*)((byte*)_Right + 24);
@@ -44,12 +44,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copy constructor. The string at 0 is copied by bdu, then the plain bytes 24-47 are copied
+    /// Copy constructor. The string at 0 is copied by ConstructString, then the plain bytes 24-47 are copied
     /// word by word.
     /// </summary>
-    internal static adduct_configure_node* bry(adduct_configure_node* self, adduct_configure_node* _Right)
+    internal static adduct_configure_node* ConstructAdductConfigureNode(adduct_configure_node* self, adduct_configure_node* _Right)
     { // adduct_configure_node::adduct_configure_node
-        bdu((std.bu*)self, (std.bu*)_Right);
+        ConstructString((std.bu*)self, (std.bu*)_Right);
         for (int offset = 24; offset < 48; offset += 4)
         {
             *(int*)((byte*)self + offset) = *(int*)((byte*)_Right + offset);
@@ -58,24 +58,24 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copy constructor of a library match: the double at 0, the string at 8 through bdu and the
-    /// point vector at 32 through bwh.
+    /// Copy constructor of a library match: the double at 0, the string at 8 through ConstructString and the
+    /// point vector at 32 through ConstructVector.
     /// </summary>
-    internal static Library_Match_Item* bsf(Library_Match_Item* self, Library_Match_Item* _Right)
+    internal static Library_Match_Item* ConstructLibraryMatchItem(Library_Match_Item* self, Library_Match_Item* _Right)
     { // Library_Match_Item::Library_Match_Item
         *(double*)self = *(double*)_Right;
-        bdu((std.bu*)((byte*)self + 8), (std.bu*)((byte*)_Right + 8));
-        bwh((std.dn*)((byte*)self + 32), (std.dn*)((byte*)_Right + 32));
+        ConstructString((std.bu*)((byte*)self + 8), (std.bu*)((byte*)_Right + 8));
+        ConstructVector((std.dn*)((byte*)self + 32), (std.dn*)((byte*)_Right + 32));
         return self;
     }
 
     /// <summary>
     /// Copy constructor for 24-byte branches. The vector starts empty; when _Right holds any
     /// branches, storage for exactly that many is taken and each branch is built in turn: its own
-    /// branch vector at 0 through bwa, then the words at 12, 16 and 20. If a copy throws, ciq
+    /// branch vector at 0 through ConstructVector, then the words at 12, 16 and 20. If a copy throws, Tidy
     /// releases what was built so far.
     /// </summary>
-    internal static std.oe* bwa(std.oe* self, std.oe* _Right)
+    internal static std.oe* ConstructVector(std.oe* self, std.oe* _Right)
     { // vector<Peak_Branch>::vector
         uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) / 24);
         *(int*)self = 0;
@@ -86,14 +86,14 @@ internal unsafe partial class Module1
             // 178956970 * 24 = 4294967280 still fits a uint.
             if (count > 178956970u)
             {
-                gcj();
+                XbadAlloc();
             }
             else
             {
                 byte* block = (byte*)@new(count * 24u);
                 if (block == null)
                 {
-                    gcj();
+                    XbadAlloc();
                 }
                 *(int*)self = (int)block;
                 *(int*)((byte*)self + 4) = (int)block;
@@ -105,11 +105,11 @@ internal unsafe partial class Module1
                     byte* end = (byte*)(*(int*)((byte*)_Right + 4));
                     for (byte* dest = block; source != end; source += 24, dest += 24)
                     {
-                        bwa((std.oe*)dest, (std.oe*)source);
+                        ConstructVector((std.oe*)dest, (std.oe*)source);
                         *(int*)(dest + 12) = *(int*)(source + 12);
                         *(int*)(dest + 16) = *(int*)(source + 16);
                         *(int*)(dest + 20) = *(int*)(source + 20);
-                        // last covers every finished branch, so ciq can tear them down.
+                        // last covers every finished branch, so Tidy can tear them down.
                         *(int*)((byte*)self + 4) = (int)(dest + 24);
                     }
                     copied = true;
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
                 {
                     if (!copied)
                     {
-                        ciq(self);
+                        Tidy(self);
                     }
                 }
             }
@@ -127,24 +127,24 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copy-constructs the branch vector of a map value. The same copy as bwa.
+    /// Copy-constructs the branch vector of a map value. The same copy as ConstructVector.
     /// </summary>
     internal static std.oe* efm(std.oe* self, std.oe* _Right)
     { // vector<Peak_Branch>::vector
-        return bwa(self, _Right);
+        return ConstructVector(self, _Right);
     }
 
     /// <summary>
     /// Copy constructor for a vector of doubles: storage for exactly _Right's count, then one
     /// block copy.
     /// </summary>
-    internal static std.ds* bem(std.ds* self, std.ds* _Right)
+    internal static std.ds* ConstructVector(std.ds* self, std.ds* _Right)
     { // vector<double>::vector
         uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) >> 3);
-        bem(self);
+        ConstructVector(self);
         if (count != 0u)
         {
-            // Allocate checks the count against its bound and calls gcj past it.
+            // Allocate checks the count against its bound and calls XbadAlloc past it.
             std.ev allocator = default(std.ev);
             double* block = Allocate(&allocator, count);
             *(int*)self = (int)block;
@@ -156,18 +156,18 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copy-constructs the double vector of a map value. The same copy as bem.
+    /// Copy-constructs the double vector of a map value. The same copy as ConstructVector.
     /// </summary>
     internal static std.ds* eft(std.ds* self, std.ds* _Right)
     { // vector<double>::vector
-        return bem(self, _Right);
+        return ConstructVector(self, _Right);
     }
 
     /// <summary>
     /// Copy constructor for a vector of 16-byte points: storage for exactly _Right's count, then
     /// one block copy.
     /// </summary>
-    internal static std.dn* bwh(std.dn* self, std.dn* _Right)
+    internal static std.dn* ConstructVector(std.dn* self, std.dn* _Right)
     { // vector<Spectrum_Data_Point>::vector
         uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) >> 4);
         *(int*)self = 0;
@@ -178,14 +178,14 @@ internal unsafe partial class Module1
             // 268435455 * 16 = 4294967280 still fits a uint.
             if (count > 268435455u)
             {
-                gcj();
+                XbadAlloc();
             }
             else
             {
                 byte* block = (byte*)@new(count << 4);
                 if (block == null)
                 {
-                    gcj();
+                    XbadAlloc();
                 }
                 memmove(block, (void*)(*(int*)_Right), count << 4);
                 *(int*)self = (int)block;
@@ -197,11 +197,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Assignment for a vector of 16-byte points. An empty source clears this vector (bwo); a
+    /// Assignment for a vector of 16-byte points. An empty source clears this vector (Clear); a
     /// source that fits the capacity is copied over the old points; otherwise the old storage is
-    /// freed and bwh builds a new copy. Self-assignment changes nothing.
+    /// freed and ConstructVector builds a new copy. Self-assignment changes nothing.
     /// </summary>
-    internal static std.dn* bwj(std.dn* self, std.dn* _Right)
+    internal static std.dn* Assign(std.dn* self, std.dn* _Right)
     { // vector<Spectrum_Data_Point>::operator=
         if (self != _Right)
         {
@@ -209,7 +209,7 @@ internal unsafe partial class Module1
             uint bytes = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right);
             if (bytes == 0u)
             {
-                bwo(self);
+                Clear(self);
             }
             else if (bytes <= (uint)(*(int*)((byte*)self + 8) - first))
             {
@@ -222,69 +222,69 @@ internal unsafe partial class Module1
                 {
                     delete((void*)first);
                 }
-                bwh(self, _Right);
+                ConstructVector(self, _Right);
             }
         }
         return self;
     }
 
     /// <summary>
-    /// Swaps two peak groups through a copy: the copy of _Left is built by btc, the groups are
-    /// assigned by fmq, and the copy is destroyed by btb.
+    /// Swaps two peak groups through a copy: the copy of _Left is built by ConstructChromatogramPeakGroup, the groups are
+    /// assigned by Assign, and the copy is destroyed by DestructChromatogramPeakGroup.
     /// </summary>
-    internal static void fox(Chromatogram_Peak_Group* _Left, Chromatogram_Peak_Group* _Right)
+    internal static void Swap(Chromatogram_Peak_Group* _Left, Chromatogram_Peak_Group* _Right)
     { // std::swap<Chromatogram_Peak_Group>
         Chromatogram_Peak_Group _Tmp;
-        btc(&_Tmp, _Left);
-        fmq(_Left, _Right);
-        fmq(_Right, &_Tmp);
-        btb(&_Tmp);
+        ConstructChromatogramPeakGroup(&_Tmp, _Left);
+        Assign(_Left, _Right);
+        Assign(_Right, &_Tmp);
+        DestructChromatogramPeakGroup(&_Tmp);
     }
 
     /// <summary>
-    /// Swaps two library matches through a copy built by bsf. Each assignment copies the double at
-    /// 0, the string at 8 (ghp) and the point vector at 32 (bwj); the copy's vector and string are
+    /// Swaps two library matches through a copy built by ConstructLibraryMatchItem. Each assignment copies the double at
+    /// 0, the string at 8 (CopyAssign) and the point vector at 32 (Assign); the copy's vector and string are
     /// released at the end.
     /// </summary>
-    internal static void fpl(Library_Match_Item* _Left, Library_Match_Item* _Right)
+    internal static void Swap(Library_Match_Item* _Left, Library_Match_Item* _Right)
     { // std::swap<Library_Match_Item>
         Library_Match_Item _Tmp;
-        bsf(&_Tmp, _Left);
+        ConstructLibraryMatchItem(&_Tmp, _Left);
         *(double*)_Left = *(double*)_Right;
-        ghp((std.bu*)((byte*)_Left + 8), (std.bu*)((byte*)_Right + 8));
-        bwj((std.dn*)((byte*)_Left + 32), (std.dn*)((byte*)_Right + 32));
+        CopyAssign((std.bu*)((byte*)_Left + 8), (std.bu*)((byte*)_Right + 8));
+        Assign((std.dn*)((byte*)_Left + 32), (std.dn*)((byte*)_Right + 32));
         *(double*)_Right = *(double*)&_Tmp;
-        ghp((std.bu*)((byte*)_Right + 8), (std.bu*)((byte*)&_Tmp + 8));
-        bwj((std.dn*)((byte*)_Right + 32), (std.dn*)((byte*)&_Tmp + 32));
-        cjb((std.dn*)((byte*)&_Tmp + 32));
-        bfq((std.bu*)((byte*)&_Tmp + 8), true, 0u);
+        CopyAssign((std.bu*)((byte*)_Right + 8), (std.bu*)((byte*)&_Tmp + 8));
+        Assign((std.dn*)((byte*)_Right + 32), (std.dn*)((byte*)&_Tmp + 32));
+        Tidy((std.dn*)((byte*)&_Tmp + 32));
+        Tidy((std.bu*)((byte*)&_Tmp + 8), true, 0u);
     }
 
     /// <summary>
-    /// Swaps two aligned peak groups through a copy: built by bsh, assigned by fmr, destroyed by
-    /// bqt.
+    /// Swaps two aligned peak groups through a copy: built by ConstructChromatogramPeakGroupIdentifyAlign, assigned by Assign, destroyed by
+    /// DestructChromatogramPeakGroupIdentifyAlign.
     /// </summary>
-    internal static void fps(Chromatogram_Peak_Group_Identify_Align* _Left, Chromatogram_Peak_Group_Identify_Align* _Right)
+    internal static void Swap(Chromatogram_Peak_Group_Identify_Align* _Left, Chromatogram_Peak_Group_Identify_Align* _Right)
     { // std::swap<Chromatogram_Peak_Group_Identify_Align>
         Chromatogram_Peak_Group_Identify_Align _Tmp;
-        bsh(&_Tmp, _Left);
-        fmr(_Left, _Right);
-        fmr(_Right, &_Tmp);
-        bqt(&_Tmp);
+        ConstructChromatogramPeakGroupIdentifyAlign(&_Tmp, _Left);
+        Assign(_Left, _Right);
+        Assign(_Right, &_Tmp);
+        DestructChromatogramPeakGroupIdentifyAlign(&_Tmp);
     }
 
     /// <summary>
     /// The "less" of strings: true when _Left compares below _Right.
     /// </summary>
-    internal static bool fgf(std.bu* _Left, std.bu* _Right)
+    internal static bool Invoke(std.bu* _Left, std.bu* _Right)
     { // std::less<basic_string<char>>::operator()
-        return buw(_Left, _Right) < 0;
+        return Compare(_Left, _Right) < 0;
     }
 
     /// <summary>
     /// Swaps the 16-byte buffers of two strings: the inline characters or the heap pointer.
     /// </summary>
-    internal static void fsm(std.bu* _Left, std.bu* _Right)
+    internal static void SwapBuffer(std.bu* _Left, std.bu* _Right)
     { // std::swap<basic_string<char>::_Bxty>
         for (int offset = 0; offset < 16; offset += 4)
         {
@@ -298,16 +298,16 @@ internal unsafe partial class Module1
     /// Exchanges the iterator lists of two containers. Containers keep no such lists in this
     /// layout, so nothing changes.
     /// </summary>
-    internal static void gcm(std._Container_base0* self, std._Container_base0* _Right)
+    internal static void SwapAll(std._Container_base0* self, std._Container_base0* _Right)
     { // _Container_base0::_Swap_all
     }
 
     /// <summary>
-    /// Sorts the strings in [_First, _Last) by insertion with fgf as "less". Each string is moved
-    /// out (gho); when it sorts before the first, the prefix moves back one slot (fnb), otherwise
+    /// Sorts the strings in [_First, _Last) by insertion with Invoke as "less". Each string is moved
+    /// out (MoveConstructString); when it sorts before the first, the prefix moves back one slot (MoveBackward), otherwise
     /// larger neighbours move right until its place is found. The third parameter is never read.
     /// </summary>
-    internal static void fsp(std.bu* _First, std.bu* _Last, int __unnamed002)
+    internal static void InsertionSort1(std.bu* _First, std.bu* _Last, int __unnamed002)
     { // std::_Insertion_sort1<basic_string<char>*>
         if (_First != _Last)
         {
@@ -315,31 +315,31 @@ internal unsafe partial class Module1
             {
                 std.bu* _Next1 = _Next;
                 std.bu _Val;
-                gho(&_Val, _Next);
-                if (fgf(&_Val, _First))
+                MoveConstructString(&_Val, _Next);
+                if (Invoke(&_Val, _First))
                 {
-                    fnb(_First, _Next, _Next1 + 1);
-                    bdv(_First, &_Val);
+                    MoveBackward(_First, _Next, _Next1 + 1);
+                    MoveAssign(_First, &_Val);
                 }
                 else
                 {
                     // *_First is not above _Val, so the scan stops at or before it.
-                    for (std.bu* _First1 = _Next1 - 1; fgf(&_Val, _First1); _Next1 = _First1, --_First1)
+                    for (std.bu* _First1 = _Next1 - 1; Invoke(&_Val, _First1); _Next1 = _First1, --_First1)
                     {
-                        bdv(_Next1, _First1);
+                        MoveAssign(_Next1, _First1);
                     }
-                    bdv(_Next1, &_Val);
+                    MoveAssign(_Next1, &_Val);
                 }
-                bdw(&_Val);
+                DestructString(&_Val);
             }
         }
     }
 
     /// <summary>
     /// Rotates [_First, _Last) so that *_Mid becomes the first point, by gcd(size, shift) cycles
-    /// of swaps, as fsz does for floats. The last two parameters are never read.
+    /// of swaps, as Rotate does for floats. The last two parameters are never read.
     /// </summary>
-    internal static void fsx(Data_Point* _First, Data_Point* _Mid, Data_Point* _Last, int __unnamed003, std.random_access_iterator_tag __unnamed004)
+    internal static void Rotate(Data_Point* _First, Data_Point* _Mid, Data_Point* _Last, int __unnamed003, std.random_access_iterator_tag __unnamed004)
     { // std::_Rotate<Data_Point*>
         int _Shift = (int)(((byte*)_Mid - (byte*)_First) >> 5);
         int _Size = (int)(((byte*)_Last - (byte*)_First) >> 5);
@@ -385,10 +385,10 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Copy-constructs the library matches of [_First, _Last) into raw storage at _Dest through
-    /// flu and returns the end of the copies. If a copy throws, the finished copies are released
-    /// (the point vector at 32 by cjb, the string at 8 by bfq).
+    /// ConstructGuarded and returns the end of the copies. If a copy throws, the finished copies are released
+    /// (the point vector at 32 by Tidy, the string at 8 by Tidy).
     /// </summary>
-    internal static Library_Match_Item* fsc(std.gk _First, std.gk _Last, Library_Match_Item* _Dest, std.qc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static Library_Match_Item* UninitializedCopy(std.gk _First, std.gk _Last, Library_Match_Item* _Dest, std.qc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<Library_Match_Item>
         Library_Match_Item* _Next = _Dest;
         bool copied = false;
@@ -396,7 +396,7 @@ internal unsafe partial class Module1
         {
             for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 48)
             {
-                flu(_Al, _Dest, Dereference(&_First));
+                ConstructGuarded(_Al, _Dest, Dereference(&_First));
                 _Dest = (Library_Match_Item*)((byte*)_Dest + 48);
             }
             copied = true;
@@ -407,8 +407,8 @@ internal unsafe partial class Module1
             {
                 for (; _Next != _Dest; _Next = (Library_Match_Item*)((byte*)_Next + 48))
                 {
-                    cjb((std.dn*)((byte*)_Next + 32));
-                    bfq((std.bu*)((byte*)_Next + 8), true, 0u);
+                    Tidy((std.dn*)((byte*)_Next + 32));
+                    Tidy((std.bu*)((byte*)_Next + 8), true, 0u);
                 }
             }
         }
@@ -419,11 +419,11 @@ internal unsafe partial class Module1
     /// Copies the doubles of [_First, _Last) into raw storage at _Dest and returns the end of the
     /// copies.
     /// </summary>
-    internal static double* fsr(std.lo _First, std.lo _Last, double* _Dest, std.ev* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static double* UninitializedCopy(std.lo _First, std.lo _Last, double* _Dest, std.ev* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<double>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 8)
         {
-            ConstructGuarded(_Al, _Dest, cce(&_First));
+            ConstructGuarded(_Al, _Dest, Dereference(&_First));
             ++_Dest;
         }
         return _Dest;
@@ -433,13 +433,13 @@ internal unsafe partial class Module1
     /// Copies the 32-byte points of [_First, _Last) into raw storage at _Dest and returns the end
     /// of the copies. A null slot is skipped.
     /// </summary>
-    internal static Data_Point* fsv(std.lp _First, std.lp _Last, Data_Point* _Dest, std.fp* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static Data_Point* UninitializedCopy(std.lp _First, std.lp _Last, Data_Point* _Dest, std.fp* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<Data_Point>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 32)
         {
             if (_Dest != null)
             {
-                *_Dest = *cck(&_First);
+                *_Dest = *Dereference(&_First);
             }
             _Dest = (Data_Point*)((byte*)_Dest + 32);
         }
@@ -450,11 +450,11 @@ internal unsafe partial class Module1
     /// Builds doubles at _Dest from the floats of [_First, _Last) and returns the end of the
     /// copies.
     /// </summary>
-    internal static double* ftb(std.lr _First, std.lr _Last, double* _Dest, std.ev* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static double* UninitializedCopy(std.lr _First, std.lr _Last, double* _Dest, std.ev* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<float, double>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 4)
         {
-            double _Val = *cct(&_First);
+            double _Val = *Dereference(&_First);
             ConstructGuarded(_Al, _Dest, &_Val);
             ++_Dest;
         }
@@ -465,13 +465,13 @@ internal unsafe partial class Module1
     /// Builds floats at _Dest from the doubles of [_First, _Last), each rounded to float, and
     /// returns the end of the copies. A null slot is skipped.
     /// </summary>
-    internal static float* ftf(std.lo _First, std.lo _Last, float* _Dest, std.pn* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static float* UninitializedCopy(std.lo _First, std.lo _Last, float* _Dest, std.pn* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<double, float>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 8)
         {
             if (_Dest != null)
             {
-                *_Dest = (float)*cce(&_First);
+                *_Dest = (float)*Dereference(&_First);
             }
             ++_Dest;
         }
@@ -482,13 +482,13 @@ internal unsafe partial class Module1
     /// Copies the floats of [_First, _Last) into raw storage at _Dest and returns the end of the
     /// copies. A null slot is skipped.
     /// </summary>
-    internal static float* fub(std.lr _First, std.lr _Last, float* _Dest, std.pn* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static float* UninitializedCopy(std.lr _First, std.lr _Last, float* _Dest, std.pn* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<float>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 4)
         {
             if (_Dest != null)
             {
-                *_Dest = *cct(&_First);
+                *_Dest = *Dereference(&_First);
             }
             ++_Dest;
         }
@@ -496,35 +496,35 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copy-constructs a string in place at _Ptr, as bqv does.
+    /// Copy-constructs a string in place at _Ptr, as ConstructValue does.
     /// </summary>
     internal static void fbg(std.ey* _Al, std.bu* _Ptr, std.bu* _V0)
     { // allocator<basic_string<char>>::construct
-        bqv(_Al, _Ptr, _V0);
+        ConstructValue(_Al, _Ptr, _V0);
     }
 
     /// <summary>
-    /// Steps to the next node in key order, as drp does: the leftmost node of the right subtree,
+    /// Steps to the next node in key order, as Increment does: the leftmost node of the right subtree,
     /// or else the first ancestor reached from a left child (the head past the last node). At the
     /// head it stays put.
     /// </summary>
-    internal static std.tu* dry(std.tu* self)
+    internal static std.tu* Increment(std.tu* self)
     { // _Tree_unchecked_const_iterator::operator++
         std.tr* node = (std.tr*)(*(int*)self);
-        if (*dnf(node) == 0)
+        if (*Isnil(node) == 0)
         {
-            if (*dnf(*dni(node)) == 0)
+            if (*Isnil(*Right(node)) == 0)
             {
-                node = *dni(node);
-                while (*dnf(*dng(node)) == 0)
+                node = *Right(node);
+                while (*Isnil(*Left(node)) == 0)
                 {
-                    node = *dng(node);
+                    node = *Left(node);
                 }
             }
             else
             {
                 std.tr* parent;
-                while (*dnf(parent = *dnh(node)) == 0 && node == *dni(parent))
+                while (*Isnil(parent = *Parent(node)) == 0 && node == *Right(parent))
                 {
                     node = parent;
                 }
@@ -536,18 +536,18 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Steps to the next node in key order (see dry); nodes keep left at 0, parent at 4, right at
+    /// Steps to the next node in key order (see Increment); nodes keep left at 0, parent at 4, right at
     /// 8 and the nil byte at 13. At the head it stays put.
     /// </summary>
-    internal static std.sq* dlk(std.sq* self)
+    internal static std.sq* Increment(std.sq* self)
     { // _Tree_unchecked_const_iterator::operator++
         std.sn* node = (std.sn*)(*(int*)self);
-        if (*dlh(node) == 0)
+        if (*Isnil(node) == 0)
         {
-            if (*dlh(*dlj(node)) == 0)
+            if (*Isnil(*Right(node)) == 0)
             {
-                node = *dlj(node);
-                while (*dlh(*(std.sn**)node) == 0)
+                node = *Right(node);
+                while (*Isnil(*(std.sn**)node) == 0)
                 {
                     node = *(std.sn**)node;
                 }
@@ -555,7 +555,7 @@ internal unsafe partial class Module1
             else
             {
                 std.sn* parent;
-                while (*dlh(parent = *dli(node)) == 0 && node == *dlj(parent))
+                while (*Isnil(parent = *Parent(node)) == 0 && node == *Right(parent))
                 {
                     node = parent;
                 }
@@ -571,29 +571,29 @@ internal unsafe partial class Module1
     /// rightmost node of the left subtree, else to the first ancestor reached from a right child.
     /// At the first node it stays put.
     /// </summary>
-    internal static std.sq* evo(std.sq* self)
+    internal static std.sq* Decrement(std.sq* self)
     { // _Tree_unchecked_const_iterator::operator--
         std.sn* node = (std.sn*)(*(int*)self);
-        if (*dlh(node) != 0)
+        if (*Isnil(node) != 0)
         {
-            node = *dlj(node);
+            node = *Right(node);
         }
-        else if (*dlh(*(std.sn**)node) == 0)
+        else if (*Isnil(*(std.sn**)node) == 0)
         {
             node = *(std.sn**)node;
-            while (*dlh(*dlj(node)) == 0)
+            while (*Isnil(*Right(node)) == 0)
             {
-                node = *dlj(node);
+                node = *Right(node);
             }
         }
         else
         {
             std.sn* parent;
-            while (*dlh(parent = *dli(node)) == 0 && node == *(std.sn**)parent)
+            while (*Isnil(parent = *Parent(node)) == 0 && node == *(std.sn**)parent)
             {
                 node = parent;
             }
-            if (*dlh(node) == 0)
+            if (*Isnil(node) == 0)
             {
                 node = parent;
             }
@@ -604,43 +604,43 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Builds a red node for the tree whose head is at e: all three links on the head, the color
-    /// byte 0 (red), the nil byte 0, and the value at 16 copied from _Val by flh. If the copy
+    /// byte 0 (red), the nil byte 0, and the value at 16 copied from _Val by ConstructGuarded. If the copy
     /// throws, the node's storage is given back.
     /// </summary>
-    internal static std.sg* eox(std.ph* e, std.ny* _Val)
+    internal static std.sg* Buynode(std.ph* e, std.ny* _Val)
     { // _Tree_val::_Buynode
         std.wx allocator = default(std.wx);
         std.sg* head = (std.sg*)(*(int*)e);
-        std.sg* node = dsk(&allocator, 1u);
-        *dkp(node) = head;
-        *dkq(node) = head;
-        *dkr(node) = head;
-        *dop(node) = 0;
-        *dko(node) = 0;
+        std.sg* node = Allocate(&allocator, 1u);
+        *Left(node) = head;
+        *Parent(node) = head;
+        *Right(node) = head;
+        *Color(node) = 0;
+        *Isnil(node) = 0;
         bool built = false;
         try
         {
-            flh(&allocator, (std.sr*)((byte*)node + 16), _Val);
+            ConstructGuarded(&allocator, (std.sr*)((byte*)node + 16), _Val);
             built = true;
         }
         finally
         {
             if (!built)
             {
-                doo(&allocator, node, 1u);
+                Deallocate(&allocator, node, 1u);
             }
         }
         return node;
     }
 
     /// <summary>
-    /// Links _Newnode (built by eox, value _Val, key the uint at its start) into the tree at e,
+    /// Links _Newnode (built by Buynode, value _Val, key the uint at its start) into the tree at e,
     /// using _Where as a hint, and stores the resulting iterator in f. The hint is taken when the
     /// key belongs right before or right after it; otherwise the place is searched from the root.
     /// When the key is already present, the new node is destroyed and f gets the existing node.
     /// After linking, the tree is rebalanced (red-black) and the root is made black.
     /// </summary>
-    internal static std.sf* eoy(std.oq* e, std.sf* f, std.na _Where, std.sr* _Val, std.sg* _Newnode)
+    internal static std.sf* InsertHint(std.oq* e, std.sf* f, std.na _Where, std.sr* _Val, std.sg* _Newnode)
     { // _Tree::_Insert_hint
         std.sg* head = (std.sg*)(*(int*)e);
         std.sg* where = (std.sg*)(*(int*)&_Where);
@@ -652,7 +652,7 @@ internal unsafe partial class Module1
         {
             parent = head;
         }
-        else if (where == *dkj(e))
+        else if (where == *Lmost(e))
         {
             // At begin(): the node goes first when its key is below the first key.
             if (key < *(uint*)((byte*)where + 16))
@@ -663,16 +663,16 @@ internal unsafe partial class Module1
         else if (where == head)
         {
             // At end(): the node goes last when its key is above the last key.
-            if (*(uint*)((byte*)*dok(e) + 16) < key)
+            if (*(uint*)((byte*)*Rmost(e) + 16) < key)
             {
                 addLeft = false;
-                parent = *dok(e);
+                parent = *Rmost(e);
             }
         }
         else if (key < *(uint*)((byte*)where + 16) && *(uint*)((byte*)(next = TreePrevious(where)) + 16) < key)
         {
             // Between the node before the hint and the hint.
-            if (*dko(*dkr(next)) != 0)
+            if (*Isnil(*Right(next)) != 0)
             {
                 addLeft = false;
                 parent = next;
@@ -685,7 +685,7 @@ internal unsafe partial class Module1
         else if (*(uint*)((byte*)where + 16) < key && ((next = TreeNext(where)) == head || key < *(uint*)((byte*)next + 16)))
         {
             // Between the hint and the node after it.
-            if (*dko(*dkr(where)) != 0)
+            if (*Isnil(*Right(where)) != 0)
             {
                 addLeft = false;
                 parent = where;
@@ -697,16 +697,16 @@ internal unsafe partial class Module1
         }
         if (parent == null)
         {
-            std.sg* trynode = *dkk(e);
+            std.sg* trynode = *Root(e);
             parent = head;
             addLeft = true;
-            while (*dko(trynode) == 0)
+            while (*Isnil(trynode) == 0)
             {
                 parent = trynode;
                 addLeft = key < *(uint*)((byte*)trynode + 16);
-                trynode = addLeft ? *dkp(trynode) : *dkr(trynode);
+                trynode = addLeft ? *Left(trynode) : *Right(trynode);
             }
-            if (!addLeft || parent != *dkj(e))
+            if (!addLeft || parent != *Lmost(e))
             {
                 // The nearest smaller-or-equal key decides whether the key is new.
                 std.sg* below = addLeft ? TreePrevious(parent) : parent;
@@ -722,46 +722,46 @@ internal unsafe partial class Module1
         if (134217726u <= *(uint*)((byte*)e + 4))
         {
             DestroyTreeNode(_Newnode);
-            gcj();
+            XbadAlloc();
         }
         *(uint*)((byte*)e + 4) = *(uint*)((byte*)e + 4) + 1u;
-        *dkq(_Newnode) = parent;
+        *Parent(_Newnode) = parent;
         if (parent == head)
         {
-            *dkk(e) = _Newnode;
-            *dkj(e) = _Newnode;
-            *dok(e) = _Newnode;
+            *Root(e) = _Newnode;
+            *Lmost(e) = _Newnode;
+            *Rmost(e) = _Newnode;
         }
         else if (addLeft)
         {
-            *dkp(parent) = _Newnode;
-            if (parent == *dkj(e))
+            *Left(parent) = _Newnode;
+            if (parent == *Lmost(e))
             {
-                *dkj(e) = _Newnode;
+                *Lmost(e) = _Newnode;
             }
         }
         else
         {
-            *dkr(parent) = _Newnode;
-            if (parent == *dok(e))
+            *Right(parent) = _Newnode;
+            if (parent == *Rmost(e))
             {
-                *dok(e) = _Newnode;
+                *Rmost(e) = _Newnode;
             }
         }
         // Rebalance: offset 0 is the near side when the parent is a left child, 8 otherwise.
         std.sg* node = _Newnode;
-        while (*dop(*dkq(node)) == 0)
+        while (*Color(*Parent(node)) == 0)
         {
-            std.sg* up = *dkq(node);
-            std.sg* grand = *dkq(up);
-            int near = up == *dkp(grand) ? 0 : 8;
+            std.sg* up = *Parent(node);
+            std.sg* grand = *Parent(up);
+            int near = up == *Left(grand) ? 0 : 8;
             int far = 8 - near;
             std.sg* uncle = *(std.sg**)((byte*)grand + far);
-            if (*dop(uncle) == 0)
+            if (*Color(uncle) == 0)
             {
-                *dop(up) = 1;
-                *dop(uncle) = 1;
-                *dop(grand) = 0;
+                *Color(up) = 1;
+                *Color(uncle) = 1;
+                *Color(grand) = 0;
                 node = grand;
             }
             else
@@ -771,28 +771,28 @@ internal unsafe partial class Module1
                     node = up;
                     TreeRotate(e, node, near, far);
                 }
-                *dop(*dkq(node)) = 1;
-                *dop(*dkq(*dkq(node))) = 0;
-                TreeRotate(e, *dkq(*dkq(node)), far, near);
+                *Color(*Parent(node)) = 1;
+                *Color(*Parent(*Parent(node))) = 0;
+                TreeRotate(e, *Parent(*Parent(node)), far, near);
             }
         }
-        *dop(*dkk(e)) = 1;
+        *Color(*Root(e)) = 1;
         *(int*)f = (int)_Newnode;
         return f;
 
         static std.sg* TreeNext(std.sg* p)
         {
-            if (*dko(*dkr(p)) == 0)
+            if (*Isnil(*Right(p)) == 0)
             {
-                p = *dkr(p);
-                while (*dko(*dkp(p)) == 0)
+                p = *Right(p);
+                while (*Isnil(*Left(p)) == 0)
                 {
-                    p = *dkp(p);
+                    p = *Left(p);
                 }
                 return p;
             }
             std.sg* q;
-            while (*dko(q = *dkq(p)) == 0 && p == *dkr(q))
+            while (*Isnil(q = *Parent(p)) == 0 && p == *Right(q))
             {
                 p = q;
             }
@@ -801,17 +801,17 @@ internal unsafe partial class Module1
 
         static std.sg* TreePrevious(std.sg* p)
         {
-            if (*dko(*dkp(p)) == 0)
+            if (*Isnil(*Left(p)) == 0)
             {
-                p = *dkp(p);
-                while (*dko(*dkr(p)) == 0)
+                p = *Left(p);
+                while (*Isnil(*Right(p)) == 0)
                 {
-                    p = *dkr(p);
+                    p = *Right(p);
                 }
                 return p;
             }
             std.sg* q;
-            while (*dko(q = *dkq(p)) == 0 && p == *dkp(q))
+            while (*Isnil(q = *Parent(p)) == 0 && p == *Left(q))
             {
                 p = q;
             }
@@ -824,33 +824,33 @@ internal unsafe partial class Module1
             std.sg* child = *(std.sg**)((byte*)pivot + far);
             std.sg* inner = *(std.sg**)((byte*)child + near);
             *(std.sg**)((byte*)pivot + far) = inner;
-            if (*dko(inner) == 0)
+            if (*Isnil(inner) == 0)
             {
-                *dkq(inner) = pivot;
+                *Parent(inner) = pivot;
             }
-            std.sg* above = *dkq(pivot);
-            *dkq(child) = above;
-            if (pivot == *dkk(tree))
+            std.sg* above = *Parent(pivot);
+            *Parent(child) = above;
+            if (pivot == *Root(tree))
             {
-                *dkk(tree) = child;
+                *Root(tree) = child;
             }
-            else if (pivot == *dkp(above))
+            else if (pivot == *Left(above))
             {
-                *dkp(above) = child;
+                *Left(above) = child;
             }
             else
             {
-                *dkr(above) = child;
+                *Right(above) = child;
             }
             *(std.sg**)((byte*)child + near) = pivot;
-            *dkq(pivot) = child;
+            *Parent(pivot) = child;
         }
 
         static void DestroyTreeNode(std.sg* node)
         {
             std.wx allocator = default(std.wx);
-            ciq((std.oe*)((byte*)node + 20));
-            doo(&allocator, node, 1u);
+            Tidy((std.oe*)((byte*)node + 20));
+            Deallocate(&allocator, node, 1u);
         }
     }
 
@@ -858,7 +858,7 @@ internal unsafe partial class Module1
     /// Copy-constructs a library entry. No code reaches a field of the 152-byte record, so it is
     /// copied as plain data.
     /// </summary>
-    internal static Compound_Lib_Entry_GC_MS* bsa(Compound_Lib_Entry_GC_MS* _This, Compound_Lib_Entry_GC_MS* _Right)
+    internal static Compound_Lib_Entry_GC_MS* ConstructCompoundLibEntryGCMS(Compound_Lib_Entry_GC_MS* _This, Compound_Lib_Entry_GC_MS* _Right)
     {
         memmove(_This, _Right, 152u);
         return _This;
@@ -867,7 +867,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys a library entry: as plain data it holds nothing to release.
     /// </summary>
-    internal static void bsb(Compound_Lib_Entry_GC_MS* _This)
+    internal static void DestructCompoundLibEntryGCMS(Compound_Lib_Entry_GC_MS* _This)
     {
     }
 }

@@ -67,15 +67,15 @@ internal partial class Module1
         // wrap to 0 bytes.
         if (_Count > 1073741823u)
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count << 2);
-        // If @new yields null, gcj() is called. Execution only continues past it with a null
-        // result if gcj() returns.
+        // If @new yields null, XbadAlloc() is called. Execution only continues past it with a null
+        // result if XbadAlloc() returns.
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (int*)memory;
     }
@@ -284,13 +284,13 @@ internal partial class Module1
         // wrap to 0 bytes.
         if (_Count > 536870911u)
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count << 3);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (double*)memory;
     }
@@ -331,13 +331,13 @@ internal partial class Module1
         // small.
         if (_Count > 178956970u)
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count * 24u);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (std.bu*)memory;
     }
@@ -375,13 +375,13 @@ internal partial class Module1
         }
         if (_Count > 1073741823u)
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count << 2);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (int*)memory;
     }
@@ -433,7 +433,7 @@ internal partial class Module1
         void* memory = @new(_Count);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (sbyte*)memory;
     }
@@ -451,13 +451,13 @@ internal partial class Module1
         }
         if (_Count > 536870911u)
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count << 3);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (double*)memory;
     }
@@ -492,7 +492,7 @@ internal partial class Module1
         void* memory = @new(_Count);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (sbyte*)memory;
     }
@@ -600,20 +600,20 @@ internal partial class Module1
         }
         std.bu* slot = _Ptr;
         bool constructed = false;
-        // Size (offset 16) and capacity (offset 20) are zeroed before bfq runs, so the slot reads
+        // Size (offset 16) and capacity (offset 20) are zeroed before Tidy runs, so the slot reads
         // as an empty string with inline storage (capacity below 16, as IsInside tests) rather
         // than leftover memory.
         try
         {
             *(int*)((byte*)_Ptr + 16) = 0;
             *(int*)((byte*)_Ptr + 20) = 0;
-            bfq(_Ptr, false, 0u);
-            bfl(_Ptr, _V0);
+            Tidy(_Ptr, false, 0u);
+            AssignRv(_Ptr, _V0);
             constructed = true;
         }
         finally
         {
-            // Reached with constructed still false only when bfq or bfl throws. The slot is then
+            // Reached with constructed still false only when Tidy or AssignRv throws. The slot is then
             // handed to delete with the same pointer in both arguments.
             if (!constructed)
             {
@@ -705,10 +705,10 @@ internal partial class Module1
     internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, std.ft* _Al)
     {
         // _Last must lie a whole number of 168-byte steps past _First, or the loop never meets it.
-        // An empty range calls bqt zero times.
+        // An empty range calls DestructChromatogramPeakGroupIdentifyAlign zero times.
         for (Chromatogram_Peak_Group_Identify_Align* item = _First; item != _Last; item = (Chromatogram_Peak_Group_Identify_Align*)((byte*)item + 168))
         {
-            bqt(item);
+            DestructChromatogramPeakGroupIdentifyAlign(item);
         }
     }
 
@@ -734,7 +734,7 @@ internal partial class Module1
         // nothing.
         for (std.bu* item = _First; item != _Last; item = (std.bu*)((byte*)item + 24))
         {
-            bfq(item, true, 0u);
+            Tidy(item, true, 0u);
         }
     }
 
@@ -759,13 +759,13 @@ internal partial class Module1
         // Same 24-byte limit as Allocate(std.ey*), so the multiplication below cannot wrap.
         if (_Count > 178956970u)
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count * 24u);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (std.bu*)memory;
     }
@@ -778,13 +778,13 @@ internal partial class Module1
         }
         if (_Count > 1073741823u)
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count << 2);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (int*)memory;
     }
@@ -797,13 +797,13 @@ internal partial class Module1
         }
         if (_Count > 536870911u)
         {
-            gcj();
+            XbadAlloc();
             return null;
         }
         void* memory = @new(_Count << 3);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (double*)memory;
     }
@@ -817,7 +817,7 @@ internal partial class Module1
         void* memory = @new(_Count);
         if (memory == null)
         {
-            gcj();
+            XbadAlloc();
         }
         return (sbyte*)memory;
     }
@@ -890,7 +890,7 @@ internal partial class Module1
 
     internal static unsafe std.bu* UninitializedCopy(std.av _First, std.av _Last, std.bu* _Dest, std.fa* _Al)
     {
-        return boz(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe void ConstructGuarded(std.ey* _Al, std.bu* _Ptr, std.bu* _V0)
@@ -902,13 +902,13 @@ internal partial class Module1
         std.bu* slot = _Ptr;
         bool constructed = false;
         // Same order as ConstructGuarded(std.fa*, ...): zero the size and capacity first, then
-        // bfq, then bfl.
+        // Tidy, then AssignRv.
         try
         {
             *(int*)((byte*)_Ptr + 16) = 0;
             *(int*)((byte*)_Ptr + 20) = 0;
-            bfq(_Ptr, false, 0u);
-            bfl(_Ptr, _V0);
+            Tidy(_Ptr, false, 0u);
+            AssignRv(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -922,7 +922,7 @@ internal partial class Module1
 
     internal static unsafe int* UninitializedCopy(std.aw _First, std.aw _Last, int* _Dest, std.ff* _Al)
     {
-        return bpc(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe void ConstructGuarded(std.fd* _Al, int* _Ptr, int* _V0)
@@ -1005,7 +1005,7 @@ internal partial class Module1
     {
         while (_First != _Last)
         {
-            bqt(_First);
+            DestructChromatogramPeakGroupIdentifyAlign(_First);
             _First = (Chromatogram_Peak_Group_Identify_Align*)((byte*)_First + 168);
         }
     }
@@ -1038,14 +1038,14 @@ internal partial class Module1
     {
         while (_First != _Last)
         {
-            bfq(_First, true, 0u);
+            Tidy(_First, true, 0u);
             _First = (std.bu*)((byte*)_First + 24);
         }
     }
 
     internal static unsafe std.bu* UninitializedMove(std.bu* _First, std.bu* _Last, std.bu* _Dest, std.fa* _Al)
     {
-        return bpm(_First, _Last, _Dest, _Al, null, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedMove(_First, _Last, _Dest, _Al, null, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(int* _First, int* _Last)
@@ -1112,13 +1112,13 @@ internal partial class Module1
         std.bu* slot = _Ptr;
         bool constructed = false;
         // Same order as ConstructGuarded(std.fa*, ...): zero the size and capacity first, then
-        // bfq, then bfl.
+        // Tidy, then AssignRv.
         try
         {
             *(int*)((byte*)_Ptr + 16) = 0;
             *(int*)((byte*)_Ptr + 20) = 0;
-            bfq(_Ptr, false, 0u);
-            bfl(_Ptr, _V0);
+            Tidy(_Ptr, false, 0u);
+            AssignRv(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -1189,7 +1189,7 @@ internal partial class Module1
 
     internal static unsafe void Destroy(std.ft* _this, Chromatogram_Peak_Group_Identify_Align* _Ptr)
     {
-        bqt(_Ptr);
+        DestructChromatogramPeakGroupIdentifyAlign(_Ptr);
     }
 
     internal static unsafe double* NullPointer(double* _Arg)
@@ -1205,7 +1205,7 @@ internal partial class Module1
 
     internal static unsafe void Destroy(std.fa* _this, std.bu* _Ptr)
     {
-        bfq(_Ptr, true, 0u);
+        Tidy(_Ptr, true, 0u);
     }
 
     internal static unsafe std.bu* NullPointer(std.bu* _Arg)
@@ -1286,9 +1286,9 @@ internal partial class Module1
 
     internal static unsafe void Construct(std.fa* _this, std.bu* _Ptr, std.bu* _V0)
     {
-        // The std.fa pointer is reinterpreted as std.ey for bqv. Keep the two layouts
+        // The std.fa pointer is reinterpreted as std.ey for ConstructValue. Keep the two layouts
         // interchangeable.
-        bqv((std.ey*)_this, _Ptr, _V0);
+        ConstructValue((std.ey*)_this, _Ptr, _V0);
     }
 
     internal static unsafe void Construct(std.ff* _this, int* _Ptr, int* _V0)
@@ -1309,12 +1309,12 @@ internal partial class Module1
 
     internal static unsafe void Destroy(std.er* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr)
     {
-        bqt(_Ptr);
+        DestructChromatogramPeakGroupIdentifyAlign(_Ptr);
     }
 
     internal static unsafe void Destroy(std.ey* _Al, std.bu* _Ptr)
     {
-        bfq(_Ptr, true, 0u);
+        Tidy(_Ptr, true, 0u);
     }
 
     internal static unsafe std.bu* Forward(std.bu* _Arg)
@@ -1324,7 +1324,7 @@ internal partial class Module1
 
     internal static unsafe void Construct(std.ey* _Al, std.bu* _Ptr, std.bu* _V0)
     {
-        bqv(_Al, _Ptr, _V0);
+        ConstructValue(_Al, _Ptr, _V0);
     }
 
     internal static unsafe int* Unfancy(int* _Arg)

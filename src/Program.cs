@@ -9,7 +9,7 @@ internal partial class Module1
     /// </summary>
     /// <param name="Dest">异常指针</param>
     /// <param name="Src">异常指针</param>
-    internal unsafe static std.exception_ptr* bbp(std.exception_ptr* Dest, std.exception_ptr* Src)
+    internal unsafe static std.exception_ptr* ConstructExceptionPtr(std.exception_ptr* Dest, std.exception_ptr* Src)
     {
         __ExceptionPtrCopy((void*)Dest, (void*)Src);
         return Dest;
@@ -34,7 +34,7 @@ internal partial class Module1
     /// 获取字符长度
     /// </summary>
     /// <param name="_First">字符</param>
-    internal unsafe static uint bbq(sbyte* _First)
+    internal unsafe static uint Length(sbyte* _First)
     {
         // An empty string returns 0 at once. The do-while loop can step past the first character
         // only because that character is known to be non-zero.
@@ -62,7 +62,7 @@ internal partial class Module1
     /// <param name="_First1">目标地址</param>
     /// <param name="_First2">源地址</param>
     /// <param name="_Count">拷贝长度</param>
-    internal unsafe static sbyte* bbs(sbyte* _First1, sbyte* _First2, uint _Count)
+    internal unsafe static sbyte* Copy(sbyte* _First1, sbyte* _First2, uint _Count)
     {
         // A count of 0 returns the destination without calling memmove. memmove handles
         // overlapping ranges.
@@ -81,28 +81,28 @@ internal partial class Module1
     /// </summary>
     /// <param name="_Left">目标</param>
     /// <param name="_Right">源地址</param>
-    internal unsafe static void bbt(sbyte* _Left, sbyte* _Right)
+    internal unsafe static void Assign(sbyte* _Left, sbyte* _Right)
     {
         *_Left = *_Right;
     }
 
-    internal unsafe static void bbu(std._Iterator_base0* op_1, void* op_2)
+    internal unsafe static void Adopt(std._Iterator_base0* op_1, void* op_2)
     {
     }
 
     /// <summary>
-    /// The two words of Dest are cleared before bbw runs.
+    /// The two words of Dest are cleared before Assign runs.
     /// </summary>
-    internal unsafe static std._Iterator_base12* bbv(std._Iterator_base12* Dest, std._Iterator_base12* Src)
+    internal unsafe static std._Iterator_base12* ConstructIteratorBase12(std._Iterator_base12* Dest, std._Iterator_base12* Src)
     {
         *(int*)Dest = 0;
         *((int*)Dest + 1) = 0;
 
-        bbw(Dest, Src);
+        Assign(Dest, Src);
         return Dest;
     }
 
-    internal unsafe static void bby(std._Iterator_base12* op_1)
+    internal unsafe static void DestructIteratorBase12(std._Iterator_base12* op_1)
     {
     }
 
@@ -111,9 +111,9 @@ internal partial class Module1
         return Dest;
     }
 
-    internal unsafe static void bcb(std.runtime_error* ptr)
+    internal unsafe static void DestructRuntimeError(std.runtime_error* ptr)
     {
-        gci((std.exception*)ptr);
+        DestructException((std.exception*)ptr);
     }
 
     /// <summary>
@@ -121,27 +121,27 @@ internal partial class Module1
     /// </summary>
     /// <param name="Left">左边</param>
     /// <param name="Right">右边</param>
-    internal unsafe static bool bcg(std.error_category* Left, std.error_category* Right)
+    internal unsafe static bool AreEqual(std.error_category* Left, std.error_category* Right)
     {
         // Categories are compared by address, not by content.
         return (byte)(Left == Right ? 1 : 0) != 0;
     }
 
-    internal unsafe static int bci(std.error_code* this_)
+    internal unsafe static int Value(std.error_code* this_)
     {
         return *(int*)this_;
     }
 
-    internal unsafe static std.error_category* bcj(std.error_code* this_)
+    internal unsafe static std.error_category* Category(std.error_code* this_)
     {
         return (std.error_category*)*((int*)this_ + 1);
     }
 
     /// <summary>
-    /// Layout: the value is at offset 0 and the category pointer at offset 4. bco writes the same
+    /// Layout: the value is at offset 0 and the category pointer at offset 4. DefaultErrorCondition writes the same
     /// layout with its arguments in a different order.
     /// </summary>
-    internal unsafe static std.error_condition* bck(std.error_condition* ptr, int _Val, std.error_category* _Cat)
+    internal unsafe static std.error_condition* ConstructErrorCondition(std.error_condition* ptr, int _Val, std.error_category* _Cat)
     {
         *(int*)ptr = _Val;
         *((int*)ptr + 1) = (int)_Cat;
@@ -149,17 +149,17 @@ internal partial class Module1
         return ptr;
     }
 
-    internal unsafe static int bcl(std.error_condition* this_)
+    internal unsafe static int Value(std.error_condition* this_)
     {
         return *(int*)this_;
     }
 
-    internal unsafe static std.error_category* bcm(std.error_condition* this_)
+    internal unsafe static std.error_category* Category(std.error_condition* this_)
     {
         return (std.error_category*)*((int*)this_ + 1);
     }
 
-    internal unsafe static bool bcn(std.error_condition* Left, std.error_condition* Right)
+    internal unsafe static bool AreEqual(std.error_condition* Left, std.error_condition* Right)
     {
         int result;
 
@@ -177,7 +177,7 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal unsafe static std.error_condition* bco(std.error_category* _Cat, std.error_condition* this_, int _Errval)
+    internal unsafe static std.error_condition* DefaultErrorCondition(std.error_category* _Cat, std.error_condition* this_, int _Errval)
     {
         *(int*)this_ = _Errval;
         *((int*)this_ + 1) = (int)_Cat;
@@ -185,7 +185,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static bool bcp(std.error_category* Category, std.error_code* Right, int Errval)
+    internal unsafe static bool Equivalent(std.error_category* Category, std.error_code* Right, int Errval)
     {
         int result;
 
@@ -202,23 +202,23 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal unsafe static void bcr(std.system_error* ptr)
+    internal unsafe static void DestructSystemError(std.system_error* ptr)
     {
-        gci((std.exception*)ptr);
+        DestructException((std.exception*)ptr);
     }
 
-    internal unsafe static void bdl(std.ios_base.failure* ptr)
+    internal unsafe static void DestructFailure(std.ios_base.failure* ptr)
     {
-        gci((std.exception*)ptr);
+        DestructException((std.exception*)ptr);
     }
 
     /// <summary>
-    /// Runs btt on the engine first. The memory is freed only when bit 0 of flags is set, so flags
+    /// Runs DestructEngine on the engine first. The memory is freed only when bit 0 of flags is set, so flags
     /// 0 tears down the engine without releasing its storage.
     /// </summary>
-    internal unsafe static void* bdr(CMET_PRINENIX_Engine* this_, uint flags)
+    internal unsafe static void* ScalarDeletingDestructor(CMET_PRINENIX_Engine* this_, uint flags)
     {
-        btt(this_);
+        DestructEngine(this_);
 
         if ((flags & 1) != 0)
         {
@@ -232,7 +232,7 @@ internal partial class Module1
     /// A Mass_Trace holds a vector at offset 16. Its first, last and end-of-storage pointers are
     /// zeroed, so it starts empty with nothing to free.
     /// </summary>
-    internal unsafe static Mass_Trace* bds(Mass_Trace* this_)
+    internal unsafe static Mass_Trace* ConstructMassTrace(Mass_Trace* this_)
     {
         std.dm* next = (std.dm*)((int*)this_ + 16 / sizeof(int));
 
@@ -243,9 +243,9 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void bdt(Mass_Trace* this_)
+    internal unsafe static void DestructMassTrace(Mass_Trace* this_)
     {
-        bfx((std.dm*)((int*)this_ + 16 / sizeof(int)));
+        Tidy((std.dm*)((int*)this_ + 16 / sizeof(int)));
     }
 
     /// <summary>
@@ -286,29 +286,29 @@ internal partial class Module1
 
     /// <summary>
     /// Copy constructor: size and capacity at offsets 16 and 20 are zeroed, so the string starts
-    /// inline, and then all of Src is copied through bfm.
+    /// inline, and then all of Src is copied through Assign.
     /// </summary>
-    internal unsafe static std.bu* bdu(std.bu* Dest, std.bu* Src)
+    internal unsafe static std.bu* ConstructString(std.bu* Dest, std.bu* Src)
     {
         std._Container_base0* next = (std._Container_base0*)((int*)Dest + 16 / sizeof(int));
 
         *(int*)next = 0;
         *((int*)next + 1) = 0;
 
-        bfq(Dest, false, 0u);
-        bfm(Dest, Src, 0u, uint.MaxValue);
+        Tidy(Dest, false, 0u);
+        Assign(Dest, Src, 0u, uint.MaxValue);
 
         return Dest;
     }
 
-    internal unsafe static std.bu* bdu(std.bu* this_)
+    internal unsafe static std.bu* ConstructString(std.bu* this_)
     {
         std._Container_base0* next = (std._Container_base0*)((int*)this_ + 16 / sizeof(int));
 
         *(int*)next = 0;
         *((int*)next + 1) = 0;
 
-        bfq(this_, false, 0u);
+        Tidy(this_, false, 0u);
 
         return this_;
     }
@@ -317,14 +317,14 @@ internal partial class Module1
     /// Builds the string from a null-terminated C string. The length is counted here, and an empty
     /// source gives a count of 0.
     /// </summary>
-    internal unsafe static std.bu* bdu(std.bu* this_, sbyte* src)
+    internal unsafe static std.bu* ConstructString(std.bu* this_, sbyte* src)
     {
         std._Container_base0* basic = (std._Container_base0*)((int*)this_ + 16 / sizeof(int));
 
         *(int*)basic = 0;
         *((int*)basic + 1) = 0;
 
-        bfq(this_, false, 0u);
+        Tidy(this_, false, 0u);
 
         uint _Count;
 
@@ -345,22 +345,22 @@ internal partial class Module1
             _Count = (uint)(int)(ptr - src);
         }
 
-        bfm(this_, src, _Count);
+        Assign(this_, src, _Count);
         return this_;
     }
 
     /// <summary>
-    /// Move constructor: this starts empty and then takes Src's contents through bfl.
+    /// Move constructor: this starts empty and then takes Src's contents through AssignRv.
     /// </summary>
-    internal unsafe static std.bu* gho(std.bu* Dest, std.bu* Src)
+    internal unsafe static std.bu* MoveConstructString(std.bu* Dest, std.bu* Src)
     {
         std._Container_base0* next = (std._Container_base0*)((int*)Dest + 16 / sizeof(int));
 
         *(int*)next = 0;
         *((int*)next + 1) = 0;
 
-        bfq(Dest, false, 0u);
-        bfl(Dest, Src);
+        Tidy(Dest, false, 0u);
+        AssignRv(Dest, Src);
 
         return Dest;
     }
@@ -369,34 +369,34 @@ internal partial class Module1
     /// Move assignment. Self-assignment is skipped, because releasing this first would destroy the
     /// source.
     /// </summary>
-    internal unsafe static std.bu* bdv(std.bu* Dest, std.bu* Src)
+    internal unsafe static std.bu* MoveAssign(std.bu* Dest, std.bu* Src)
     {
         if (Dest != Src)
         {
-            bfq(Dest, true, 0u);
-            bfl(Dest, Src);
+            Tidy(Dest, true, 0u);
+            AssignRv(Dest, Src);
         }
         return Dest;
     }
 
-    internal unsafe static void bdw(std.bu* this_)
+    internal unsafe static void DestructString(std.bu* this_)
     {
-        bfq(this_, true, 0u);
+        Tidy(this_, true, 0u);
     }
 
     /// <summary>
     /// Copy assignment, with self-assignment skipped.
     /// </summary>
-    internal unsafe static std.bu* ghp(std.bu* Dest, std.bu* Src)
+    internal unsafe static std.bu* CopyAssign(std.bu* Dest, std.bu* Src)
     {
         if (Dest != Src)
         {
-            bfm(Dest, Src, 0u, uint.MaxValue);
+            Assign(Dest, Src, 0u, uint.MaxValue);
         }
         return Dest;
     }
 
-    internal unsafe static std.dm* bea(std.dm* this_)
+    internal unsafe static std.dm* ConstructVector(std.dm* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -405,33 +405,33 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void beb(std.dm* this_)
+    internal unsafe static void DestructVector(std.dm* this_)
     {
-        bfx(this_);
+        Tidy(this_);
     }
 
-    internal unsafe static uint bec(std.dm* this_)
+    internal unsafe static uint Size(std.dm* this_)
     {
         // Element count: (last - first) / 32, because these elements are 32 bytes.
         return (uint)(*((int*)this_ + 1)
             - *(int*)this_ >> 5);
     }
 
-    internal unsafe static uint bee(std.dn* this_)
+    internal unsafe static uint Size(std.dn* this_)
     {
         // Element count with 16-byte elements.
         return (uint)(*((int*)this_ + 1)
             - *(int*)this_ >> 4);
     }
 
-    internal unsafe static std.dq* beg(std.dp* inner, std.dq* outer)
+    internal unsafe static std.dq* Begin(std.dp* inner, std.dq* outer)
     {
         *(int*)outer = *(int*)inner;
 
         return outer;
     }
 
-    internal unsafe static std.dr* beh(std.dr* this_)
+    internal unsafe static std.dr* ConstructVector(std.dr* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -440,19 +440,19 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void bei(std.dr* this_)
+    internal unsafe static void DestructVector(std.dr* this_)
     {
-        bgd(this_);
+        Tidy(this_);
     }
 
-    internal unsafe static uint bej(std.dr* this_)
+    internal unsafe static uint Size(std.dr* this_)
     {
         // Element count with 168-byte peak group elements.
         return (uint)((*((int*)this_ + 1)
             - *(int*)this_) / 168);
     }
 
-    internal unsafe static std.ds* bem(std.ds* inner)
+    internal unsafe static std.ds* ConstructVector(std.ds* inner)
     {
         *(int*)inner = 0;
         *((int*)inner + 1) = 0;
@@ -461,18 +461,18 @@ internal partial class Module1
         return inner;
     }
 
-    internal unsafe static void ben(std.ds* inner)
+    internal unsafe static void DestructVector(std.ds* inner)
     {
-        bgk(inner);
+        Tidy(inner);
     }
 
     /// <summary>
-    /// Appends a copy of *_Val. _Val may point into this vector's own elements, and bgj can move
+    /// Appends a copy of *_Val. _Val may point into this vector's own elements, and Reserve can move
     /// the storage when the vector is full. So the element's offset is saved first and the source
     /// is found again from the new base. For example, _Val at base + 24 gives _Off 3, read back as
     /// new base + 24.
     /// </summary>
-    internal unsafe static void bep(std.ds* this_, double* _Val)
+    internal unsafe static void PushBack(std.ds* this_, double* _Val)
     {
         uint _Mylast = (uint)*((int*)this_ + 1);
         bool inside = !((uint)_Val >= _Mylast) && !((uint)(*(int*)this_) > (uint)_Val);
@@ -484,7 +484,7 @@ internal partial class Module1
 
             if ((int)_Mylast == *((int*)this_ + 2))
             {
-                bgj(this_, 1u);
+                Reserve(this_, 1u);
             }
 
             double* _P = (double*)(_Off * 8 + *(int*)this_);
@@ -503,7 +503,7 @@ internal partial class Module1
         {
             if ((int)_Mylast == *((int*)this_ + 2))
             {
-                bgj(this_, 1u);
+                Reserve(this_, 1u);
             }
 
             double* _Ptr2 = (double*)*((int*)this_ + 1);
@@ -517,45 +517,45 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.du* beq(std.dt* inner, std.du* outer)
+    internal unsafe static std.du* Begin(std.dt* inner, std.du* outer)
     {
         *(int*)outer = *(int*)inner;
 
         return outer;
     }
 
-    internal unsafe static std.du* ber(std.dt* inner, std.du* outer)
+    internal unsafe static std.du* End(std.dt* inner, std.du* outer)
     {
         *(int*)outer = *((int*)inner + 1);
 
         return outer;
     }
 
-    internal unsafe static bool bes(std.dt* inner)
+    internal unsafe static bool Empty(std.dt* inner)
     {
         return (byte)(*(int*)inner == *((int*)inner + 1) ? 1 : 0) != 0;
     }
 
-    internal unsafe static msclr.interop.details.dw* bet(msclr.interop.details.dw* this_, uint size)
+    internal unsafe static msclr.interop.details.dw* ConstructCharBuffer(msclr.interop.details.dw* this_, uint size)
     {
-        *(int*)this_ = (int)gcc(size);
+        *(int*)this_ = (int)NewArray(size);
         return this_;
     }
 
-    internal unsafe static void beu(msclr.interop.details.dw* this_)
+    internal unsafe static void DestructCharBuffer(msclr.interop.details.dw* this_)
     {
-        // Frees the buffer stored at offset 0 through gcb.
-        gcb((void*)*(int*)this_);
+        // Frees the buffer stored at offset 0 through DeleteArray.
+        DeleteArray((void*)*(int*)this_);
     }
 
-    internal unsafe static sbyte* bev(msclr.interop.details.dw* this_)
+    internal unsafe static sbyte* Get(msclr.interop.details.dw* this_)
     {
         return (sbyte*)*(int*)this_;
     }
 
-    internal unsafe static sbyte* bew(msclr.interop.details.dw* this_)
+    internal unsafe static sbyte* Release(msclr.interop.details.dw* this_)
     {
-        // Hands the buffer to the caller and clears the stored pointer, so beu later frees nothing
+        // Hands the buffer to the caller and clears the stored pointer, so DestructCharBuffer later frees nothing
         // the caller now owns.
         int result = *(int*)this_;
         *(int*)this_ = 0;
@@ -563,7 +563,7 @@ internal partial class Module1
         return (sbyte*)result;
     }
 
-    internal unsafe static std.ck* bex(std.ck* this_)
+    internal unsafe static std.ck* ConstructVector(std.ck* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -573,10 +573,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same self-aliasing append as bep, for 24-byte strings. The slot index is kept across bgv
+    /// Same self-aliasing append as PushBack, for 24-byte strings. The slot index is kept across Reserve
     /// because the string being copied may live in this vector.
     /// </summary>
-    internal unsafe static void bey(std.ck* this_, std.bu* _Val)
+    internal unsafe static void PushBack(std.ck* this_, std.bu* _Val)
     {
         uint olast = (uint)*((int*)this_ + 1);
         bool inside = !((uint)_Val >= olast) && !((uint)(*(int*)this_) > (uint)_Val);
@@ -587,7 +587,7 @@ internal partial class Module1
 
             if ((int)olast == *((int*)this_ + 2))
             {
-                bgv(this_, 1u);
+                Reserve(this_, 1u);
             }
 
             std.bu* ptr = (std.bu*)(num * 24 + *(int*)this_);
@@ -598,8 +598,8 @@ internal partial class Module1
                 *((int*)b1 + 4) = 0;
                 *((int*)b1 + 5) = 0;
 
-                bfq(b1, false, 0u);
-                bfl(b1, ptr);
+                Tidy(b1, false, 0u);
+                AssignRv(b1, ptr);
             }
 
             *((int*)this_ + 1) += 24;
@@ -608,7 +608,7 @@ internal partial class Module1
         {
             if ((int)olast == *((int*)this_ + 2))
             {
-                bgv(this_, 1u);
+                Reserve(this_, 1u);
             }
 
             std.bu* a1 = (std.bu*)*((int*)this_ + 1);
@@ -618,20 +618,20 @@ internal partial class Module1
                 *((int*)a1 + 4) = 0;
                 *((int*)a1 + 5) = 0;
 
-                bfq(a1, false, 0u);
-                bfl(a1, _Val);
+                Tidy(a1, false, 0u);
+                AssignRv(a1, _Val);
             }
 
             *((int*)this_ + 1) += 24;
         }
     }
 
-    internal unsafe static void bez(std.ck* this_)
+    internal unsafe static void DestructVector(std.ck* this_)
     {
-        bgw(this_);
+        Tidy(this_);
     }
 
-    internal unsafe static std.cj* bfa(std.cj* this_)
+    internal unsafe static std.cj* ConstructVector(std.cj* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -641,9 +641,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same self-aliasing append for 4-byte ints, grown through bhh.
+    /// Same self-aliasing append for 4-byte ints, grown through Reserve.
     /// </summary>
-    internal unsafe static void bfb(std.cj* this_, int* _Val)
+    internal unsafe static void PushBack(std.cj* this_, int* _Val)
     {
         uint _Mylast = (uint)*((int*)this_ + 1);
         bool inside = !((uint)_Val >= _Mylast) && !((uint)(*(int*)this_) > (uint)_Val);
@@ -654,7 +654,7 @@ internal partial class Module1
 
             if ((int)_Mylast == *((int*)this_ + 2))
             {
-                bhh(this_, 1u);
+                Reserve(this_, 1u);
             }
 
             int* _P = (int*)(_Off * 4 + *(int*)this_);
@@ -671,7 +671,7 @@ internal partial class Module1
         {
             if ((int)_Mylast == *((int*)this_ + 2))
             {
-                bhh(this_, 1u);
+                Reserve(this_, 1u);
             }
 
             int* _Ptr2 = (int*)*((int*)this_ + 1);
@@ -685,12 +685,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void bfc(std.cj* this_)
+    internal unsafe static void DestructVector(std.cj* this_)
     {
-        bhi(this_);
+        Tidy(this_);
     }
 
-    internal unsafe static std.dx* bfd(std.dx* this_)
+    internal unsafe static std.dx* ConstructVector(std.dx* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -698,12 +698,12 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void bfe(std.dx* this_)
+    internal unsafe static void DestructVector(std.dx* this_)
     {
-        bho(this_);
+        Tidy(this_);
     }
 
-    internal unsafe static uint bff(std.dx* this_)
+    internal unsafe static uint Size(std.dx* this_)
     {
         // Element count with 128-byte elements.
         return (uint)(*((int*)this_ + 1)
@@ -716,9 +716,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns true when the two iterators differ. bhu is the equality test.
+    /// Returns true when the two iterators differ. AreEqual is the equality test.
     /// </summary>
-    internal unsafe static bool bfj(std.dy* Left, std.dy* Right)
+    internal unsafe static bool NotEqual(std.dy* Left, std.dy* Right)
     {
         int result;
 
@@ -745,7 +745,7 @@ internal partial class Module1
     /// terminator. Otherwise the heap pointer is taken over and cleared in Src, so only this string
     /// owns the buffer.
     /// </summary>
-    internal unsafe static void bfl(std.bu* this_, std.bu* Src)
+    internal unsafe static void AssignRv(std.bu* this_, std.bu* Src)
     {
         if ((uint)*((int*)Src + 5) < 16u)
         {
@@ -770,15 +770,15 @@ internal partial class Module1
 
         // Src is reset only after its size and capacity have been copied. Resetting first would
         // lose them.
-        bfq(Src, false, 0u);
+        Tidy(Src, false, 0u);
     }
 
-    internal unsafe static std.bu* bfm(std.bu* this_, std.bu* Src)
+    internal unsafe static std.bu* Assign(std.bu* this_, std.bu* Src)
     {
-        return bfm(this_, Src, 0u, uint.MaxValue);
+        return Assign(this_, Src, 0u, uint.MaxValue);
     }
 
-    internal unsafe static std.bu* bfm(std.bu* this_, sbyte* _Ptr)
+    internal unsafe static std.bu* Assign(std.bu* this_, sbyte* _Ptr)
     {
         uint _Count;
         if (*_Ptr == 0)
@@ -797,14 +797,14 @@ internal partial class Module1
             _Count = (uint)(int)(ptr - _Ptr);
         }
 
-        return bfm(this_, _Ptr, _Count);
+        return Assign(this_, _Ptr, _Count);
     }
 
     /// <summary>
     /// Gives the start of the characters: the heap pointer when capacity is 16 or more, otherwise
     /// the inline buffer at the start of the object.
     /// </summary>
-    internal unsafe static std.ar* bfn(std.bu* this_, std.ar* outer)
+    internal unsafe static std.ar* Begin(std.bu* this_, std.ar* outer)
     {
         sbyte* data;
 
@@ -824,7 +824,7 @@ internal partial class Module1
     /// <summary>
     /// Gives the end of the characters, which is the data start plus the size at offset 16.
     /// </summary>
-    internal unsafe static std.ar* bfo(std.bu* this_, std.ar* outer)
+    internal unsafe static std.ar* End(std.bu* this_, std.ar* outer)
     {
         sbyte* data;
 
@@ -841,17 +841,17 @@ internal partial class Module1
         return outer;
     }
 
-    internal unsafe static uint bfp(std.bu* this_)
+    internal unsafe static uint Length(std.bu* this_)
     {
         return (uint)(*((int*)this_ + 4));
     }
 
-    internal unsafe static std.dz* bfr(std.dz* this_)
+    internal unsafe static std.dz* ConstructAllocator(std.dz* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.ea* bfs(std.ea* this_, std.dz* op_1)
+    internal unsafe static std.ea* ConstructStringAlloc(std.ea* this_, std.dz* op_1)
     {
         *((int*)this_ + 4) = 0;
         *((int*)this_ + 5) = 0;
@@ -859,16 +859,16 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void bft(std.ea* this_, std.eb* op_1)
+    internal unsafe static void ChangeAlloc(std.ea* this_, std.eb* op_1)
     {
     }
 
-    internal unsafe static std.eb* bfu(std.ea* this_, std.eb* outer)
+    internal unsafe static std.eb* Getal(std.ea* this_, std.eb* outer)
     {
         return outer;
     }
 
-    internal unsafe static std.eb* bfv(std.eb* this_, std.eb* outer)
+    internal unsafe static std.eb* SelectOnCopy(std.eb* this_, std.eb* outer)
     {
         return outer;
     }
@@ -877,11 +877,11 @@ internal partial class Module1
     /// Releases the vector's storage only when the first pointer is set. All three pointers are
     /// then cleared, so a second call does nothing.
     /// </summary>
-    internal unsafe static void bfx(std.dm* this_)
+    internal unsafe static void Tidy(std.dm* this_)
     {
         if (*(int*)this_ != 0)
         {
-            gbz((std._Container_base0*)this_);
+            OrphanAll((std._Container_base0*)this_);
             delete((void*)*(int*)this_);
             *(int*)this_ = 0;
             *((int*)this_ + 1) = 0;
@@ -889,12 +889,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.eo* bfz(std.eo* this_)
+    internal unsafe static std.eo* ConstructAllocator(std.eo* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.ep* bga(std.ep* this_, std.eo* op_1)
+    internal unsafe static std.ep* ConstructVectorAlloc(std.ep* this_, std.eo* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -902,7 +902,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.eq* bgc(std.dr* inner, std.eq* outer)
+    internal unsafe static std.eq* End(std.dr* inner, std.eq* outer)
     {
         *(int*)outer = *((int*)inner + 1);
 
@@ -910,14 +910,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Each 168-byte peak group element is destroyed through bio before the block is freed.
+    /// Each 168-byte peak group element is destroyed through DestroyRange before the block is freed.
     /// </summary>
-    internal unsafe static void bgd(std.dr* this_)
+    internal unsafe static void Tidy(std.dr* this_)
     {
         if (*(int*)this_ != 0)
         {
-            gbz((std._Container_base0*)this_);
-            bio(this_, (Chromatogram_Peak_Group_Identify_Align*)*(int*)this_, (Chromatogram_Peak_Group_Identify_Align*)*((int*)this_ + 1));
+            OrphanAll((std._Container_base0*)this_);
+            DestroyRange(this_, (Chromatogram_Peak_Group_Identify_Align*)*(int*)this_, (Chromatogram_Peak_Group_Identify_Align*)*((int*)this_ + 1));
             delete((void*)*(int*)this_);
             *(int*)this_ = 0;
             *((int*)this_ + 1) = 0;
@@ -925,12 +925,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.er* bgf(std.er* this_)
+    internal unsafe static std.er* ConstructAllocator(std.er* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.es* bgg(std.es* this_, std.er* op_1)
+    internal unsafe static std.es* ConstructVectorAlloc(std.es* this_, std.er* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -947,7 +947,7 @@ internal partial class Module1
     /// <summary>
     /// True only when _Ptr lies in [first, last). One past the end counts as outside.
     /// </summary>
-    internal unsafe static bool bgi(std.ds* this_, double* _Ptr)
+    internal unsafe static bool IsInside(std.ds* this_, double* _Ptr)
     {
         int result;
 
@@ -963,11 +963,11 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal unsafe static void bgk(std.ds* this_)
+    internal unsafe static void Tidy(std.ds* this_)
     {
         if (*(int*)this_ != 0)
         {
-            gbz((std._Container_base0*)this_);
+            OrphanAll((std._Container_base0*)this_);
             delete((void*)*(int*)this_);
             *(int*)this_ = 0;
             *((int*)this_ + 1) = 0;
@@ -975,16 +975,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void bgm(std.ds* this_, double* op_1, double* op_2)
+    internal unsafe static void OrphanRange(std.ds* this_, double* op_1, double* op_2)
     {
     }
 
-    internal unsafe static std.et* bgn(std.et* this_)
+    internal unsafe static std.et* ConstructAllocator(std.et* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.eu* bgo(std.eu* this_, std.et* op_1)
+    internal unsafe static std.eu* ConstructVectorAlloc(std.eu* this_, std.et* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -992,19 +992,19 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.ev* bgp(std.eu* this_, std.ev* op_1)
+    internal unsafe static std.ev* Getal(std.eu* this_, std.ev* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.av* bgq(std.ck* inner, std.av* outer)
+    internal unsafe static std.av* Begin(std.ck* inner, std.av* outer)
     {
         *(int*)outer = *(int*)inner;
 
         return outer;
     }
 
-    internal unsafe static std.av* bgr(std.ck* inner, std.av* outer)
+    internal unsafe static std.av* End(std.ck* inner, std.av* outer)
     {
         *(int*)outer = *((int*)inner + 1);
 
@@ -1017,7 +1017,7 @@ internal partial class Module1
             - *(int*)this_) / 24);
     }
 
-    internal unsafe static bool bgu(std.ck* this_, std.bu* _Ptr)
+    internal unsafe static bool IsInside(std.ck* this_, std.bu* _Ptr)
     {
         int result;
 
@@ -1034,14 +1034,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Each 24-byte string is released with bfq before the block is freed.
+    /// Each 24-byte string is released with Tidy before the block is freed.
     /// </summary>
-    internal unsafe static void bgw(std.ck* this_)
+    internal unsafe static void Tidy(std.ck* this_)
     {
         if (*(int*)this_ != 0)
         {
-            gbz((std._Container_base0*)this_);
-            bjd(this_, (std.bu*)*(int*)this_, (std.bu*)*((int*)this_ + 1));
+            OrphanAll((std._Container_base0*)this_);
+            DestroyRange(this_, (std.bu*)*(int*)this_, (std.bu*)*((int*)this_ + 1));
             delete((void*)*(int*)this_);
             *(int*)this_ = 0;
             *((int*)this_ + 1) = 0;
@@ -1049,16 +1049,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void bgx(std.ck* this_, std.bu* op_1, std.bu* op_2)
+    internal unsafe static void OrphanRange(std.ck* this_, std.bu* op_1, std.bu* op_2)
     {
     }
 
-    internal unsafe static std.ey* bgy(std.ey* this_)
+    internal unsafe static std.ey* ConstructAllocator(std.ey* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.ez* bgz(std.ez* this_, std.ey* op_1)
+    internal unsafe static std.ez* ConstructVectorAlloc(std.ez* this_, std.ey* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1066,24 +1066,24 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.fa* bha(std.ez* this_, std.fa* op_1)
+    internal unsafe static std.fa* Getal(std.ez* this_, std.fa* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.fa* bhb(std.fa* this_, std.fa* op_1)
+    internal unsafe static std.fa* SelectOnCopy(std.fa* this_, std.fa* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.aw* bhc(std.cj* inner, std.aw* outer)
+    internal unsafe static std.aw* Begin(std.cj* inner, std.aw* outer)
     {
         *(int*)outer = *(int*)inner;
 
         return outer;
     }
 
-    internal unsafe static std.aw* bhd(std.cj* inner, std.aw* outer)
+    internal unsafe static std.aw* End(std.cj* inner, std.aw* outer)
     {
         *(int*)outer = *((int*)inner + 1);
 
@@ -1096,7 +1096,7 @@ internal partial class Module1
             - *(int*)this_ >> 2);
     }
 
-    internal unsafe static bool bhg(std.cj* this_, int* _Ptr)
+    internal unsafe static bool IsInside(std.cj* this_, int* _Ptr)
     {
         int result;
 
@@ -1112,11 +1112,11 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal unsafe static void bhi(std.cj* this_)
+    internal unsafe static void Tidy(std.cj* this_)
     {
         if (*(int*)this_ != 0)
         {
-            gbz((std._Container_base0*)this_);
+            OrphanAll((std._Container_base0*)this_);
             delete((void*)*(int*)this_);
             *(int*)this_ = 0;
             *((int*)this_ + 1) = 0;
@@ -1124,16 +1124,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void bhj(std.cj* this_, int* op_1, int* op_2)
+    internal unsafe static void OrphanRange(std.cj* this_, int* op_1, int* op_2)
     {
     }
 
-    internal unsafe static std.fd* bhk(std.fd* this_)
+    internal unsafe static std.fd* ConstructAllocator(std.fd* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.fe* bhl(std.fe* this_, std.fd* op_1)
+    internal unsafe static std.fe* ConstructVectorAlloc(std.fe* this_, std.fd* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1141,22 +1141,22 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.ff* bhm(std.fe* this_, std.ff* op_1)
+    internal unsafe static std.ff* Getal(std.fe* this_, std.ff* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.ff* bhn(std.ff* this_, std.ff* op_1)
+    internal unsafe static std.ff* SelectOnCopy(std.ff* this_, std.ff* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.fi* bhq(std.fi* this_)
+    internal unsafe static std.fi* ConstructAllocator(std.fi* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.fj* bhr(std.fj* this_, std.fi* op_1)
+    internal unsafe static std.fj* ConstructVectorAlloc(std.fj* this_, std.fi* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1164,7 +1164,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.du* bhs(std.du* this_, Detect_Compound_Identify_Item* outer, std._Container_base0* op_1)
+    internal unsafe static std.du* ConstructIterator(std.du* this_, Detect_Compound_Identify_Item* outer, std._Container_base0* op_1)
     {
         *(int*)this_ = (int)outer;
 
@@ -1179,19 +1179,19 @@ internal partial class Module1
     /// <summary>
     /// Steps the iterator forward by one 28-byte Detect_Compound_Identify_Item.
     /// </summary>
-    internal unsafe static std.du* bfi(std.du* this_)
+    internal unsafe static std.du* Increment(std.du* this_)
     {
         *(int*)this_ = *(int*)this_ + 28;
 
         return this_;
     }
 
-    internal unsafe static bool bhu(std.dy* Left, std.dy* Right)
+    internal unsafe static bool AreEqual(std.dy* Left, std.dy* Right)
     {
         return (byte)(*(int*)Left == *(int*)Right ? 1 : 0) != 0;
     }
 
-    internal unsafe static std.dq* bhv(std.dq* this_, Library_Match_Item* outer, std._Container_base0* op_1)
+    internal unsafe static std.dq* ConstructIterator(std.dq* this_, Library_Match_Item* outer, std._Container_base0* op_1)
     {
         *(int*)this_ = (int)outer;
 
@@ -1218,27 +1218,27 @@ internal partial class Module1
         return _Val;
     }
 
-    internal unsafe static std.eb* big(std.eb* this_)
+    internal unsafe static std.eb* ConstructAllocator(std.eb* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.eb* big(std.eb* this_, std.dz* op_1)
+    internal unsafe static std.eb* ConstructAllocator(std.eb* this_, std.dz* op_1)
     {
         return this_;
     }
 
-    internal unsafe static void bih(std.eb* this_, sbyte* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std.eb* this_, sbyte* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static std.dz* bii(std.dz* this_, std.dz* op_1)
+    internal unsafe static std.dz* ConstructAllocator(std.dz* this_, std.dz* op_1)
     {
         return this_;
     }
 
-    internal unsafe static std.ef* bij(std.ef* this_)
+    internal unsafe static std.ef* ConstructStringVal(std.ef* this_)
     {
         *((int*)this_ + 4) = 0;
         *((int*)this_ + 5) = 0;
@@ -1249,17 +1249,17 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.fp* bil(std.ep* this_, std.fp* op_1)
+    internal unsafe static std.fp* Getal(std.ep* this_, std.fp* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static void bim(std.fp* this_, Data_Point* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std.fp* this_, Data_Point* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static std.fs* bin(std.fs* this_)
+    internal unsafe static std.fs* ResetVectorValue(std.fs* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1270,7 +1270,7 @@ internal partial class Module1
     /// <summary>
     /// Walks [outer, op_1) in 168-byte steps. An empty range destroys nothing.
     /// </summary>
-    internal unsafe static void bio(std.dr* this_,
+    internal unsafe static void DestroyRange(std.dr* this_,
         Chromatogram_Peak_Group_Identify_Align* outer, Chromatogram_Peak_Group_Identify_Align* op_1)
     {
         Chromatogram_Peak_Group_Identify_Align* _First = outer;
@@ -1278,7 +1278,7 @@ internal partial class Module1
         {
             do
             {
-                bqt(_First);
+                DestructChromatogramPeakGroupIdentifyAlign(_First);
 
                 _First = (Chromatogram_Peak_Group_Identify_Align*)((int*)_First + 168 / sizeof(int));
             }
@@ -1286,17 +1286,17 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.ft* bip(std.es* this_, std.ft* op_1)
+    internal unsafe static std.ft* Getal(std.es* this_, std.ft* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static void biq(std.ft* this_, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std.ft* this_, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static std.fw* bir(std.fw* this_)
+    internal unsafe static std.fw* ResetVectorValue(std.fw* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1307,20 +1307,20 @@ internal partial class Module1
     /// <summary>
     /// Spare capacity in doubles: (end of storage - last) / 8.
     /// </summary>
-    internal unsafe static uint bis(std.ds* this_)
+    internal unsafe static uint UnusedCapacity(std.ds* this_)
     {
         return (uint)(*((int*)this_ + 2)
             - *((int*)this_ + 1) >> 3);
     }
 
-    internal unsafe static uint bit(std.ds* this_)
+    internal unsafe static uint MaxSize(std.ds* this_)
     {
         // The element limit for 8-byte doubles. 536870911 times 8 is 4294967288, which is within
         // uint.
         return 536870911u;
     }
 
-    internal unsafe static void biu(std.ds* this_, double* _First, double* _Last)
+    internal unsafe static void DestroyRange(std.ds* this_, double* _First, double* _Last)
     {
     }
 
@@ -1329,7 +1329,7 @@ internal partial class Module1
     /// larger, the count is used. For example, capacity 10 and count 11 give 15, while capacity 10
     /// and count 20 give 20.
     /// </summary>
-    internal unsafe static uint biv(std.ds* this_, uint _Count)
+    internal unsafe static uint GrowTo(std.ds* this_, uint _Count)
     {
         uint _Newcapacity, num;
         uint num1 = (uint)(*((int*)this_ + 2)
@@ -1362,17 +1362,17 @@ internal partial class Module1
         return _Newcapacity;
     }
 
-    internal unsafe static std.ev* biy(std.ev* this_)
+    internal unsafe static std.ev* ConstructAllocator(std.ev* this_)
     {
         return this_;
     }
 
-    internal unsafe static void biz(std.ev* this_, double* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std.ev* this_, double* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static std.fx* bja(std.fx* this_)
+    internal unsafe static std.fx* ResetVectorValue(std.fx* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1383,13 +1383,13 @@ internal partial class Module1
     /// <summary>
     /// Spare capacity in 24-byte strings.
     /// </summary>
-    internal unsafe static uint bjb(std.ck* this_)
+    internal unsafe static uint UnusedCapacity(std.ck* this_)
     {
         return (uint)((*((int*)this_ + 2)
             - *((int*)this_ + 1)) / 24);
     }
 
-    internal unsafe static uint bjc(std.ck* this_)
+    internal unsafe static uint MaxSize(std.ck* this_)
     {
         return 178956970u;
     }
@@ -1397,14 +1397,14 @@ internal partial class Module1
     /// <summary>
     /// Walks [outer, op_1) in 24-byte steps, releasing each string.
     /// </summary>
-    internal unsafe static void bjd(std.ck* this_, std.bu* outer, std.bu* op_1)
+    internal unsafe static void DestroyRange(std.ck* this_, std.bu* outer, std.bu* op_1)
     {
         std.bu* _First = outer;
         if (outer != op_1)
         {
             do
             {
-                bfq(_First, true, 0u);
+                Tidy(_First, true, 0u);
                 _First = (std.bu*)((int*)_First + 24 / sizeof(int));
             }
             while (_First != op_1);
@@ -1415,7 +1415,7 @@ internal partial class Module1
     /// Same 1.5x growth for 24-byte elements. The limit 178956970 times 24 is 4294967280, which
     /// still fits in a uint.
     /// </summary>
-    internal unsafe static uint bje(std.ck* this_, uint _Count)
+    internal unsafe static uint GrowTo(std.ck* this_, uint _Count)
     {
         uint _Newcapacity, num;
         uint num1 = (uint)((*((int*)this_ + 2)
@@ -1446,28 +1446,28 @@ internal partial class Module1
         return _Newcapacity;
     }
 
-    internal unsafe static std.fa* bjh(std.fa* this_)
+    internal unsafe static std.fa* ConstructAllocator(std.fa* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.fa* bjh(std.fa* this_, std.ey* op_1)
+    internal unsafe static std.fa* ConstructAllocator(std.fa* this_, std.ey* op_1)
     {
         return this_;
     }
 
-    internal unsafe static std.bu* bji(std.fa* this_, uint _Count)
+    internal unsafe static std.bu* Allocate(std.fa* this_, uint _Count)
     {
         void* memory = null;
 
         // A count of 0 allocates nothing and returns null.
         if (_Count != 0)
         {
-            // A count above the limit would overflow _Count * 24u, so gcj is called and null is
+            // A count above the limit would overflow _Count * 24u, so XbadAlloc is called and null is
             // returned before allocating.
             if (178956970u < _Count)
             {
-                gcj();
+                XbadAlloc();
                 return null;
             }
 
@@ -1475,7 +1475,7 @@ internal partial class Module1
 
             if (memory == null)
             {
-                gcj();
+                XbadAlloc();
                 return null;
             }
         }
@@ -1483,12 +1483,12 @@ internal partial class Module1
         return (std.bu*)memory;
     }
 
-    internal unsafe static void bjj(std.fa* this_, std.bu* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std.fa* this_, std.bu* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static std.ey* bjk(std.ey* this_, std.ey* op_1)
+    internal unsafe static std.ey* ConstructAllocator(std.ey* this_, std.ey* op_1)
     {
         return this_;
     }

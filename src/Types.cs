@@ -17,7 +17,7 @@ internal struct Data_Point
 }
 
 /// <summary>
-/// A mass trace: a double, two ints, then the point vector at offset 16 (see bds).
+/// A mass trace: a double, two ints, then the point vector at offset 16 (see ConstructMassTrace).
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 32)]
 internal struct Mass_Trace
@@ -42,7 +42,7 @@ internal struct Spectrum_Scan
 }
 
 /// <summary>
-/// A peak group: the point vector at offset 0 (copied through bvs in fmq), then the group's own
+/// A peak group: the point vector at offset 0 (copied through Assign in Assign), then the group's own
 /// fields. 88 bytes.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 88)]
@@ -89,7 +89,7 @@ internal struct Chromatogram_Peak_Group_Identify_Align
 }
 
 /// <summary>
-/// Two ints, then the component vector at offset 8 (see btp). 20 bytes.
+/// Two ints, then the component vector at offset 8 (see ConstructSampleGroupComponent). 20 bytes.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 20)]
 internal struct Sample_Group_Component
@@ -114,6 +114,6 @@ internal struct Sample_Group_Component
 [StructLayout(LayoutKind.Explicit, Size = 16)] internal struct cluster_node { }
 
 /// <summary>
-/// The native SQLite buffer that brt reads: the text pointer in its first 4 bytes.
+/// The native SQLite buffer that GetText reads: the text pointer in its first 4 bytes.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 4)] internal struct CppSQLite3Buffer { }

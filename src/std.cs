@@ -232,6 +232,6 @@ namespace std
 
 namespace msclr.interop.details
 {
-    /// <summary>The marshal context's buffer: one pointer to a block from gcc.</summary>
+    /// <summary>The marshal context's buffer: one pointer to a block from NewArray.</summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit, Size = 4)] internal struct dw { }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the Windows API functions that the program calls (user32 MessageBoxW, kernel32
 // FindFirstFileA/FindNextFileA/FindClose/GetFullPathNameA), which other systems lack: the message
 // box is shown through Windows Forms, and the find functions list a real folder through
-// System.IO into the find-data layout that brr() reads.
+// System.IO into the find-data layout that readdir() reads.
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;

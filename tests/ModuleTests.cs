@@ -20,71 +20,71 @@ namespace Tests
         public void StringsConstructAssignAndCompareAcrossTheInlineLimit()
         {
             std.bu inline15, heap16, copy, assigned;
-            Module1.bdu(&inline15, S("fifteen chars!!"));
-            Module1.bdu(&heap16, S("sixteen chars!!!"));
+            Module1.ConstructString(&inline15, S("fifteen chars!!"));
+            Module1.ConstructString(&heap16, S("sixteen chars!!!"));
             Assert.That(*((int*)&inline15 + 5), Is.LessThan(16));
             Assert.That(*((int*)&heap16 + 5), Is.GreaterThanOrEqualTo(16));
             Assert.AreEqual("fifteen chars!!", Text(&inline15));
             Assert.AreEqual("sixteen chars!!!", Text(&heap16));
 
-            Module1.bdu(&copy, &heap16);
-            Assert.AreEqual(0, Module1.buw(&copy, &heap16));
+            Module1.ConstructString(&copy, &heap16);
+            Assert.AreEqual(0, Module1.Compare(&copy, &heap16));
             Assert.AreNotEqual(*(int*)&heap16, *(int*)&copy, "a heap copy owns its own buffer");
 
-            Module1.bdu(&assigned, S("short"));
-            Module1.bfm(&assigned, &heap16);
+            Module1.ConstructString(&assigned, S("short"));
+            Module1.Assign(&assigned, &heap16);
             Assert.AreEqual("sixteen chars!!!", Text(&assigned));
-            Module1.bfm(&assigned, S("tiny"));
+            Module1.Assign(&assigned, S("tiny"));
             Assert.AreEqual("tiny", Text(&assigned));
 
-            Assert.That(Module1.buw(&inline15, &heap16), Is.LessThan(0));
-            Assert.That(Module1.buw(&heap16, S("sixteen")), Is.GreaterThan(0), "a longer string with the same prefix is greater");
-            Assert.That(Module1.buw(&assigned, S("tiny!")), Is.LessThan(0));
-            Module1.bdw(&inline15); Module1.bdw(&heap16); Module1.bdw(&copy); Module1.bdw(&assigned);
+            Assert.That(Module1.Compare(&inline15, &heap16), Is.LessThan(0));
+            Assert.That(Module1.Compare(&heap16, S("sixteen")), Is.GreaterThan(0), "a longer string with the same prefix is greater");
+            Assert.That(Module1.Compare(&assigned, S("tiny!")), Is.LessThan(0));
+            Module1.DestructString(&inline15); Module1.DestructString(&heap16); Module1.DestructString(&copy); Module1.DestructString(&assigned);
         }
 
         [Test]
         public void AppendsOfTheirOwnElementsSurviveGrowth()
         {
             std.ds doubles;
-            Module1.bem(&doubles);
+            Module1.ConstructVector(&doubles);
             double ten = 10, twenty = 20;
-            Module1.bep(&doubles, &ten);
-            Module1.bep(&doubles, &twenty);
+            Module1.PushBack(&doubles, &ten);
+            Module1.PushBack(&doubles, &twenty);
             for (int i = 0; i < 6; i++)
             {
-                Module1.bep(&doubles, doubles.first + i % 2);
+                Module1.PushBack(&doubles, doubles.first + i % 2);
             }
             CollectionAssert.AreEqual(new double[] { 10, 20, 10, 20, 10, 20, 10, 20 },
                 new[] { doubles.first[0], doubles.first[1], doubles.first[2], doubles.first[3], doubles.first[4], doubles.first[5], doubles.first[6], doubles.first[7] });
             Assert.AreEqual(8u, Module1.Size(&doubles), "eight elements in storage for nine");
-            Module1.ben(&doubles);
+            Module1.DestructVector(&doubles);
 
             std.cj ints;
-            Module1.bfa(&ints);
+            Module1.ConstructVector(&ints);
             int seven = 7;
-            Module1.bfb(&ints, &seven);
+            Module1.PushBack(&ints, &seven);
             for (int i = 0; i < 5; i++)
             {
                 int* first = (int*)*(int*)&ints;
-                Module1.bfb(&ints, first + i);
+                Module1.PushBack(&ints, first + i);
             }
             Assert.AreEqual(6, (*((int*)&ints + 1) - *(int*)&ints) / 4);
             Assert.AreEqual(7, ((int*)*(int*)&ints)[5]);
-            Module1.bfb(&ints, &seven);
+            Module1.PushBack(&ints, &seven);
             Assert.AreEqual(7u, Module1.Size(&ints), "seven elements in storage for nine");
-            Module1.bfc(&ints);
+            Module1.DestructVector(&ints);
 
-            // bey moves its element in (through bfl): the source is left empty.
+            // PushBack moves its element in (through AssignRv): the source is left empty.
             std.ck strings;
-            Module1.bex(&strings);
+            Module1.ConstructVector(&strings);
             std.bu longText;
-            Module1.bdu(&longText, S("a string longer than sixteen"));
-            Module1.bey(&strings, &longText);
+            Module1.ConstructString(&longText, S("a string longer than sixteen"));
+            Module1.PushBack(&strings, &longText);
             Assert.AreEqual("", Text(&longText));
             for (int i = 0; i < 4; i++)
             {
-                Module1.bey(&strings, (std.bu*)*(int*)&strings + i);
+                Module1.PushBack(&strings, (std.bu*)*(int*)&strings + i);
             }
             Assert.AreEqual(5, (*((int*)&strings + 1) - *(int*)&strings) / 24);
             Assert.AreEqual(5u, Module1.Size(&strings), "five elements in storage for six");
@@ -92,21 +92,21 @@ namespace Tests
             {
                 Assert.AreEqual(i == 4 ? "a string longer than sixteen" : "", Text((std.bu*)*(int*)&strings + i));
             }
-            Module1.bdw(&longText);
-            Module1.bez(&strings);
+            Module1.DestructString(&longText);
+            Module1.DestructVector(&strings);
         }
 
         [Test]
         public void NewListStartsEmptyWithItsSentinel()
         {
             std.nq list;
-            Module1.bxf(&list);
+            Module1.ConstructList(&list);
             int head = *(int*)&list;
             Assert.AreNotEqual(0, head);
             Assert.AreEqual(head, *(int*)head, "the sentinel's next is itself");
             Assert.AreEqual(head, *(int*)(head + 4), "the sentinel's previous is itself");
-            Assert.AreEqual(0u, Module1.bxj(&list));
-            Assert.IsTrue(Module1.bxk(&list));
+            Assert.AreEqual(0u, Module1.Size(&list));
+            Assert.IsTrue(Module1.Empty(&list));
             Module1.delete((void*)head);
         }
 
@@ -116,17 +116,17 @@ namespace Tests
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(Path.Combine(dir, "sub"));
             File.WriteAllText(Path.Combine(dir, "a.txt"), "");
-            DIR* d = Module1.brq(S(dir));
+            DIR* d = Module1.opendir(S(dir));
             Assert.IsTrue(d != null);
             var seen = new System.Collections.Generic.Dictionary<string, int>();
-            for (dirent* e = Module1.brr(d); e != null; e = Module1.brr(d))
+            for (dirent* e = Module1.readdir(d); e != null; e = Module1.readdir(d))
             {
                 string name = new string((sbyte*)e);
                 Assert.AreEqual(name.Length, *(int*)((byte*)e + 264));
                 seen[name] = *(int*)((byte*)e + 268);
             }
-            Assert.IsTrue(Module1.brr(d) == null, "the end stays the end");
-            Assert.AreEqual(0, Module1.brs(d));
+            Assert.IsTrue(Module1.readdir(d) == null, "the end stays the end");
+            Assert.AreEqual(0, Module1.closedir(d));
             Assert.AreEqual(32768, seen["a.txt"]);
             Assert.AreEqual(16384, seen["sub"]);
             Assert.AreEqual(16384, seen["."]);
@@ -136,23 +136,23 @@ namespace Tests
         [Test]
         public void FolderErrors()
         {
-            Assert.IsTrue(Module1.brq(null) == null);
-            Assert.IsTrue(Module1.brq(S(new string('a', 257))) == null, "257 + 3 reaches the 260 limit");
-            Assert.IsTrue(Module1.brq(S("/no/such/folder")) == null);
-            Assert.IsTrue(Module1.brr(null) == null);
-            Assert.AreEqual(-1, Module1.brs(null));
+            Assert.IsTrue(Module1.opendir(null) == null);
+            Assert.IsTrue(Module1.opendir(S(new string('a', 257))) == null, "257 + 3 reaches the 260 limit");
+            Assert.IsTrue(Module1.opendir(S("/no/such/folder")) == null);
+            Assert.IsTrue(Module1.readdir(null) == null);
+            Assert.AreEqual(-1, Module1.closedir(null));
         }
 
         [Test]
         public void BytesCompareUnsignedLikeMemcmp()
         {
-            Assert.AreEqual(0, Module1.bqy(S("abc"), S("abd"), 0));
-            Assert.AreEqual(0, Module1.bqy(S("abc"), S("abd"), 2));
-            Assert.AreEqual(-1, Module1.bqy(S("abc"), S("abd"), 3));
-            Assert.AreEqual(1, Module1.bqy(S("abd"), S("abc"), 3));
-            Assert.AreEqual(-1, Module1.bqy(S("a"), S("b"), 1));
+            Assert.AreEqual(0, Module1.Compare(S("abc"), S("abd"), 0));
+            Assert.AreEqual(0, Module1.Compare(S("abc"), S("abd"), 2));
+            Assert.AreEqual(-1, Module1.Compare(S("abc"), S("abd"), 3));
+            Assert.AreEqual(1, Module1.Compare(S("abd"), S("abc"), 3));
+            Assert.AreEqual(-1, Module1.Compare(S("a"), S("b"), 1));
             sbyte high = unchecked((sbyte)0x80), low = 1;
-            Assert.AreEqual(1, Module1.bqy(&high, &low, 1));
+            Assert.AreEqual(1, Module1.Compare(&high, &low, 1));
         }
 
         [Test]
@@ -161,7 +161,7 @@ namespace Tests
             int[] values = { 3, 5, 7, 1, 4, 4, -2 };
             fixed (int* v = values)
             {
-                Module1.fjd(v, v + values.Length, null);
+                Module1.InsertionSort1(v, v + values.Length, null);
             }
             CollectionAssert.AreEqual(new[] { -2, 1, 3, 4, 4, 5, 7 }, values);
         }

@@ -27,7 +27,7 @@ namespace MET_PRINENIX_FORM
         internal readonly Button clearButton = new Button { Left = 590, Top = 38, Text = "Clear" };
         internal readonly ZedGraphControl graph = new ZedGraphControl { Left = 220, Top = 70, Width = 560, Height = 390 };
         private CMET_PRINENIX_Engine* engine = Module1.CreateEngine();
-        private Mass_Trace* trace = Module1.bds((Mass_Trace*)Module1.@new(32u));
+        private Mass_Trace* trace = Module1.ConstructMassTrace((Mass_Trace*)Module1.@new(32u));
         private string folder;
 
         internal MainForm()
@@ -66,7 +66,7 @@ namespace MET_PRINENIX_FORM
                 return;
             }
             IntPtr name = Marshal.StringToHGlobalAnsi(path);
-            DIR* dir = Module1.brq((sbyte*)name);
+            DIR* dir = Module1.opendir((sbyte*)name);
             Marshal.FreeHGlobal(name);
             if (dir == null)
             {
@@ -74,7 +74,7 @@ namespace MET_PRINENIX_FORM
                 return;
             }
             fileList.Items.Clear();
-            for (dirent* entry = Module1.brr(dir); entry != null; entry = Module1.brr(dir))
+            for (dirent* entry = Module1.readdir(dir); entry != null; entry = Module1.readdir(dir))
             {
                 // Type 32768 (S_IFREG) marks a regular file.
                 if (*(int*)((byte*)entry + 268) == 32768)
@@ -82,7 +82,7 @@ namespace MET_PRINENIX_FORM
                     fileList.Items.Add(new string((sbyte*)entry));
                 }
             }
-            Module1.brs(dir);
+            Module1.closedir(dir);
             folder = path;
         }
 
@@ -116,15 +116,15 @@ namespace MET_PRINENIX_FORM
                 Show("Enter a number for the m/z and for the tolerance.");
                 return;
             }
-            if (Module1.bxb((std.nr*)((byte*)engine + 204)) == 0u)
+            if (Module1.Size((std.nr*)((byte*)engine + 204)) == 0u)
             {
                 Show("Open a sample first.");
                 return;
             }
-            Module1.bup(engine, mz, tolerance, tolerance, ppmButton.Checked, trace);
+            Module1.ExtractEic(engine, mz, tolerance, tolerance, ppmButton.Checked, trace);
             PointPairList points = new PointPairList();
-            Data_Point* point = Module1.bvv(&trace->Chromatogram_Peak_Indexes);
-            for (uint i = 0; i < Module1.bec(&trace->Chromatogram_Peak_Indexes); i++)
+            Data_Point* point = Module1.Data(&trace->Chromatogram_Peak_Indexes);
+            for (uint i = 0; i < Module1.Size(&trace->Chromatogram_Peak_Indexes); i++)
             {
                 points.Add(point[i].rt, point[i].intensity);
             }
@@ -137,7 +137,7 @@ namespace MET_PRINENIX_FORM
         /// <summary>Empties the engine and the plot; choosing a file loads it again.</summary>
         private void Clear()
         {
-            Module1.btu(engine);
+            Module1.ReleaseBuffers(engine);
             fileList.ClearSelected();
             graph.GraphPane.CurveList.Clear();
             graph.Invalidate();
@@ -147,9 +147,9 @@ namespace MET_PRINENIX_FORM
         {
             if (engine != null)
             {
-                Module1.bdr(engine, 1u);
+                Module1.ScalarDeletingDestructor(engine, 1u);
                 engine = null;
-                Module1.bdt(trace);
+                Module1.DestructMassTrace(trace);
                 Module1.delete(trace);
             }
             base.Dispose(disposing);

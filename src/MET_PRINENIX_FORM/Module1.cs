@@ -4,24 +4,24 @@ using ZedGraph;
 
     unsafe partial class Module1
     {
-        internal static void bqm(std.eo* self, Data_Point* _Ptr)
+        internal static void DestroyElement(std.eo* self, Data_Point* _Ptr)
         {
         }
-        internal static void bqn(std.er* self, Chromatogram_Peak_Group_Identify_Align* _Ptr)
+        internal static void DestroyElement(std.er* self, Chromatogram_Peak_Group_Identify_Align* _Ptr)
         {
-            bqt(_Ptr);
+            DestructChromatogramPeakGroupIdentifyAlign(_Ptr);
         }
-        internal static void bqo(std.ey* self, std.bu* _Ptr)
+        internal static void DestroyElement(std.ey* self, std.bu* _Ptr)
         {
-            bfq(_Ptr, true, 0u);
+            Tidy(_Ptr, true, 0u);
         }
         /// <summary>
         /// Destructor entry point. Bit 0 of flags also frees the object's memory, and the pointer
         /// is returned either way.
         /// </summary>
-        internal static void* bqq(Chromatogram_Peak_Group_Identify_Align* self, uint flags)
+        internal static void* ScalarDeletingDestructor(Chromatogram_Peak_Group_Identify_Align* self, uint flags)
         {
-            bqt(self);
+            DestructChromatogramPeakGroupIdentifyAlign(self);
             if ((flags & 1u) != 0u)
             {
                 delete(self);
@@ -31,9 +31,9 @@ using ZedGraph;
         /// <summary>
         /// The same destroy-then-optionally-free pattern for a string.
         /// </summary>
-        internal static void* bqr(std.bu* self, uint flags)
+        internal static void* ScalarDeletingDestructor(std.bu* self, uint flags)
         {
-            bfq(self, true, 0u);
+            Tidy(self, true, 0u);
             if ((flags & 1u) != 0u)
             {
                 delete(self);
@@ -44,7 +44,7 @@ using ZedGraph;
         /// Copy-constructs a string in place at _Ptr. Size and capacity are zeroed first so the
         /// init call below starts from an empty small buffer before the copy.
         /// </summary>
-        internal static void bqv(std.ey* self, std.bu* _Ptr, std.bu* _Val)
+        internal static void ConstructValue(std.ey* self, std.bu* _Ptr, std.bu* _Val)
         {
             std.bu* block = _Ptr;
             bool done = false;
@@ -54,8 +54,8 @@ using ZedGraph;
                 {
                     *(int*)((ulong)(long)_Ptr + (ulong)16L) = 0;
                     *(int*)((ulong)(long)_Ptr + (ulong)20L) = 0;
-                    bfq(_Ptr, false, 0u);
-                    bfm(_Ptr, _Val, 0u, uint.MaxValue);
+                    Tidy(_Ptr, false, 0u);
+                    Assign(_Ptr, _Val, 0u, uint.MaxValue);
                 }
                 done = true;
             }
@@ -69,14 +69,14 @@ using ZedGraph;
                 }
             }
         }
-        internal static void bqw(std.fd* self, int* _Ptr, int* _Val)
+        internal static void ConstructValue(std.fd* self, int* _Ptr, int* _Val)
         {
             if (_Ptr != null)
             {
                 *_Ptr = *_Val;
             }
         }
-        internal static void bqx(std.fd* self, int* _Ptr)
+        internal static void DestroyElement(std.fd* self, int* _Ptr)
         {
         }
         internal static sbyte* strchr(sbyte* _Str, int _Ch)
@@ -89,7 +89,7 @@ using ZedGraph;
         /// Later pairs are read through one fixed offset between the two buffers, so both advance
         /// together.
         /// </summary>
-        internal static int bqy(sbyte* _First1, sbyte* _First2, uint _Count)
+        internal static int Compare(sbyte* _First1, sbyte* _First2, uint _Count)
         {
             int result;
             if (_Count == 0u)
@@ -135,27 +135,27 @@ using ZedGraph;
             return result;
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool bra(sbyte* _Left, sbyte* _Right)
+        internal static bool Eq(sbyte* _Left, sbyte* _Right)
         {
             return (*_Left == *_Right) ? true : false;
         }
-        internal static sbyte brb(int* _Meta)
+        internal static sbyte ToCharType(int* _Meta)
         {
             return (sbyte)(*_Meta);
         }
-        internal static int brc(sbyte* _Ch)
+        internal static int ToIntType(sbyte* _Ch)
         {
             return (int)(*(byte*)_Ch);
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool brd(int* _Left, int* _Right)
+        internal static bool EqIntType(int* _Left, int* _Right)
         {
             return (*_Left == *_Right) ? true : false;
         }
         /// <summary>
         /// Maps the end-of-file marker -1 to 0, and passes any other value through.
         /// </summary>
-        internal static int bre(int* _Meta)
+        internal static int NotEof(int* _Meta)
         {
             int value = *_Meta;
             int result;
@@ -172,32 +172,32 @@ using ZedGraph;
         /// <summary>
         /// The end-of-file marker used by the character-traits helpers.
         /// </summary>
-        internal static int brf()
+        internal static int Eof()
         {
             return -1;
         }
-        internal static std._Container_base0* brg(std._Iterator_base0* self)
+        internal static std._Container_base0* Getcont(std._Iterator_base0* self)
         {
             return null;
         }
         /// <summary>
         /// Stores the global locale implementation in the locale object.
         /// </summary>
-        internal static std.locale* bcd(std.locale* self)
+        internal static std.locale* ConstructLocale(std.locale* self)
         {
-            *(int*)self = (int)gff(true);
+            *(int*)self = (int)Init(true);
             return self;
         }
-        internal static void brk(std.cc.sentry* self)
+        internal static void DestructSentry(std.cc.sentry* self)
         {
-            bvf((std.cc._Sentry_base*)self);
+            DestructSentryBase((std.cc._Sentry_base*)self);
         }
         /// <summary>
         /// Reads one byte. It returns false on end of file or error, and then *_Byte is left
         /// unchanged.
         /// </summary>
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool brn(sbyte* _Byte, _iobuf* _File)
+        internal static bool Fgetc(sbyte* _Byte, _iobuf* _File)
         {
             int ch = fgetc(_File);
             bool result;
@@ -213,7 +213,7 @@ using ZedGraph;
             return result;
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool bro(sbyte _Byte, _iobuf* _File)
+        internal static bool Fputc(sbyte _Byte, _iobuf* _File)
         {
             int result;
             if (fputc((int)_Byte, _File) == -1)
@@ -230,7 +230,7 @@ using ZedGraph;
         /// Pushes a byte back onto the stream. It reports false when ungetc fails.
         /// </summary>
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool brp(sbyte* _Byte, _iobuf* _File)
+        internal static bool Ungetc(sbyte* _Byte, _iobuf* _File)
         {
             int result;
             if (ungetc((int)(*(byte*)_Byte), _File) == -1)
@@ -248,7 +248,7 @@ using ZedGraph;
         {
             return MessageBoxW(hWnd, lpText, lpCaption, uType);
         }
-        internal static DIR* brq(sbyte* dirname)
+        internal static DIR* opendir(sbyte* dirname)
         {
             if (dirname == null)
             {
@@ -317,7 +317,7 @@ using ZedGraph;
             }
             return dir;
         }
-        internal static unsafe dirent* brr(DIR* dirp)
+        internal static unsafe dirent* readdir(DIR* dirp)
         {
             if (dirp == null)
             {
@@ -377,7 +377,7 @@ using ZedGraph;
             return entry;
         }
 
-        internal static int brs(DIR* dirp)
+        internal static int closedir(DIR* dirp)
         {
             int result;
             if (dirp == null)
@@ -401,63 +401,63 @@ using ZedGraph;
             }
             return result;
         }
-        internal static sbyte* brt(CppSQLite3Buffer* self)
+        internal static sbyte* GetText(CppSQLite3Buffer* self)
         {
             return (sbyte*)(*(int*)((IntPtr)((void*)self)));
         }
-        internal static int bru(tm* _Tm, long* _Time)
+        internal static int localtime_s(tm* _Tm, long* _Time)
         {
             return (int)_localtime64_s(_Tm, _Time);
         }
-        internal static long brv(long* _Time)
+        internal static long time(long* _Time)
         {
             return _time64(_Time);
         }
 
-        internal static void brw(std.ni* self)
+        internal static void VbaseDestructor(std.ni* self)
         {
             std.ni* list = (std.ni*)((ulong)(long)self + (ulong)112L);
-            bzg(list);
-            gdm((std.da*)list);
+            DestructFstream(list);
+            DestructIos((std.da*)list);
         }
-        internal static void brx(std.nj* self)
+        internal static void VbaseDestructor(std.nj* self)
         {
             std.nj* list = (std.nj*)((ulong)(long)self + (ulong)104L);
-            bzv(list);
-            gdm((std.da*)list);
+            DestructIfstream(list);
+            DestructIos((std.da*)list);
         }
         /// <summary>
         /// Puts the embedded string into the empty small-buffer state. Size and capacity must be
         /// zeroed before the init call.
         /// </summary>
-        internal static adduct_configure_node* bry(adduct_configure_node* self)
+        internal static adduct_configure_node* ConstructAdductConfigureNode(adduct_configure_node* self)
         {
             *(int*)((ulong)(long)self + 16UL) = 0;
             *(int*)((ulong)(long)self + 20UL) = 0;
-            bfq((std.bu*)self, false, 0u);
+            Tidy((std.bu*)self, false, 0u);
             return self;
         }
-        internal static void brz(adduct_configure_node* self)
+        internal static void DestructAdductConfigureNode(adduct_configure_node* self)
         {
-            bfq((std.bu*)self, true, 0u);
+            Tidy((std.bu*)self, true, 0u);
         }
-        internal static void bsc(std.nn* self)
+        internal static void VbaseDestructor(std.nn* self)
         {
             std.nn* list = (std.nn*)((ulong)(long)self + (ulong)96L);
-            can(list);
-            gdm((std.da*)list);
+            DestructOfstream(list);
+            DestructIos((std.da*)list);
         }
         /// <summary>
         /// Member-wise assignment of a mass trace: a double, two ints, then the point vector at
         /// offset 16, which is copied by its own assignment.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe Mass_Trace* bds(Mass_Trace* self, Mass_Trace* other)
+        internal static unsafe Mass_Trace* ConstructMassTrace(Mass_Trace* self, Mass_Trace* other)
         {
             *(double*)((ulong)(long)self) = *(double*)other;
             *(int*)((ulong)(long)self + 8UL) = *(int*)((ulong)(long)other + 8UL);
             *(int*)((ulong)(long)self + 12UL) = *(int*)((ulong)(long)other + 12UL);
-            bea((std.dm*)((ulong)(long)self + 16UL), (std.dm*)((ulong)(long)other + 16UL));
+            ConstructVector((std.dm*)((ulong)(long)self + 16UL), (std.dm*)((ulong)(long)other + 16UL));
             return self;
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -493,54 +493,54 @@ using ZedGraph;
             }
             return result != 0;
         }
-        internal static void btb(Chromatogram_Peak_Group* self)
+        internal static void DestructChromatogramPeakGroup(Chromatogram_Peak_Group* self)
         {
-            bfx((std.dm*)self);
+            Tidy((std.dm*)self);
         }
         /// <summary>
         /// A vector is empty when its first, last and end pointers are all null. The same
         /// three-field layout appears in the other zeroing constructors here.
         /// </summary>
-        internal static Chromatogram_Peak_Group* btc(Chromatogram_Peak_Group* self)
+        internal static Chromatogram_Peak_Group* ConstructChromatogramPeakGroup(Chromatogram_Peak_Group* self)
         {
             *(int*)((ulong)(long)self) = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void btf(Peak_Branch* self)
+        internal static void DestructPeakBranch(Peak_Branch* self)
         {
-            ciq((std.oe*)self);
+            Tidy((std.oe*)self);
         }
-        internal static void btj(std.ny* self)
+        internal static void DestructPair(std.ny* self)
         {
-            ciq((std.oe*)((ulong)(long)self + 4UL));
+            Tidy((std.oe*)((ulong)(long)self + 4UL));
         }
-        internal static Peak_Branch* btk(Peak_Branch* self)
+        internal static Peak_Branch* ConstructPeakBranch(Peak_Branch* self)
         {
             *(int*)((ulong)(long)self) = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static Chromatogram_Peak* btl(Chromatogram_Peak* self)
+        internal static Chromatogram_Peak* ConstructChromatogramPeak(Chromatogram_Peak* self)
         {
             *(int*)((ulong)(long)self) = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void btm(Chromatogram_Peak* self)
+        internal static void DestructChromatogramPeak(Chromatogram_Peak* self)
         {
-            bfx((std.dm*)self);
+            Tidy((std.dm*)self);
         }
         /// <summary>
         /// Assigns the point vector first, then copies the scalar fields at offsets 12-76 one by
         /// one.
         /// </summary>
-        internal static Chromatogram_Peak* btn(Chromatogram_Peak* self, Chromatogram_Peak* other)
+        internal static Chromatogram_Peak* Assign(Chromatogram_Peak* self, Chromatogram_Peak* other)
         {
-            bvs((std.dm*)self, (std.dm*)other);
+            Assign((std.dm*)self, (std.dm*)other);
             *(int*)((ulong)(long)self + 12UL) = *(int*)((ulong)(long)other + 12UL);
             *(int*)((ulong)(long)self + 16UL) = *(int*)((ulong)(long)other + 16UL);
             *(double*)((ulong)(long)self + 24UL) = *(double*)((ulong)(long)other + 24UL);
@@ -553,15 +553,15 @@ using ZedGraph;
             *(int*)((ulong)(long)self + 76UL) = *(int*)((ulong)(long)other + 76UL);
             return self;
         }
-        internal static void bto(std.nz* self)
+        internal static void DestructPair(std.nz* self)
         {
-            bgk((std.ds*)((ulong)(long)self + 4UL));
+            Tidy((std.ds*)((ulong)(long)self + 4UL));
         }
         /// <summary>
         /// Only the component vector at offset 8 is initialised. The first 8 bytes are left as they
         /// are.
         /// </summary>
-        internal static Sample_Group_Component* btp(Sample_Group_Component* self)
+        internal static Sample_Group_Component* ConstructSampleGroupComponent(Sample_Group_Component* self)
         {
             std.dn* components = (std.dn*)((ulong)(long)self + (ulong)8L);
             *(int*)((ulong)(long)components) = 0;
@@ -569,83 +569,83 @@ using ZedGraph;
             *(int*)((ulong)(long)components + 8UL) = 0;
             return self;
         }
-        internal static void btq(Sample_Group_Component* self)
+        internal static void DestructSampleGroupComponent(Sample_Group_Component* self)
         {
-            cjb((std.dn*)((ulong)(long)self + (ulong)8L));
+            Tidy((std.dn*)((ulong)(long)self + (ulong)8L));
         }
         /// <summary>
         /// Releases the seven engine buffers at offsets 176-200. Each slot is zeroed after release,
         /// so a second call skips it and releases nothing twice. The containers that follow are
         /// then emptied. The vectors are cleared but not shrunk.
         /// </summary>
-        internal static void btu(CMET_PRINENIX_Engine* self)
+        internal static void ReleaseBuffers(CMET_PRINENIX_Engine* self)
         {
             uint buffer1 = (uint)(*(int*)((System.IntPtr)self + 176));
             if (buffer1 != 0u)
             {
-                gcb(buffer1);
+                DeleteArray(buffer1);
                 *(int*)((System.IntPtr)self + 176) = 0;
             }
             uint buffer2 = (uint)(*(int*)((System.IntPtr)self + 180));
             if (buffer2 != 0u)
             {
-                gcb(buffer2);
+                DeleteArray(buffer2);
                 *(int*)((System.IntPtr)self + 180) = 0;
             }
             uint buffer3 = (uint)(*(int*)((System.IntPtr)self + 184));
             if (buffer3 != 0u)
             {
-                gcb(buffer3);
+                DeleteArray(buffer3);
                 *(int*)((System.IntPtr)self + 184) = 0;
             }
             uint buffer4 = (uint)(*(int*)((System.IntPtr)self + 188));
             if (buffer4 != 0u)
             { 
-            gcb(buffer4); *(int*)((IntPtr)self + 188) = 0;
+            DeleteArray(buffer4); *(int*)((IntPtr)self + 188) = 0;
             }
             uint buffer5 = (uint)(*(int*)((System.IntPtr)self + 192));
             if (buffer5 != 0u)
             { 
-            gcb(buffer5); *(int*)((IntPtr)self + 192) = 0;
+            DeleteArray(buffer5); *(int*)((IntPtr)self + 192) = 0;
             }
             uint buffer6 = (uint)(*(int*)((System.IntPtr)self + 196));
             if (buffer6 != 0u)
             {
-                gcb(buffer6);
+                DeleteArray(buffer6);
                 *(int*)((System.IntPtr)self + 196) = 0;
             }
             uint buffer7 = (uint)(*(int*)((System.IntPtr)self + 200));
             if (buffer7 != 0u)
             {
-                gcb(buffer7);
+                DeleteArray(buffer7);
                 *(int*)((System.IntPtr)self + 200) = 0;
             }
-            bxe((std.nr*)((System.IntPtr)self + 204));
-            bxq((std.nq*)((System.IntPtr)self + 216));
+            Clear((std.nr*)((System.IntPtr)self + 204));
+            Clear((std.nq*)((System.IntPtr)self + 216));
             std.nm* vectorA = (std.nm*)((System.IntPtr)self + 224);
-            gbz((std._Container_base0*)vectorA);
+            OrphanAll((std._Container_base0*)vectorA);
             // Destroys the elements and then resets the end pointer to the start. Capacity stays
             // allocated for reuse.
-            cku((std.nm*)vectorA, *(int*)vectorA, *(int*)((System.IntPtr)vectorA + 4));
+            Destroy((std.nm*)vectorA, *(int*)vectorA, *(int*)((System.IntPtr)vectorA + 4));
             *(int*)((System.IntPtr)vectorA + 4) = *(int*)vectorA;
             std.no* vectorB = (std.no*)((System.IntPtr)self + 236);
-            gbz((std._Container_base0*)vectorB);
-            clf((std.no*)vectorB, *(int*)vectorB, *(int*)((System.IntPtr)vectorB + 4));
+            OrphanAll((std._Container_base0*)vectorB);
+            Destroy((std.no*)vectorB, *(int*)vectorB, *(int*)((System.IntPtr)vectorB + 4));
             *(int*)((System.IntPtr)vectorB + 4) = *(int*)vectorB;
             std.dr* vectorC = (std.dr*)((System.IntPtr)self + 248);
-            gbz((std._Container_base0*)vectorC);
-            bio((std.dr*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)((System.IntPtr)vectorC + 4));
+            OrphanAll((std._Container_base0*)vectorC);
+            DestroyRange((std.dr*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)((System.IntPtr)vectorC + 4));
             *(int*)((System.IntPtr)vectorC + 4) = *(int*)vectorC;
-            bza((std.ds*)((System.IntPtr)self + 476));
-            bza((std.ds*)((System.IntPtr)self + 488));
-            bze((std.dt*)((System.IntPtr)self + 500));
+            Clear((std.ds*)((System.IntPtr)self + 476));
+            Clear((std.ds*)((System.IntPtr)self + 488));
+            Clear((std.dt*)((System.IntPtr)self + 500));
         }
         /// <summary>
-        /// Passes the engine's bin range and buffers to the binning routine. Note the order: the
+        /// Passes the engine's ResetVectorValue range and buffers to the binning routine. Note the order: the
         /// third handle comes from offset 188 and the fourth from 184. Keep this order if the
         /// buffers are rearranged.
         /// </summary>
-        internal static void bup(CMET_PRINENIX_Engine* self, double mass_bin, double ppm, double bin_size, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool PPM_DA, Mass_Trace* EIC_extracted)
+        internal static void ExtractEic(CMET_PRINENIX_Engine* self, double mass_bin, double ppm, double bin_size, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool PPM_DA, Mass_Trace* EIC_extracted)
         {
             uint bin_start = (uint)(*(int*)((System.IntPtr)self + 168));
             uint size = (uint)(*(int*)((System.IntPtr)self + 172));
@@ -668,7 +668,7 @@ using ZedGraph;
         /// Assigns a zero-terminated string. Its length is measured here, and an empty string gives
         /// length 0.
         /// </summary>
-        internal static std.bu* bdv(std.bu* self, sbyte* _Ptr)
+        internal static std.bu* CopyAssign(std.bu* self, sbyte* _Ptr)
         {
             uint length;
             if (*_Ptr == 0)
@@ -684,18 +684,18 @@ using ZedGraph;
                 } while (*end != 0);
                 length = (uint)((int)((ulong)end - (ulong)_Ptr));
             }
-            return bfm(self, _Ptr, length);
+            return Assign(self, _Ptr, length);
         }
-        internal static uint bur(std.bu* self)
+        internal static uint Size(std.bu* self)
         {
             return (uint)(*(int*)((ulong)(long)self + 16UL));
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool bus(std.bu* self)
+        internal static bool Empty(std.bu* self)
         {
             return (*(int*)((ulong)(long)self + 16UL) == 0) ? true : false;
         }
-        internal static uint but(std.bu* self, sbyte* _Ptr, uint _Off)
+        internal static uint Find(std.bu* self, sbyte* _Ptr, uint _Off)
         {
             uint length;
             if (*_Ptr == 0)
@@ -711,9 +711,9 @@ using ZedGraph;
                 } while (*end != 0);
                 length = (uint)((int)((ulong)end - (ulong)_Ptr));
             }
-            return but(self, _Ptr, _Off, length);
+            return Find(self, _Ptr, _Off, length);
         }
-        internal static uint buu(std.bu* self, sbyte* _Ptr, uint _Off)
+        internal static uint Rfind(std.bu* self, sbyte* _Ptr, uint _Off)
         {
             uint length;
             if (*_Ptr == 0)
@@ -729,13 +729,13 @@ using ZedGraph;
                 } while (*end != 0);
                 length = (uint)((int)((ulong)end - (ulong)_Ptr));
             }
-            return buu(self, _Ptr, _Off, length);
+            return Rfind(self, _Ptr, _Off, length);
         }
         /// <summary>
         /// Compares this whole string with _Right. A capacity of 16 or more means the characters
         /// live on the heap behind the first field. Otherwise they sit inline in the object.
         /// </summary>
-        internal static int buw(std.bu* self, std.bu* _Right)
+        internal static int Compare(std.bu* self, std.bu* _Right)
         {
             uint length = (uint)(*(int*)((ulong)(long)_Right + 16UL));
             sbyte* data;
@@ -747,9 +747,9 @@ using ZedGraph;
             {
                 data = (sbyte*)_Right;
             }
-            return buw(self, 0u, (uint)(*(int*)((ulong)(long)self + 16UL)), data, length);
+            return Compare(self, 0u, (uint)(*(int*)((ulong)(long)self + 16UL)), data, length);
         }
-        internal static int buw(std.bu* self, sbyte* _Ptr)
+        internal static int Compare(std.bu* self, sbyte* _Ptr)
         {
             uint length;
             if (*_Ptr == 0)
@@ -765,7 +765,7 @@ using ZedGraph;
                 } while (*end != 0);
                 length = (uint)((int)((ulong)end - (ulong)_Ptr));
             }
-            return buw(self, 0u, (uint)(*(int*)((ulong)(long)self + 16UL)), _Ptr, length);
+            return Compare(self, 0u, (uint)(*(int*)((ulong)(long)self + 16UL)), _Ptr, length);
         }
         internal static sbyte buy(std.cu* self)
         {
@@ -775,28 +775,28 @@ using ZedGraph;
         {
             return *(sbyte*)((ulong)(long)self + 13UL);
         }
-        internal static std.al* bvj(std.al* self, std.bu* _Cont)
+        internal static std.al* ConstructBackInsertIterator(std.al* self, std.bu* _Cont)
         {
             *(int*)((ulong)(long)self) = (int)((ulong)(long)_Cont);
             return self;
         }
-        internal static std.od* bvk(std.od* self)
+        internal static std.od* ConstructVector(std.od* self)
         {
             *(int*)((ulong)(long)self) = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void bvl(std.od* self)
+        internal static void DestructVector(std.od* self)
         {
-            chw(self);
+            Tidy(self);
         }
-        internal static std.lr* bvm(std.od* self, std.lr* dest)
+        internal static std.lr* Begin(std.od* self, std.lr* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
             return dest;
         }
-        internal static std.lr* bvn(std.od* self, std.lr* dest)
+        internal static std.lr* End(std.od* self, std.lr* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -804,7 +804,7 @@ using ZedGraph;
         /// <summary>
         /// The byte span is shifted right by 2 to give the count of 4-byte floats.
         /// </summary>
-        internal static uint bvo(std.od* self)
+        internal static uint Size(std.od* self)
         {
             return (uint)(*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self) >> 2);
         }
@@ -813,7 +813,7 @@ using ZedGraph;
         /// move the buffer out from under it. So its index is taken first and the source is
         /// re-derived after any growth.
         /// </summary>
-        internal static void bvq(std.od* self, float* _Val)
+        internal static void PushBack(std.od* self, float* _Val)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             int inside;
@@ -839,7 +839,7 @@ using ZedGraph;
                 // grows by at least one before the write.
                 if ((int)last == *(int*)((ulong)(long)self + 8UL))
                 {
-                    chv(self, 1u);
+                    Reserve(self, 1u);
                 }
                 float* source = (float*)(index * 4L + *(int*)((ulong)(long)self));
                 slot = (float*)(*(int*)((ulong)(long)self + 4UL));
@@ -866,7 +866,7 @@ using ZedGraph;
 
             if ((int)last == *(int*)((ulong)(long)self + 8UL))
             {
-                chv(self, 1u);
+                Reserve(self, 1u);
             }
             slot = (float*)(*(int*)((ulong)(long)self + 4UL));
             if (slot != null)
@@ -875,24 +875,24 @@ using ZedGraph;
             }
             *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + 4;
         }
-        internal static void bvr(std.od* self)
+        internal static void Clear(std.od* self)
         {
-            gbz((std._Container_base0*)self);
+            OrphanAll((std._Container_base0*)self);
             *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self);
         }
 
-        internal static std.lp* bvt(std.dm* self, std.lp* dest)
+        internal static std.lp* Begin(std.dm* self, std.lp* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
             return dest;
         }
-        internal static std.lp* bvu(std.dm* self, std.lp* dest)
+        internal static std.lp* End(std.dm* self, std.lp* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
             return dest;
         }
 
-        internal static Data_Point* bvv(std.dm* self)
+        internal static Data_Point* Data(std.dm* self)
         {
             return (Data_Point*)(*(int*)((ulong)(long)self));
         }
@@ -900,7 +900,7 @@ using ZedGraph;
         /// <summary>
         /// Drops the last 32-byte point without destroying it. An empty vector is left alone.
         /// </summary>
-        internal static void bvy(std.dm* self)
+        internal static void PopBack(std.dm* self)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             if ((int)last != *(int*)self)
@@ -910,28 +910,28 @@ using ZedGraph;
 
         }
 
-        internal static void bvz(std.dm* self, uint _Count, Data_Point* _Val)
+        internal static void Assign(std.dm* self, uint _Count, Data_Point* _Val)
         {
-            Module1.cig(self, _Count, _Val);
+            Module1.AssignN(self, _Count, _Val);
         }
 
-        internal static std.oe* bwa(std.oe* self)
+        internal static std.oe* ConstructVector(std.oe* self)
         {
             *(int*)((ulong)(long)self) = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void bwb(std.oe* self)
+        internal static void DestructVector(std.oe* self)
         {
-            ciq(self);
+            Tidy(self);
         }
-        internal static std.of* bwc(std.oe* self, std.of* dest)
+        internal static std.of* Begin(std.oe* self, std.of* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
             return dest;
         }
-        internal static std.of* bwd(std.oe* self, std.of* dest)
+        internal static std.of* End(std.oe* self, std.of* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -939,83 +939,83 @@ using ZedGraph;
         /// <summary>
         /// The count of 24-byte branch records.
         /// </summary>
-        internal static uint bwe(std.oe* self)
+        internal static uint Size(std.oe* self)
         {
             return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 24L);
         }
-        internal static std.dn* bwh(std.dn* self)
+        internal static std.dn* ConstructVector(std.dn* self)
         {
             *(uint*)((ulong)(long)self) = 0u;
             *(uint*)((ulong)(long)self + 4UL) = 0u;
             *(uint*)((ulong)(long)self + 8UL) = 0u;
             return self;
         }
-        internal static void bwi(std.dn* self)
+        internal static void DestructVector(std.dn* self)
         {
-            cjb(self);
+            Tidy(self);
         }
-        internal static std.mf* bwk(std.dn* self, std.mf* dest)
+        internal static std.mf* Begin(std.dn* self, std.mf* dest)
         {
             *(uint*)((ulong)(long)dest) = *(uint*)((ulong)(long)self);
             return dest;
         }
-        internal static std.mf* bwl(std.dn* self, std.mf* dest)
+        internal static std.mf* End(std.dn* self, std.mf* dest)
         {
             *(uint*)((ulong)(long)dest) = *(uint*)((ulong)(long)self + 4UL);
             return dest;
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool bwm(std.dn* self)
+        internal static bool Empty(std.dn* self)
         {
             return (*(int*)((ulong)(long)self) == *(int*)((ulong)(long)self + 4UL)) ? true : false;
         }
-        internal static void bwo(std.dn* self)
+        internal static void Clear(std.dn* self)
         {
-            gbz((std._Container_base0*)self);
+            OrphanAll((std._Container_base0*)self);
             *(uint*)((ulong)(long)self + 4UL) = *(uint*)((ulong)(long)self);
         }
-        internal static std.dp* bwp(std.dp* self)
+        internal static std.dp* ConstructVector(std.dp* self)
         {
             *(uint*)self = 0u;
             *(uint*)((ulong)(long)self + 4UL) = 0u;
             *(uint*)((ulong)(long)self + 8UL) = 0u;
             return self;
         }
-        internal static void bwq(std.dp* self)
+        internal static void DestructVector(std.dp* self)
         {
-            cjp(self);
+            Tidy(self);
         }
-        internal static std.dq* bws(std.dp* self, std.dq* dest)
+        internal static std.dq* End(std.dp* self, std.dq* dest)
         {
             *(uint*)((ulong)(long)dest) = *(uint*)((ulong)(long)self + 4UL);
             return dest;
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool bwt(std.dp* self)
+        internal static bool Empty(std.dp* self)
         {
             return (*(int*)((ulong)(long)self) == *(int*)((ulong)(long)self + 4UL)) ? true : false;
         }
-        internal static Library_Match_Item* bwu(std.dp* self)
+        internal static Library_Match_Item* Data(std.dp* self)
         {
             return (Library_Match_Item*)(*(int*)((ulong)(long)self));
         }
-        internal static std.nr* bwx(std.nr* self)
+        internal static std.nr* ConstructVector(std.nr* self)
         {
             *(uint*)self = 0u;
             *(uint*)((ulong)(long)self + 4UL) = 0u;
             *(uint*)((ulong)(long)self + 8UL) = 0u;
             return self;
         }
-        internal static void bwy(std.nr* self)
+        internal static void DestructVector(std.nr* self)
         {
-            cka(self);
+            Tidy(self);
         }
-        internal static std.og* bwz(std.nr* self, std.og* dest)
+        internal static std.og* Begin(std.nr* self, std.og* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
             return dest;
         }
-        internal static std.og* bxa(std.nr* self, std.og* dest)
+        internal static std.og* End(std.nr* self, std.og* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -1023,7 +1023,7 @@ using ZedGraph;
         /// <summary>
         /// The count of 48-byte scan records.
         /// </summary>
-        internal static uint bxb(std.nr* self)
+        internal static uint Size(std.nr* self)
         {
             return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 48L);
         }
@@ -1032,7 +1032,7 @@ using ZedGraph;
         /// through the scan copy routine. If that copy throws, the finally block releases the slot
         /// and the end pointer is not advanced.
         /// </summary>
-        internal static void bxd(std.nr* self, Spectrum_Scan* _Val)
+        internal static void PushBack(std.nr* self, Spectrum_Scan* _Val)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             int inside;
@@ -1054,7 +1054,7 @@ using ZedGraph;
                 long index = ((long)_Val - *(uint*)((ulong)(long)self)) / 48L;
                 if ((int)last == *(int*)((ulong)(long)self + 8UL))
                 {
-                    cjz(self, 1u);
+                    Reserve(self, 1u);
                 }
                 Spectrum_Scan* source = (Spectrum_Scan*)(index * 48L + *(int*)((ulong)(long)self));
                 Spectrum_Scan* slot = (Spectrum_Scan*)(*(int*)((ulong)(long)self + 4UL));
@@ -1064,7 +1064,7 @@ using ZedGraph;
                 {
                     if (slot != null)
                     {
-                        btd(slot, source);
+                        ConstructSpectrumScan(slot, source);
                     }
                     done = true;
                 }
@@ -1081,7 +1081,7 @@ using ZedGraph;
 
             if ((int)last == *(int*)((ulong)(long)self + 8UL))
             {
-                cjz(self, 1u);
+                Reserve(self, 1u);
             }
             Spectrum_Scan* newSlot = (Spectrum_Scan*)(*(int*)((ulong)(long)self + 4UL));
             block = newSlot;
@@ -1090,7 +1090,7 @@ using ZedGraph;
             {
                 if (newSlot != null)
                 {
-                    btd(newSlot, _Val);
+                    ConstructSpectrumScan(newSlot, _Val);
                 }
                 copied = true;
             }
@@ -1107,14 +1107,14 @@ using ZedGraph;
         /// Starts the list with its size at 0 and a freshly allocated sentinel head node. That node
         /// must exist before any insert.
         /// </summary>
-        internal static std.nq* bxf(std.nq* self)
+        internal static std.nq* ConstructList(std.nq* self)
         {
             *(int*)self = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
-            *(int*)self = (int)dnu((std.qm*)self, 0u, 0);
+            *(int*)self = (int)Buynode((std.qm*)self, 0u, 0);
             return self;
         }
-        internal static std.ls* bxi(std.nq* self, std.ls* dest)
+        internal static std.ls* End(std.nq* self, std.ls* dest)
         {
             *(int*)dest = *(int*)self;
             return dest;
@@ -1122,32 +1122,32 @@ using ZedGraph;
         /// <summary>
         /// The size is kept as a counter, not by walking the nodes.
         /// </summary>
-        internal static uint bxj(std.nq* self)
+        internal static uint Size(std.nq* self)
         {
             return (uint)(*(int*)((ulong)(long)self + 4UL));
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool bxk(std.nq* self)
+        internal static bool Empty(std.nq* self)
         {
             return (*(int*)((ulong)(long)self + 4UL) == 0) ? true : false;
         }
-        internal static std.nm* bxr(std.nm* self)
+        internal static std.nm* ConstructVector(std.nm* self)
         {
             *(int*)self = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void bxs(std.nm* self)
+        internal static void DestructVector(std.nm* self)
         {
-            ckx(self);
+            Tidy(self);
         }
-        internal static std.oh* bxt(std.nm* self, std.oh* dest)
+        internal static std.oh* Begin(std.nm* self, std.oh* dest)
         {
             *(int*)dest = *(int*)self;
             return dest;
         }
-        internal static std.oh* bxu(std.nm* self, std.oh* dest)
+        internal static std.oh* End(std.nm* self, std.oh* dest)
         {
             *(int*)dest = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -1155,19 +1155,19 @@ using ZedGraph;
         /// <summary>
         /// The count of 80-byte peak records.
         /// </summary>
-        internal static uint bxv(std.nm* self)
+        internal static uint Size(std.nm* self)
         {
             return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 80L);
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool bxw(std.nm* self)
+        internal static bool Empty(std.nm* self)
         {
             return (*(int*)((ulong)(long)self) == *(int*)((ulong)(long)self + 4UL)) ? true : false;
         }
         /// <summary>
         /// The same self-aliasing-safe append for 80-byte peak records.
         /// </summary>
-        internal static void bxz(std.nm* self, Chromatogram_Peak* _Val)
+        internal static void PushBack(std.nm* self, Chromatogram_Peak* _Val)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             int inside;
@@ -1191,7 +1191,7 @@ using ZedGraph;
                 long index = ((long)_Val - *(uint*)((ulong)(long)self)) / 80L;
                 if ((int)last == *(int*)((ulong)(long)self + 8UL))
                 {
-                    ckw(self, 1u);
+                    Reserve(self, 1u);
                 }
                 Chromatogram_Peak* source = (Chromatogram_Peak*)(index * 80L + *(int*)((ulong)(long)self));
                 Chromatogram_Peak* slot = (Chromatogram_Peak*)(*(int*)((ulong)(long)self + 4UL));
@@ -1201,7 +1201,7 @@ using ZedGraph;
                 {
                     if (slot != null)
                     {
-                        btl(slot, source);
+                        ConstructChromatogramPeak(slot, source);
                     }
                     done = true;
                 }
@@ -1217,7 +1217,7 @@ using ZedGraph;
             }
             if ((int)last == *(int*)((ulong)(long)self + 8UL))
             {
-                ckw(self, 1u);
+                Reserve(self, 1u);
             }
             Chromatogram_Peak* newSlot = (Chromatogram_Peak*)(*(int*)((ulong)(long)self + 4UL));
             block = newSlot;
@@ -1226,7 +1226,7 @@ using ZedGraph;
             {
                 if (newSlot != null)
                 {
-                    btl(newSlot, _Val);
+                    ConstructChromatogramPeak(newSlot, _Val);
                 }
                 copied = true;
             }
@@ -1243,42 +1243,42 @@ using ZedGraph;
         /// Removes the last peak, destroying it before shrinking. An empty vector is left
         /// untouched.
         /// </summary>
-        internal static void bya(std.nm* self)
+        internal static void PopBack(std.nm* self)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             if ((int)last != *(int*)self)
             {
                 Chromatogram_Peak* back = (Chromatogram_Peak*)(last - 80u);
-                btm(back);
+                DestructChromatogramPeak(back);
                 *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + -80;
             }
         }
         /// <summary>
         /// Destroys every peak, then sets the end pointer back to the start. Capacity is kept.
         /// </summary>
-        internal static void byc(std.nm* self)
+        internal static void Clear(std.nm* self)
         {
-            gbz((std._Container_base0*)self);
-            cku(self, *(int*)self, *(int*)((ulong)(long)self + 4UL));
+            OrphanAll((std._Container_base0*)self);
+            Destroy(self, *(int*)self, *(int*)((ulong)(long)self + 4UL));
             *(int*)((ulong)(long)self + 4UL) = *(int*)self;
         }
-        internal static std.no* byd(std.no* self)
+        internal static std.no* ConstructVector(std.no* self)
         {
             *(int*)self = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void bye(std.no* self)
+        internal static void DestructVector(std.no* self)
         {
-            cli(self);
+            Tidy(self);
         }
-        internal static std.mc* byf(std.no* self, std.mc* dest)
+        internal static std.mc* Begin(std.no* self, std.mc* dest)
         {
             *(int*)dest = *(int*)self;
             return dest;
         }
-        internal static std.mc* byg(std.no* self, std.mc* dest)
+        internal static std.mc* End(std.no* self, std.mc* dest)
         {
             *(int*)dest = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -1286,7 +1286,7 @@ using ZedGraph;
         /// <summary>
         /// The count of 88-byte records.
         /// </summary>
-        internal static uint byh(std.no* self)
+        internal static uint Size(std.no* self)
         {
             return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 88L);
         }
