@@ -18,7 +18,7 @@ using System.Runtime.InteropServices;
 /// The buffers come from NewArray and are released by ReleaseBuffers through DeleteArray. The containers: 204
 /// vector&lt;Spectrum_Scan&gt; (one record per scan), 216 a list, 224 vector&lt;Chromatogram_Peak&gt;,
 /// 236 vector&lt;Chromatogram_Peak_Group&gt;, 248 vector&lt;Chromatogram_Peak_Group_Identify_Align&gt;,
-/// 476 and 488 vector&lt;double&gt;, 500 vector&lt;mz_ratio&gt;.
+/// 476 and 488 vector&lt;double&gt;, 500 vector&lt;Detect_Compound_Identify_Item&gt;.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 512)] internal struct CMET_PRINENIX_Engine { }
 
@@ -35,14 +35,14 @@ internal unsafe partial class Module1
         {
             self[i] = 0;
         }
-        ConstructVector((std.nr*)(self + 204));
-        ConstructList((std.nq*)(self + 216));
-        ConstructVector((std.nm*)(self + 224));
-        ConstructVector((std.no*)(self + 236));
-        ConstructVector((std.dr*)(self + 248));
-        ConstructVector((std.ds*)(self + 476));
-        ConstructVector((std.ds*)(self + 488));
-        ConstructVector((std.dt*)(self + 500));
+        ConstructVector((std.vector_Spectrum_Scan*)(self + 204));
+        ConstructList((std.list_Mass_Trace*)(self + 216));
+        ConstructVector((std.vector_Chromatogram_Peak*)(self + 224));
+        ConstructVector((std.vector_Chromatogram_Peak_Group*)(self + 236));
+        ConstructVector((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self + 248));
+        ConstructVector((std.vector_double*)(self + 476));
+        ConstructVector((std.vector_double*)(self + 488));
+        ConstructVector((std.vector_Detect_Compound_Identify_Item*)(self + 500));
         return (CMET_PRINENIX_Engine*)self;
     }
 
@@ -53,14 +53,14 @@ internal unsafe partial class Module1
     internal static void DestructEngine(CMET_PRINENIX_Engine* self)
     {
         ReleaseBuffers(self);
-        DestructVector((std.nr*)((byte*)self + 204));
+        DestructVector((std.vector_Spectrum_Scan*)((byte*)self + 204));
         delete((void*)*(int*)((byte*)self + 216));
-        DestructVector((std.nm*)((byte*)self + 224));
-        DestructVector((std.no*)((byte*)self + 236));
-        DestructVector((std.dr*)((byte*)self + 248));
-        DestructVector((std.ds*)((byte*)self + 476));
-        DestructVector((std.ds*)((byte*)self + 488));
-        DestructVector((std.dt*)((byte*)self + 500));
+        DestructVector((std.vector_Chromatogram_Peak*)((byte*)self + 224));
+        DestructVector((std.vector_Chromatogram_Peak_Group*)((byte*)self + 236));
+        DestructVector((std.vector_Chromatogram_Peak_Group_Identify_Align*)((byte*)self + 248));
+        DestructVector((std.vector_double*)((byte*)self + 476));
+        DestructVector((std.vector_double*)((byte*)self + 488));
+        DestructVector((std.vector_Detect_Compound_Identify_Item*)((byte*)self + 500));
     }
 
     /// <summary>
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
             record.scan = number[s];
             record.point_start = start[s];
             record.point_count = size[s];
-            PushBack((std.nr*)(engine + 204), &record);
+            PushBack((std.vector_Spectrum_Scan*)(engine + 204), &record);
         }
         return scans;
     }
@@ -158,7 +158,7 @@ internal unsafe partial class Module1
         double* intensity = (double*)intensity_buffer;
         int* number = (int*)number_buffer;
         double tolerance = PPM_DA ? mass_bin * ppm / 1000000.0 : bin_size;
-        std.dm* trace = &EIC_extracted->Chromatogram_Peak_Indexes;
+        std.vector_Data_Point* trace = &EIC_extracted->Chromatogram_Peak_Indexes;
         Data_Point empty = default(Data_Point);
         Assign(trace, scan_end - scan_first, &empty);
         Data_Point* point = Data(trace);

@@ -4,7 +4,7 @@ internal partial class Module1 {
     /// element's address, 4 the address one past the last, and 8 the end of capacity, each as 32
     /// bits. Elements here are 88 bytes.
     /// </summary>
-    internal static unsafe void PushBack(std.no* self, Chromatogram_Peak_Group* _Val)
+    internal static unsafe void PushBack(std.vector_Chromatogram_Peak_Group* self, Chromatogram_Peak_Group* _Val)
      { // vector<Chromatogram_Peak_Group>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -23,7 +23,7 @@ internal partial class Module1 {
             // The storage is full when last has reached the capacity end, so Reserve is asked for room
             // for one more element before anything is written.
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.no*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Chromatogram_Peak_Group*)(self)),((uint)(1u)));
             // The source address is rebuilt from the index against the possibly new first, so the
             // copy reads the moved element.
             Chromatogram_Peak_Group* source = (Chromatogram_Peak_Group*)(index*88+*(int *)(((nint)self)));
@@ -46,7 +46,7 @@ internal partial class Module1 {
           } else {
             // _Val lies outside the list, so growing cannot move it and it is copied directly.
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.no*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Chromatogram_Peak_Group*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group* slot = (Chromatogram_Peak_Group*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
@@ -66,16 +66,16 @@ internal partial class Module1 {
     /// Empties the list. OrphanAll runs first, then Destroy receives the first and last addresses, then last
     /// is set back to first. The storage and the capacity at offset 8 stay as they were.
     /// </summary>
-    internal static unsafe void Clear(std.no* self)
+    internal static unsafe void Clear(std.vector_Chromatogram_Peak_Group* self)
      { // vector<Chromatogram_Peak_Group>::_Tidy
         OrphanAll(((std._Container_base0*)(self)));
-        Destroy(((std.no*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+        Destroy(((std.vector_Chromatogram_Peak_Group*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
     /// Copies the first-element address into the caller's iterator and returns that same iterator.
     /// </summary>
-    internal static unsafe std.eq* Begin(std.dr* self, std.eq* it)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* Begin(std.vector_Chromatogram_Peak_Group_Identify_Align* self, std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* it)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::begin
         *(int *)(it) = *(int *)(self);
         return it;
@@ -84,7 +84,7 @@ internal partial class Module1 {
     /// Follows the same append rules as the 88-byte list, with 168-byte elements. Reserve grows the
     /// storage and ConstructChromatogramPeakGroupIdentifyAlign copies.
     /// </summary>
-    internal static unsafe void PushBack(std.dr* self, Chromatogram_Peak_Group_Identify_Align* _Val)
+    internal static unsafe void PushBack(std.vector_Chromatogram_Peak_Group_Identify_Align* self, Chromatogram_Peak_Group_Identify_Align* _Val)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -98,7 +98,7 @@ internal partial class Module1 {
             // Example: _Val 336 bytes past first gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/168;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.dr*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Identify_Align* source = (Chromatogram_Peak_Group_Identify_Align*)(index*168+*(int *)(((nint)self)));
             Chromatogram_Peak_Group_Identify_Align* slot = (Chromatogram_Peak_Group_Identify_Align*)(*(int *)(((nint)self)+4));
             Chromatogram_Peak_Group_Identify_Align* guard = slot; // _Pnext_for_mutation
@@ -115,7 +115,7 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+168;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.dr*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Identify_Align* slot = (Chromatogram_Peak_Group_Identify_Align*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group_Identify_Align* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
@@ -134,31 +134,31 @@ internal partial class Module1 {
     /// <summary>
     /// Uses the same clearing order as the other _Tidy helpers, and capacity is kept.
     /// </summary>
-    internal static unsafe void Clear(std.dr* self)
+    internal static unsafe void Clear(std.vector_Chromatogram_Peak_Group_Identify_Align* self)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::_Tidy
         OrphanAll(((std._Container_base0*)(self)));
-        DestroyRange(((std.dr*)(self)),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(self),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(((nint)self)+4));
+        DestroyRange(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(self),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
     /// All three addresses at zero means an empty list with no storage, so the size reads 0.
     /// </summary>
-    internal static unsafe std.nk* ConstructVector(std.nk* self)
+    internal static unsafe std.vector_adduct_configure_node* ConstructVector(std.vector_adduct_configure_node* self)
      { // vector<adduct_configure_node>::vector<adduct_configure_node>
         *(int *)(self) = 0;
         *(int *)(((nint)(self))+4) = 0;
         *(int *)(((nint)(self))+8) = 0;
         return self;
     }
-    internal static unsafe void DestructVector(std.nk* self)
+    internal static unsafe void DestructVector(std.vector_adduct_configure_node* self)
      { // vector<adduct_configure_node>::_Tidy_deallocate
-        Tidy(((std.nk*)(self)));
+        Tidy(((std.vector_adduct_configure_node*)(self)));
     }
     /// <summary>
     /// The byte span is divided by the 48-byte element size. Example: last 144 bytes past first
     /// gives 3.
     /// </summary>
-    internal static unsafe uint Size(std.nk* self)
+    internal static unsafe uint Size(std.vector_adduct_configure_node* self)
      { // vector<adduct_configure_node>::size
         return (uint)((*(int *)(((nint)self)+4)-*(int *)(self))/48);
     }
@@ -166,7 +166,7 @@ internal partial class Module1 {
     /// Appends 48-byte elements, with Reserve growing the storage and ConstructAdductConfigureNode copying. An element inside
     /// the list is located by index before any growth.
     /// </summary>
-    internal static unsafe void PushBack(std.nk* self, adduct_configure_node* _Val)
+    internal static unsafe void PushBack(std.vector_adduct_configure_node* self, adduct_configure_node* _Val)
      { // vector<adduct_configure_node>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -179,7 +179,7 @@ internal partial class Module1 {
         if (inside!=0) {
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/48;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.nk*)(self)),((uint)(1u)));
+              Reserve(((std.vector_adduct_configure_node*)(self)),((uint)(1u)));
             adduct_configure_node* source = (adduct_configure_node*)(index*48+*(int *)(((nint)self)));
             adduct_configure_node* slot = (adduct_configure_node*)(*(int *)(((nint)self)+4));
             adduct_configure_node* guard = slot; // _Pnext_for_mutation
@@ -196,7 +196,7 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+48;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.nk*)(self)),((uint)(1u)));
+              Reserve(((std.vector_adduct_configure_node*)(self)),((uint)(1u)));
             adduct_configure_node* slot = (adduct_configure_node*)(*(int *)(((nint)(self))+4));
             adduct_configure_node* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
@@ -212,17 +212,17 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+48;
           }
     }
-    internal static unsafe void Clear(std.nk* self)
+    internal static unsafe void Clear(std.vector_adduct_configure_node* self)
      { // vector<adduct_configure_node>::_Tidy
         OrphanAll(((std._Container_base0*)(self)));
-        DestroyRange(((std.nk*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+        DestroyRange(((std.vector_adduct_configure_node*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
     /// Appends doubles of 8 bytes each. The copy is a plain assignment, but the same index and
     /// guard steps are kept.
     /// </summary>
-    internal static unsafe void ghr(std.ds* self, double* _Val)
+    internal static unsafe void ghr(std.vector_double* self, double* _Val)
      { // vector<double>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -236,7 +236,7 @@ internal partial class Module1 {
             // Example: _Val 24 bytes past first gives index 3.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/8;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.ds*)(self)),((uint)(1u)));
+              Reserve(((std.vector_double*)(self)),((uint)(1u)));
             double* source = (double*)(index*8+*(int *)(((nint)self)));
             double* slot = (double*)(*(int *)(((nint)self)+4));
             double* guard = slot; // _Pnext_for_mutation
@@ -253,7 +253,7 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+8;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.ds*)(self)),((uint)(1u)));
+              Reserve(((std.vector_double*)(self)),((uint)(1u)));
             double* slot = (double*)(*(int *)(((nint)(self))+4));
             double* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
@@ -269,12 +269,12 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+8;
           }
     }
-    internal static unsafe std.lo* Begin(std.ds* self, std.lo* it)
+    internal static unsafe std._Vector_iterator_double* Begin(std.vector_double* self, std._Vector_iterator_double* it)
      { // vector<double>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.lo* End(std.ds* self, std.lo* it)
+    internal static unsafe std._Vector_iterator_double* End(std.vector_double* self, std._Vector_iterator_double* it)
      { // vector<double>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
@@ -283,42 +283,42 @@ internal partial class Module1 {
     /// Returns the first-element address. On a list set up by a zeroing constructor and never
     /// grown, this is null.
     /// </summary>
-    internal static unsafe double* Data(std.ds* self)
+    internal static unsafe double* Data(std.vector_double* self)
      { // vector<double>::data
         return (double*)(*(int *)(self));
     }
     /// <summary>
     /// No per-element step runs. Only last moves back to first, so the storage and capacity stay.
     /// </summary>
-    internal static unsafe void Clear(std.ds* self)
+    internal static unsafe void Clear(std.vector_double* self)
      { // vector<double>::clear
         OrphanAll(((std._Container_base0*)(self)));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
-    internal static unsafe std.dt* ConstructVector(std.dt* self)
+    internal static unsafe std.vector_Detect_Compound_Identify_Item* ConstructVector(std.vector_Detect_Compound_Identify_Item* self)
      { // vector<mz_ratio>::vector<mz_ratio>
         *(int *)(self) = 0;
         *(int *)(((nint)(self))+4) = 0;
         *(int *)(((nint)(self))+8) = 0;
         return self;
     }
-    internal static unsafe void DestructVector(std.dt* self)
+    internal static unsafe void DestructVector(std.vector_Detect_Compound_Identify_Item* self)
      { // vector<mz_ratio>::_Tidy_deallocate
-        Tidy(((std.dt*)(self)));
+        Tidy(((std.vector_Detect_Compound_Identify_Item*)(self)));
     }
     /// <summary>
     /// Offset 80 holds the C stream, and zero there means no file is attached, so locking is
     /// skipped. Lock and unlock read the same field, so they pair up only while it is unchanged
     /// between the two calls.
     /// </summary>
-    internal static unsafe void Lock(std.oi* self)
+    internal static unsafe void Lock(std.basic_filebuf* self)
      { // basic_filebuf<char, char_traits<char>>::_Lock
         uint file = (uint)(*(int *)(((nint)self)+80));
         
         if (file!=(uint)(0))
           _lock_file(file);
     }
-    internal static unsafe void Unlock(std.oi* self)
+    internal static unsafe void Unlock(std.basic_filebuf* self)
      { // basic_filebuf<char, char_traits<char>>::_Unlock
         uint file = (uint)(*(int *)(((nint)self)+80));
         
@@ -329,14 +329,14 @@ internal partial class Module1 {
     /// Puts one character back. It returns _Meta on success, 0 when _Meta is -1 and the step back
     /// worked, and -1 on failure.
     /// </summary>
-    internal static unsafe int Pbackfail(std.oi* self, int _Meta)
+    internal static unsafe int Pbackfail(std.basic_filebuf* self, int _Meta)
      { // basic_filebuf<char, char_traits<char>>::pbackfail
         // The first choice is to step back within the current read buffer. This is allowed only
         // when a character lies before the read position and either it matches _Meta or _Meta is
         // -1.
-        if (Gptr(((std.cs*)(self)))!=null && (nuint)((nint)(Eback(((std.cs*)(self))))) < (nuint)((nint)(Gptr(((std.cs*)(self))))))
-          if (-1==_Meta || (byte)(*(sbyte*)((nint)(Gptr(((std.cs*)(self))))-1))==_Meta) {
-                  Gndec(((std.cs*)(self)));
+        if (Gptr(((std.basic_streambuf*)(self)))!=null && (nuint)((nint)(Eback(((std.basic_streambuf*)(self))))) < (nuint)((nint)(Gptr(((std.basic_streambuf*)(self))))))
+          if (-1==_Meta || (byte)(*(sbyte*)((nint)(Gptr(((std.basic_streambuf*)(self))))-1))==_Meta) {
+                  Gndec(((std.basic_streambuf*)(self)));
                   int result;
                   
                   // A successful put-back of -1 returns 0 rather than -1, so the caller does not
@@ -358,13 +358,13 @@ internal partial class Module1 {
                   return _Meta;
               }
             // Otherwise the one-byte field at offset 68 serves as a put-back buffer.
-            std.oi* pushback = (std.oi*)(((nint)(self))+68);
+            std.basic_filebuf* pushback = (std.basic_filebuf*)(((nint)(self))+68);
             // If the read position already points at that byte, it is in use. A second put-back
             // then fails instead of overwriting it.
-            if ((nint)(Gptr(((std.cs*)(self))))!=(nint)(pushback))
+            if ((nint)(Gptr(((std.basic_streambuf*)(self))))!=(nint)(pushback))
               { *(sbyte*)(pushback) = ((sbyte)(_Meta));
                 // SetBack switches reading over to the stored byte.
-                SetBack(((std.oi*)(self)));
+                SetBack(((std.basic_filebuf*)(self)));
                 return _Meta;
               }
           }
@@ -374,7 +374,7 @@ internal partial class Module1 {
     /// Passes _Buffer and _Count to setvbuf for the attached stream. Mode 0 is passed when either a
     /// buffer or a count is given, and 4 only when the buffer is null and the count is 0.
     /// </summary>
-    internal static unsafe std.cs* Setbuf(std.oi* self, sbyte* _Buffer, long _Count)
+    internal static unsafe std.basic_streambuf* Setbuf(std.basic_filebuf* self, sbyte* _Buffer, long _Count)
      { // basic_filebuf<char, char_traits<char>>::setbuf
         uint file = ((uint)(*(int *)(((nint)self)+80)));
         
@@ -382,35 +382,35 @@ internal partial class Module1 {
         // re-initialises the buffer with the open flag and self is returned.
         if (file!=(uint)(0))
           if (setvbuf(((_iobuf*)(file)),_Buffer,(null!=_Buffer || 0L!=_Count?0:4),((uint)(_Count)))==0)
-            { Init(((std.oi*)(self)),*(int *)(((nint)self)+80),std.oi._Initfl._Openfl);
-              return (std.cs*)(self);
+            { Init(((std.basic_filebuf*)(self)),*(int *)(((nint)self)+80),std.basic_filebuf._Initfl._Openfl);
+              return (std.basic_streambuf*)(self);
             }
         return null;
     }
     /// <summary>
     /// Decides whether a conversion facet from the locale is stored at offset 64.
     /// </summary>
-    internal static unsafe void Initcvt(std.oi* self, std.locale* _Loc)
+    internal static unsafe void Initcvt(std.basic_filebuf* self, std.locale* _Loc)
      { // basic_filebuf<char, char_traits<char>>::_Initcvt
-        std.cr* facet = ((std.cr*)(UseFacet(((std.locale*)(_Loc)))));
+        std.codecvt_char_char__Mbstatet* facet = ((std.codecvt_char_char__Mbstatet*)(UseFacet(((std.locale*)(_Loc)))));
         // When AlwaysNoconv reports true, offset 64 becomes 0, which pbackfail treats as the
         // direct-to-stream case. Otherwise the facet address is kept there and Init is called.
         if (AlwaysNoconv(((std.codecvt_base*)(facet))))
           *(int *)(((nint)(self))+64) = 0;
         else
           { *(int *)(((nint)(self))+64) = (int)(facet);
-            Init(((std.cs*)(self)));
+            Init(((std.basic_streambuf*)(self)));
           }
     }
     /// <summary>
     /// Put-back for a string buffer. It needs a read position above the buffer start and otherwise
     /// returns -1.
     /// </summary>
-    internal static unsafe int Pbackfail(std.oj* self, int _Meta)
+    internal static unsafe int Pbackfail(std.basic_stringbuf* self, int _Meta)
      { // basic_stringbuf<char, char_traits<char>, allocator<char> >::pbackfail
-        if (Gptr(((std.cs*)(self)))!=null && (nuint)((nint)(Gptr(((std.cs*)(self))))) > (nuint)((nint)(Eback(((std.cs*)(self))))))
+        if (Gptr(((std.basic_streambuf*)(self)))!=null && (nuint)((nint)(Gptr(((std.basic_streambuf*)(self))))) > (nuint)((nint)(Eback(((std.basic_streambuf*)(self))))))
           { if (-1!=_Meta)
-              { sbyte* previous = (sbyte*)((nint)(Gptr(((std.cs*)(self))))-1);
+              { sbyte* previous = (sbyte*)((nint)(Gptr(((std.basic_streambuf*)(self))))-1);
                 // A character that differs from the one before the read position may overwrite it
                 // only when bit 2 of the mode word at offset 60 is clear.
                 if ((sbyte)(_Meta)!=*previous && 0!=(*(int *)(((nint)(self))+60)&2))
@@ -418,9 +418,9 @@ internal partial class Module1 {
               }
             // The read position moves back one. With _Meta at -1, the existing character is left
             // in place.
-            Gbump(((std.cs*)(self)),-1);
+            Gbump(((std.basic_streambuf*)(self)),-1);
             if (-1!=_Meta)
-              *Gptr(((std.cs*)(self))) = ((sbyte)(_Meta));
+              *Gptr(((std.basic_streambuf*)(self))) = ((sbyte)(_Meta));
             int result;
             
             if (_Meta==-1) {
@@ -435,34 +435,34 @@ internal partial class Module1 {
     /// <summary>
     /// Returns the next character without consuming it, or -1 when nothing more can be read.
     /// </summary>
-    internal static unsafe int Underflow(std.oj* self)
+    internal static unsafe int Underflow(std.basic_stringbuf* self)
      { // basic_stringbuf<char, char_traits<char>, allocator<char> >::underflow
-        if (Gptr(((std.cs*)(self)))==null)
+        if (Gptr(((std.basic_streambuf*)(self)))==null)
           return-1;
         // The byte is widened unsigned, so a 0xFF character reads as 255 and not as -1.
-        if ((nuint)((nint)(Gptr(((std.cs*)(self))))) < (nuint)((nint)(Egptr(((std.cs*)(self))))))
-          return(byte)(*Gptr(((std.cs*)(self))));
+        if ((nuint)((nint)(Gptr(((std.basic_streambuf*)(self))))) < (nuint)((nint)(Egptr(((std.basic_streambuf*)(self))))))
+          return(byte)(*Gptr(((std.basic_streambuf*)(self))));
         // Written text can extend what is readable only when bit 4 of the mode word is clear and a
         // write area exists. Offset 56 holds the highest position written so far. It is raised to
         // the write position if it lags behind, and the read end then moves up to it.
-        if (0==(*(int *)(((nint)self)+60)&4) && Pptr(((std.cs*)(self)))!=null)
-          if ((nuint)((nint)(Pptr(((std.cs*)(self))))) > (nuint)((nint)(Gptr(((std.cs*)(self))))) || (uint)(*(int *)(((nint)self)+56)) > (nuint)((nint)(Gptr(((std.cs*)(self))))))
-            { if ((uint)(*(int *)(((nint)self)+56)) < (nuint)((nint)(Pptr(((std.cs*)(self))))))
-                *(int *)(((nint)(self))+56) = (int)(Pptr(((std.cs*)(self))));
+        if (0==(*(int *)(((nint)self)+60)&4) && Pptr(((std.basic_streambuf*)(self)))!=null)
+          if ((nuint)((nint)(Pptr(((std.basic_streambuf*)(self))))) > (nuint)((nint)(Gptr(((std.basic_streambuf*)(self))))) || (uint)(*(int *)(((nint)self)+56)) > (nuint)((nint)(Gptr(((std.basic_streambuf*)(self))))))
+            { if ((uint)(*(int *)(((nint)self)+56)) < (nuint)((nint)(Pptr(((std.basic_streambuf*)(self))))))
+                *(int *)(((nint)(self))+56) = (int)(Pptr(((std.basic_streambuf*)(self))));
               // The buffer start and read position are kept and only the read end changes.
               // Example: with the read position at 10 and the mark at 15, bytes 10 to 14 become
               // readable.
-              Setg(((std.cs*)(self)),Eback(((std.cs*)(self))),Gptr(((std.cs*)(self))),*(int *)(((nint)self)+56));
-              return(byte)(*Gptr(((std.cs*)(self))));
+              Setg(((std.basic_streambuf*)(self)),Eback(((std.basic_streambuf*)(self))),Gptr(((std.basic_streambuf*)(self))),*(int *)(((nint)self)+56));
+              return(byte)(*Gptr(((std.basic_streambuf*)(self))));
             }
         return-1;
     }
-    internal static unsafe std.lc* Begin(std.ck* self, std.lc* it)
+    internal static unsafe std._Vector_iterator_string* Begin(std.vector_string* self, std._Vector_iterator_string* it)
      { // vector<Element>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.lc* End(std.ck* self, std.lc* it)
+    internal static unsafe std._Vector_iterator_string* End(std.vector_string* self, std._Vector_iterator_string* it)
      { // vector<Element>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
@@ -470,29 +470,29 @@ internal partial class Module1 {
     /// <summary>
     /// Uses the same clearing order as the other _Tidy helpers.
     /// </summary>
-    internal static unsafe void Clear(std.ck* self)
+    internal static unsafe void Clear(std.vector_string* self)
      { // vector<Element>::_Tidy
         OrphanAll(((std._Container_base0*)(self)));
-        DestroyRange(((std.ck*)(self)),(std.bu*)*(int *)(self),(std.bu*)*(int *)(((nint)self)+4));
+        DestroyRange(((std.vector_string*)(self)),(std.basic_string*)*(int *)(self),(std.basic_string*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
-    internal static unsafe std.nl* ConstructVector(std.nl* self)
+    internal static unsafe std.vector_Compound_Lib_Entry_GC_MS* ConstructVector(std.vector_Compound_Lib_Entry_GC_MS* self)
      { // vector<Compound_Lib_Entry_GC_MS>::vector<Compound_Lib_Entry_GC_MS>
         *(int *)(self) = 0;
         *(int *)(((nint)(self))+4) = 0;
         *(int *)(((nint)(self))+8) = 0;
         return self;
     }
-    internal static unsafe void DestructVector(std.nl* self)
+    internal static unsafe void DestructVector(std.vector_Compound_Lib_Entry_GC_MS* self)
      { // vector<Compound_Lib_Entry_GC_MS>::_Tidy_deallocate
-        Tidy(((std.nl*)(self)));
+        Tidy(((std.vector_Compound_Lib_Entry_GC_MS*)(self)));
     }
-    internal static unsafe std.ok* Begin(std.nl* self, std.ok* it)
+    internal static unsafe std._Vector_iterator_Compound_Lib_Entry_GC_MS* Begin(std.vector_Compound_Lib_Entry_GC_MS* self, std._Vector_iterator_Compound_Lib_Entry_GC_MS* it)
      { // vector<Compound_Lib_Entry_GC_MS>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.ok* End(std.nl* self, std.ok* it)
+    internal static unsafe std._Vector_iterator_Compound_Lib_Entry_GC_MS* End(std.vector_Compound_Lib_Entry_GC_MS* self, std._Vector_iterator_Compound_Lib_Entry_GC_MS* it)
      { // vector<Compound_Lib_Entry_GC_MS>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
@@ -500,7 +500,7 @@ internal partial class Module1 {
     /// <summary>
     /// Appends 152-byte elements, with Reserve growing the storage and ConstructCompoundLibEntryGCMS copying.
     /// </summary>
-    internal static unsafe void PushBack(std.nl* self, Compound_Lib_Entry_GC_MS* _Val)
+    internal static unsafe void PushBack(std.vector_Compound_Lib_Entry_GC_MS* self, Compound_Lib_Entry_GC_MS* _Val)
      { // vector<Compound_Lib_Entry_GC_MS>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -514,7 +514,7 @@ internal partial class Module1 {
             // Example: _Val 304 bytes past first gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/152;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.nl*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Compound_Lib_Entry_GC_MS*)(self)),((uint)(1u)));
             Compound_Lib_Entry_GC_MS* source = (Compound_Lib_Entry_GC_MS*)(index*152+*(int *)(((nint)self)));
             Compound_Lib_Entry_GC_MS* slot = (Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)self)+4));
             Compound_Lib_Entry_GC_MS* guard = slot; // _Pnext_for_mutation
@@ -531,7 +531,7 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+152;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.nl*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Compound_Lib_Entry_GC_MS*)(self)),((uint)(1u)));
             Compound_Lib_Entry_GC_MS* slot = (Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)(self))+4));
             Compound_Lib_Entry_GC_MS* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
@@ -550,13 +550,13 @@ internal partial class Module1 {
     /// <summary>
     /// Adds 1 to the 32-bit count at offset 0 and returns self.
     /// </summary>
-    internal static unsafe std.ar* Increment(std.ar* self)
+    internal static unsafe std._String_iterator* Increment(std._String_iterator* self)
      { // increments the stored count
         *(int *)(self) = *(int *)(self)+1;
         return self;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.ay* self, std.ay* _Right)
+    internal static unsafe bool NotEqual(std._String_const_iterator* self, std._String_const_iterator* _Right)
      { // std::operator!=<BinaryData, BinaryData, std::default_delete<BinaryData>>
         // Only the stored addresses are compared, so two owners of equal contents still count as
         // different.
@@ -565,23 +565,23 @@ internal partial class Module1 {
     /// <summary>
     /// Returns the held address as is, including null.
     /// </summary>
-    internal static unsafe Chromatogram_Peak* cap(std.oh* self)
+    internal static unsafe Chromatogram_Peak* cap(std._Vector_iterator_Chromatogram_Peak* self)
      { // unique_ptr<Chromatogram_Peak, default_delete<Chromatogram_Peak>>::operator->
         return (Chromatogram_Peak*)(*(int *)(self));
     }
-    internal static unsafe Chromatogram_Peak* caq(std.oh* self)
+    internal static unsafe Chromatogram_Peak* caq(std._Vector_iterator_Chromatogram_Peak* self)
      { // unique_ptr<Chromatogram_Peak, default_delete<Chromatogram_Peak>>::get
         return (Chromatogram_Peak*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.lw* self, std.lw* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_Chromatogram_Peak* self, std._Vector_const_iterator_Chromatogram_Peak* _Right)
      { // std::operator!=<Chromatogram_Peak, Chromatogram_Peak, std::default_delete<Chromatogram_Peak>>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     /// <summary>
     /// A zero address means nothing is held.
     /// </summary>
-    internal static unsafe std.mc* ConstructIterator(std.mc* self)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group* ConstructIterator(std._Vector_iterator_Chromatogram_Peak_Group* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak>>, Chromatogram_Peak *, true>::_Compressed_pair[abi:v160]<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak>>, void>
         *(int *)(self) = 0;
         return self;
@@ -589,29 +589,29 @@ internal partial class Module1 {
     /// <summary>
     /// cau and cav read the same field.
     /// </summary>
-    internal static unsafe Chromatogram_Peak_Group* cau(std.mc* self)
+    internal static unsafe Chromatogram_Peak_Group* cau(std._Vector_iterator_Chromatogram_Peak_Group* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group>>, Chromatogram_Peak_Group *, true>::_Get_first[abi:v160]
         return (Chromatogram_Peak_Group*)(*(int *)(self));
     }
-    internal static unsafe Chromatogram_Peak_Group* cav(std.mc* self)
+    internal static unsafe Chromatogram_Peak_Group* cav(std._Vector_iterator_Chromatogram_Peak_Group* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group>>, Chromatogram_Peak_Group *, true>::_Get_first[abi:v160]
         return (Chromatogram_Peak_Group*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.mv* self, std.mv* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_Chromatogram_Peak_Group* self, std._Vector_const_iterator_Chromatogram_Peak_Group* _Right)
      { // std::operator!=<Chromatogram_Peak_Group, Chromatogram_Peak_Group, std::default_delete<Chromatogram_Peak_Group>>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe void DestructVector(std.np* self)
+    internal static unsafe void DestructVector(std.vector_Chromatogram_Peak_Group_Compound* self)
      { // vector<Chromatogram_Peak_Group_Compound>::_Tidy_deallocate
-        Tidy(((std.np*)(self)));
+        Tidy(((std.vector_Chromatogram_Peak_Group_Compound*)(self)));
     }
-    internal static unsafe std.ol* Begin(std.np* self, std.ol* it)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Compound* Begin(std.vector_Chromatogram_Peak_Group_Compound* self, std._Vector_iterator_Chromatogram_Peak_Group_Compound* it)
      { // vector<Chromatogram_Peak_Group_Compound>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.ol* End(std.np* self, std.ol* it)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Compound* End(std.vector_Chromatogram_Peak_Group_Compound* self, std._Vector_iterator_Chromatogram_Peak_Group_Compound* it)
      { // vector<Chromatogram_Peak_Group_Compound>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
@@ -619,14 +619,14 @@ internal partial class Module1 {
     /// <summary>
     /// The byte span is divided by 136. Example: 272 bytes gives 2.
     /// </summary>
-    internal static unsafe uint Size(std.np* self)
+    internal static unsafe uint Size(std.vector_Chromatogram_Peak_Group_Compound* self)
      { // vector<Chromatogram_Peak_Group_Compound>::size
         return (uint)((*(int *)(((nint)self)+4)-*(int *)(self))/136);
     }
     /// <summary>
     /// Appends 136-byte elements, with Reserve growing the storage and ConstructChromatogramPeakGroupCompound copying.
     /// </summary>
-    internal static unsafe void PushBack(std.np* self, Chromatogram_Peak_Group_Compound* _Val)
+    internal static unsafe void PushBack(std.vector_Chromatogram_Peak_Group_Compound* self, Chromatogram_Peak_Group_Compound* _Val)
      { // vector<Chromatogram_Peak_Group_Compound>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -639,7 +639,7 @@ internal partial class Module1 {
         if (inside!=0) {
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/136;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.np*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Chromatogram_Peak_Group_Compound*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Compound* source
              = (Chromatogram_Peak_Group_Compound*)(index*136+*(int *)(((nint)self)));
             Chromatogram_Peak_Group_Compound* slot = (Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)self)+4));
@@ -657,7 +657,7 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+136;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.np*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Chromatogram_Peak_Group_Compound*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Compound* slot = (Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group_Compound* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
@@ -673,21 +673,21 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+136;
           }
     }
-    internal static unsafe Chromatogram_Peak_Group_Compound* Arrow(std.ol* self)
+    internal static unsafe Chromatogram_Peak_Group_Compound* Arrow(std._Vector_iterator_Chromatogram_Peak_Group_Compound* self)
      { // vector<Chromatogram_Peak_Group_Compound>::iterator::operator->
         return (Chromatogram_Peak_Group_Compound*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.om* self, std.om* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_Chromatogram_Peak_Group_Compound* self, std._Vector_const_iterator_Chromatogram_Peak_Group_Compound* _Right)
      { // std::operator!=<Chromatogram_Peak_Group_Compound, Chromatogram_Peak_Group_Compound, std::_Vector_const_iterator<std::_Vector_val<std::_Simple_types<Chromatogram_Peak_Group_Compound>>>>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.oo* Begin(std.dx* self, std.oo* it)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Identify* Begin(std.vector_Chromatogram_Peak_Group_Identify* self, std._Vector_iterator_Chromatogram_Peak_Group_Identify* it)
      { // vector<Chromatogram_Peak_Group_Identify>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.oo* End(std.dx* self, std.oo* it)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Identify* End(std.vector_Chromatogram_Peak_Group_Identify* self, std._Vector_iterator_Chromatogram_Peak_Group_Identify* it)
      { // vector<Chromatogram_Peak_Group_Identify>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
@@ -695,7 +695,7 @@ internal partial class Module1 {
     /// <summary>
     /// Appends 128-byte elements. The shifts by 7 stand for dividing and multiplying by 128.
     /// </summary>
-    internal static unsafe void PushBack(std.dx* self, Chromatogram_Peak_Group_Identify* _Val)
+    internal static unsafe void PushBack(std.vector_Chromatogram_Peak_Group_Identify* self, Chromatogram_Peak_Group_Identify* _Val)
      { // vector<Chromatogram_Peak_Group_Identify>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -709,7 +709,7 @@ internal partial class Module1 {
             // Example: _Val 256 bytes past first, shifted right by 7, gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))>>7;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.dx*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Chromatogram_Peak_Group_Identify*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Identify* source = (Chromatogram_Peak_Group_Identify*)((index<<7)+*(int *)(((nint)self)));
             Chromatogram_Peak_Group_Identify* slot = (Chromatogram_Peak_Group_Identify*)(*(int *)(((nint)self)+4));
             Chromatogram_Peak_Group_Identify* guard = slot; // _Pnext_for_mutation
@@ -726,7 +726,7 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+128;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.dx*)(self)),((uint)(1u)));
+              Reserve(((std.vector_Chromatogram_Peak_Group_Identify*)(self)),((uint)(1u)));
             Chromatogram_Peak_Group_Identify* slot = (Chromatogram_Peak_Group_Identify*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group_Identify* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
@@ -742,60 +742,60 @@ internal partial class Module1 {
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+128;
           }
     }
-    internal static unsafe Chromatogram_Peak_Group_Identify* Arrow(std.oo* self)
+    internal static unsafe Chromatogram_Peak_Group_Identify* Arrow(std._Vector_iterator_Chromatogram_Peak_Group_Identify* self)
      { // vector<Chromatogram_Peak_Group_Identify>::iterator::operator->
         return (Chromatogram_Peak_Group_Identify*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.mx* self, std.mx* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_Chromatogram_Peak_Group_Identify* self, std._Vector_const_iterator_Chromatogram_Peak_Group_Identify* _Right)
      { // std::operator!=<Chromatogram_Peak_Group_Identify, Chromatogram_Peak_Group_Identify, std::_Vector_const_iterator<std::_Vector_val<std::_Simple_types<Chromatogram_Peak_Group_Identify>>>>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.mf* ConstructIterator(std.mf* self)
+    internal static unsafe std._Vector_iterator_Spectrum_Data_Point* ConstructIterator(std._Vector_iterator_Spectrum_Data_Point* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Spectrum_Data_Point>>, Spectrum_Data_Point *, true>::_Compressed_pair[abi:v160]<std::_Default_allocator_traits<std::allocator<Spectrum_Data_Point>>, void>
         *(int *)(self) = 0;
         return self;
     }
-    internal static unsafe Spectrum_Data_Point* cbq(std.mf* self)
+    internal static unsafe Spectrum_Data_Point* cbq(std._Vector_iterator_Spectrum_Data_Point* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Spectrum_Data_Point>>, Spectrum_Data_Point *, true>::_Get_first[abi:v160]
         return (Spectrum_Data_Point*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.ms* self, std.ms* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_Spectrum_Data_Point* self, std._Vector_const_iterator_Spectrum_Data_Point* _Right)
      { // std::operator!=<Spectrum_Data_Point, Spectrum_Data_Point>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.gk* self, std.gk* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_Library_Match_Item* self, std._Vector_const_iterator_Library_Match_Item* _Right)
      { // std::operator!=<mzPoint, mzPoint, std::_Default_allocator_traits<std::allocator<mzPoint>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.eq* ConstructIterator(std.eq* self)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* ConstructIterator(std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group_Identify_Align>>, Chromatogram_Peak_Group_Identify_Align *, true>::_Compressed_pair[abi:v160]<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group_Identify_Align>>, void>
         *(int *)(self) = 0;
         return self;
     }
-    internal static unsafe Chromatogram_Peak_Group_Identify_Align* cbv(std.eq* self)
+    internal static unsafe Chromatogram_Peak_Group_Identify_Align* cbv(std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* self)
      { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group_Identify_Align>>, Chromatogram_Peak_Group_Identify_Align *, true>::_Get_first[abi:v160]
         return (Chromatogram_Peak_Group_Identify_Align*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.gl* self, std.gl* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_Chromatogram_Peak_Group_Identify_Align* self, std._Vector_const_iterator_Chromatogram_Peak_Group_Identify_Align* _Right)
      { // std::operator!=<Mass_Trace, Mass_Trace, std::_Default_allocator_traits<std::allocator<Mass_Trace>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.ma* Begin(std.cj* self, std.ma* it)
+    internal static unsafe std._Vector_iterator_int* Begin(std.vector_int* self, std._Vector_iterator_int* it)
      { // vector<int>::begin
         *(int *)(it) = *(int *)(self);
         return it;
     }
-    internal static unsafe std.ma* End(std.cj* self, std.ma* it)
+    internal static unsafe std._Vector_iterator_int* End(std.vector_int* self, std._Vector_iterator_int* it)
      { // vector<int>::end
         *(int *)(it) = *(int *)(((nint)self)+4);
         return it;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Empty(std.cj* self)
+    internal static unsafe bool Empty(std.vector_int* self)
      { // vector<int>::empty
         // The list is empty when first equals last, which includes the all-zero state.
         return((*(int *)(self)==*(int *)(((nint)self)+4)?1:0)!=0);
@@ -803,7 +803,7 @@ internal partial class Module1 {
     /// <summary>
     /// Appends ints of 4 bytes each. The shifts by 2 stand for dividing and multiplying by 4.
     /// </summary>
-    internal static unsafe void ght(std.cj* self, int* _Val)
+    internal static unsafe void ght(std.vector_int* self, int* _Val)
      { // vector<int>::push_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         int inside;
@@ -816,7 +816,7 @@ internal partial class Module1 {
         if (inside!=0) {
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))>>2;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.cj*)(self)),((uint)(1u)));
+              Reserve(((std.vector_int*)(self)),((uint)(1u)));
             int* source = (int*)((index<<2)+*(int *)(((nint)self)));
             int* slot = (int*)(*(int *)(((nint)self)+4));
             int* guard = slot; // _Pnext_for_mutation
@@ -834,7 +834,7 @@ internal partial class Module1 {
           } else {
             // The outside path copies directly, without the guard used above.
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.cj*)(self)),((uint)(1u)));
+              Reserve(((std.vector_int*)(self)),((uint)(1u)));
             int* slot = (int*)(*(int *)(((nint)(self))+4));
             if (slot!=null)
               *((int*)(slot)) = *((int*)(_Val));
@@ -845,7 +845,7 @@ internal partial class Module1 {
     /// On an empty list, where first equals last, nothing changes. Otherwise last moves back one
     /// 4-byte element.
     /// </summary>
-    internal static unsafe void PopBack(std.cj* self)
+    internal static unsafe void PopBack(std.vector_int* self)
      { // vector<int>::pop_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         if (*(int *)(self)!=(int)last)
@@ -854,86 +854,86 @@ internal partial class Module1 {
     /// <summary>
     /// Storage and capacity are kept.
     /// </summary>
-    internal static unsafe void Clear(std.cj* self)
+    internal static unsafe void Clear(std.vector_int* self)
      { // vector<int>::clear
         OrphanAll(((std._Container_base0*)(self)));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
-    internal static unsafe std.lo* ConstructIterator(std.lo* self)
+    internal static unsafe std._Vector_iterator_double* ConstructIterator(std._Vector_iterator_double* self)
      { // vector<double>::iterator::iterator[abi:v160]
         *(int *)(self) = 0;
         return self;
     }
-    internal static unsafe double* Dereference(std.lo* self)
+    internal static unsafe double* Dereference(std._Vector_iterator_double* self)
      { // vector<double>::iterator::operator*
         return (double*)(*(int *)(self));
     }
-    internal static unsafe int Difference(std.lo* self, std.mb* _Right)
+    internal static unsafe int Difference(std._Vector_iterator_double* self, std._Vector_const_iterator_double* _Right)
      { // vector<double>::iterator::operator-
         // The distance in elements is the byte difference shifted right by 3. Example: 40 bytes
         // apart gives 5.
         return (*(int *)(self)-*(int *)(_Right))>>3;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.mb* self, std.mb* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_double* self, std._Vector_const_iterator_double* _Right)
      { // std::operator!=<double, double, std::_Default_allocator_traits<std::allocator<double>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.lp* ConstructIterator(std.lp* self)
+    internal static unsafe std._Vector_iterator_Data_Point* ConstructIterator(std._Vector_iterator_Data_Point* self)
      { // vector<Data_Point>::iterator::iterator[abi:v160]
         *(int *)(self) = 0;
         return self;
     }
-    internal static unsafe Data_Point* Dereference(std.lp* self)
+    internal static unsafe Data_Point* Dereference(std._Vector_iterator_Data_Point* self)
      { // vector<Data_Point>::iterator::operator*
         return (Data_Point*)(*(int *)(self));
     }
-    internal static unsafe Data_Point* Arrow(std.lp* self)
+    internal static unsafe Data_Point* Arrow(std._Vector_iterator_Data_Point* self)
      { // vector<Data_Point>::iterator::operator->
         return (Data_Point*)(*(int *)(self));
     }
-    internal static unsafe int Difference(std.lp* self, std.mq* _Right)
+    internal static unsafe int Difference(std._Vector_iterator_Data_Point* self, std._Vector_const_iterator_Data_Point* _Right)
      { // vector<Data_Point>::iterator::operator-
         // Data_Point elements are 32 bytes, hence the shift by 5. Example: 96 bytes apart gives 3.
         return (*(int *)(self)-*(int *)(_Right))>>5;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AreEqual(std.mq* self, std.mq* _Right)
+    internal static unsafe bool AreEqual(std._Vector_const_iterator_Data_Point* self, std._Vector_const_iterator_Data_Point* _Right)
      { // std::operator==<Data_Point, Data_Point, std::_Vector_iterator<std::_Vector_val<std::_Simple_types<Data_Point>>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?1:0)!=0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.mq* self, std.mq* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_Data_Point* self, std._Vector_const_iterator_Data_Point* _Right)
      { // std::operator!=<Data_Point, Data_Point, std::_Vector_iterator<std::_Vector_val<std::_Simple_types<Data_Point>>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Less(std.mq* self, std.mq* _Right)
+    internal static unsafe bool Less(std._Vector_const_iterator_Data_Point* self, std._Vector_const_iterator_Data_Point* _Right)
      { // std::operator<<Data_Point, Data_Point, std::_Vector_iterator<std::_Vector_val<std::_Simple_types<Data_Point>>>, void>
         // Orders by unsigned address, which is meaningful only for two iterators into the same
         // list.
         return (((uint)(*(int *)(self)) < (uint)(*(int *)(_Right))?1:0)!=0);
     }
-    internal static unsafe std.lr* ConstructIterator(std.lr* self)
+    internal static unsafe std._Vector_iterator_float* ConstructIterator(std._Vector_iterator_float* self)
      { // vector<float>::iterator::iterator[abi:v160]
         *(int *)(self) = 0;
         return self;
     }
-    internal static unsafe float* Dereference(std.lr* self)
+    internal static unsafe float* Dereference(std._Vector_iterator_float* self)
      { // vector<float>::iterator::operator*
         return (float*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.mp* self, std.mp* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_float* self, std._Vector_const_iterator_float* _Right)
      { // std::operator!=<float, float, std::_Default_allocator_traits<std::allocator<float>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe std.ls* ConstructIterator(std.ls* self)
+    internal static unsafe std._List_iterator_Mass_Trace* ConstructIterator(std._List_iterator_Mass_Trace* self)
      { // iterator default constructor
         *(int *)(self) = 0;
         return self;
     }
-    internal static unsafe Mass_Trace* ccx(std.ls* self)
+    internal static unsafe Mass_Trace* ccx(std._List_iterator_Mass_Trace* self)
      { // iterator::operator->, value stored after the node links
         // The node starts with two 4-byte link fields, so the Mass_Trace value begins at offset 8.
         return (Mass_Trace*)(*(int *)(self)+8);
@@ -948,7 +948,7 @@ internal partial class Module1 {
      { // std::operator!=<Mass_Trace, Mass_Trace, std::_Vector_iterator<std::_Vector_val<std::_Simple_types<Mass_Trace>>>, void>
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
-    internal static unsafe Spectrum_Scan* cdb(std.og* self)
+    internal static unsafe Spectrum_Scan* cdb(std._Vector_iterator_Spectrum_Scan* self)
      { // unique_ptr<Spectrum_Scan, default_delete<Spectrum_Scan>>::operator->
         return (Spectrum_Scan*)(*(int *)(self));
     }

@@ -13,7 +13,7 @@ internal partial class Module1
 		return unchecked((uint)268435455);
 	}
 
-	internal static unsafe Library_Match_Item* Allocate(std.qa* e, uint _Count)
+	internal static unsafe Library_Match_Item* Allocate(std.allocator_Library_Match_Item* e, uint _Count)
 	{
 		void* result = null;
 		// A zero count returns null without allocating and without calling XbadAlloc.
@@ -39,13 +39,13 @@ internal partial class Module1
 		return (Library_Match_Item*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.qc* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Library_Match_Item* e)
 	{
 		// Reports the bound checked for 48-byte elements in Allocate, Allocate and Allocate.
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe uint Capacity(std.nr* e)
+	internal static unsafe uint Capacity(std.vector_Spectrum_Scan* e)
 	{
 		// Count is the byte distance from the pointer at offset 0 to the pointer at offset 8,
 		// divided by 48. For example, 480 bytes gives 10; any partial element is dropped by the
@@ -53,13 +53,13 @@ internal partial class Module1
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 48);
 	}
 
-	internal static unsafe std.qf* SelectOnCopy(std.qf* e, std.qf* f)
+	internal static unsafe std.allocator_Spectrum_Scan* SelectOnCopy(std.allocator_Spectrum_Scan* e, std.allocator_Spectrum_Scan* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.qf* ConstructAllocator(std.qf* e, std.qf* A_0)
+	internal static unsafe std.allocator_Spectrum_Scan* ConstructAllocator(std.allocator_Spectrum_Scan* e, std.allocator_Spectrum_Scan* A_0)
 	{
 		return e;
 	}
@@ -67,12 +67,12 @@ internal partial class Module1
 	/// <summary>
 	/// The count argument is ignored; the whole block goes back through delete.
 	/// </summary>
-	internal static unsafe void Deallocate(std.qf* e, Spectrum_Scan* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Spectrum_Scan* e, Spectrum_Scan* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Spectrum_Scan* Allocate(std.qf* e, uint _Count)
+	internal static unsafe Spectrum_Scan* Allocate(std.allocator_Spectrum_Scan* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -96,12 +96,12 @@ internal partial class Module1
 		return (Spectrum_Scan*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.qh* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Spectrum_Scan* e)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe std.ql* Buyheadnode(std.qm* e)
+	internal static unsafe std._List_node_Mass_Trace* Buyheadnode(std._List_alloc_Mass_Trace* e)
 	{
 		return Buynode(e, 0, 0);
 	}
@@ -122,7 +122,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.ux* e, std.ql* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.ux* e, std._List_node_Mass_Trace* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -137,29 +137,29 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe uint Capacity(std.nm* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak* e)
 	{
 		// Same measure with 80-byte elements; 800 bytes gives 10.
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 80);
 	}
 
-	internal static unsafe std.qp* SelectOnCopy(std.qp* e, std.qp* f)
+	internal static unsafe std.allocator_Chromatogram_Peak* SelectOnCopy(std.allocator_Chromatogram_Peak* e, std.allocator_Chromatogram_Peak* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.qp* ConstructAllocator(std.qp* e, std.qp* A_0)
+	internal static unsafe std.allocator_Chromatogram_Peak* ConstructAllocator(std.allocator_Chromatogram_Peak* e, std.allocator_Chromatogram_Peak* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.qp* e, Chromatogram_Peak* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak* e, Chromatogram_Peak* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Chromatogram_Peak* Allocate(std.qp* e, uint _Count)
+	internal static unsafe Chromatogram_Peak* Allocate(std.allocator_Chromatogram_Peak* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -183,33 +183,33 @@ internal partial class Module1
 		return (Chromatogram_Peak*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.qr* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak* e)
 	{
 		return unchecked((uint)53687091);
 	}
 
-	internal static unsafe uint Capacity(std.no* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 88);
 	}
 
-	internal static unsafe std.qu* SelectOnCopy(std.qu* e, std.qu* f)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group* SelectOnCopy(std.allocator_Chromatogram_Peak_Group* e, std.allocator_Chromatogram_Peak_Group* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.qu* ConstructAllocator(std.qu* e, std.qu* A_0)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group* ConstructAllocator(std.allocator_Chromatogram_Peak_Group* e, std.allocator_Chromatogram_Peak_Group* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.qu* e, Chromatogram_Peak_Group* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group* e, Chromatogram_Peak_Group* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Chromatogram_Peak_Group* Allocate(std.qu* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group* Allocate(std.allocator_Chromatogram_Peak_Group* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -233,28 +233,28 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.qw* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group* e)
 	{
 		return unchecked((uint)48806446);
 	}
 
-	internal static unsafe uint Capacity(std.dr* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Identify_Align* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 168);
 	}
 
-	internal static unsafe std.er* SelectOnCopy(std.er* e, std.er* f)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify_Align* SelectOnCopy(std.allocator_Chromatogram_Peak_Group_Identify_Align* e, std.allocator_Chromatogram_Peak_Group_Identify_Align* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.er* ConstructAllocator(std.er* e, std.er* A_0)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify_Align* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Identify_Align* e, std.allocator_Chromatogram_Peak_Group_Identify_Align* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Identify_Align* Allocate(std.er* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Identify_Align* Allocate(std.allocator_Chromatogram_Peak_Group_Identify_Align* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -278,22 +278,22 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Identify_Align*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.ft* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* e)
 	{
 		return unchecked((uint)25565281);
 	}
 
-	internal static unsafe uint Capacity(std.nk* e)
+	internal static unsafe uint Capacity(std.vector_adduct_configure_node* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 48);
 	}
 
-	internal static unsafe void Deallocate(std.qz* e, adduct_configure_node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_adduct_configure_node* e, adduct_configure_node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe adduct_configure_node* Allocate(std.rb* e, uint _Count)
+	internal static unsafe adduct_configure_node* Allocate(std._Wrap_alloc_allocator_adduct_configure_node* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -317,44 +317,44 @@ internal partial class Module1
 		return (adduct_configure_node*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.rb* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_adduct_configure_node* e)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe std.et* SelectOnCopy(std.et* e, std.et* f)
+	internal static unsafe std.allocator_double* SelectOnCopy(std.allocator_double* e, std.allocator_double* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.et* ConstructAllocator(std.et* e, std.et* A_0)
+	internal static unsafe std.allocator_double* ConstructAllocator(std.allocator_double* e, std.allocator_double* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe uint Capacity(std.dt* e)
+	internal static unsafe uint Capacity(std.vector_Detect_Compound_Identify_Item* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 28);
 	}
 
-	internal static unsafe std.re* SelectOnCopy(std.re* e, std.re* f)
+	internal static unsafe std.allocator_Detect_Compound_Identify_Item* SelectOnCopy(std.allocator_Detect_Compound_Identify_Item* e, std.allocator_Detect_Compound_Identify_Item* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.re* ConstructAllocator(std.re* e, std.re* A_0)
+	internal static unsafe std.allocator_Detect_Compound_Identify_Item* ConstructAllocator(std.allocator_Detect_Compound_Identify_Item* e, std.allocator_Detect_Compound_Identify_Item* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.re* e, Detect_Compound_Identify_Item* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Detect_Compound_Identify_Item* e, Detect_Compound_Identify_Item* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Detect_Compound_Identify_Item* Allocate(std.re* e, uint _Count)
+	internal static unsafe Detect_Compound_Identify_Item* Allocate(std.allocator_Detect_Compound_Identify_Item* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -378,33 +378,33 @@ internal partial class Module1
 		return (Detect_Compound_Identify_Item*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.rg* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Detect_Compound_Identify_Item* e)
 	{
 		return unchecked((uint)153391689);
 	}
 
-	internal static unsafe uint Capacity(std.nl* e)
+	internal static unsafe uint Capacity(std.vector_Compound_Lib_Entry_GC_MS* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 152);
 	}
 
-	internal static unsafe std.rj* SelectOnCopy(std.rj* e, std.rj* f)
+	internal static unsafe std.allocator_Compound_Lib_Entry_GC_MS* SelectOnCopy(std.allocator_Compound_Lib_Entry_GC_MS* e, std.allocator_Compound_Lib_Entry_GC_MS* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.rj* ConstructAllocator(std.rj* e, std.rj* A_0)
+	internal static unsafe std.allocator_Compound_Lib_Entry_GC_MS* ConstructAllocator(std.allocator_Compound_Lib_Entry_GC_MS* e, std.allocator_Compound_Lib_Entry_GC_MS* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.rj* e, Compound_Lib_Entry_GC_MS* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Compound_Lib_Entry_GC_MS* e, Compound_Lib_Entry_GC_MS* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Compound_Lib_Entry_GC_MS* Allocate(std.rj* e, uint _Count)
+	internal static unsafe Compound_Lib_Entry_GC_MS* Allocate(std.allocator_Compound_Lib_Entry_GC_MS* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -428,7 +428,7 @@ internal partial class Module1
 		return (Compound_Lib_Entry_GC_MS*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.rl* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* e)
 	{
 		return unchecked((uint)28256363);
 	}
@@ -436,28 +436,28 @@ internal partial class Module1
 	/// <summary>
 	/// Moves the stored address by _Off whole 80-byte elements; a negative _Off moves it back.
 	/// </summary>
-	internal static unsafe std.oh* AddAssign(std.oh* e, int _Off)
+	internal static unsafe std._Vector_iterator_Chromatogram_Peak* AddAssign(std._Vector_iterator_Chromatogram_Peak* e, int _Off)
 	{
 		*(int*)e += _Off * 80;
 		return e;
 	}
 
-	internal static unsafe uint Capacity(std.np* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Compound* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 136);
 	}
 
-	internal static unsafe std.wh* ConstructAllocator(std.wh* e)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Compound* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Compound* e)
 	{
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.wh* e, Chromatogram_Peak_Group_Compound* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group_Compound* e, Chromatogram_Peak_Group_Compound* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std.rp* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -481,29 +481,29 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Compound*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.rp* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e)
 	{
 		return unchecked((uint)31580641);
 	}
 
-	internal static unsafe uint Capacity(std.dx* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Identify* e)
 	{
 		// Shifting by 7 divides by 128, the element size allocated in Allocate.
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) >> 7);
 	}
 
-	internal static unsafe std.fi* SelectOnCopy(std.fi* e, std.fi* f)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify* SelectOnCopy(std.allocator_Chromatogram_Peak_Group_Identify* e, std.allocator_Chromatogram_Peak_Group_Identify* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.fi* ConstructAllocator(std.fi* e, std.fi* A_0)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Identify* e, std.allocator_Chromatogram_Peak_Group_Identify* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Identify* Allocate(std.fi* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Identify* Allocate(std.allocator_Chromatogram_Peak_Group_Identify* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -527,7 +527,7 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Identify*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.gg* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* e)
 	{
 		return unchecked((uint)33554431);
 	}
@@ -594,169 +594,169 @@ internal partial class Module1
 		return unchecked((uint)1073741823);
 	}
 
-	internal static unsafe std.sg** Lmost(std.oq* e)
+	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Lmost(std._Tree_uint_vector_Peak_Branch* e)
 	{
 		// The first field points to the head node, and the head's link at offset 0 is returned.
-		return (std.sg**)(*(int*)e);
+		return (std._Tree_node_uint_vector_Peak_Branch**)(*(int*)e);
 	}
 
-	internal static unsafe std.sg** Root(std.oq* e)
+	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Root(std._Tree_uint_vector_Peak_Branch* e)
 	{
 		// Returns the head node's link at offset 4.
-		return (std.sg**)(*(int*)e + 4);
+		return (std._Tree_node_uint_vector_Peak_Branch**)(*(int*)e + 4);
 	}
 
 	/// <summary>
 	/// Both fields start at zero, then the head node returned by Buyheadnode is stored at offset 0.
 	/// </summary>
-	internal static unsafe std.ph* ConstructTreeBuy(std.ph* e, std.se* _Al)
+	internal static unsafe std._Tree_buy_uint_vector_Peak_Branch* ConstructTreeBuy(std._Tree_buy_uint_vector_Peak_Branch* e, std.allocator_pair_const_uint_vector_Peak_Branch* _Al)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode((std.sh*)e);
+		*(int*)e = (int)Buyheadnode((std._Tree_alloc_uint_vector_Peak_Branch*)e);
 		return e;
 	}
 
-	internal static unsafe std.wj* Getal(std.sh* e, std.wj* f)
+	internal static unsafe std.wj* Getal(std._Tree_alloc_uint_vector_Peak_Branch* e, std.wj* f)
 	{
 		return f;
 	}
 
-	internal static unsafe void Deallocate(std.wj* e, std.sg* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wj* e, std._Tree_node_uint_vector_Peak_Branch* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* Isnil(std.sg* _Pnode)
+	internal unsafe static sbyte* Isnil(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
 	{
 		// Byte 13 is the flag that the freeing walks test to stop.
 		byte* num = (byte*)_Pnode + 13;
 		return (sbyte*)num;
 	}
 
-	internal unsafe static std.sg** Left(std.sg* _Pnode)
+	internal unsafe static std._Tree_node_uint_vector_Peak_Branch** Left(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
 	{
-		return (std.sg**)_Pnode;
+		return (std._Tree_node_uint_vector_Peak_Branch**)_Pnode;
 	}
 
-	internal unsafe static std.sg** Parent(std.sg* _Pnode)
+	internal unsafe static std._Tree_node_uint_vector_Peak_Branch** Parent(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
 	{
-		return (std.sg**)((byte*)_Pnode + 4);
+		return (std._Tree_node_uint_vector_Peak_Branch**)((byte*)_Pnode + 4);
 	}
 
-	internal unsafe static std.sg** Right(std.sg* _Pnode)
+	internal unsafe static std._Tree_node_uint_vector_Peak_Branch** Right(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
 	{
-		return (std.sg**)((byte*)_Pnode + 8);
+		return (std._Tree_node_uint_vector_Peak_Branch**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std.sk** Lmost(std.os* e)
+	internal static unsafe std._Tree_node_uint_vector_double** Lmost(std._Tree_uint_vector_double* e)
 	{
-		return (std.sk**)(*(int*)e);
+		return (std._Tree_node_uint_vector_double**)(*(int*)e);
 	}
 
-	internal static unsafe std.sk** Root(std.os* e)
+	internal static unsafe std._Tree_node_uint_vector_double** Root(std._Tree_uint_vector_double* e)
 	{
-		return (std.sk**)(*(int*)e + 4);
+		return (std._Tree_node_uint_vector_double**)(*(int*)e + 4);
 	}
 
-	internal static unsafe std.pi* ConstructTreeBuy(std.pi* e, std.si* _Al)
+	internal static unsafe std._Tree_buy_uint_vector_double* ConstructTreeBuy(std._Tree_buy_uint_vector_double* e, std.allocator_pair_const_uint_vector_double* _Al)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode((std.sl*)e);
+		*(int*)e = (int)Buyheadnode((std._Tree_alloc_uint_vector_double*)e);
 		return e;
 	}
 
-	internal static unsafe std.wk* Getal(std.sl* e, std.wk* f)
+	internal static unsafe std.wk* Getal(std._Tree_alloc_uint_vector_double* e, std.wk* f)
 	{
 		return f;
 	}
 
-	internal static unsafe void Deallocate(std.wk* e, std.sk* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wk* e, std._Tree_node_uint_vector_double* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* Isnil(std.sk* _Pnode)
+	internal unsafe static sbyte* Isnil(std._Tree_node_uint_vector_double* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 13;
 		return (sbyte*)num;
 	}
 
-	internal unsafe static std.sk** Left(std.sk* _Pnode)
+	internal unsafe static std._Tree_node_uint_vector_double** Left(std._Tree_node_uint_vector_double* _Pnode)
 	{
-		return (std.sk**)_Pnode;
+		return (std._Tree_node_uint_vector_double**)_Pnode;
 	}
 
-	internal unsafe static std.sk** Parent(std.sk* _Pnode)
+	internal unsafe static std._Tree_node_uint_vector_double** Parent(std._Tree_node_uint_vector_double* _Pnode)
 	{
-		return (std.sk**)((byte*)_Pnode + 4);
+		return (std._Tree_node_uint_vector_double**)((byte*)_Pnode + 4);
 	}
 
-	internal unsafe static std.sk** Right(std.sk* _Pnode)
+	internal unsafe static std._Tree_node_uint_vector_double** Right(std._Tree_node_uint_vector_double* _Pnode)
 	{
-		return (std.sk**)((byte*)_Pnode + 8);
+		return (std._Tree_node_uint_vector_double**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std.sn** Root(std.ot* e)
+	internal static unsafe std._Tree_node_uint_double** Root(std._Tree_uint_double* e)
 	{
-		return (std.sn**)(*(int*)e + 4);
+		return (std._Tree_node_uint_double**)(*(int*)e + 4);
 	}
 
-	internal static unsafe std.pj* ConstructTreeBuy(std.pj* e, std.sm* _Al)
+	internal static unsafe std._Tree_buy_uint_double* ConstructTreeBuy(std._Tree_buy_uint_double* e, std.allocator_pair_const_uint_double* _Al)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode((std.so*)e);
+		*(int*)e = (int)Buyheadnode((std._Tree_alloc_uint_double*)e);
 		return e;
 	}
 
-	internal static unsafe std.wl* Getal(std.so* e, std.wl* f)
+	internal static unsafe std.wl* Getal(std._Tree_alloc_uint_double* e, std.wl* f)
 	{
 		return f;
 	}
 
-	internal static unsafe void Deallocate(std.wl* e, std.sn* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wl* e, std._Tree_node_uint_double* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* Isnil(std.sn* _Pnode)
+	internal unsafe static sbyte* Isnil(std._Tree_node_uint_double* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 13;
 		return (sbyte*)num;
 	}
 
-	internal unsafe static std.sn** Parent(std.sn* _Pnode)
+	internal unsafe static std._Tree_node_uint_double** Parent(std._Tree_node_uint_double* _Pnode)
 	{
-		return (std.sn**)((byte*)_Pnode + 4);
+		return (std._Tree_node_uint_double**)((byte*)_Pnode + 4);
 	}
 
-	internal unsafe static std.sn** Right(std.sn* _Pnode)
+	internal unsafe static std._Tree_node_uint_double** Right(std._Tree_node_uint_double* _Pnode)
 	{
-		return (std.sn**)((byte*)_Pnode + 8);
+		return (std._Tree_node_uint_double**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std.sq* ConstructIterator(std.sq* e, std.sn* _Pnode, std.sp* _Plist)
-	{
-		*(int*)e = (int)_Pnode;
-		return e;
-	}
-
-	internal static unsafe std.na* ConstructIterator(std.na* e, std.sg* _Pnode, std.vu* _Plist)
+	internal static unsafe std._Tree_unchecked_const_iterator_uint_double* ConstructIterator(std._Tree_unchecked_const_iterator_uint_double* e, std._Tree_node_uint_double* _Pnode, std._Tree_val_uint_double* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
-	internal static unsafe std.sr* Dereference(std.na* e)
+	internal static unsafe std._Tree_const_iterator_uint_vector_Peak_Branch* ConstructIterator(std._Tree_const_iterator_uint_vector_Peak_Branch* e, std._Tree_node_uint_vector_Peak_Branch* _Pnode, std._Tree_val_uint_vector_Peak_Branch* _Plist)
+	{
+		*(int*)e = (int)_Pnode;
+		return e;
+	}
+
+	internal static unsafe std.pair_const_uint_vector_Peak_Branch* Dereference(std._Tree_const_iterator_uint_vector_Peak_Branch* e)
 	{
 		// A node's value starts at offset 16, after the three links and the flag bytes.
-		return (std.sr*)(*(int*)e + 16);
+		return (std.pair_const_uint_vector_Peak_Branch*)(*(int*)e + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std.na* e, std.na* _Right)
+	internal static unsafe bool NotEqual(std._Tree_const_iterator_uint_vector_Peak_Branch* e, std._Tree_const_iterator_uint_vector_Peak_Branch* _Right)
 	{
 		int num;
 		// Iterators compare by node address alone.
@@ -774,23 +774,23 @@ internal partial class Module1
 	/// <summary>
 	/// Moves the stored address by _Off whole 24-byte elements.
 	/// </summary>
-	internal static unsafe std.of* AddAssign(std.of* e, int _Off)
+	internal static unsafe std._Vector_iterator_Peak_Branch* AddAssign(std._Vector_iterator_Peak_Branch* e, int _Off)
 	{
 		*(int*)e += _Off * 24;
 		return e;
 	}
 
-	internal static unsafe uint Capacity(std.nt* e)
+	internal static unsafe uint Capacity(std.vector_Detect_Peak* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 40);
 	}
 
-	internal static unsafe void Deallocate(std.su* e, Detect_Peak* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Detect_Peak* e, Detect_Peak* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Detect_Peak* Allocate(std.sw* e, uint _Count)
+	internal static unsafe Detect_Peak* Allocate(std._Wrap_alloc_allocator_Detect_Peak* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -814,7 +814,7 @@ internal partial class Module1
 		return (Detect_Peak*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.sw* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Detect_Peak* e)
 	{
 		return unchecked((uint)107374182);
 	}
@@ -828,19 +828,19 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe std.nb* ConstructIterator(std.nb* e, std.sk* _Pnode, std.vv* _Plist)
+	internal static unsafe std._Tree_const_iterator_uint_vector_double* ConstructIterator(std._Tree_const_iterator_uint_vector_double* e, std._Tree_node_uint_vector_double* _Pnode, std._Tree_val_uint_vector_double* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
-	internal static unsafe std.sz* Dereference(std.nb* e)
+	internal static unsafe std.pair_const_uint_vector_double* Dereference(std._Tree_const_iterator_uint_vector_double* e)
 	{
-		return (std.sz*)(*(int*)e + 16);
+		return (std.pair_const_uint_vector_double*)(*(int*)e + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std.nb* e, std.nb* _Right)
+	internal static unsafe bool NotEqual(std._Tree_const_iterator_uint_vector_double* e, std._Tree_const_iterator_uint_vector_double* _Right)
 	{
 		int num;
 		if (*(int*)e != *(int*)_Right)
@@ -854,7 +854,7 @@ internal partial class Module1
 		return num != 0;
 	}
 
-	internal static unsafe uint MaxSize(std.oa* e)
+	internal static unsafe uint MaxSize(std.vector_bool* e)
 	{
 		// Returns 0xFFFFFFFF, the full uint range.
 		return unchecked((uint)(-1));
@@ -935,7 +935,7 @@ internal partial class Module1
 		return f;
 	}
 
-	internal static unsafe int Difference(std.nc* e, std.nc* _Right)
+	internal static unsafe int Difference(std._Vb_const_iterator* e, std._Vb_const_iterator* _Right)
 	{
 		// Bit distance is 32 per 4-byte word plus the difference in bit index. For example, e two
 		// words ahead at bit 3 against _Right at bit 30 gives 2 * 32 - 30 + 3 = 37.
@@ -945,7 +945,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool AreEqual(std.nc* e, std.nc* _Right)
+	internal static unsafe bool AreEqual(std._Vb_const_iterator* e, std._Vb_const_iterator* _Right)
 	{
 		int num;
 		// Positions are equal only when both the word address and the bit index match.
@@ -960,7 +960,7 @@ internal partial class Module1
 		return num != 0;
 	}
 
-	internal static unsafe void Inc(std.nc* e)
+	internal static unsafe void Inc(std._Vb_const_iterator* e)
 	{
 		uint num = (uint)(*(int*)((byte*)e + 4));
 		// The bit index runs from 0 to 31. Stepping past 31 resets it to 0 and moves the word
@@ -976,29 +976,29 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe uint Capacity(std.ob* e)
+	internal static unsafe uint Capacity(std.vector_cluster_node* e)
 	{
 		// Shifting by 4 divides by 16, the element size allocated in Allocate.
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) >> 4);
 	}
 
-	internal static unsafe std.te* SelectOnCopy(std.te* e, std.te* f)
+	internal static unsafe std.allocator_cluster_node* SelectOnCopy(std.allocator_cluster_node* e, std.allocator_cluster_node* f)
 	{
 		return f;
 	}
 
 	[SpecialName]
-	internal static unsafe std.te* ConstructAllocator(std.te* e, std.te* A_0)
+	internal static unsafe std.allocator_cluster_node* ConstructAllocator(std.allocator_cluster_node* e, std.allocator_cluster_node* A_0)
 	{
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.te* e, cluster_node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_cluster_node* e, cluster_node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe cluster_node* Allocate(std.te* e, uint _Count)
+	internal static unsafe cluster_node* Allocate(std.allocator_cluster_node* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1022,28 +1022,28 @@ internal partial class Module1
 		return (cluster_node*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.tg* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_cluster_node* e)
 	{
 		return unchecked((uint)268435455);
 	}
 
-	internal static unsafe std.ma* AddAssign(std.ma* e, int _Off)
+	internal static unsafe std._Vector_iterator_int* AddAssign(std._Vector_iterator_int* e, int _Off)
 	{
 		*(int*)e += (_Off << 2);
 		return e;
 	}
 
-	internal static unsafe uint Capacity(std.oz* e)
+	internal static unsafe uint Capacity(std.vector_Sample_Group_Component* e)
 	{
 		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 20);
 	}
 
-	internal static unsafe void Deallocate(std.tj* e, Sample_Group_Component* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Sample_Group_Component* e, Sample_Group_Component* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe Sample_Group_Component* Allocate(std.tl* e, uint _Count)
+	internal static unsafe Sample_Group_Component* Allocate(std._Wrap_alloc_allocator_Sample_Group_Component* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1067,73 +1067,73 @@ internal partial class Module1
 		return (Sample_Group_Component*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.tl* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Sample_Group_Component* e)
 	{
 		return unchecked((uint)214748364);
 	}
 
-	internal static unsafe std.tr** Lmost(std.pa* e)
+	internal static unsafe std._Tree_node_uint_uint** Lmost(std._Tree_uint_uint* e)
 	{
-		return (std.tr**)(*(int*)e);
+		return (std._Tree_node_uint_uint**)(*(int*)e);
 	}
 
-	internal static unsafe std.tr** Root(std.pa* e)
+	internal static unsafe std._Tree_node_uint_uint** Root(std._Tree_uint_uint* e)
 	{
-		return (std.tr**)(*(int*)e + 4);
+		return (std._Tree_node_uint_uint**)(*(int*)e + 4);
 	}
 
-	internal static unsafe std.pk* ConstructTreeBuy(std.pk* e, std.tp* _Al)
+	internal static unsafe std._Tree_buy_uint_uint* ConstructTreeBuy(std._Tree_buy_uint_uint* e, std.allocator_pair_const_uint_uint* _Al)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode((std.ts*)e);
+		*(int*)e = (int)Buyheadnode((std._Tree_alloc_uint_uint*)e);
 		return e;
 	}
 
-	internal static unsafe std.wn* Getal(std.ts* e, std.wn* f)
+	internal static unsafe std.wn* Getal(std._Tree_alloc_uint_uint* e, std.wn* f)
 	{
 		return f;
 	}
 
-	internal static unsafe void Deallocate(std.wn* e, std.tr* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wn* e, std._Tree_node_uint_uint* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* Isnil(std.tr* _Pnode)
+	internal unsafe static sbyte* Isnil(std._Tree_node_uint_uint* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 13;
 		return (sbyte*)num;
 	}
 
-	internal unsafe static std.tr** Left(std.tr* _Pnode)
+	internal unsafe static std._Tree_node_uint_uint** Left(std._Tree_node_uint_uint* _Pnode)
 	{
-		return (std.tr**)_Pnode;
+		return (std._Tree_node_uint_uint**)_Pnode;
 	}
 
-	internal unsafe static std.tr** Parent(std.tr* _Pnode)
+	internal unsafe static std._Tree_node_uint_uint** Parent(std._Tree_node_uint_uint* _Pnode)
 	{
-		return (std.tr**)((byte*)_Pnode + 4);
+		return (std._Tree_node_uint_uint**)((byte*)_Pnode + 4);
 	}
 
-	internal unsafe static std.tr** Right(std.tr* _Pnode)
+	internal unsafe static std._Tree_node_uint_uint** Right(std._Tree_node_uint_uint* _Pnode)
 	{
-		return (std.tr**)((byte*)_Pnode + 8);
+		return (std._Tree_node_uint_uint**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std.ne* ConstructIterator(std.ne* e, std.tr* _Pnode, std.wd* _Plist)
+	internal static unsafe std._Tree_const_iterator_uint_uint* ConstructIterator(std._Tree_const_iterator_uint_uint* e, std._Tree_node_uint_uint* _Pnode, std._Tree_val_uint_uint* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
-	internal static unsafe std.tt* Dereference(std.ne* e)
+	internal static unsafe std.pair_const_uint_uint* Dereference(std._Tree_const_iterator_uint_uint* e)
 	{
-		return (std.tt*)(*(int*)e + 16);
+		return (std.pair_const_uint_uint*)(*(int*)e + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std.ne* e, std.ne* _Right)
+	internal static unsafe bool NotEqual(std._Tree_const_iterator_uint_uint* e, std._Tree_const_iterator_uint_uint* _Right)
 	{
 		int num;
 		if (*(int*)e != *(int*)_Right)
@@ -1147,54 +1147,54 @@ internal partial class Module1
 		return num != 0;
 	}
 
-	internal static unsafe uint MaxSize(std.pl* _Al)
+	internal static unsafe uint MaxSize(std.allocator_float* _Al)
 	{
 		return unchecked((uint)1073741823);
 	}
 
-	internal static unsafe uint MaxSize(std.eo* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Data_Point* _Al)
 	{
 		// 134217727 * 32 = 4294967264, the count bound for 32-byte elements.
 		return unchecked((uint)134217727);
 	}
 
-	internal static unsafe uint MaxSize(std.pq* _Al)
+	internal static unsafe uint MaxSize(std.allocator_CWT_Data_Point* _Al)
 	{
 		// 178956970 * 24 = 4294967280, the count bound for 24-byte elements.
 		return unchecked((uint)178956970);
 	}
 
-	internal static unsafe uint MaxSize(std.pv* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Spectrum_Data_Point* _Al)
 	{
 		return unchecked((uint)268435455);
 	}
 
-	internal static unsafe uint MaxSize(std.qa* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Library_Match_Item* _Al)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe uint MaxSize(std.qf* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Spectrum_Scan* _Al)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe uint MaxSize(std.qp* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak* _Al)
 	{
 		return unchecked((uint)53687091);
 	}
 
-	internal static unsafe uint MaxSize(std.qu* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak_Group* _Al)
 	{
 		return unchecked((uint)48806446);
 	}
 
-	internal static unsafe uint MaxSize(std.er* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak_Group_Identify_Align* _Al)
 	{
 		return unchecked((uint)25565281);
 	}
 
-	internal static unsafe adduct_configure_node* Allocate(std.qz* e, uint _Count)
+	internal static unsafe adduct_configure_node* Allocate(std.allocator_adduct_configure_node* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1218,28 +1218,28 @@ internal partial class Module1
 		return (adduct_configure_node*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.qz* _Al)
+	internal static unsafe uint MaxSize(std.allocator_adduct_configure_node* _Al)
 	{
 		return unchecked((uint)89478485);
 	}
 
-	internal static unsafe uint MaxSize(std.re* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Detect_Compound_Identify_Item* _Al)
 	{
 		return unchecked((uint)153391689);
 	}
 
-	internal static unsafe uint MaxSize(std.rj* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Compound_Lib_Entry_GC_MS* _Al)
 	{
 		return unchecked((uint)28256363);
 	}
 
-	internal static unsafe std.lw* AddAssign(std.lw* e, int _Off)
+	internal static unsafe std._Vector_const_iterator_Chromatogram_Peak* AddAssign(std._Vector_const_iterator_Chromatogram_Peak* e, int _Off)
 	{
 		*(int*)e += _Off * 80;
 		return e;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std.wh* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std.allocator_Chromatogram_Peak_Group_Compound* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1263,12 +1263,12 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Compound*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.wh* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak_Group_Compound* _Al)
 	{
 		return unchecked((uint)31580641);
 	}
 
-	internal static unsafe uint MaxSize(std.fi* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak_Group_Identify* _Al)
 	{
 		return unchecked((uint)33554431);
 	}
@@ -1278,9 +1278,9 @@ internal partial class Module1
 		return unchecked((uint)1073741823);
 	}
 
-	internal unsafe static void Erase(std.oq* e, std.sg* _Rootnode)
+	internal unsafe static void Erase(std._Tree_uint_vector_Peak_Branch* e, std._Tree_node_uint_vector_Peak_Branch* _Rootnode)
 	{
-		std.sg* ptr = _Rootnode;
+		std._Tree_node_uint_vector_Peak_Branch* ptr = _Rootnode;
 		// A nonzero byte at offset 13 marks a node this walk never frees. Passing such a node as
 		// the root frees nothing, and reaching one ends the loop.
 		if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
@@ -1290,14 +1290,14 @@ internal partial class Module1
 				// The subtree under the link at offset 8 is freed by recursion, while the link at
 				// offset 0 is followed by this loop. Recursion depth therefore grows only along
 				// offset-8 links.
-				Erase(e, (std.sg*)(*(int*)((byte*)ptr + 8)));
+				Erase(e, (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)((byte*)ptr + 8)));
 				// The next node is read before the delete below, because the current node cannot
 				// be touched once freed.
-				ptr = (std.sg*)(*(int*)ptr);
-				std.sg* e2 = (std.sg*)((byte*)_Rootnode + 16);
+				ptr = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)ptr);
+				std._Tree_node_uint_vector_Peak_Branch* e2 = (std._Tree_node_uint_vector_Peak_Branch*)((byte*)_Rootnode + 16);
 				// The stored value starts at offset 16. The part at offset 20 is released through
 				// Tidy before the node memory is deleted.
-				Tidy((std.oe*)((byte*)e2 + 4));
+				Tidy((std.vector_Peak_Branch*)((byte*)e2 + 4));
 				delete((void*)_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -1305,13 +1305,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.sg** Rmost(std.oq* e)
+	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Rmost(std._Tree_uint_vector_Peak_Branch* e)
 	{
 		// Returns the head node's link at offset 8.
-		return (std.sg**)(*(int*)e + 8);
+		return (std._Tree_node_uint_vector_Peak_Branch**)(*(int*)e + 8);
 	}
 
-	internal static unsafe std.sh* ConstructTreeAlloc(std.sh* e, std.se* A_0)
+	internal static unsafe std._Tree_alloc_uint_vector_Peak_Branch* ConstructTreeAlloc(std._Tree_alloc_uint_vector_Peak_Branch* e, std.allocator_pair_const_uint_vector_Peak_Branch* A_0)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
@@ -1324,30 +1324,30 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.wx* e, std.sg* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wx* e, std._Tree_node_uint_vector_Peak_Branch* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* Color(std.sg* _Pnode)
+	internal unsafe static sbyte* Color(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
 	{
 		// Byte 12 is a separate flag from the one at byte 13 that stops the walks.
 		byte* num = (byte*)_Pnode + 12;
 		return (sbyte*)num;
 	}
 
-	internal static unsafe void Erase(std.os* e, std.sk* _Rootnode)
+	internal static unsafe void Erase(std._Tree_uint_vector_double* e, std._Tree_node_uint_vector_double* _Rootnode)
 	{
-		std.sk* ptr = _Rootnode;
+		std._Tree_node_uint_vector_double* ptr = _Rootnode;
 		if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
 		{
 			do
 			{
 				// Same walk as Erase, but the value part at offset 20 is released through Tidy.
-				Erase(e, (std.sk*)(*(int*)((byte*)ptr + 8)));
-				ptr = (std.sk*)(*(int*)ptr);
-				std.sk* e2 = (std.sk*)((byte*)_Rootnode + 16);
-				Tidy((std.ds*)((byte*)e2 + 4));
+				Erase(e, (std._Tree_node_uint_vector_double*)(*(int*)((byte*)ptr + 8)));
+				ptr = (std._Tree_node_uint_vector_double*)(*(int*)ptr);
+				std._Tree_node_uint_vector_double* e2 = (std._Tree_node_uint_vector_double*)((byte*)_Rootnode + 16);
+				Tidy((std.vector_double*)((byte*)e2 + 4));
 				delete((void*)_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -1355,12 +1355,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.sk** Rmost(std.os* e)
+	internal static unsafe std._Tree_node_uint_vector_double** Rmost(std._Tree_uint_vector_double* e)
 	{
-		return (std.sk**)(*(int*)e + 8);
+		return (std._Tree_node_uint_vector_double**)(*(int*)e + 8);
 	}
 
-	internal static unsafe std.sl* ConstructTreeAlloc(std.sl* e, std.si* A_0)
+	internal static unsafe std._Tree_alloc_uint_vector_double* ConstructTreeAlloc(std._Tree_alloc_uint_vector_double* e, std.allocator_pair_const_uint_vector_double* A_0)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
@@ -1373,28 +1373,28 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.wy* e, std.sk* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wy* e, std._Tree_node_uint_vector_double* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* Color(std.sk* _Pnode)
+	internal unsafe static sbyte* Color(std._Tree_node_uint_vector_double* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 12;
 		return (sbyte*)num;
 	}
 
-	internal static unsafe void Erase(std.ot* e, std.sn* _Rootnode)
+	internal static unsafe void Erase(std._Tree_uint_double* e, std._Tree_node_uint_double* _Rootnode)
 	{
-		std.sn* ptr = _Rootnode;
+		std._Tree_node_uint_double* ptr = _Rootnode;
 		if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
 		{
 			do
 			{
 				// Same walk as Erase, but each node is deleted without releasing any stored value
 				// first.
-				Erase(e, (std.sn*)(*(int*)((byte*)ptr + 8)));
-				ptr = (std.sn*)(*(int*)ptr);
+				Erase(e, (std._Tree_node_uint_double*)(*(int*)((byte*)ptr + 8)));
+				ptr = (std._Tree_node_uint_double*)(*(int*)ptr);
 				delete((void*)_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -1402,12 +1402,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.sn** Rmost(std.ot* e)
+	internal static unsafe std._Tree_node_uint_double** Rmost(std._Tree_uint_double* e)
 	{
-		return (std.sn**)(*(int*)e + 8);
+		return (std._Tree_node_uint_double**)(*(int*)e + 8);
 	}
 
-	internal static unsafe std.so* ConstructTreeAlloc(std.so* e, std.sm* A_0)
+	internal static unsafe std._Tree_alloc_uint_double* ConstructTreeAlloc(std._Tree_alloc_uint_double* e, std.allocator_pair_const_uint_double* A_0)
 	{
 		*(int*)e = 0;
 		*(int*)((byte*)e + 4) = 0;
@@ -1420,24 +1420,24 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe void Deallocate(std.wz* e, std.sn* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wz* e, std._Tree_node_uint_double* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* Color(std.sn* _Pnode)
+	internal unsafe static sbyte* Color(std._Tree_node_uint_double* _Pnode)
 	{
 		byte* num = (byte*)_Pnode + 12;
 		return (sbyte*)num;
 	}
 
-	internal static unsafe std.na* Increment(std.na* e)
+	internal static unsafe std._Tree_const_iterator_uint_vector_Peak_Branch* Increment(std._Tree_const_iterator_uint_vector_Peak_Branch* e)
 	{
-		Increment((std.st*)e);
+		Increment((std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch*)e);
 		return e;
 	}
 
-	internal static unsafe std.st* ConstructIterator(std.st* e, std.sg* _Pnode, std.vu* _Plist)
+	internal static unsafe std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch* ConstructIterator(std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch* e, std._Tree_node_uint_vector_Peak_Branch* _Pnode, std._Tree_val_uint_vector_Peak_Branch* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
@@ -1449,7 +1449,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe Detect_Peak* Allocate(std.su* e, uint _Count)
+	internal static unsafe Detect_Peak* Allocate(std.allocator_Detect_Peak* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1473,25 +1473,25 @@ internal partial class Module1
 		return (Detect_Peak*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.su* _Al)
+	internal static unsafe uint MaxSize(std.allocator_Detect_Peak* _Al)
 	{
 		return unchecked((uint)107374182);
 	}
 
-	internal static unsafe std.nb* Increment(std.nb* e)
+	internal static unsafe std._Tree_const_iterator_uint_vector_double* Increment(std._Tree_const_iterator_uint_vector_double* e)
 	{
-		Increment((std.ta*)e);
+		Increment((std._Tree_unchecked_const_iterator_uint_vector_double*)e);
 		return e;
 	}
 
-	internal static unsafe std.ta* ConstructIterator(std.ta* e, std.sk* _Pnode, std.vv* _Plist)
+	internal static unsafe std._Tree_unchecked_const_iterator_uint_vector_double* ConstructIterator(std._Tree_unchecked_const_iterator_uint_vector_double* e, std._Tree_node_uint_vector_double* _Pnode, std._Tree_val_uint_vector_double* _Plist)
 	{
 		*(int*)e = (int)_Pnode;
 		return e;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool Empty(std.oa* e)
+	internal static unsafe bool Empty(std.vector_bool* e)
 	{
 		// True only when the 32-bit field at offset 12 is zero.
 		return *(int*)((byte*)e + 12) == 0;
@@ -1533,18 +1533,18 @@ internal partial class Module1
 		return (uint*)((byte*)_Ptr + (int)(_Count * 4u));
 	}
 
-	internal static unsafe uint MaxSize(std.te* _Al)
+	internal static unsafe uint MaxSize(std.allocator_cluster_node* _Al)
 	{
 		return unchecked((uint)268435455);
 	}
 
-	internal static unsafe std.aw* AddAssign(std.aw* e, int _Off)
+	internal static unsafe std._Vector_const_iterator_int* AddAssign(std._Vector_const_iterator_int* e, int _Off)
 	{
 		*(int*)e += (_Off << 2);
 		return e;
 	}
 
-	internal static unsafe Sample_Group_Component* Allocate(std.tj* e, uint _Count)
+	internal static unsafe Sample_Group_Component* Allocate(std.allocator_Sample_Group_Component* e, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)

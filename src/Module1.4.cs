@@ -6,7 +6,7 @@ using std;
 
 internal partial class Module1
 {
-	internal static unsafe uint MaxSize(tj* _Al)
+	internal static unsafe uint MaxSize(allocator_Sample_Group_Component* _Al)
 	{
 		return 214748364;
 	}
@@ -15,9 +15,9 @@ internal partial class Module1
 	/// Frees a whole subtree. A node whose byte at offset 13 is nonzero ends the walk and is never
 	/// freed, so an empty tree deletes nothing.
 	/// </summary>
-	internal static unsafe void Erase(pa* e, tr* _Rootnode)
+	internal static unsafe void Erase(_Tree_uint_uint* e, _Tree_node_uint_uint* _Rootnode)
 	{
-		tr* _Node = _Rootnode;
+		_Tree_node_uint_uint* _Node = _Rootnode;
 		// Same end test as the loop condition. Without it, a call on an end node would free it.
 		if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
 		{
@@ -25,8 +25,8 @@ internal partial class Module1
 			{
 				// The subtree at offset 8 is freed by recursion first. The loop then follows
 				// offset 0, so recursion depth only grows with the offset 8 links.
-				Erase(e, *(tr**)((byte*)_Node + 8));
-				_Node = *(tr**)_Node;
+				Erase(e, *(_Tree_node_uint_uint**)((byte*)_Node + 8));
+				_Node = *(_Tree_node_uint_uint**)_Node;
 				// _Rootnode still holds the node just left, so it is deleted only after its links
 				// have been read.
 				delete(_Rootnode);
@@ -36,18 +36,18 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe tr** Rmost(pa* e)
+	internal static unsafe _Tree_node_uint_uint** Rmost(_Tree_uint_uint* e)
 	{
 		// Returns the address of the field at offset 8 of the node stored first in e, not that
 		// field's value.
-		return (tr**)((byte*)*(tr**)e + 8);
+		return (_Tree_node_uint_uint**)((byte*)*(_Tree_node_uint_uint**)e + 8);
 	}
 
-	internal static unsafe ts* ConstructTreeAlloc(ts* e, tp* A_0)
+	internal static unsafe _Tree_alloc_uint_uint* ConstructTreeAlloc(_Tree_alloc_uint_uint* e, allocator_pair_const_uint_uint* A_0)
 	{
-		*(tr**)e = null;
+		*(_Tree_node_uint_uint**)e = null;
 		*(uint*)((byte*)e + 4) = 0;
-		*(tr**)e = Buyheadnode(e);
+		*(_Tree_node_uint_uint**)e = Buyheadnode(e);
 		return e;
 	}
 
@@ -56,54 +56,54 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe void Deallocate(xg* e, tr* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(xg* e, _Tree_node_uint_uint* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe sbyte* Color(tr* _Pnode)
+	internal static unsafe sbyte* Color(_Tree_node_uint_uint* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 12);
 	}
 
-	internal static unsafe ne* Increment(ne* e)
+	internal static unsafe _Tree_const_iterator_uint_uint* Increment(_Tree_const_iterator_uint_uint* e)
 	{
-		Increment((tu*)e);
+		Increment((_Tree_unchecked_const_iterator_uint_uint*)e);
 		return e;
 	}
 
-	internal static unsafe tu* ConstructIterator(tu* e, tr* _Pnode, wd* _Plist)
+	internal static unsafe _Tree_unchecked_const_iterator_uint_uint* ConstructIterator(_Tree_unchecked_const_iterator_uint_uint* e, _Tree_node_uint_uint* _Pnode, _Tree_val_uint_uint* _Plist)
 	{
-		*(tr**)e = _Pnode;
+		*(_Tree_node_uint_uint**)e = _Pnode;
 		return e;
 	}
 
-	internal static unsafe uint MaxCount(pl* e)
+	internal static unsafe uint MaxCount(allocator_float* e)
 	{
 		return 1073741823;
 	}
 
-	internal static unsafe uint MaxCount(eo* e)
+	internal static unsafe uint MaxCount(allocator_Data_Point* e)
 	{
 		return 134217727;
 	}
 
-	internal static unsafe uint MaxCount(pq* e)
+	internal static unsafe uint MaxCount(allocator_CWT_Data_Point* e)
 	{
 		return 178956970;
 	}
 
-	internal static unsafe uint MaxCount(pv* e)
+	internal static unsafe uint MaxCount(allocator_Spectrum_Data_Point* e)
 	{
 		return 268435455;
 	}
 
-	internal static unsafe uint MaxCount(qa* e)
+	internal static unsafe uint MaxCount(allocator_Library_Match_Item* e)
 	{
 		return 89478485;
 	}
 
-	internal static unsafe uint MaxCount(qf* e)
+	internal static unsafe uint MaxCount(allocator_Spectrum_Scan* e)
 	{
 		return 89478485;
 	}
@@ -113,7 +113,7 @@ internal partial class Module1
 	/// nothing is allocated and XbadAlloc runs before null is returned. The cap keeps the 32-bit byte
 	/// count from wrapping: 107374182 * 40 = 4294967280.
 	/// </summary>
-	internal static unsafe ql* Allocate(qn* e, uint _Count)
+	internal static unsafe _List_node_Mass_Trace* Allocate(qn* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -130,45 +130,45 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (ql*)p;
+		return (_List_node_Mass_Trace*)p;
 	}
 
-	internal static unsafe uint MaxCount(qp* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak* e)
 	{
 		return 53687091;
 	}
 
-	internal static unsafe uint MaxCount(qu* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group* e)
 	{
 		return 48806446;
 	}
 
-	internal static unsafe uint MaxCount(er* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group_Identify_Align* e)
 	{
 		return 25565281;
 	}
 
-	internal static unsafe uint MaxCount(qz* e)
+	internal static unsafe uint MaxCount(allocator_adduct_configure_node* e)
 	{
 		return 89478485;
 	}
 
-	internal static unsafe uint MaxCount(re* e)
+	internal static unsafe uint MaxCount(allocator_Detect_Compound_Identify_Item* e)
 	{
 		return 153391689;
 	}
 
-	internal static unsafe uint MaxCount(rj* e)
+	internal static unsafe uint MaxCount(allocator_Compound_Lib_Entry_GC_MS* e)
 	{
 		return 28256363;
 	}
 
-	internal static unsafe uint MaxCount(wh* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group_Compound* e)
 	{
 		return 31580641;
 	}
 
-	internal static unsafe uint MaxCount(fi* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group_Identify* e)
 	{
 		return 33554431;
 	}
@@ -207,9 +207,9 @@ internal partial class Module1
 	/// <summary>
 	/// Clears both the pointer and the count, so the object reads as empty.
 	/// </summary>
-	internal static unsafe vu* ConstructTreeVal(vu* e)
+	internal static unsafe _Tree_val_uint_vector_Peak_Branch* ConstructTreeVal(_Tree_val_uint_vector_Peak_Branch* e)
 	{
-		*(tr**)e = null;
+		*(_Tree_node_uint_uint**)e = null;
 		*(uint*)((byte*)e + 4) = 0;
 		return e;
 	}
@@ -219,9 +219,9 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe vv* ConstructTreeVal(vv* e)
+	internal static unsafe _Tree_val_uint_vector_double* ConstructTreeVal(_Tree_val_uint_vector_double* e)
 	{
-		*(tr**)e = null;
+		*(_Tree_node_uint_uint**)e = null;
 		*(uint*)((byte*)e + 4) = 0;
 		return e;
 	}
@@ -231,24 +231,24 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe sp* ConstructTreeVal(sp* e)
+	internal static unsafe _Tree_val_uint_double* ConstructTreeVal(_Tree_val_uint_double* e)
 	{
-		*(tr**)e = null;
+		*(_Tree_node_uint_uint**)e = null;
 		*(uint*)((byte*)e + 4) = 0;
 		return e;
 	}
 
-	internal static unsafe uint MaxCount(su* e)
+	internal static unsafe uint MaxCount(allocator_Detect_Peak* e)
 	{
 		return 107374182;
 	}
 
-	internal static unsafe uint MaxCount(te* e)
+	internal static unsafe uint MaxCount(allocator_cluster_node* e)
 	{
 		return 268435455;
 	}
 
-	internal static unsafe uint MaxCount(tj* e)
+	internal static unsafe uint MaxCount(allocator_Sample_Group_Component* e)
 	{
 		return 214748364;
 	}
@@ -258,14 +258,14 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe wd* ConstructTreeVal(wd* e)
+	internal static unsafe _Tree_val_uint_uint* ConstructTreeVal(_Tree_val_uint_uint* e)
 	{
-		*(tr**)e = null;
+		*(_Tree_node_uint_uint**)e = null;
 		*(uint*)((byte*)e + 4) = 0;
 		return e;
 	}
 
-	internal static unsafe ql* Allocate(ux* e, uint _Count)
+	internal static unsafe _List_node_Mass_Trace* Allocate(ux* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -280,13 +280,13 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (ql*)p;
+		return (_List_node_Mass_Trace*)p;
 	}
 
 	/// <summary>
 	/// The stored pointer is an sbyte*, so _Off moves it by bytes, not elements.
 	/// </summary>
-	internal static unsafe ar* AddAssign(ar* e, int _Off)
+	internal static unsafe _String_iterator* AddAssign(_String_iterator* e, int _Off)
 	{
 		*(sbyte**)e = *(sbyte**)e + _Off;
 		return e;
@@ -313,7 +313,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern for 32-byte elements: 134217727 * 32 = 4294967264.
 	/// </summary>
-	internal static unsafe sg* Allocate(wj* e, uint _Count)
+	internal static unsafe _Tree_node_uint_vector_Peak_Branch* Allocate(wj* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -328,10 +328,10 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (sg*)p;
+		return (_Tree_node_uint_vector_Peak_Branch*)p;
 	}
 
-	internal static unsafe sk* Allocate(wk* e, uint _Count)
+	internal static unsafe _Tree_node_uint_vector_double* Allocate(wk* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -346,10 +346,10 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (sk*)p;
+		return (_Tree_node_uint_vector_double*)p;
 	}
 
-	internal static unsafe sn* Allocate(wl* e, uint _Count)
+	internal static unsafe _Tree_node_uint_double* Allocate(wl* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -364,7 +364,7 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (sn*)p;
+		return (_Tree_node_uint_double*)p;
 	}
 
 	internal static unsafe uint UnusedCapacity(vx* e)
@@ -408,7 +408,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern for 24-byte elements: 178956970 * 24 = 4294967280.
 	/// </summary>
-	internal static unsafe tr* Allocate(wn* e, uint _Count)
+	internal static unsafe _Tree_node_uint_uint* Allocate(wn* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -423,16 +423,16 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (tr*)p;
+		return (_Tree_node_uint_uint*)p;
 	}
 
-	internal static unsafe ay* AddAssign(ay* e, int _Off)
+	internal static unsafe _String_const_iterator* AddAssign(_String_const_iterator* e, int _Off)
 	{
 		*(sbyte**)e = *(sbyte**)e + _Off;
 		return e;
 	}
 
-	internal static unsafe sg* Allocate(wx* e, uint _Count)
+	internal static unsafe _Tree_node_uint_vector_Peak_Branch* Allocate(wx* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -447,10 +447,10 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (sg*)p;
+		return (_Tree_node_uint_vector_Peak_Branch*)p;
 	}
 
-	internal static unsafe sk* Allocate(wy* e, uint _Count)
+	internal static unsafe _Tree_node_uint_vector_double* Allocate(wy* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -465,10 +465,10 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (sk*)p;
+		return (_Tree_node_uint_vector_double*)p;
 	}
 
-	internal static unsafe sn* Allocate(wz* e, uint _Count)
+	internal static unsafe _Tree_node_uint_double* Allocate(wz* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -483,7 +483,7 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (sn*)p;
+		return (_Tree_node_uint_double*)p;
 	}
 
 	internal static unsafe uint Capacity(vx* e)
@@ -492,7 +492,7 @@ internal partial class Module1
 		return *(uint*)((byte*)e + 8) - *(uint*)e >> 2;
 	}
 
-	internal static unsafe tr* Allocate(xg* e, uint _Count)
+	internal static unsafe _Tree_node_uint_uint* Allocate(xg* e, uint _Count)
 	{
 		void* p = null;
 		if (_Count != 0)
@@ -507,7 +507,7 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (tr*)p;
+		return (_Tree_node_uint_uint*)p;
 	}
 
 	internal static unsafe void dst(int* _Left, int* _Right)
@@ -517,17 +517,17 @@ internal partial class Module1
 		*_Right = num;
 	}
 
-	internal static unsafe bool NotEqual(bu* _Left, sbyte* _Right)
+	internal static unsafe bool NotEqual(basic_string* _Left, sbyte* _Right)
 	{
 		return Compare(_Left, _Right) != 0;
 	}
 
-	internal static unsafe bool AreEqual(bu* _Left, sbyte* _Right)
+	internal static unsafe bool AreEqual(basic_string* _Left, sbyte* _Right)
 	{
 		return Compare(_Left, _Right) == 0;
 	}
 
-	internal static unsafe cc* dsy(cc* _Istr, bu* _Str, sbyte _Delim)
+	internal static unsafe basic_istream* dsy(basic_istream* _Istr, basic_string* _Str, sbyte _Delim)
 	{
 		return GetLine(_Istr, _Str, _Delim);
 	}
@@ -537,7 +537,7 @@ internal partial class Module1
 	/// offset 0. Otherwise they sit inline from offset 0. The length is at offset 16 for both
 	/// operands.
 	/// </summary>
-	internal static unsafe bool AreEqual(bu* _Left, bu* _Right)
+	internal static unsafe bool AreEqual(basic_string* _Left, basic_string* _Right)
 	{
 		sbyte* ptr;
 		if (16 <= *(uint*)((byte*)_Right + 20))
@@ -570,14 +570,14 @@ internal partial class Module1
 		return Math.Sqrt(_Left);
 	}
 
-	internal static unsafe ox* ConstructPair(ox* e, uint* _Val1, double* _Val2, void** __unnamed002)
+	internal static unsafe pair_uint_double* ConstructPair(pair_uint_double* e, uint* _Val1, double* _Val2, void** __unnamed002)
 	{
 		*(uint*)e = *_Val1;
 		*(double*)((byte*)e + 8) = *_Val2;
 		return e;
 	}
 
-	internal static unsafe xk* ConstructPair(xk* e, uint* _Val1, uint* _Val2, void** __unnamed002)
+	internal static unsafe pair_uint_uint* ConstructPair(pair_uint_uint* e, uint* _Val1, uint* _Val2, void** __unnamed002)
 	{
 		*(uint*)e = *_Val1;
 		*(uint*)((byte*)e + 4) = *_Val2;
@@ -594,7 +594,7 @@ internal partial class Module1
 		{
 			do
 			{
-				Increment((sq*)_Where);
+				Increment((_Tree_unchecked_const_iterator_uint_double*)_Where);
 				num--;
 			}
 			while (num > 0);
@@ -605,7 +605,7 @@ internal partial class Module1
 			uint num2 = (uint)(-num);
 			do
 			{
-				Decrement((sq*)_Where);
+				Decrement((_Tree_unchecked_const_iterator_uint_double*)_Where);
 				num2 -= 1u;
 			}
 			while (num2 > 0u);
@@ -625,7 +625,7 @@ internal partial class Module1
 	/// A null _Ptr constructs nothing. The flag is set on both paths, so the delete in finally runs
 	/// only when the copy throws.
 	/// </summary>
-	internal static unsafe void ConstructGuarded(pn* e, float* _Ptr, float* _V0)
+	internal static unsafe void ConstructGuarded(_Wrap_alloc_allocator_float* e, float* _Ptr, float* _V0)
 	{
 		float* ptr = _Ptr;
 		bool flag = false;
@@ -650,7 +650,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void Construct(pn* e, float* _Ptr, float* _V0)
+	internal static unsafe void Construct(_Wrap_alloc_allocator_float* e, float* _Ptr, float* _V0)
 	{
 		if (_Ptr != null)
 		{
@@ -661,7 +661,7 @@ internal partial class Module1
 	/// <summary>
 	/// Always false, whatever the operands.
 	/// </summary>
-	internal static unsafe bool NotEqual(fp* _Left, fp* _Right)
+	internal static unsafe bool NotEqual(_Wrap_alloc_allocator_Data_Point* _Left, _Wrap_alloc_allocator_Data_Point* _Right)
 	{
 		return false;
 	}
@@ -686,7 +686,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe bool NotEqual(qc* _Left, qc* _Right)
+	internal static unsafe bool NotEqual(_Wrap_alloc_allocator_Library_Match_Item* _Left, _Wrap_alloc_allocator_Library_Match_Item* _Right)
 	{
 		return false;
 	}
@@ -707,8 +707,8 @@ internal partial class Module1
 			do
 			{
 				*(double*)ptr = *(double*)ptr2;
-				CopyAssign((bu*)((byte*)ptr + 8), (bu*)((byte*)ptr + num + 8));
-				Assign((dn*)((byte*)ptr + 32), (dn*)((byte*)ptr2 + 32));
+				CopyAssign((basic_string*)((byte*)ptr + 8), (basic_string*)((byte*)ptr + num + 8));
+				Assign((vector_Spectrum_Data_Point*)((byte*)ptr + 32), (vector_Spectrum_Data_Point*)((byte*)ptr2 + 32));
 				ptr = (Library_Match_Item*)((byte*)ptr + 48);
 				ptr2 = (Library_Match_Item*)((byte*)ptr2 + 48);
 			}
@@ -725,7 +725,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same guarded construction as the float version, using ConstructLibraryMatchItem to copy the item.
 	/// </summary>
-	internal static unsafe void ConstructWithCleanup(qc* e, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Library_Match_Item* e, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
 	{
 		Library_Match_Item* ptr = _Ptr;
 		bool flag = false;
@@ -750,7 +750,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwp(qc* e, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
+	internal static unsafe void dwp(_Wrap_alloc_allocator_Library_Match_Item* e, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
 	{
 		Library_Match_Item* ptr = _Ptr;
 		bool flag = false;
@@ -780,7 +780,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(qh* e, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Spectrum_Scan* e, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
 	{
 		Spectrum_Scan* ptr = _Ptr;
 		bool flag = false;
@@ -805,7 +805,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwt(qh* e, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
+	internal static unsafe void dwt(_Wrap_alloc_allocator_Spectrum_Scan* e, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
 	{
 		Spectrum_Scan* ptr = _Ptr;
 		bool flag = false;
@@ -840,7 +840,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(qr* e, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak* e, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
 	{
 		Chromatogram_Peak* ptr = _Ptr;
 		bool flag = false;
@@ -865,7 +865,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dxa(qr* e, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
+	internal static unsafe void dxa(_Wrap_alloc_allocator_Chromatogram_Peak* e, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
 	{
 		Chromatogram_Peak* ptr = _Ptr;
 		bool flag = false;
@@ -890,9 +890,9 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void Destroy(qr* e, Chromatogram_Peak* _Ptr)
+	internal static unsafe void Destroy(_Wrap_alloc_allocator_Chromatogram_Peak* e, Chromatogram_Peak* _Ptr)
 	{
-		Tidy((dm*)_Ptr);
+		Tidy((vector_Data_Point*)_Ptr);
 	}
 
 	/// <summary>
@@ -915,7 +915,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void dxf(qw* e, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
+	internal static unsafe void dxf(_Wrap_alloc_allocator_Chromatogram_Peak_Group* e, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
 	{
 		Chromatogram_Peak_Group* ptr = _Ptr;
 		bool flag = false;
@@ -940,7 +940,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ConstructWithCleanup(qw* e, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group* e, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
 	{
 		Chromatogram_Peak_Group* ptr = _Ptr;
 		bool flag = false;
@@ -970,7 +970,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(ft* e, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* e, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
 	{
 		Chromatogram_Peak_Group_Identify_Align* ptr = _Ptr;
 		bool flag = false;
@@ -995,7 +995,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dxk(ft* e, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
+	internal static unsafe void dxk(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* e, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
 	{
 		Chromatogram_Peak_Group_Identify_Align* ptr = _Ptr;
 		bool flag = false;
@@ -1025,7 +1025,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(rb* e, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_adduct_configure_node* e, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
 	{
 		adduct_configure_node* ptr = _Ptr;
 		bool flag = false;
@@ -1050,7 +1050,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dxn(rb* e, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
+	internal static unsafe void dxn(_Wrap_alloc_allocator_adduct_configure_node* e, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
 	{
 		adduct_configure_node* ptr = _Ptr;
 		bool flag = false;
@@ -1085,7 +1085,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void ConstructWithCleanup(ev* e, double* _Ptr, double* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_double* e, double* _Ptr, double* _V0)
 	{
 		double* ptr = _Ptr;
 		bool flag = false;
@@ -1110,7 +1110,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe bool NotEqual(ev* _Left, ev* _Right)
+	internal static unsafe bool NotEqual(_Wrap_alloc_allocator_double* _Left, _Wrap_alloc_allocator_double* _Right)
 	{
 		return false;
 	}
@@ -1124,7 +1124,7 @@ internal partial class Module1
 		return (double*)((long)_Dest + (long)(ulong)num);
 	}
 
-	internal static unsafe double* UninitializedCopy(ds* e, double* _First, double* _Last, double* _Ptr)
+	internal static unsafe double* UninitializedCopy(vector_double* e, double* _First, double* _Last, double* _Ptr)
 	{
 		uint num = (uint)(((long)_Last - (long)_First >> 3) * 8);
 		// memmove returns its destination, so the result is one past the last double written.
@@ -1134,7 +1134,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sets _Count doubles to 0.0. A count of zero writes nothing.
 	/// </summary>
-	internal static unsafe void UninitializedDefaultFillN(double* _First, uint _Count, ev* _Al)
+	internal static unsafe void UninitializedDefaultFillN(double* _First, uint _Count, _Wrap_alloc_allocator_double* _Al)
 	{
 		uint num = _Count;
 		double* ptr = _First;
@@ -1162,7 +1162,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe bool NotEqual(fa* _Left, fa* _Right)
+	internal static unsafe bool NotEqual(_Wrap_alloc_allocator_string* _Left, _Wrap_alloc_allocator_string* _Right)
 	{
 		return false;
 	}
@@ -1170,31 +1170,31 @@ internal partial class Module1
 	/// <summary>
 	/// Copies 24-byte bu objects with CopyAssign and returns one past the last one written.
 	/// </summary>
-	internal static unsafe bu* Copy(bu* _First, bu* _Last, bu* _Dest)
+	internal static unsafe basic_string* Copy(basic_string* _First, basic_string* _Last, basic_string* _Dest)
 	{
-		bu* ptr = _Dest;
-		bu* ptr2 = _First;
+		basic_string* ptr = _Dest;
+		basic_string* ptr2 = _First;
 		if (_First != _Last)
 		{
 			do
 			{
 				CopyAssign(ptr, ptr2);
-				ptr = (bu*)((byte*)ptr + 24);
-				ptr2 = (bu*)((byte*)ptr2 + 24);
+				ptr = (basic_string*)((byte*)ptr + 24);
+				ptr2 = (basic_string*)((byte*)ptr2 + 24);
 			}
 			while (ptr2 != _Last);
 		}
 		return ptr;
 	}
 
-	internal static unsafe bu* dyf(bu* _Val)
+	internal static unsafe basic_string* dyf(basic_string* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void dyg(fa* e, bu* _Ptr, bu* _V0)
+	internal static unsafe void dyg(_Wrap_alloc_allocator_string* e, basic_string* _Ptr, basic_string* _V0)
 	{
-		fbg((ey*)e, _Ptr, _V0);
+		fbg((allocator_string*)e, _Ptr, _V0);
 	}
 
 	internal static unsafe Compound_Lib_Entry_GC_MS* AddressOf(Compound_Lib_Entry_GC_MS* _Val)
@@ -1202,7 +1202,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(rl* e, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* e, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
 	{
 		Compound_Lib_Entry_GC_MS* ptr = _Ptr;
 		bool flag = false;
@@ -1227,7 +1227,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dyk(rl* e, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
+	internal static unsafe void dyk(_Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* e, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
 	{
 		Compound_Lib_Entry_GC_MS* ptr = _Ptr;
 		bool flag = false;
@@ -1257,7 +1257,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(rp* e, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
 	{
 		Chromatogram_Peak_Group_Compound* ptr = _Ptr;
 		bool flag = false;
@@ -1282,7 +1282,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dyn(rp* e, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
+	internal static unsafe void dyn(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
 	{
 		Chromatogram_Peak_Group_Compound* ptr = _Ptr;
 		bool flag = false;
@@ -1312,7 +1312,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(gg* e, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* e, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
 	{
 		Chromatogram_Peak_Group_Identify* ptr = _Ptr;
 		bool flag = false;
@@ -1337,7 +1337,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dyr(gg* e, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
+	internal static unsafe void dyr(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* e, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
 	{
 		Chromatogram_Peak_Group_Identify* ptr = _Ptr;
 		bool flag = false;
@@ -1367,7 +1367,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(ff* e, int* _Ptr, int* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_int* e, int* _Ptr, int* _V0)
 	{
 		int* ptr = _Ptr;
 		bool flag = false;
@@ -1494,10 +1494,10 @@ internal partial class Module1
 	/// The three fields after the key are zeroed before efm runs, so efm starts from an empty
 	/// object.
 	/// </summary>
-	internal static unsafe ny* ConstructPair(ny* e, uint* _Val1, oe* _Val2, void** __unnamed002)
+	internal static unsafe pair_uint_vector_Peak_Branch* ConstructPair(pair_uint_vector_Peak_Branch* e, uint* _Val1, vector_Peak_Branch* _Val2, void** __unnamed002)
 	{
 		*(uint*)e = *_Val1;
-		oe* ptr = (oe*)((byte*)e + 4);
+		vector_Peak_Branch* ptr = (vector_Peak_Branch*)((byte*)e + 4);
 		*(uint*)ptr = 0;
 		*(uint*)((byte*)ptr + 4) = 0;
 		*(uint*)((byte*)ptr + 8) = 0;
@@ -1509,10 +1509,10 @@ internal partial class Module1
 	/// Buynode builds the node, and InsertHint links it at _Where, passing the value part that starts 16 bytes
 	/// into the node.
 	/// </summary>
-	internal static unsafe sf* EmplaceHint(oq* e, sf* f, na _Where, ny* _Val)
+	internal static unsafe _Tree_iterator_uint_vector_Peak_Branch* EmplaceHint(_Tree_uint_vector_Peak_Branch* e, _Tree_iterator_uint_vector_Peak_Branch* f, _Tree_const_iterator_uint_vector_Peak_Branch _Where, pair_uint_vector_Peak_Branch* _Val)
 	{
-		sg* ptr = Buynode((ph*)e, _Val);
-		InsertHint(e, f, _Where, (sr*)((byte*)ptr + 16), ptr);
+		_Tree_node_uint_vector_Peak_Branch* ptr = Buynode((_Tree_buy_uint_vector_Peak_Branch*)e, _Val);
+		InsertHint(e, f, _Where, (pair_const_uint_vector_Peak_Branch*)((byte*)ptr + 16), ptr);
 		return f;
 	}
 
@@ -1524,10 +1524,10 @@ internal partial class Module1
 	/// <summary>
 	/// As above: the object at offset 4 is zeroed before eft copies into it.
 	/// </summary>
-	internal static unsafe nz* ConstructPair(nz* e, uint* _Val1, ds* _Val2, void** __unnamed002)
+	internal static unsafe pair_uint_vector_double* ConstructPair(pair_uint_vector_double* e, uint* _Val1, vector_double* _Val2, void** __unnamed002)
 	{
 		*(uint*)e = *_Val1;
-		ds* ptr = (ds*)((byte*)e + 4);
+		vector_double* ptr = (vector_double*)((byte*)e + 4);
 		*(uint*)ptr = 0;
 		*(uint*)((byte*)ptr + 4) = 0;
 		*(uint*)((byte*)ptr + 8) = 0;

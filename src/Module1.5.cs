@@ -64,7 +64,7 @@ internal partial class Module1
         Swap(_Left, _Right);
     }
 
-    internal static unsafe std.ya* ConstructPair(std.ya* _Pair, Chromatogram_Peak_Group** _Val1, Chromatogram_Peak_Group** _Val2, void** __unnamed002)
+    internal static unsafe std.pair_Chromatogram_Peak_Group_ptr_Chromatogram_Peak_Group_ptr* ConstructPair(std.pair_Chromatogram_Peak_Group_ptr_Chromatogram_Peak_Group_ptr* _Pair, Chromatogram_Peak_Group** _Val1, Chromatogram_Peak_Group** _Val2, void** __unnamed002)
     {
         _Pair->first = *_Val1;
         _Pair->second = *_Val2;
@@ -113,7 +113,7 @@ internal partial class Module1
         *_Where = (Chromatogram_Peak_Group*)((byte*)*_Where + _Off * 88);
     }
 
-    internal static unsafe std.yb* ConstructPair(std.yb* _Pair, Spectrum_Data_Point** _Val1, Spectrum_Data_Point** _Val2, void** __unnamed002)
+    internal static unsafe std.pair_Spectrum_Data_Point_ptr_Spectrum_Data_Point_ptr* ConstructPair(std.pair_Spectrum_Data_Point_ptr_Spectrum_Data_Point_ptr* _Pair, Spectrum_Data_Point** _Val1, Spectrum_Data_Point** _Val2, void** __unnamed002)
     {
         _Pair->first = *_Val1;
         _Pair->second = *_Val2;
@@ -162,7 +162,7 @@ internal partial class Module1
         Swap(_Left, _Right);
     }
 
-    internal static unsafe std.yc* ConstructPair(std.yc* _Pair, Library_Match_Item** _Val1, Library_Match_Item** _Val2, void** __unnamed002)
+    internal static unsafe std.pair_Library_Match_Item_ptr_Library_Match_Item_ptr* ConstructPair(std.pair_Library_Match_Item_ptr_Library_Match_Item_ptr* _Pair, Library_Match_Item** _Val1, Library_Match_Item** _Val2, void** __unnamed002)
     {
         _Pair->first = *_Val1;
         _Pair->second = *_Val2;
@@ -189,7 +189,7 @@ internal partial class Module1
         Swap(_Left, _Right);
     }
 
-    internal static unsafe std.yd* ConstructPair(std.yd* _Pair, Chromatogram_Peak_Group_Identify_Align** _Val1, Chromatogram_Peak_Group_Identify_Align** _Val2, void** __unnamed002)
+    internal static unsafe std.pair_Chromatogram_Peak_Group_Identify_Align_ptr_Chromatogram_Peak_Group_Identify_Align_ptr* ConstructPair(std.pair_Chromatogram_Peak_Group_Identify_Align_ptr_Chromatogram_Peak_Group_Identify_Align_ptr* _Pair, Chromatogram_Peak_Group_Identify_Align** _Val1, Chromatogram_Peak_Group_Identify_Align** _Val2, void** __unnamed002)
     {
         _Pair->first = *_Val1;
         _Pair->second = *_Val2;
@@ -232,11 +232,11 @@ internal partial class Module1
         *_Where = (Chromatogram_Peak_Group_Identify_Align*)((byte*)*_Where + _Off * 168);
     }
 
-    internal static unsafe void ConstructGuarded(std.wz* _Al, std.ou* _Ptr, std.ox* _V0)
+    internal static unsafe void ConstructGuarded(std.wz* _Al, std.pair_const_uint_double* _Ptr, std.pair_uint_double* _V0)
     {
         // In-place copy construction. A null target is skipped but still counts as success. If the
         // copy throws before _Success is set, the finally block hands the slot to delete.
-        std.ou* _Pinit = _Ptr;
+        std.pair_const_uint_double* _Pinit = _Ptr;
         bool _Success = false;
         try
         {
@@ -257,9 +257,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.xg* _Al, std.tt* _Ptr, std.xk* _V0)
+    internal static unsafe void ConstructGuarded(std.xg* _Al, std.pair_const_uint_uint* _Ptr, std.pair_uint_uint* _V0)
     {
-        std.tt* _Pinit = _Ptr;
+        std.pair_const_uint_uint* _Pinit = _Ptr;
         bool _Success = false;
         try
         {
@@ -280,7 +280,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.tr* fkz(std.pa* __unnamed000, std.tr* _Node, std.tt* __unnamed001)
+    internal static unsafe std._Tree_node_uint_uint* fkz(std._Tree_uint_uint* __unnamed000, std._Tree_node_uint_uint* _Node, std.pair_const_uint_uint* __unnamed001)
     {
         return (_Node);
     }
@@ -290,7 +290,7 @@ internal partial class Module1
         return (_Arg);
     }
 
-    internal static unsafe void Destroy(std.pn* __unnamed000, float* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_allocator_float* __unnamed000, float* _Ptr)
     {
     }
 
@@ -307,7 +307,7 @@ internal partial class Module1
                 _Ptr->max_intensity_rt = _V0->max_intensity_rt;
                 // The scalar fields are copied directly, but the index collection goes through ConstructVector
                 // so it gets its own storage.
-                ConstructVector((std.dm*)&_Ptr->Chromatogram_Peak_Indexes, (std.dm*)&_V0->Chromatogram_Peak_Indexes);
+                ConstructVector((std.vector_Data_Point*)&_Ptr->Chromatogram_Peak_Indexes, (std.vector_Data_Point*)&_V0->Chromatogram_Peak_Indexes);
             }
 
             _Success = true;
@@ -321,7 +321,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destroy(std.ev* __unnamed000, double* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_allocator_double* __unnamed000, double* _Ptr)
     {
     }
 
@@ -329,9 +329,9 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ConstructGuarded(std.wx* _Al, std.sr* _Ptr, std.ny* _V0)
+    internal static unsafe void ConstructGuarded(std.wx* _Al, std.pair_const_uint_vector_Peak_Branch* _Ptr, std.pair_uint_vector_Peak_Branch* _V0)
     {
-        std.sr* _Pinit = _Ptr;
+        std.pair_const_uint_vector_Peak_Branch* _Pinit = _Ptr;
         bool _Success = false;
         try
         {
@@ -340,11 +340,11 @@ internal partial class Module1
                 _Ptr->first = _V0->first;
                 // The three pointers of the second member are nulled before efm runs. This means
                 // efm starts from an empty buffer instead of whatever bytes were in the raw slot.
-                std.oe* _Emplace_reservation = (std.oe*)&_Ptr->second;
+                std.vector_Peak_Branch* _Emplace_reservation = (std.vector_Peak_Branch*)&_Ptr->second;
                 _Emplace_reservation->first = null;
                 _Emplace_reservation->last = null;
                 _Emplace_reservation->end = null;
-                efm(_Emplace_reservation, (std.oe*)&_V0->second);
+                efm(_Emplace_reservation, (std.vector_Peak_Branch*)&_V0->second);
             }
 
             _Success = true;
@@ -358,9 +358,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.wy* _Al, std.sz* _Ptr, std.nz* _V0)
+    internal static unsafe void ConstructGuarded(std.wy* _Al, std.pair_const_uint_vector_double* _Ptr, std.pair_uint_vector_double* _V0)
     {
-        std.sz* _Pinit = _Ptr;
+        std.pair_const_uint_vector_double* _Pinit = _Ptr;
         bool _Success = false;
         try
         {
@@ -368,11 +368,11 @@ internal partial class Module1
             {
                 _Ptr->first = _V0->first;
                 // Same reset as above, here before eft copies the source's second member.
-                std.ds* _Emplace_reservation = (std.ds*)&_Ptr->second;
+                std.vector_double* _Emplace_reservation = (std.vector_double*)&_Ptr->second;
                 _Emplace_reservation->first = null;
                 _Emplace_reservation->last = null;
                 _Emplace_reservation->end = null;
-                eft(_Emplace_reservation, (std.ds*)&_V0->second);
+                eft(_Emplace_reservation, (std.vector_double*)&_V0->second);
             }
 
             _Success = true;
@@ -386,31 +386,31 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destroy(std.pv* _Al, Spectrum_Data_Point* _Ptr)
+    internal static unsafe void Destroy(std.allocator_Spectrum_Data_Point* _Al, Spectrum_Data_Point* _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.qu* _Al, Chromatogram_Peak_Group* _Ptr)
+    internal static unsafe void Destroy(std.allocator_Chromatogram_Peak_Group* _Al, Chromatogram_Peak_Group* _Ptr)
     {
-        // The group is torn down through its std.dm-shaped leading part.
-        Tidy((std.dm*)_Ptr);
+        // The group is torn down through its std.vector_Data_Point-shaped leading part.
+        Tidy((std.vector_Data_Point*)_Ptr);
     }
 
-    internal static unsafe void Destroy(std.qz* _Al, adduct_configure_node* _Ptr)
+    internal static unsafe void Destroy(std.allocator_adduct_configure_node* _Al, adduct_configure_node* _Ptr)
     {
-        // Calls Tidy with true and 0 on the node viewed as std.bu.
-        Tidy((std.bu*)_Ptr, true, 0);
+        // Calls Tidy with true and 0 on the node viewed as std.basic_string.
+        Tidy((std.basic_string*)_Ptr, true, 0);
     }
 
-    internal static unsafe void Destroy(std.te* _Al, cluster_node* _Ptr)
-    {
-    }
-
-    internal static unsafe void Destroy(std.pq* _Al, CWT_Data_Point* _Ptr)
+    internal static unsafe void Destroy(std.allocator_cluster_node* _Al, cluster_node* _Ptr)
     {
     }
 
-    internal static unsafe void ConstructGuarded(std.qc* _Al, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
+    internal static unsafe void Destroy(std.allocator_CWT_Data_Point* _Al, CWT_Data_Point* _Ptr)
+    {
+    }
+
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Library_Match_Item* _Al, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
     {
         Library_Match_Item* _Pinit = _Ptr;
         bool _Success = false;
@@ -432,7 +432,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.qh* _Al, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Spectrum_Scan* _Al, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
     {
         Spectrum_Scan* _Pinit = _Ptr;
         bool _Success = false;
@@ -454,7 +454,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.qr* _Al, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Chromatogram_Peak* _Al, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
     {
         Chromatogram_Peak* _Pinit = _Ptr;
         bool _Success = false;
@@ -476,7 +476,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.qw* _Al, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Chromatogram_Peak_Group* _Al, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
     {
         Chromatogram_Peak_Group* _Pinit = _Ptr;
         bool _Success = false;
@@ -498,7 +498,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.ft* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
     {
         Chromatogram_Peak_Group_Identify_Align* _Pinit = _Ptr;
         bool _Success = false;
@@ -520,7 +520,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.rb* _Al, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_adduct_configure_node* _Al, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
     {
         adduct_configure_node* _Pinit = _Ptr;
         bool _Success = false;
@@ -542,12 +542,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destroy(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr)
+    internal static unsafe void Destroy(std.allocator_Compound_Lib_Entry_GC_MS* _Al, Compound_Lib_Entry_GC_MS* _Ptr)
     {
         DestructCompoundLibEntryGCMS(_Ptr);
     }
 
-    internal static unsafe void ConstructGuarded(std.rl* _Al, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* _Al, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
     {
         Compound_Lib_Entry_GC_MS* _Pinit = _Ptr;
         bool _Success = false;
@@ -569,7 +569,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.rp* _Al, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* _Al, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
     {
         Chromatogram_Peak_Group_Compound* _Pinit = _Ptr;
         bool _Success = false;
@@ -591,7 +591,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.gg* _Al, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* _Al, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
     {
         Chromatogram_Peak_Group_Identify* _Pinit = _Ptr;
         bool _Success = false;
@@ -613,17 +613,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destroy(std.su* _Al, Detect_Peak* _Ptr)
+    internal static unsafe void Destroy(std.allocator_Detect_Peak* _Al, Detect_Peak* _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.tj* _Al, Sample_Group_Component* _Ptr)
+    internal static unsafe void Destroy(std.allocator_Sample_Group_Component* _Al, Sample_Group_Component* _Ptr)
     {
         // Only the second member is released, through Tidy. first and count need no cleanup here.
-        Tidy((std.dn*)&_Ptr->second);
+        Tidy((std.vector_Spectrum_Data_Point*)&_Ptr->second);
     }
 
-    internal static unsafe void ConstructGuarded(std.tl* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Sample_Group_Component* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0)
     {
         Sample_Group_Component* _Pinit = _Ptr;
         bool _Success = false;
@@ -635,7 +635,7 @@ internal partial class Module1
                 _Ptr->count = _V0->count;
                 // first and count are copied by value, and the nested second member is copied
                 // through ConstructVector.
-                ConstructVector((std.dn*)&_Ptr->second, (std.dn*)&_V0->second);
+                ConstructVector((std.vector_Spectrum_Data_Point*)&_Ptr->second, (std.vector_Spectrum_Data_Point*)&_V0->second);
             }
 
             _Success = true;
@@ -653,27 +653,27 @@ internal partial class Module1
     /// Always reports equal, whatever the two arguments are.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AreEqual(std.pq* __unnamed000, std.pq* __unnamed001)
+    internal static unsafe bool AreEqual(std.allocator_CWT_Data_Point* __unnamed000, std.allocator_CWT_Data_Point* __unnamed001)
     {
         return (true);
     }
 
-    internal static unsafe std.ql** Forward(std.ql** _Arg)
+    internal static unsafe std._List_node_Mass_Trace** Forward(std._List_node_Mass_Trace** _Arg)
     {
         return (_Arg);
     }
 
-    internal static unsafe Library_Match_Item* UninitializedCopy(std.gk _First, std.gk _Last, Library_Match_Item* _Dest, std.qc* _Al)
+    internal static unsafe Library_Match_Item* UninitializedCopy(std._Vector_const_iterator_Library_Match_Item _First, std._Vector_const_iterator_Library_Match_Item _Last, Library_Match_Item* _Dest, std._Wrap_alloc_allocator_Library_Match_Item* _Al)
     {
         return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
 
     internal static unsafe Chromatogram_Peak_Group* Assign(Chromatogram_Peak_Group* _Dest, Chromatogram_Peak_Group* _Right)
     {
-        // The shared leading part is copied by Assign through a std.dm view before the group's own
+        // The shared leading part is copied by Assign through a std.vector_Data_Point view before the group's own
         // fields are copied. The fields are assigned one by one, so a new field needs its own line
         // here.
-        Assign((std.dm*)_Dest, (std.dm*)_Right);
+        Assign((std.vector_Data_Point*)_Dest, (std.vector_Data_Point*)_Right);
         _Dest->max_intensity_sum = _Right->max_intensity_sum;
         _Dest->area = _Right->area;
         _Dest->peak_time_score = _Right->peak_time_score;
@@ -690,7 +690,7 @@ internal partial class Module1
 
     internal static unsafe Chromatogram_Peak_Group_Identify_Align* Assign(Chromatogram_Peak_Group_Identify_Align* _Dest, Chromatogram_Peak_Group_Identify_Align* _Right)
     {
-        Assign((std.dm*)_Dest, (std.dm*)_Right);
+        Assign((std.vector_Data_Point*)_Dest, (std.vector_Data_Point*)_Right);
         _Dest->max_intensity_sum = _Right->max_intensity_sum;
         _Dest->area = _Right->area;
         _Dest->peak_time_score = _Right->peak_time_score;
@@ -704,11 +704,11 @@ internal partial class Module1
         _Dest->parallel_child_peak_group_id = _Right->parallel_child_peak_group_id;
         // These two members go through CopyAssign rather than plain assignment. The other fields are
         // scalars copied by value.
-        CopyAssign((std.bu*)&_Dest->Annot_Compound_Adducts, (std.bu*)&_Right->Annot_Compound_Adducts);
+        CopyAssign((std.basic_string*)&_Dest->Annot_Compound_Adducts, (std.basic_string*)&_Right->Annot_Compound_Adducts);
         _Dest->annot_neutral_mass = _Right->annot_neutral_mass;
         _Dest->maxo_ms2_score = _Right->maxo_ms2_score;
         _Dest->annot_in_source_unique_ms2_feature_id = _Right->annot_in_source_unique_ms2_feature_id;
-        CopyAssign((std.bu*)&_Dest->Adducts_Clusters, (std.bu*)&_Right->Adducts_Clusters);
+        CopyAssign((std.basic_string*)&_Dest->Adducts_Clusters, (std.basic_string*)&_Right->Adducts_Clusters);
         _Dest->Identification = _Right->Identification;
         _Dest->libmz_diff_min = _Right->libmz_diff_min;
         return (_Dest);
@@ -736,10 +736,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Orders three std.bu elements with Invoke as "less" and Swap as swap. The result is first &lt;=
+    /// Orders three std.basic_string elements with Invoke as "less" and Swap as swap. The result is first &lt;=
     /// mid &lt;= last.
     /// </summary>
-    internal static unsafe void Med3(std.bu* _First, std.bu* _Mid, std.bu* _Last)
+    internal static unsafe void Med3(std.basic_string* _First, std.basic_string* _Mid, std.basic_string* _Last)
     {
         if (Invoke(_Mid, _First))
         {
@@ -755,26 +755,26 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void IterSwap(std.bu* _Left, std.bu* _Right)
+    internal static unsafe void IterSwap(std.basic_string* _Left, std.basic_string* _Right)
     {
         Swap(_Left, _Right);
     }
 
-    internal static unsafe std.bu** Forward(std.bu** _Arg)
+    internal static unsafe std.basic_string** Forward(std.basic_string** _Arg)
     {
         return (_Arg);
     }
 
-    internal static unsafe std.bu* fmy(std.bu* _Arg)
+    internal static unsafe std.basic_string* fmy(std.basic_string* _Arg)
     {
         return (_Arg);
     }
 
     /// <summary>
-    /// Same hole-sinking heap step for std.bu elements. Invoke supplies the ordering and CopyAssign moves
+    /// Same hole-sinking heap step for std.basic_string elements. Invoke supplies the ordering and CopyAssign moves
     /// each element. The final sift-up is left to PushHeap, bounded by the original hole _Top.
     /// </summary>
-    internal static unsafe void AdjustHeap(std.bu* _First, int _Hole, int _Bottom, std.bu* _Val)
+    internal static unsafe void AdjustHeap(std.basic_string* _First, int _Hole, int _Bottom, std.basic_string* _Val)
     {
         int _Idx;
         int _Top = _Hole;
@@ -784,7 +784,7 @@ internal partial class Module1
         {
             do
             {
-                std.bu* _Pidx = (std.bu*)_First + _Idx;
+                std.basic_string* _Pidx = (std.basic_string*)_First + _Idx;
                 if (Invoke(_Pidx, _Pidx - 1))
                 {
                     --_Idx;
@@ -805,7 +805,7 @@ internal partial class Module1
         PushHeap(_First, _Hole, _Top, _Val);
     }
 
-    internal static unsafe void InsertionSort(std.bu* _First, std.bu* _Last)
+    internal static unsafe void InsertionSort(std.basic_string* _First, std.basic_string* _Last)
     {
         InsertionSort1(_First, _Last, 0);
     }
@@ -815,10 +815,10 @@ internal partial class Module1
     /// correct when _Dest lies after _First. It returns the start of the written block, and for an
     /// empty range that is _Dest itself.
     /// </summary>
-    internal static unsafe std.bu* MoveBackward(std.bu* _First, std.bu* _Last, std.bu* _Dest)
+    internal static unsafe std.basic_string* MoveBackward(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest)
     {
-        std.bu* _Next;
-        std.bu* _P = _Dest;
+        std.basic_string* _Next;
+        std.basic_string* _P = _Dest;
         _Next = _Last;
         if (_First != _Last)
         {
@@ -834,7 +834,7 @@ internal partial class Module1
         return (_P);
     }
 
-    internal static unsafe double* UninitializedCopy(std.lo _First, std.lo _Last, double* _Dest, std.ev* _Al)
+    internal static unsafe double* UninitializedCopy(std._Vector_iterator_double _First, std._Vector_iterator_double _Last, double* _Dest, std._Wrap_alloc_allocator_double* _Al)
     {
         return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
@@ -857,7 +857,7 @@ internal partial class Module1
         *_Where = *_Where + _Off;
     }
 
-    internal static unsafe Data_Point* UninitializedCopy(std.lp _First, std.lp _Last, Data_Point* _Dest, std.fp* _Al)
+    internal static unsafe Data_Point* UninitializedCopy(std._Vector_iterator_Data_Point _First, std._Vector_iterator_Data_Point _Last, Data_Point* _Dest, std._Wrap_alloc_allocator_Data_Point* _Al)
     {
         return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
@@ -888,7 +888,7 @@ internal partial class Module1
     /// Forward block copy. It returns one past the last written float, which is _Dest plus the
     /// element count. An empty range copies nothing and returns _Dest.
     /// </summary>
-    internal static unsafe float* UninitializedMove(float* _First, float* _Last, float* _Dest, std.pn* _Al)
+    internal static unsafe float* UninitializedMove(float* _First, float* _Last, float* _Dest, std._Wrap_alloc_allocator_float* _Al)
     {
         uint _Count = (uint)((_Last - _First) * 4);
         return ((float*)((byte*)memmove(_Dest, _First, _Count) + _Count));
@@ -904,7 +904,7 @@ internal partial class Module1
         return ((int)(_Last - _First));
     }
 
-    internal static unsafe double* UninitializedCopy(std.lr _First, std.lr _Last, double* _Dest, std.ev* _Al)
+    internal static unsafe double* UninitializedCopy(std._Vector_iterator_float _First, std._Vector_iterator_float _Last, double* _Dest, std._Wrap_alloc_allocator_double* _Al)
     {
         return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
@@ -1032,7 +1032,7 @@ internal partial class Module1
         return (_Result);
     }
 
-    internal static unsafe float* UninitializedCopy(std.lo _First, std.lo _Last, float* _Dest, std.pn* _Al)
+    internal static unsafe float* UninitializedCopy(std._Vector_iterator_double _First, std._Vector_iterator_double _Last, float* _Dest, std._Wrap_alloc_allocator_float* _Al)
     {
         return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
@@ -1136,16 +1136,16 @@ internal partial class Module1
     /// <summary>
     /// Copies first by value and copy-constructs the second member through ConstructVector.
     /// </summary>
-    internal static unsafe void ConstructWithCleanup(std.wx* _Al, std.sr* _Ptr, std.ny* _V0)
+    internal static unsafe void ConstructWithCleanup(std.wx* _Al, std.pair_const_uint_vector_Peak_Branch* _Ptr, std.pair_uint_vector_Peak_Branch* _V0)
     {
-        std.sr* _Pinit = _Ptr;
+        std.pair_const_uint_vector_Peak_Branch* _Pinit = _Ptr;
         bool _Success = false;
         try
         {
             if (_Ptr != null)
             {
                 _Ptr->first = _V0->first;
-                ConstructVector((std.oe*)&_Ptr->second, (std.oe*)&_V0->second);
+                ConstructVector((std.vector_Peak_Branch*)&_Ptr->second, (std.vector_Peak_Branch*)&_V0->second);
             }
 
             _Success = true;
@@ -1162,16 +1162,16 @@ internal partial class Module1
     /// <summary>
     /// Copies first by value and the second member through ConstructVector.
     /// </summary>
-    internal static unsafe void ConstructWithCleanup(std.wy* _Al, std.sz* _Ptr, std.nz* _V0)
+    internal static unsafe void ConstructWithCleanup(std.wy* _Al, std.pair_const_uint_vector_double* _Ptr, std.pair_uint_vector_double* _V0)
     {
-        std.sz* _Pinit = _Ptr;
+        std.pair_const_uint_vector_double* _Pinit = _Ptr;
         bool _Success = false;
         try
         {
             if (_Ptr != null)
             {
                 _Ptr->first = _V0->first;
-                ConstructVector((std.ds*)&_Ptr->second, (std.ds*)&_V0->second);
+                ConstructVector((std.vector_double*)&_Ptr->second, (std.vector_double*)&_V0->second);
             }
 
             _Success = true;
@@ -1188,9 +1188,9 @@ internal partial class Module1
     /// <summary>
     /// This is a plain two-field copy, with the same rollback on failure as ConstructGuarded.
     /// </summary>
-    internal static unsafe void ConstructWithCleanup(std.wz* _Al, std.ou* _Ptr, std.ox* _V0)
+    internal static unsafe void ConstructWithCleanup(std.wz* _Al, std.pair_const_uint_double* _Ptr, std.pair_uint_double* _V0)
     {
-        std.ou* _Pinit = _Ptr;
+        std.pair_const_uint_double* _Pinit = _Ptr;
         bool _Success = false;
         try
         {

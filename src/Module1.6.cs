@@ -238,11 +238,11 @@ internal unsafe partial class Module1
                 _Dest = (Library_Match_Item*)(((nint)(_Dest) 
                             + -48));
                 *((double*)(_Dest)) = *((double*)(_Src));
-                CopyAssign(((std.bu*)(((nint)(_Dest) 
-                            + 8))), ((std.bu*)(((nint)(_Dest) 
+                CopyAssign(((std.basic_string*)(((nint)(_Dest) 
+                            + 8))), ((std.basic_string*)(((nint)(_Dest) 
                             + (_Off + 8)))));
-                Assign(((std.dn*)(((nint)(_Dest) 
-                            + 32))), ((std.dn*)(((nint)(_Src) 
+                Assign(((std.vector_Spectrum_Data_Point*)(((nint)(_Dest) 
+                            + 32))), ((std.vector_Spectrum_Data_Point*)(((nint)(_Src) 
                             + 32))));
             } while ((_Src != _First));
         }
@@ -279,8 +279,8 @@ internal unsafe partial class Module1
     /// Builds a record in place at _Ptr from _V0, an int at offset 0 and a double at offset 8. A
     /// null _Ptr does nothing.
     /// </summary>
-    internal static void ConstructValue(std.wz* _Al, std.ou* _Ptr, std.ox* _V0) {
-        std.ou* _Ptr_old = _Ptr;
+    internal static void ConstructValue(std.wz* _Al, std.pair_const_uint_double* _Ptr, std.pair_uint_double* _V0) {
+        std.pair_const_uint_double* _Ptr_old = _Ptr;
         // The flag is set on every normal exit, so the finally block only frees _Ptr when the copy
         // throws.
         bool static_init_guard = false;
@@ -297,7 +297,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((std.ou*)(_Ptr_old)), ((std.ou*)(_Ptr)));
+                delete(((std.pair_const_uint_double*)(_Ptr_old)), ((std.pair_const_uint_double*)(_Ptr)));
             }
         }
     }
@@ -306,8 +306,8 @@ internal unsafe partial class Module1
     /// Builds a pair of ints in place at _Ptr from _V0. A null _Ptr does nothing. Storage is freed
     /// only if the copy throws.
     /// </summary>
-    internal static void ConstructValue(std.xg* _Al, std.tt* _Ptr, std.xk* _V0) {
-        std.tt* _Ptr_old = _Ptr;
+    internal static void ConstructValue(std.xg* _Al, std.pair_const_uint_uint* _Ptr, std.pair_uint_uint* _V0) {
+        std.pair_const_uint_uint* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
             if ((_Ptr == null)) {
@@ -322,7 +322,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((std.tt*)(_Ptr_old)), ((std.tt*)(_Ptr)));
+                delete(((std.pair_const_uint_uint*)(_Ptr_old)), ((std.pair_const_uint_uint*)(_Ptr)));
             }
         }
     }
@@ -331,12 +331,12 @@ internal unsafe partial class Module1
     /// Passes the copy on to UninitializedCopy with the non-scalar tag, which selects the element-by-element
     /// path.
     /// </summary>
-    internal static float* UninitializedCopy(std.lr _First, std.lr _Last, float* _Dest, std.pn* _Al) {
+    internal static float* UninitializedCopy(std._Vector_iterator_float _First, std._Vector_iterator_float _Last, float* _Dest, std._Wrap_alloc_allocator_float* _Al) {
         std._Nonscalar_ptr_iterator_tag _IterCat = default(std._Nonscalar_ptr_iterator_tag);
         return UninitializedCopy(_First, _Last, _Dest, _Al, _IterCat);
     }
 
-    internal static void Destroy(std.pl* _Al, float* _Ptr) {
+    internal static void Destroy(std.allocator_float* _Al, float* _Ptr) {
     }
 
     /// <summary>
@@ -358,8 +358,8 @@ internal unsafe partial class Module1
             *((int*)(((nint)(_Ptr) 
                             + 12))) = *((int*)(((nint)(_V0) 
                             + 12)));
-            ConstructVector(((std.dm*)(((nint)(_Ptr) 
-                            + 16))), ((std.dm*)(((nint)(_V0) 
+            ConstructVector(((std.vector_Data_Point*)(((nint)(_Ptr) 
+                            + 16))), ((std.vector_Data_Point*)(((nint)(_V0) 
                             + 16))));
             static_init_guard = true;
         }
@@ -370,7 +370,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void Destroy(std.et* _Al, double* _Ptr) {
+    internal static void Destroy(std.allocator_double* _Al, double* _Ptr) {
     }
 
     internal static void Destroy(std.ry* _Al, uint* _Ptr) {
@@ -380,8 +380,8 @@ internal unsafe partial class Module1
     /// Builds a record in place from _V0, an int at offset 0 and a member at offset 4 copied by
     /// efm.
     /// </summary>
-    internal static void ConstructValue(std.wx* _Al, std.sr* _Ptr, std.ny* _V0) {
-        std.sr* _Ptr_old = _Ptr;
+    internal static void ConstructValue(std.wx* _Al, std.pair_const_uint_vector_Peak_Branch* _Ptr, std.pair_uint_vector_Peak_Branch* _V0) {
+        std.pair_const_uint_vector_Peak_Branch* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
             if ((_Ptr == null)) {
@@ -391,19 +391,19 @@ internal unsafe partial class Module1
             *((int*)(_Ptr)) = *((int*)(_V0));
             // The three ints at offset 4 are zeroed before efm copies into them, so efm starts
             // from an empty member.
-            std.oe* p_0_0 = ((std.oe*)(((nint)(_Ptr) 
+            std.vector_Peak_Branch* p_0_0 = ((std.vector_Peak_Branch*)(((nint)(_Ptr) 
                             + 4)));
             *((int*)(p_0_0)) = ((int)(0));
             ((int*)(p_0_0))[1] = ((int)(0));
             ((int*)(p_0_0))[2] = ((int)(0));
-            efm(((std.oe*)(((nint)(_Ptr) 
-                            + 4))), ((std.oe*)(((nint)(_V0) 
+            efm(((std.vector_Peak_Branch*)(((nint)(_Ptr) 
+                            + 4))), ((std.vector_Peak_Branch*)(((nint)(_V0) 
                             + 4))));
             static_init_guard = true;
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((std.sr*)(_Ptr_old)), ((std.sr*)(_Ptr)));
+                delete(((std.pair_const_uint_vector_Peak_Branch*)(_Ptr_old)), ((std.pair_const_uint_vector_Peak_Branch*)(_Ptr)));
             }
         }
     }
@@ -411,8 +411,8 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same pattern as ConstructValue. The member at offset 4 is zeroed and then filled by eft.
     /// </summary>
-    internal static void ConstructValue(std.wy* _Al, std.sz* _Ptr, std.nz* _V0) {
-        std.sz* _Ptr_old = _Ptr;
+    internal static void ConstructValue(std.wy* _Al, std.pair_const_uint_vector_double* _Ptr, std.pair_uint_vector_double* _V0) {
+        std.pair_const_uint_vector_double* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
             if ((_Ptr == null)) {
@@ -420,49 +420,49 @@ internal unsafe partial class Module1
                 return;
             }
             *((int*)(_Ptr)) = *((int*)(_V0));
-            std.ds* p_0_0 = ((std.ds*)(((nint)(_Ptr) 
+            std.vector_double* p_0_0 = ((std.vector_double*)(((nint)(_Ptr) 
                             + 4)));
             *((int*)(p_0_0)) = ((int)(0));
             ((int*)(p_0_0))[1] = ((int)(0));
             ((int*)(p_0_0))[2] = ((int)(0));
-            eft(((std.ds*)(((nint)(_Ptr) 
-                            + 4))), ((std.ds*)(((nint)(_V0) 
+            eft(((std.vector_double*)(((nint)(_Ptr) 
+                            + 4))), ((std.vector_double*)(((nint)(_V0) 
                             + 4))));
             static_init_guard = true;
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((std.sz*)(_Ptr_old)), ((std.sz*)(_Ptr)));
+                delete(((std.pair_const_uint_vector_double*)(_Ptr_old)), ((std.pair_const_uint_vector_double*)(_Ptr)));
             }
         }
     }
 
-    internal static void DestroyElement(std.pv* _Al, Spectrum_Data_Point* _Ptr) {
+    internal static void DestroyElement(std.allocator_Spectrum_Data_Point* _Al, Spectrum_Data_Point* _Ptr) {
     }
 
     /// <summary>
     /// Tears down the member at offset 0 of the group through Tidy. The storage itself is not freed
     /// here.
     /// </summary>
-    internal static void DestroyElement(std.qu* _Al, Chromatogram_Peak_Group* _Ptr) {
-        Tidy(((std.dm*)(_Ptr)));
+    internal static void DestroyElement(std.allocator_Chromatogram_Peak_Group* _Al, Chromatogram_Peak_Group* _Ptr) {
+        Tidy(((std.vector_Data_Point*)(_Ptr)));
     }
 
     /// <summary>
     /// Tears down the member at offset 0 through Tidy, passing true and 0.
     /// </summary>
-    internal static void DestroyElement(std.qz* _Al, adduct_configure_node* _Ptr) {
-        Tidy(((std.bu*)(_Ptr)), true, 0u);
+    internal static void DestroyElement(std.allocator_adduct_configure_node* _Al, adduct_configure_node* _Ptr) {
+        Tidy(((std.basic_string*)(_Ptr)), true, 0u);
     }
 
-    internal static void DestroyElement(std.te* _Al, cluster_node* _Ptr) {
+    internal static void DestroyElement(std.allocator_cluster_node* _Al, cluster_node* _Ptr) {
     }
 
     internal static Data_Point* Forward(Data_Point* _Arg) {
         return _Arg;
     }
 
-    internal static void DestroyElement(std.pq* _Al, CWT_Data_Point* _Ptr) {
+    internal static void DestroyElement(std.allocator_CWT_Data_Point* _Al, CWT_Data_Point* _Ptr) {
     }
 
     internal static CWT_Data_Point* Forward(CWT_Data_Point* _Arg) {
@@ -481,7 +481,7 @@ internal unsafe partial class Module1
     /// Builds a Library_Match_Item in place by ConstructLibraryMatchItem. A null _Ptr does nothing. The storage is freed
     /// only if ConstructLibraryMatchItem throws.
     /// </summary>
-    internal static void ConstructGuarded(std.qa* _Al, Library_Match_Item* _Ptr, Library_Match_Item* _V0) {
+    internal static void ConstructGuarded(std.allocator_Library_Match_Item* _Al, Library_Match_Item* _Ptr, Library_Match_Item* _V0) {
         Library_Match_Item* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -506,7 +506,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Builds a Spectrum_Scan in place by ConstructSpectrumScan, with the same null handling and cleanup on failure.
     /// </summary>
-    internal static void ConstructGuarded(std.qf* _Al, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0) {
+    internal static void ConstructGuarded(std.allocator_Spectrum_Scan* _Al, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0) {
         Spectrum_Scan* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -532,7 +532,7 @@ internal unsafe partial class Module1
     /// Builds a Chromatogram_Peak in place by ConstructChromatogramPeak, with the same null handling and cleanup on
     /// failure.
     /// </summary>
-    internal static void ConstructGuarded(std.qp* _Al, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0) {
+    internal static void ConstructGuarded(std.allocator_Chromatogram_Peak* _Al, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0) {
         Chromatogram_Peak* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -558,7 +558,7 @@ internal unsafe partial class Module1
     /// Builds a Chromatogram_Peak_Group in place by ConstructChromatogramPeakGroup, with the same null handling and cleanup on
     /// failure.
     /// </summary>
-    internal static void ConstructGuarded(std.qu* _Al, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0) {
+    internal static void ConstructGuarded(std.allocator_Chromatogram_Peak_Group* _Al, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0) {
         Chromatogram_Peak_Group* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -584,7 +584,7 @@ internal unsafe partial class Module1
     /// Builds an identify/align record in place by ConstructChromatogramPeakGroupIdentifyAlign, with the same null handling and cleanup on
     /// failure.
     /// </summary>
-    internal static void ConstructGuarded(std.er* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0) {
+    internal static void ConstructGuarded(std.allocator_Chromatogram_Peak_Group_Identify_Align* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0) {
         Chromatogram_Peak_Group_Identify_Align* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -610,7 +610,7 @@ internal unsafe partial class Module1
     /// Builds an adduct_configure_node in place by ConstructAdductConfigureNode, with the same null handling and cleanup on
     /// failure.
     /// </summary>
-    internal static void ConstructGuarded(std.qz* _Al, adduct_configure_node* _Ptr, adduct_configure_node* _V0) {
+    internal static void ConstructGuarded(std.allocator_adduct_configure_node* _Al, adduct_configure_node* _Ptr, adduct_configure_node* _V0) {
         adduct_configure_node* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -635,7 +635,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Tears down the library entry through DestructCompoundLibEntryGCMS without freeing its storage.
     /// </summary>
-    internal static void DestroyElement(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr) {
+    internal static void DestroyElement(std.allocator_Compound_Lib_Entry_GC_MS* _Al, Compound_Lib_Entry_GC_MS* _Ptr) {
         DestructCompoundLibEntryGCMS(_Ptr);
     }
 
@@ -646,7 +646,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Builds a library entry in place by ConstructCompoundLibEntryGCMS, with the same null handling and cleanup on failure.
     /// </summary>
-    internal static void ConstructGuarded(std.rj* _Al, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0) {
+    internal static void ConstructGuarded(std.allocator_Compound_Lib_Entry_GC_MS* _Al, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0) {
         Compound_Lib_Entry_GC_MS* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -672,7 +672,7 @@ internal unsafe partial class Module1
     /// Builds a peak-group compound record in place by ConstructChromatogramPeakGroupCompound, with the same null handling and cleanup
     /// on failure.
     /// </summary>
-    internal static void ConstructGuarded(std.wh* _Al, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0) {
+    internal static void ConstructGuarded(std.allocator_Chromatogram_Peak_Group_Compound* _Al, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0) {
         Chromatogram_Peak_Group_Compound* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -698,7 +698,7 @@ internal unsafe partial class Module1
     /// Builds a peak-group identify record in place by ConstructChromatogramPeakGroupIdentify, with the same null handling and cleanup
     /// on failure.
     /// </summary>
-    internal static void ConstructGuarded(std.fi* _Al, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0) {
+    internal static void ConstructGuarded(std.allocator_Chromatogram_Peak_Group_Identify* _Al, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0) {
         Chromatogram_Peak_Group_Identify* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -716,7 +716,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void DestroyElement(std.su* _Al, Detect_Peak* _Ptr) {
+    internal static void DestroyElement(std.allocator_Detect_Peak* _Al, Detect_Peak* _Ptr) {
     }
 
     internal static Detect_Peak* Forward(Detect_Peak* _Arg) {
@@ -730,8 +730,8 @@ internal unsafe partial class Module1
     /// <summary>
     /// Only the member at offset 8 needs teardown. The two ints before it need none.
     /// </summary>
-    internal static void DestroyElement(std.tj* _Al, Sample_Group_Component* _Ptr) {
-        Tidy(((std.dn*)(((nint)(_Ptr) 
+    internal static void DestroyElement(std.allocator_Sample_Group_Component* _Al, Sample_Group_Component* _Ptr) {
+        Tidy(((std.vector_Spectrum_Data_Point*)(((nint)(_Ptr) 
                             + 8))));
     }
 
@@ -743,7 +743,7 @@ internal unsafe partial class Module1
     /// Builds a Sample_Group_Component in place: two ints, then the member at offset 8 copied by
     /// ConstructVector.
     /// </summary>
-    internal static void ConstructGuarded(std.tj* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0) {
+    internal static void ConstructGuarded(std.allocator_Sample_Group_Component* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0) {
         Sample_Group_Component* _Ptr_old = _Ptr;
         bool static_init_guard = false;
         try {
@@ -755,8 +755,8 @@ internal unsafe partial class Module1
             *((int*)(((nint)(_Ptr) 
                             + 4))) = *((int*)(((nint)(_V0) 
                             + 4)));
-            ConstructVector(((std.dn*)(((nint)(_Ptr) 
-                            + 8))), ((std.dn*)(((nint)(_V0) 
+            ConstructVector(((std.vector_Spectrum_Data_Point*)(((nint)(_Ptr) 
+                            + 8))), ((std.vector_Spectrum_Data_Point*)(((nint)(_V0) 
                             + 8))));
             static_init_guard = true;
         }
@@ -785,8 +785,8 @@ internal unsafe partial class Module1
             *((int*)(((nint)(_Ptr) 
                             + 12))) = *((int*)(((nint)(_V0) 
                             + 12)));
-            ConstructVector(((std.dm*)(((nint)(_Ptr) 
-                            + 16))), ((std.dm*)(((nint)(_V0) 
+            ConstructVector(((std.vector_Data_Point*)(((nint)(_Ptr) 
+                            + 16))), ((std.vector_Data_Point*)(((nint)(_V0) 
                             + 16))));
             static_init_guard = true;
         }
@@ -797,7 +797,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.gk* _Source, Library_Match_Item** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_const_iterator_Library_Match_Item* _Source, Library_Match_Item** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
@@ -807,7 +807,7 @@ internal unsafe partial class Module1
     /// returned in both cases.
     /// </summary>
     internal static void* ScalarDeletingDestructor(Chromatogram_Peak_Group* _This, uint __flags) {
-        Tidy(((std.dm*)(_This)));
+        Tidy(((std.vector_Data_Point*)(_This)));
         if (((__flags & 1) != 0)) {
             delete(_This);
         }
@@ -818,7 +818,7 @@ internal unsafe partial class Module1
     /// Destroys an adduct_configure_node. Bit 1 of __flags also frees its storage.
     /// </summary>
     internal static void* ScalarDeletingDestructor(adduct_configure_node* _This, uint __flags) {
-        Tidy(((std.bu*)(_This)), true, 0u);
+        Tidy(((std.basic_string*)(_This)), true, 0u);
         if (((__flags & 1) != 0)) {
             delete(_This);
         }
@@ -841,7 +841,7 @@ internal unsafe partial class Module1
     /// frees its storage.
     /// </summary>
     internal static void* ScalarDeletingDestructor(Sample_Group_Component* _This, uint __flags) {
-        Tidy(((std.dn*)(((nint)(_This) 
+        Tidy(((std.vector_Spectrum_Data_Point*)(((nint)(_This) 
                             + 8))));
         if (((__flags & 1) != 0)) {
             delete(_This);
@@ -852,7 +852,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Swaps the contents of two containers. Swapping a container with itself is skipped.
     /// </summary>
-    internal static void Swap(std.bu* _Left, std.bu* _Right) {
+    internal static void Swap(std.basic_string* _Left, std.basic_string* _Right) {
         int tmp__0;
         uint tmp__1;
         if ((_Left != _Right)) {
@@ -876,41 +876,41 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void fsn(std.ea* _First, std.ea* _Last) {
+    internal static void fsn(std._String_alloc* _First, std._String_alloc* _Last) {
     }
 
     /// <summary>
     /// Moves *_Val up from _Hole toward _Top in a 24-byte-element heap. A parent moves down while
     /// Invoke(parent, value) holds.
     /// </summary>
-    internal static void PushHeap(std.bu* _First, int _Hole, int _Top, std.bu* _Val) {
+    internal static void PushHeap(std.basic_string* _First, int _Hole, int _Top, std.basic_string* _Val) {
         int _Idx = ((int)(((int)(_Hole - 1)) / 2));
         if ((_Top < _Hole)) {
             do {
-                std.bu* _pKe = ((std.bu*)(((nint)(_First) 
+                std.basic_string* _pKe = ((std.basic_string*)(((nint)(_First) 
                             + (_Idx * 24))));
                 if ((!Invoke(_pKe, _Val))) {
                     break;
                 }
-                MoveAssign(((std.bu*)(((nint)(_First) 
+                MoveAssign(((std.basic_string*)(((nint)(_First) 
                             + (_Hole * 24)))), _pKe);
                 _Hole = ((int)(_Idx));
                 _Idx = ((int)(((int)(_Idx - 1)) / 2));
             } while ((_Top < _Hole));
         }
-        MoveAssign(((std.bu*)(((nint)(_First) 
+        MoveAssign(((std.basic_string*)(((nint)(_First) 
                         + (_Hole * 24)))), _Val);
     }
 
     /// <summary>
     /// Copies 24-byte elements backward through CopyAssign so they end at _Dest. It returns the new start.
     /// </summary>
-    internal static std.bu* MoveBackward(std.bu* _First, std.bu* _Last, std.bu* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
+    internal static std.basic_string* MoveBackward(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std._Nonscalar_ptr_iterator_tag _Tag) {
         if ((_First != _Last)) {
             do {
-                _Last = (std.bu*)(((nint)(_Last) 
+                _Last = (std.basic_string*)(((nint)(_Last) 
                             - 24));
-                _Dest = (std.bu*)(((nint)(_Dest) 
+                _Dest = (std.basic_string*)(((nint)(_Dest) 
                             - 24));
                 MoveAssign(_Dest, _Last);
             } while ((_Last != _First));
@@ -918,7 +918,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.lo* _Source, double** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_iterator_double* _Source, double** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
@@ -941,7 +941,7 @@ internal unsafe partial class Module1
                         + (_Off << 3))));
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.lp* _Source, Data_Point** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_iterator_Data_Point* _Source, Data_Point** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
@@ -957,7 +957,7 @@ internal unsafe partial class Module1
     /// Forward copy of floats to _Dest. It returns the end of the destination, _Dest plus the byte
     /// count.
     /// </summary>
-    internal static float* UninitializedCopy(float* _First, float* _Last, float* _Dest, std.pn* _Al, std._Scalar_ptr_iterator_tag _Tag) {
+    internal static float* UninitializedCopy(float* _First, float* _Last, float* _Dest, std._Wrap_alloc_allocator_float* _Al, std._Scalar_ptr_iterator_tag _Tag) {
         uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
                             - (nint)(_First)) 
                             >> 2)) 
@@ -1036,7 +1036,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.lr* _Source, double** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_iterator_float* _Source, double** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
@@ -1079,7 +1079,7 @@ internal unsafe partial class Module1
         return _Udest;
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std.lo* _Source, float** _Dest) {
+    internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_iterator_double* _Source, float** _Dest) {
         std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
         return _Result;
     }
@@ -1124,10 +1124,10 @@ internal unsafe partial class Module1
     /// Assigns from _Right: the int at offset 0, then the member at offset 4 through ConstructVector. It
     /// returns _This.
     /// </summary>
-    internal static std.sr* ConstructPair(std.sr* _This, std.ny* _Right, void** _Unused) {
+    internal static std.pair_const_uint_vector_Peak_Branch* ConstructPair(std.pair_const_uint_vector_Peak_Branch* _This, std.pair_uint_vector_Peak_Branch* _Right, void** _Unused) {
         *((int*)(_This)) = ((int)(*((int*)(_Right))));
-        ConstructVector(((std.oe*)(((nint)(_This) 
-                        + 4))), ((std.oe*)(((nint)(_Right) 
+        ConstructVector(((std.vector_Peak_Branch*)(((nint)(_This) 
+                        + 4))), ((std.vector_Peak_Branch*)(((nint)(_Right) 
                         + 4))));
         return _This;
     }
@@ -1135,10 +1135,10 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assigns the int at offset 0 and the member at offset 4 through ConstructVector. It returns _This.
     /// </summary>
-    internal static std.sz* ConstructPair(std.sz* _This, std.nz* _Right, void** _Unused) {
+    internal static std.pair_const_uint_vector_double* ConstructPair(std.pair_const_uint_vector_double* _This, std.pair_uint_vector_double* _Right, void** _Unused) {
         *((int*)(_This)) = ((int)(*((int*)(_Right))));
-        ConstructVector(((std.ds*)(((nint)(_This) 
-                        + 4))), ((std.ds*)(((nint)(_Right) 
+        ConstructVector(((std.vector_double*)(((nint)(_This) 
+                        + 4))), ((std.vector_double*)(((nint)(_Right) 
                         + 4))));
         return _This;
     }
@@ -1147,7 +1147,7 @@ internal unsafe partial class Module1
     /// Assigns an int at offset 0 and a double at offset 8. Offsets 4 to 7 are padding and are not
     /// copied.
     /// </summary>
-    internal static std.ou* ConstructPair(std.ou* _This, std.ox* _Right, void** _Unused) {
+    internal static std.pair_const_uint_double* ConstructPair(std.pair_const_uint_double* _This, std.pair_uint_double* _Right, void** _Unused) {
         *((int*)(_This)) = ((int)(*((int*)(_Right))));
         *((double*)(((nint)(_This) 
                         + 8))) = ((double)(*((double*)(((nint)(_Right) 
@@ -1250,12 +1250,12 @@ internal unsafe partial class Module1
                 _Dest = (Library_Match_Item*)(((nint)(_Dest) 
                             - 48));
                 *((double*)(_Dest)) = *((double*)(_Last));
-                CopyAssign(((std.bu*)(((nint)(_Dest) 
-                            + 8))), ((std.bu*)(((nint)(_Last) 
+                CopyAssign(((std.basic_string*)(((nint)(_Dest) 
+                            + 8))), ((std.basic_string*)(((nint)(_Last) 
                             + 32 
                             - 24))));
-                Assign(((std.dn*)(((nint)(_Dest) 
-                            + 32))), ((std.dn*)(((nint)(_Last) 
+                Assign(((std.vector_Spectrum_Data_Point*)(((nint)(_Dest) 
+                            + 32))), ((std.vector_Spectrum_Data_Point*)(((nint)(_Last) 
                             + 32))));
             } while ((_Last != _First));
         }
@@ -1278,7 +1278,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static std.ou* gik(std.ou* _This, std.ox* _Right, void** _Unused) {
+    internal static std.pair_const_uint_double* gik(std.pair_const_uint_double* _This, std.pair_uint_double* _Right, void** _Unused) {
         *((int*)(_This)) = ((int)(*((int*)(_Right))));
         *((double*)(((nint)(_This) 
                         + 8))) = ((double)(*((double*)(((nint)(_Right) 
@@ -1289,7 +1289,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assigns two ints from _Right and returns _This.
     /// </summary>
-    internal static std.tt* ConstructPair(std.tt* _This, std.xk* _Right, void** _Unused) {
+    internal static std.pair_const_uint_uint* ConstructPair(std.pair_const_uint_uint* _This, std.pair_uint_uint* _Right, void** _Unused) {
         *((int*)(_This)) = ((int)(*((int*)(_Right))));
         *((int*)(((nint)(_This) 
                         + 4))) = ((int)(*((int*)(((nint)(_Right) 

@@ -10,7 +10,7 @@ internal unsafe partial class Module1
     /// The characters of a string: the heap buffer at offset 0 when the capacity (offset 20) is 16
     /// or more, otherwise the 16 inline bytes at the start of the object.
     /// </summary>
-    internal static sbyte* StringData(std.bu* self)
+    internal static sbyte* StringData(std.basic_string* self)
      { // basic_string::_Myptr
         return 16u <= *(uint*)((nint)self + 20) ? (sbyte*)*(int*)self : (sbyte*)self;
     }
@@ -18,7 +18,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Sets the size at offset 16 and writes the terminator after the last character.
     /// </summary>
-    internal static void SetStringSize(std.bu* self, uint _Newsize)
+    internal static void SetStringSize(std.basic_string* self, uint _Newsize)
      { // basic_string::_Eos
         *(uint*)((nint)self + 16) = _Newsize;
         StringData(self)[_Newsize] = 0;
@@ -30,7 +30,7 @@ internal unsafe partial class Module1
     /// terminator after it. With _Built clear the old contents are not looked at, as in a
     /// constructor where they are not yet set.
     /// </summary>
-    internal static void Tidy(std.bu* self, bool _Built, uint _Newsize)
+    internal static void Tidy(std.basic_string* self, bool _Built, uint _Newsize)
      { // basic_string::_Tidy
         if (_Built && 16u <= *(uint*)((nint)self + 20))
           { sbyte* heap = (sbyte*)*(int*)self;
@@ -47,7 +47,7 @@ internal unsafe partial class Module1
     /// that is larger; the buffer has one more byte for the terminator. Example: 16 characters
     /// asked of an inline string give capacity 31 and a 32-byte buffer.
     /// </summary>
-    internal static void ReallocateString(std.bu* self, uint _Newsize, uint _Oldlen)
+    internal static void ReallocateString(std.basic_string* self, uint _Newsize, uint _Oldlen)
      { // basic_string::_Copy
         uint capacity = *(uint*)((nint)self + 20);
         uint limit = MaxSize(self);
@@ -56,7 +56,7 @@ internal unsafe partial class Module1
           newCapacity = _Newsize;
         else if (capacity / 2u > newCapacity / 3u)
           newCapacity = capacity <= limit - capacity / 2u ? capacity + capacity / 2u : limit;
-        sbyte* buffer = Allocate((std.dz*)self, newCapacity + 1u);
+        sbyte* buffer = Allocate((std.allocator_char*)self, newCapacity + 1u);
         Copy(buffer, StringData(self), _Oldlen);
         Tidy(self, true, 0u);
         *(int*)self = (int)buffer;
@@ -69,7 +69,7 @@ internal unsafe partial class Module1
     /// are any to write. A size of 0 empties the string.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool GrowString(std.bu* self, uint _Newsize)
+    internal static bool GrowString(std.basic_string* self, uint _Newsize)
      { // basic_string::_Grow
         if (MaxSize(self) < _Newsize)
           { XbadAlloc();
@@ -87,7 +87,7 @@ internal unsafe partial class Module1
     /// _Count takes all the rest. _Right may be this string: the count is then never above its
     /// size, so nothing is reallocated and memmove brings the kept characters down.
     /// </summary>
-    internal static std.bu* Assign(std.bu* self, std.bu* _Right, uint _Roff, uint _Count)
+    internal static std.basic_string* Assign(std.basic_string* self, std.basic_string* _Right, uint _Roff, uint _Count)
      { // basic_string::assign(const basic_string&, size_type, size_type)
         uint size = *(uint*)((nint)_Right + 16);
         if (size < _Roff)
@@ -104,7 +104,7 @@ internal unsafe partial class Module1
     /// Assigns _Count characters from _Ptr. A _Ptr inside this string's own characters is taken as
     /// a part of it, so growing cannot free the source first.
     /// </summary>
-    internal static std.bu* Assign(std.bu* self, sbyte* _Ptr, uint _Count)
+    internal static std.basic_string* Assign(std.basic_string* self, sbyte* _Ptr, uint _Count)
      { // basic_string::assign(const char*, size_type)
         if (IsInside(self, _Ptr))
           return Assign(self, self, (uint)(_Ptr - StringData(self)), _Count);
@@ -119,7 +119,7 @@ internal unsafe partial class Module1
     /// The first position at or after _Off where the _Count characters of _Ptr occur, or
     /// uint.MaxValue (npos). An empty pattern is found at _Off while _Off is within the size.
     /// </summary>
-    internal static uint Find(std.bu* self, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static uint Find(std.basic_string* self, sbyte* _Ptr, uint _Off, uint _Count)
      { // basic_string::find(const char*, size_type, size_type)
         uint size = *(uint*)((nint)self + 16);
         if (_Count == 0u && _Off <= size)
@@ -138,7 +138,7 @@ internal unsafe partial class Module1
     /// uint.MaxValue (npos). An empty pattern is found at _Off, or at the size when _Off is past
     /// it.
     /// </summary>
-    internal static uint Rfind(std.bu* self, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static uint Rfind(std.basic_string* self, sbyte* _Ptr, uint _Off, uint _Count)
      { // basic_string::rfind(const char*, size_type, size_type)
         uint size = *(uint*)((nint)self + 16);
         if (_Count == 0u)
@@ -160,7 +160,7 @@ internal unsafe partial class Module1
     /// bytes as unsigned values through Compare, then the shorter one first. Example: "sixteen chars"
     /// against "sixteen" gives 1.
     /// </summary>
-    internal static int Compare(std.bu* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static int Compare(std.basic_string* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
      { // basic_string::compare(size_type, size_type, const char*, size_type)
         uint size = *(uint*)((nint)self + 16);
         if (size < _Off)
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
     /// Storage for _Count 32-byte points. A count of 0 gives null; a count past MaxSize, or no
     /// memory, calls XbadAlloc.
     /// </summary>
-    internal static Data_Point* Allocate(std.eo* _this, uint _Count)
+    internal static Data_Point* Allocate(std.allocator_Data_Point* _this, uint _Count)
     {
         if (_Count == 0u)
         {
@@ -214,14 +214,14 @@ internal unsafe partial class Module1
     /// Copy constructor: storage for exactly _Right's points, which are copied into it. An empty
     /// _Right leaves all three pointers null.
     /// </summary>
-    internal static std.dm* ConstructVector(std.dm* self, std.dm* _Right)
+    internal static std.vector_Data_Point* ConstructVector(std.vector_Data_Point* self, std.vector_Data_Point* _Right)
      { // vector<Data_Point>::vector<Data_Point>(const vector&)
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
         uint count = Size(_Right);
         if (count != 0u)
-          { Data_Point* block = Allocate((std.eo*)self, count);
+          { Data_Point* block = Allocate((std.allocator_Data_Point*)self, count);
             memmove(block, (void*)*(int*)_Right, count * 32u);
             *(int*)self = (int)block;
             *(int*)((nint)self + 4) = (int)block + (int)(count * 32u);
@@ -235,7 +235,7 @@ internal unsafe partial class Module1
     /// otherwise the old block is freed and one of exactly _Right's size is taken.
     /// Self-assignment changes nothing.
     /// </summary>
-    internal static std.dm* Assign(std.dm* self, std.dm* _Right)
+    internal static std.vector_Data_Point* Assign(std.vector_Data_Point* self, std.vector_Data_Point* _Right)
      { // vector<Data_Point>::operator=
         if (self != _Right)
           { OrphanAll((std._Container_base0*)self);
@@ -246,7 +246,7 @@ internal unsafe partial class Module1
                 *(int*)self = 0;
                 *(int*)((nint)self + 4) = 0;
                 *(int*)((nint)self + 8) = 0;
-                Data_Point* block = Allocate((std.eo*)self, count);
+                Data_Point* block = Allocate((std.allocator_Data_Point*)self, count);
                 *(int*)self = (int)block;
                 *(int*)((nint)self + 8) = (int)block + (int)(count * 32u);
               }
@@ -262,7 +262,7 @@ internal unsafe partial class Module1
     /// copied first, because _Val may point into this vector. When the capacity is too small the
     /// old block is replaced by one of the old capacity plus half, at least _Count.
     /// </summary>
-    internal static void AssignN(std.dm* self, uint _Count, Data_Point* _Val)
+    internal static void AssignN(std.vector_Data_Point* self, uint _Count, Data_Point* _Val)
      { // vector<Data_Point>::_Assign_n
         Data_Point value = *_Val;
         OrphanAll((std._Container_base0*)self);
@@ -271,14 +271,14 @@ internal unsafe partial class Module1
           return;
         uint capacity = (uint)(*(int*)((nint)self + 8) - *(int*)self) >> 5;
         if (capacity < _Count)
-          { uint limit = MaxSize((std.eo*)self);
+          { uint limit = MaxSize((std.allocator_Data_Point*)self);
             if (limit < _Count)
               { XbadAlloc();
                 return;
               }
             uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
             uint newCapacity = grown < _Count ? _Count : grown;
-            Data_Point* block = Allocate((std.eo*)self, newCapacity);
+            Data_Point* block = Allocate((std.allocator_Data_Point*)self, newCapacity);
             if (*(int*)self != 0)
               delete((void*)*(int*)self);
             *(int*)self = (int)block;
@@ -296,10 +296,10 @@ internal unsafe partial class Module1
     /// Otherwise the strings are moved (UninitializedMove) to a block of the capacity GrowTo gives, the old ones
     /// destroyed and the old block freed.
     /// </summary>
-    internal static void Reserve(std.ck* self, uint _Count)
+    internal static void Reserve(std.vector_string* self, uint _Count)
      { // vector<string>::_Reserve
-        std.bu* first = (std.bu*)*(int*)self;
-        std.bu* last = (std.bu*)*(int*)((nint)self + 4);
+        std.basic_string* first = (std.basic_string*)*(int*)self;
+        std.basic_string* last = (std.basic_string*)*(int*)((nint)self + 4);
         uint size = bgs(self);
         if (MaxSize(self) - _Count < size)
           { XbadAlloc();
@@ -307,8 +307,8 @@ internal unsafe partial class Module1
           }
         if (UnusedCapacity(self) < _Count)
           { uint newCapacity = GrowTo(self, size + _Count);
-            std.bu* block = Allocate((std.fa*)self, newCapacity);
-            UninitializedMove(first, last, block, (std.fa*)self);
+            std.basic_string* block = Allocate((std._Wrap_alloc_allocator_string*)self, newCapacity);
+            UninitializedMove(first, last, block, (std._Wrap_alloc_allocator_string*)self);
             if (first != null)
               { DestroyRange(self, first, last);
                 delete(first);
@@ -323,7 +323,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Storage for _Count 4-byte floats, with the checks of the other Allocate functions.
     /// </summary>
-    internal static float* Allocate(std.pl* _this, uint _Count)
+    internal static float* Allocate(std.allocator_float* _this, uint _Count)
     {
         if (_Count == 0u)
         {
@@ -346,23 +346,23 @@ internal unsafe partial class Module1
     /// The same growth for 4-byte floats, moved by UninitializedMove. Example: 10 floats in a capacity of 10
     /// grow to 15.
     /// </summary>
-    internal static void Reserve(std.od* self, uint _Count)
+    internal static void Reserve(std.vector_float* self, uint _Count)
      { // vector<float>::_Reserve
         int first = *(int*)self;
         int last = *(int*)((nint)self + 4);
         uint size = (uint)(last - first) >> 2;
         if ((uint)(*(int*)((nint)self + 8) - last) >> 2 < _Count)
           { uint capacity = (uint)(*(int*)((nint)self + 8) - first) >> 2;
-            uint limit = MaxSize((std.pl*)self);
+            uint limit = MaxSize((std.allocator_float*)self);
             if (limit - size < _Count)
               { XbadAlloc();
                 return;
               }
             uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
             uint newCapacity = grown < size + _Count ? size + _Count : grown;
-            float* block = Allocate((std.pl*)self, newCapacity);
+            float* block = Allocate((std.allocator_float*)self, newCapacity);
             if (first != 0)
-              { UninitializedMove((float*)first, (float*)last, block, (std.pn*)self);
+              { UninitializedMove((float*)first, (float*)last, block, (std._Wrap_alloc_allocator_float*)self);
                 delete((void*)first);
               }
             OrphanAll((std._Container_base0*)self);
@@ -375,28 +375,28 @@ internal unsafe partial class Module1
     /// <summary>
     /// The same growth for 48-byte scan records, copied by ConstructWithCleanup (ConstructSpectrumScan).
     /// </summary>
-    internal static void Reserve(std.nr* self, uint _Count)
+    internal static void Reserve(std.vector_Spectrum_Scan* self, uint _Count)
      { // vector<Spectrum_Scan>::_Reserve
         int first = *(int*)self;
         int last = *(int*)((nint)self + 4);
         uint size = (uint)(last - first) / 48u;
         if ((uint)(*(int*)((nint)self + 8) - last) / 48u < _Count)
           { uint capacity = Capacity(self);
-            uint limit = MaxSize((std.qf*)self);
+            uint limit = MaxSize((std.allocator_Spectrum_Scan*)self);
             if (limit - size < _Count)
               { XbadAlloc();
                 return;
               }
             uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
             uint newCapacity = grown < size + _Count ? size + _Count : grown;
-            Spectrum_Scan* block = Allocate((std.qf*)self, newCapacity);
+            Spectrum_Scan* block = Allocate((std.allocator_Spectrum_Scan*)self, newCapacity);
             Spectrum_Scan* dest = block;
             for (int source = first; source != last; source += 48)
-              { ConstructWithCleanup((std.qh*)self, dest, (Spectrum_Scan*)source);
+              { ConstructWithCleanup((std._Wrap_alloc_allocator_Spectrum_Scan*)self, dest, (Spectrum_Scan*)source);
                 dest = (Spectrum_Scan*)((nint)dest + 48);
               }
             if (first != 0)
-              Deallocate((std.qf*)self, (Spectrum_Scan*)first, capacity);
+              Deallocate((std.allocator_Spectrum_Scan*)self, (Spectrum_Scan*)first, capacity);
             OrphanAll((std._Container_base0*)self);
             *(int*)((nint)self + 8) = (int)block + (int)(newCapacity * 48u);
             *(int*)((nint)self + 4) = (int)block + (int)(size * 48u);
@@ -409,38 +409,38 @@ internal unsafe partial class Module1
     /// throws, the copies made so far are destroyed, the new block is freed and the vector stays
     /// as it was.
     /// </summary>
-    internal static void Reserve(std.nm* self, uint _Count)
+    internal static void Reserve(std.vector_Chromatogram_Peak* self, uint _Count)
      { // vector<Chromatogram_Peak>::_Reserve
         int first = *(int*)self;
         int last = *(int*)((nint)self + 4);
         uint size = (uint)(last - first) / 80u;
         if ((uint)(*(int*)((nint)self + 8) - last) / 80u < _Count)
           { uint capacity = Capacity(self);
-            uint limit = MaxSize((std.qp*)self);
+            uint limit = MaxSize((std.allocator_Chromatogram_Peak*)self);
             if (limit - size < _Count)
               { XbadAlloc();
                 return;
               }
             uint grown = limit - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
             uint newCapacity = grown < size + _Count ? size + _Count : grown;
-            Chromatogram_Peak* block = Allocate((std.qp*)self, newCapacity);
+            Chromatogram_Peak* block = Allocate((std.allocator_Chromatogram_Peak*)self, newCapacity);
             Chromatogram_Peak* dest = block;
             bool copied = false;
             try {
               for (int source = first; source != last; source += 80)
-                { ConstructWithCleanup((std.qr*)self, dest, (Chromatogram_Peak*)source);
+                { ConstructWithCleanup((std._Wrap_alloc_allocator_Chromatogram_Peak*)self, dest, (Chromatogram_Peak*)source);
                   dest = (Chromatogram_Peak*)((nint)dest + 80);
                 }
               copied = true;
             } finally {
               if (copied == false) {
                 Destroy(self, (int)block, (int)dest);
-                Deallocate((std.qp*)self, block, newCapacity);
+                Deallocate((std.allocator_Chromatogram_Peak*)self, block, newCapacity);
               }
             }
             if (first != 0)
               { Destroy(self, first, last);
-                Deallocate((std.qp*)self, (Chromatogram_Peak*)first, capacity);
+                Deallocate((std.allocator_Chromatogram_Peak*)self, (Chromatogram_Peak*)first, capacity);
               }
             OrphanAll((std._Container_base0*)self);
             *(int*)((nint)self + 8) = (int)block + (int)(newCapacity * 80u);
@@ -452,7 +452,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys the 80-byte peaks from _First up to _Last through DestructChromatogramPeak.
     /// </summary>
-    internal static void Destroy(std.nm* self, int _First, int _Last)
+    internal static void Destroy(std.vector_Chromatogram_Peak* self, int _First, int _Last)
      { // vector<Chromatogram_Peak>::_Destroy
         for (int item = _First; item != _Last; item += 80)
           DestructChromatogramPeak((Chromatogram_Peak*)item);
@@ -461,7 +461,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys the 88-byte groups from _First up to _Last through DestructChromatogramPeakGroup.
     /// </summary>
-    internal static void Destroy(std.no* self, int _First, int _Last)
+    internal static void Destroy(std.vector_Chromatogram_Peak_Group* self, int _First, int _Last)
      { // vector<Chromatogram_Peak_Group>::_Destroy
         for (int item = _First; item != _Last; item += 88)
           DestructChromatogramPeakGroup((Chromatogram_Peak_Group*)item);
@@ -471,16 +471,16 @@ internal unsafe partial class Module1
     /// Frees the storage when there is any and nulls the three pointers; a second call does
     /// nothing. Floats need no destruction.
     /// </summary>
-    internal static void Tidy(std.od* self)
+    internal static void Tidy(std.vector_float* self)
      { // vector<float>::_Tidy_deallocate
-        Tidy((std.dm*)self);
+        Tidy((std.vector_Data_Point*)self);
     }
 
     /// <summary>
     /// Each 24-byte branch is destroyed through DestructPeakBranch, which releases its own branch vector, before
     /// the storage is freed.
     /// </summary>
-    internal static void Tidy(std.oe* self)
+    internal static void Tidy(std.vector_Peak_Branch* self)
      { // vector<Peak_Branch>::_Tidy_deallocate
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
@@ -496,22 +496,22 @@ internal unsafe partial class Module1
     /// <summary>
     /// The 16-byte points need no destruction; only the storage is freed, as Tidy frees it.
     /// </summary>
-    internal static void Tidy(std.dn* self)
+    internal static void Tidy(std.vector_Spectrum_Data_Point* self)
      { // vector<Spectrum_Data_Point>::_Tidy_deallocate
-        Tidy((std.dm*)self);
+        Tidy((std.vector_Data_Point*)self);
     }
 
     /// <summary>
     /// Each 48-byte match is destroyed (its point vector at 32, then its string at 8) before the
     /// storage is freed.
     /// </summary>
-    internal static void Tidy(std.dp* self)
+    internal static void Tidy(std.vector_Library_Match_Item* self)
      { // vector<Library_Match_Item>::_Tidy_deallocate
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
             for (int item = *(int*)self; item != *(int*)((nint)self + 4); item += 48)
-              { Tidy((std.dn*)(item + 32));
-                Tidy((std.bu*)(item + 8), true, 0u);
+              { Tidy((std.vector_Spectrum_Data_Point*)(item + 32));
+                Tidy((std.basic_string*)(item + 8), true, 0u);
               }
             delete((void*)*(int*)self);
             *(int*)self = 0;
@@ -523,15 +523,15 @@ internal unsafe partial class Module1
     /// <summary>
     /// The 48-byte scan records need no destruction; only the storage is freed, as Tidy frees it.
     /// </summary>
-    internal static void Tidy(std.nr* self)
+    internal static void Tidy(std.vector_Spectrum_Scan* self)
      { // vector<Spectrum_Scan>::_Tidy_deallocate
-        Tidy((std.dm*)self);
+        Tidy((std.vector_Data_Point*)self);
     }
 
     /// <summary>
     /// The peaks are destroyed through Destroy before the storage is freed.
     /// </summary>
-    internal static void Tidy(std.nm* self)
+    internal static void Tidy(std.vector_Chromatogram_Peak* self)
      { // vector<Chromatogram_Peak>::_Tidy_deallocate
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
@@ -546,7 +546,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The groups are destroyed through Destroy before the storage is freed.
     /// </summary>
-    internal static void Tidy(std.no* self)
+    internal static void Tidy(std.vector_Chromatogram_Peak_Group* self)
      { // vector<Chromatogram_Peak_Group>::_Tidy_deallocate
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
@@ -562,11 +562,11 @@ internal unsafe partial class Module1
     /// The 128-byte records are destroyed (their string at 88 and point vector at 0) before the
     /// storage is freed.
     /// </summary>
-    internal static void Tidy(std.dx* self)
+    internal static void Tidy(std.vector_Chromatogram_Peak_Group_Identify* self)
      { // vector<Chromatogram_Peak_Group_Identify>::_Tidy_deallocate
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
-            DestroyRange((Chromatogram_Peak_Group_Identify*)*(int*)self, (Chromatogram_Peak_Group_Identify*)*(int*)((nint)self + 4), (std.fi*)self);
+            DestroyRange((Chromatogram_Peak_Group_Identify*)*(int*)self, (Chromatogram_Peak_Group_Identify*)*(int*)((nint)self + 4), (std.allocator_Chromatogram_Peak_Group_Identify*)self);
             delete((void*)*(int*)self);
             *(int*)self = 0;
             *(int*)((nint)self + 4) = 0;
@@ -578,7 +578,7 @@ internal unsafe partial class Module1
     /// The scan records need no destruction, so only the end moves back to the start; the
     /// storage stays.
     /// </summary>
-    internal static void Clear(std.nr* self)
+    internal static void Clear(std.vector_Spectrum_Scan* self)
      { // vector<Spectrum_Scan>::clear
         OrphanAll((std._Container_base0*)self);
         *(int*)((nint)self + 4) = *(int*)self;
@@ -588,7 +588,7 @@ internal unsafe partial class Module1
     /// The 28-byte records need no destruction, so only the end moves back to the start; the
     /// storage stays.
     /// </summary>
-    internal static void Clear(std.dt* self)
+    internal static void Clear(std.vector_Detect_Compound_Identify_Item* self)
      { // vector<mz_ratio>::clear
         OrphanAll((std._Container_base0*)self);
         *(int*)((nint)self + 4) = *(int*)self;
@@ -599,7 +599,7 @@ internal unsafe partial class Module1
     /// Mass_Trace at 8, which is left unbuilt. A null _Next makes both links point at the node
     /// itself, as the head node of an empty list has them.
     /// </summary>
-    internal static std.ql* Buynode(std.qm* self, uint _Next, uint _Prev)
+    internal static std._List_node_Mass_Trace* Buynode(std._List_alloc_Mass_Trace* self, uint _Next, uint _Prev)
      { // list<Mass_Trace>::_Buynode
         int node = (int)@new(40u);
         if (node == 0)
@@ -612,14 +612,14 @@ internal unsafe partial class Module1
           }
         *(int*)node = (int)_Next;
         *(int*)(node + 4) = (int)_Prev;
-        return (std.ql*)node;
+        return (std._List_node_Mass_Trace*)node;
     }
 
     /// <summary>
     /// Empties the list: the head node's links point back at itself and the size becomes 0, then
     /// every other node's Mass_Trace is destroyed (DestructMassTrace) and the node freed. The head node stays.
     /// </summary>
-    internal static void Clear(std.nq* self)
+    internal static void Clear(std.list_Mass_Trace* self)
      { // list<Mass_Trace>::clear
         int head = *(int*)self;
         int node = *(int*)head;
@@ -639,9 +639,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DestructChromatogramPeakGroupIdentifyAlign(Chromatogram_Peak_Group_Identify_Align* self)
      { // Chromatogram_Peak_Group_Identify_Align::~Chromatogram_Peak_Group_Identify_Align
-        Tidy((std.bu*)((nint)self + 132), true, 0u);
-        Tidy((std.bu*)((nint)self + 88), true, 0u);
-        Tidy((std.dm*)self);
+        Tidy((std.basic_string*)((nint)self + 132), true, 0u);
+        Tidy((std.basic_string*)((nint)self + 88), true, 0u);
+        Tidy((std.vector_Data_Point*)self);
     }
 
     /// <summary>
@@ -657,11 +657,11 @@ internal unsafe partial class Module1
     /// Copy-constructs the strings of [_First, _Last) into the raw storage at _Dest and returns
     /// the end of the copies.
     /// </summary>
-    internal static std.bu* UninitializedCopy(std.av _First, std.av _Last, std.bu* _Dest, std.fa* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
+    internal static std.basic_string* UninitializedCopy(std._Vector_const_iterator_string _First, std._Vector_const_iterator_string _Last, std.basic_string* _Dest, std._Wrap_alloc_allocator_string* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
      { // _Uninit_copy
         for (; NotEqual(&_First, &_Last); Increment(&_First))
           { Construct(_Al, _Dest, Dereference(&_First));
-            _Dest = (std.bu*)((nint)_Dest + 24);
+            _Dest = (std.basic_string*)((nint)_Dest + 24);
           }
         return _Dest;
     }
@@ -670,7 +670,7 @@ internal unsafe partial class Module1
     /// Copies the ints of [_First, _Last) into the raw storage at _Dest and returns the end of the
     /// copies.
     /// </summary>
-    internal static int* UninitializedCopy(std.aw _First, std.aw _Last, int* _Dest, std.ff* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
+    internal static int* UninitializedCopy(std._Vector_const_iterator_int _First, std._Vector_const_iterator_int _Last, int* _Dest, std._Wrap_alloc_allocator_int* _Al, std._Nonscalar_ptr_iterator_tag _Tag)
      { // _Uninit_copy
         for (; NotEqual(&_First, &_Last); Increment(&_First))
           { Construct(_Al, _Dest, Dereference(&_First));
@@ -684,11 +684,11 @@ internal unsafe partial class Module1
     /// buffer changes hands, inline characters are copied, the source is left empty) and returns
     /// the end of the moved strings.
     /// </summary>
-    internal static std.bu* UninitializedMove(std.bu* _First, std.bu* _Last, std.bu* _Dest, std.fa* _Al, std.bu* _Kind, std._Nonscalar_ptr_iterator_tag _Tag)
+    internal static std.basic_string* UninitializedMove(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std._Wrap_alloc_allocator_string* _Al, std.basic_string* _Kind, std._Nonscalar_ptr_iterator_tag _Tag)
      { // _Uninit_move
-        for (; _First != _Last; _First = (std.bu*)((nint)_First + 24))
+        for (; _First != _Last; _First = (std.basic_string*)((nint)_First + 24))
           { ConstructGuarded(_Al, _Dest, _First);
-            _Dest = (std.bu*)((nint)_Dest + 24);
+            _Dest = (std.basic_string*)((nint)_Dest + 24);
           }
         return _Dest;
     }

@@ -15,15 +15,15 @@ internal unsafe partial class Module1 {
     // 44 and 48 point at the first, next and count fields of the read buffer (4, 20, 36) and of
     // the write buffer (8, 24, 40), or at the matching fields of a C stream.
 
-    internal static unsafe sbyte* Eback(std.cs* self)
+    internal static unsafe sbyte* Eback(std.basic_streambuf* self)
      { // basic_streambuf<char, char_traits<char>>::eback
         return (sbyte*)(**(int **)(((nint)self)+12));
     }
-    internal static unsafe sbyte* Gptr(std.cs* self)
+    internal static unsafe sbyte* Gptr(std.basic_streambuf* self)
      { // basic_streambuf<char, char_traits<char>>::gptr
         return (sbyte*)(**(int **)(((nint)self)+28));
     }
-    internal static unsafe sbyte* Pptr(std.cs* self)
+    internal static unsafe sbyte* Pptr(std.basic_streambuf* self)
      { // basic_streambuf<char, char_traits<char>>::pptr
         return (sbyte*)(**(int **)(((nint)self)+32));
     }
@@ -31,7 +31,7 @@ internal unsafe partial class Module1 {
     /// The read end is the read position plus the count still readable. Example: position 100
     /// with count 5 gives 105.
     /// </summary>
-    internal static unsafe sbyte* Egptr(std.cs* self)
+    internal static unsafe sbyte* Egptr(std.basic_streambuf* self)
      { // basic_streambuf<char, char_traits<char>>::egptr
         return (sbyte*)(**(int **)(((nint)self)+28)+**(int **)(((nint)self)+44));
     }
@@ -39,7 +39,7 @@ internal unsafe partial class Module1 {
     /// Moves the read position by _Off and the readable count the other way, so the read end
     /// stays where it was.
     /// </summary>
-    internal static unsafe void Gbump(std.cs* self, int _Off)
+    internal static unsafe void Gbump(std.basic_streambuf* self, int _Off)
      { // basic_streambuf<char, char_traits<char>>::gbump
         **(int **)(((nint)self)+44) = **(int **)(((nint)self)+44)-_Off;
         **(int **)(((nint)self)+28) = **(int **)(((nint)self)+28)+_Off;
@@ -48,7 +48,7 @@ internal unsafe partial class Module1 {
     /// Sets the read buffer start, the read position and the read end. The end is kept as the
     /// count from the position to it.
     /// </summary>
-    internal static unsafe void Setg(std.cs* self, sbyte* _First, sbyte* _Next, int _Last)
+    internal static unsafe void Setg(std.basic_streambuf* self, sbyte* _First, sbyte* _Next, int _Last)
      { // basic_streambuf<char, char_traits<char>>::setg
         **(int **)(((nint)self)+12) = (int)(_First);
         **(int **)(((nint)self)+28) = (int)(_Next);
@@ -58,7 +58,7 @@ internal unsafe partial class Module1 {
     /// Steps the read position back one byte, one more byte becomes readable, and returns the new
     /// position.
     /// </summary>
-    internal static unsafe sbyte* Gndec(std.cs* self)
+    internal static unsafe sbyte* Gndec(std.basic_streambuf* self)
      { // basic_streambuf<char, char_traits<char>>::_Gndec
         **(int **)(((nint)self)+44) = **(int **)(((nint)self)+44)+1;
         **(int **)(((nint)self)+28) = **(int **)(((nint)self)+28)-1;
@@ -68,7 +68,7 @@ internal unsafe partial class Module1 {
     /// Points the six indirections at the buffer's own fields and empties both areas, so no
     /// buffer is in use.
     /// </summary>
-    internal static unsafe void Init(std.cs* self)
+    internal static unsafe void Init(std.basic_streambuf* self)
      { // basic_streambuf<char, char_traits<char>>::_Init
         *(int *)(((nint)(self))+12) = (int)(((nint)self)+4);
         *(int *)(((nint)(self))+16) = (int)(((nint)self)+8);
@@ -88,14 +88,14 @@ internal unsafe partial class Module1 {
     /// Switches reading over to the put-back byte at offset 68. The read buffer start and end in
     /// use are saved at 56 and 60 first, unless reading is already on that byte.
     /// </summary>
-    internal static unsafe void SetBack(std.oi* self)
+    internal static unsafe void SetBack(std.basic_filebuf* self)
      { // basic_filebuf<char, char_traits<char>>::_Set_back
         sbyte* pushback = (sbyte*)(((nint)(self))+68);
-        if ((nint)(Eback(((std.cs*)(self))))!=(nint)(pushback))
-          { *(int *)(((nint)(self))+56) = (int)(Eback(((std.cs*)(self))));
-            *(int *)(((nint)(self))+60) = (int)(Egptr(((std.cs*)(self))));
+        if ((nint)(Eback(((std.basic_streambuf*)(self))))!=(nint)(pushback))
+          { *(int *)(((nint)(self))+56) = (int)(Eback(((std.basic_streambuf*)(self))));
+            *(int *)(((nint)(self))+60) = (int)(Egptr(((std.basic_streambuf*)(self))));
           }
-        Setg(((std.cs*)(self)),pushback,pushback,(int)(pushback)+1);
+        Setg(((std.basic_streambuf*)(self)),pushback,pushback,(int)(pushback)+1);
     }
     /// <summary>
     /// Attaches _File: offset 76 records whether the stream is to be closed (only for _Openfl), 69
@@ -103,11 +103,11 @@ internal unsafe partial class Module1 {
     /// facet (none). The stream's own buffer belongs to the C library, so the get and put areas
     /// stay empty and every character goes through the C stream calls.
     /// </summary>
-    internal static unsafe void Init(std.oi* self, int _File, std.oi._Initfl _Which)
+    internal static unsafe void Init(std.basic_filebuf* self, int _File, std.basic_filebuf._Initfl _Which)
      { // basic_filebuf<char, char_traits<char>>::_Init
-        *(sbyte*)(((nint)(self))+76) = (sbyte)(_Which==std.oi._Initfl._Openfl?1:0);
+        *(sbyte*)(((nint)(self))+76) = (sbyte)(_Which==std.basic_filebuf._Initfl._Openfl?1:0);
         *(sbyte*)(((nint)(self))+69) = 0;
-        Init(((std.cs*)(self)));
+        Init(((std.basic_streambuf*)(self)));
         *(int *)(((nint)(self))+80) = _File;
         *(int *)(((nint)(self))+72) = 0;
         *(int *)(((nint)(self))+64) = 0;
@@ -117,17 +117,17 @@ internal unsafe partial class Module1 {
     /// The one conversion facet: a codecvt&lt;char, char&gt;, built on first use and kept to the
     /// end of the program.
     /// </summary>
-    private static std.cr* charCodecvt;
+    private static std.codecvt_char_char__Mbstatet* charCodecvt;
 
     /// <summary>
     /// Returns the locale's codecvt&lt;char, char&gt; facet. The locales here hold no facets of
     /// their own, so every locale hands out the same one.
     /// </summary>
-    internal static unsafe std.cr* UseFacet(std.locale* _Loc)
+    internal static unsafe std.codecvt_char_char__Mbstatet* UseFacet(std.locale* _Loc)
      { // use_facet<codecvt<char, char, _Mbstatet>>
         if (charCodecvt==null)
           { // A facet is a table slot and a reference count; this one is never released.
-            std.cr* facet = (std.cr*)(@new(8u));
+            std.codecvt_char_char__Mbstatet* facet = (std.codecvt_char_char__Mbstatet*)(@new(8u));
             if (facet==null)
               XbadAlloc();
             *(int *)(facet) = 0;
@@ -151,21 +151,21 @@ internal unsafe partial class Module1 {
     /// otherwise the doubles move to a block of the old capacity plus half (at least the needed
     /// count) and the old block is freed. Example: 10 doubles in a capacity of 10 grow to 15.
     /// </summary>
-    internal static unsafe void Reserve(std.ds* self, uint _Count)
+    internal static unsafe void Reserve(std.vector_double* self, uint _Count)
      { // vector<double>::_Reserve
-        if (UnusedCapacity(((std.ds*)(self))) < _Count)
-          { uint size = bgh(((std.ds*)(self)));
-            if (MaxSize(((std.ds*)(self)))-size < _Count)
+        if (UnusedCapacity(((std.vector_double*)(self))) < _Count)
+          { uint size = bgh(((std.vector_double*)(self)));
+            if (MaxSize(((std.vector_double*)(self)))-size < _Count)
               XbadAlloc();
             uint capacity = (uint)((*(int *)(((nint)self)+8)-*(int *)(self))>>3);
-            uint newCapacity = GrowTo(((std.ds*)(self)),size+_Count);
-            double* block = Allocate(((std.ev*)(self)),newCapacity);
+            uint newCapacity = GrowTo(((std.vector_double*)(self)),size+_Count);
+            double* block = Allocate(((std._Wrap_alloc_allocator_double*)(self)),newCapacity);
             double* first = (double*)(*(int *)(self));
             double* last = (double*)(*(int *)(((nint)self)+4));
-            UninitializedMove(((std.ds*)(self)),first,last,block);
+            UninitializedMove(((std.vector_double*)(self)),first,last,block);
             if (first!=null)
-              { DestroyRange(((std.ds*)(self)),first,last);
-                Deallocate(((std.ev*)(self)),first,capacity);
+              { DestroyRange(((std.vector_double*)(self)),first,last);
+                Deallocate(((std._Wrap_alloc_allocator_double*)(self)),first,capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*8);
@@ -176,21 +176,21 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// The same growth for 4-byte ints.
     /// </summary>
-    internal static unsafe void Reserve(std.cj* self, uint _Count)
+    internal static unsafe void Reserve(std.vector_int* self, uint _Count)
      { // vector<int>::_Reserve
-        if (UnusedCapacity(((std.cj*)(self))) < _Count)
-          { uint size = bhe(((std.cj*)(self)));
-            if (MaxSize(((std.cj*)(self)))-size < _Count)
+        if (UnusedCapacity(((std.vector_int*)(self))) < _Count)
+          { uint size = bhe(((std.vector_int*)(self)));
+            if (MaxSize(((std.vector_int*)(self)))-size < _Count)
               XbadAlloc();
             uint capacity = (uint)((*(int *)(((nint)self)+8)-*(int *)(self))>>2);
-            uint newCapacity = GrowTo(((std.cj*)(self)),size+_Count);
-            int* block = Allocate(((std.ff*)(self)),newCapacity);
+            uint newCapacity = GrowTo(((std.vector_int*)(self)),size+_Count);
+            int* block = Allocate(((std._Wrap_alloc_allocator_int*)(self)),newCapacity);
             int* first = (int*)(*(int *)(self));
             int* last = (int*)(*(int *)(((nint)self)+4));
-            UninitializedMove(((std.cj*)(self)),first,last,block);
+            UninitializedMove(((std.vector_int*)(self)),first,last,block);
             if (first!=null)
-              { DestroyRange(((std.cj*)(self)),first,last);
-                Deallocate(((std.ff*)(self)),first,capacity);
+              { DestroyRange(((std.vector_int*)(self)),first,last);
+                Deallocate(((std._Wrap_alloc_allocator_int*)(self)),first,capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*4);
@@ -205,36 +205,36 @@ internal unsafe partial class Module1 {
     /// and the old block freed. If a copy throws, the copies made so far are destroyed, the new
     /// block is freed and the vector stays as it was.
     /// </summary>
-    internal static unsafe void Reserve(std.no* self, uint _Count)
+    internal static unsafe void Reserve(std.vector_Chromatogram_Peak_Group* self, uint _Count)
      { // vector<Chromatogram_Peak_Group>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/88;
         if ((uint)(*(int *)(((nint)self)+8)-last)/88 < _Count)
-          { uint capacity = Capacity(((std.no*)(self)));
-            uint limit = MaxSize(((std.qu*)(self)));
+          { uint capacity = Capacity(((std.vector_Chromatogram_Peak_Group*)(self)));
+            uint limit = MaxSize(((std.allocator_Chromatogram_Peak_Group*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Chromatogram_Peak_Group* block = Allocate(((std.qu*)(self)),newCapacity);
+            Chromatogram_Peak_Group* block = Allocate(((std.allocator_Chromatogram_Peak_Group*)(self)),newCapacity);
             Chromatogram_Peak_Group* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 88)
-                { ConstructWithCleanup(((std.qw*)(self)),dest,(Chromatogram_Peak_Group*)(source));
+                { ConstructWithCleanup(((std._Wrap_alloc_allocator_Chromatogram_Peak_Group*)(self)),dest,(Chromatogram_Peak_Group*)(source));
                   dest = (Chromatogram_Peak_Group*)(((nint)(dest))+88);
                 }
               copied = true;
             } finally {
               if (copied==false) {
-                Destroy(((std.no*)(self)),(int)(block),(int)(dest));
-                Deallocate(((std.qu*)(self)),block,newCapacity);
+                Destroy(((std.vector_Chromatogram_Peak_Group*)(self)),(int)(block),(int)(dest));
+                Deallocate(((std.allocator_Chromatogram_Peak_Group*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { Destroy(((std.no*)(self)),first,last);
-                Deallocate(((std.qu*)(self)),(Chromatogram_Peak_Group*)(first),capacity);
+              { Destroy(((std.vector_Chromatogram_Peak_Group*)(self)),first,last);
+                Deallocate(((std.allocator_Chromatogram_Peak_Group*)(self)),(Chromatogram_Peak_Group*)(first),capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*88);
@@ -245,36 +245,36 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// The same growth for 168-byte elements: ConstructWithCleanup copies, DestroyRange destroys.
     /// </summary>
-    internal static unsafe void Reserve(std.dr* self, uint _Count)
+    internal static unsafe void Reserve(std.vector_Chromatogram_Peak_Group_Identify_Align* self, uint _Count)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/168;
         if ((uint)(*(int *)(((nint)self)+8)-last)/168 < _Count)
-          { uint capacity = Capacity(((std.dr*)(self)));
-            uint limit = MaxSize(((std.er*)(self)));
+          { uint capacity = Capacity(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)));
+            uint limit = MaxSize(((std.allocator_Chromatogram_Peak_Group_Identify_Align*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Chromatogram_Peak_Group_Identify_Align* block = Allocate(((std.er*)(self)),newCapacity);
+            Chromatogram_Peak_Group_Identify_Align* block = Allocate(((std.allocator_Chromatogram_Peak_Group_Identify_Align*)(self)),newCapacity);
             Chromatogram_Peak_Group_Identify_Align* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 168)
-                { ConstructWithCleanup(((std.ft*)(self)),dest,(Chromatogram_Peak_Group_Identify_Align*)(source));
+                { ConstructWithCleanup(((std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align*)(self)),dest,(Chromatogram_Peak_Group_Identify_Align*)(source));
                   dest = (Chromatogram_Peak_Group_Identify_Align*)(((nint)(dest))+168);
                 }
               copied = true;
             } finally {
               if (copied==false) {
-                DestroyRange(((std.dr*)(self)),block,dest);
-                Deallocate(((std.er*)(self)),block,newCapacity);
+                DestroyRange(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),block,dest);
+                Deallocate(((std.allocator_Chromatogram_Peak_Group_Identify_Align*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { DestroyRange(((std.dr*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),(Chromatogram_Peak_Group_Identify_Align*)(last));
-                Deallocate(((std.er*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),capacity);
+              { DestroyRange(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),(Chromatogram_Peak_Group_Identify_Align*)(last));
+                Deallocate(((std.allocator_Chromatogram_Peak_Group_Identify_Align*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*168);
@@ -285,36 +285,36 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// The same growth for 48-byte elements: ConstructWithCleanup copies, DestroyRange destroys.
     /// </summary>
-    internal static unsafe void Reserve(std.nk* self, uint _Count)
+    internal static unsafe void Reserve(std.vector_adduct_configure_node* self, uint _Count)
      { // vector<adduct_configure_node>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/48;
         if ((uint)(*(int *)(((nint)self)+8)-last)/48 < _Count)
-          { uint capacity = Capacity(((std.nk*)(self)));
-            uint limit = MaxSize(((std.qz*)(self)));
+          { uint capacity = Capacity(((std.vector_adduct_configure_node*)(self)));
+            uint limit = MaxSize(((std.allocator_adduct_configure_node*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            adduct_configure_node* block = Allocate(((std.qz*)(self)),newCapacity);
+            adduct_configure_node* block = Allocate(((std.allocator_adduct_configure_node*)(self)),newCapacity);
             adduct_configure_node* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 48)
-                { ConstructWithCleanup(((std.rb*)(self)),dest,(adduct_configure_node*)(source));
+                { ConstructWithCleanup(((std._Wrap_alloc_allocator_adduct_configure_node*)(self)),dest,(adduct_configure_node*)(source));
                   dest = (adduct_configure_node*)(((nint)(dest))+48);
                 }
               copied = true;
             } finally {
               if (copied==false) {
-                DestroyRange(((std.nk*)(self)),(int)(block),(int)(dest));
-                Deallocate(((std.qz*)(self)),block,newCapacity);
+                DestroyRange(((std.vector_adduct_configure_node*)(self)),(int)(block),(int)(dest));
+                Deallocate(((std.allocator_adduct_configure_node*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { DestroyRange(((std.nk*)(self)),first,last);
-                Deallocate(((std.qz*)(self)),(adduct_configure_node*)(first),capacity);
+              { DestroyRange(((std.vector_adduct_configure_node*)(self)),first,last);
+                Deallocate(((std.allocator_adduct_configure_node*)(self)),(adduct_configure_node*)(first),capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*48);
@@ -326,7 +326,7 @@ internal unsafe partial class Module1 {
     /// Destroys the elements from _First up to _Last, 48 bytes apart: each one's string at offset
     /// 0 is released through DestructAdductConfigureNode.
     /// </summary>
-    internal static unsafe void DestroyRange(std.nk* self, int _First, int _Last)
+    internal static unsafe void DestroyRange(std.vector_adduct_configure_node* self, int _First, int _Last)
      { // vector<adduct_configure_node>::_Destroy
         for (int node = _First; node!=_Last; node += 48)
           DestructAdductConfigureNode(((adduct_configure_node*)(node)));
@@ -335,11 +335,11 @@ internal unsafe partial class Module1 {
     /// With storage held, destroys the elements, frees the block and zeros all three addresses;
     /// otherwise does nothing, so a second call is harmless.
     /// </summary>
-    internal static unsafe void Tidy(std.nk* self)
+    internal static unsafe void Tidy(std.vector_adduct_configure_node* self)
      { // vector<adduct_configure_node>::_Tidy
         if (*(int *)(self)!=0)
           { OrphanAll(((std._Container_base0*)(self)));
-            DestroyRange(((std.nk*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+            DestroyRange(((std.vector_adduct_configure_node*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
             delete(((void*)(*(int *)(self))));
             *(int *)(self) = 0;
             *(int *)(((nint)(self))+4) = 0;
@@ -350,43 +350,43 @@ internal unsafe partial class Module1 {
     /// The elements need no release, so only the block is freed before the three addresses are
     /// zeroed.
     /// </summary>
-    internal static unsafe void Tidy(std.dt* self)
+    internal static unsafe void Tidy(std.vector_Detect_Compound_Identify_Item* self)
      { // vector<mz_ratio>::_Tidy
-        Tidy(((std.dm*)(self)));
+        Tidy(((std.vector_Data_Point*)(self)));
     }
     /// <summary>
     /// The same growth for 152-byte library entries: ConstructWithCleanup copies, DestructCompoundLibEntryGCMS destroys.
     /// </summary>
-    internal static unsafe void Reserve(std.nl* self, uint _Count)
+    internal static unsafe void Reserve(std.vector_Compound_Lib_Entry_GC_MS* self, uint _Count)
      { // vector<Compound_Lib_Entry_GC_MS>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/152;
         if ((uint)(*(int *)(((nint)self)+8)-last)/152 < _Count)
-          { uint capacity = Capacity(((std.nl*)(self)));
-            uint limit = MaxSize(((std.rj*)(self)));
+          { uint capacity = Capacity(((std.vector_Compound_Lib_Entry_GC_MS*)(self)));
+            uint limit = MaxSize(((std.allocator_Compound_Lib_Entry_GC_MS*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Compound_Lib_Entry_GC_MS* block = Allocate(((std.rj*)(self)),newCapacity);
+            Compound_Lib_Entry_GC_MS* block = Allocate(((std.allocator_Compound_Lib_Entry_GC_MS*)(self)),newCapacity);
             Compound_Lib_Entry_GC_MS* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 152)
-                { ConstructWithCleanup(((std.rl*)(self)),dest,(Compound_Lib_Entry_GC_MS*)(source));
+                { ConstructWithCleanup(((std._Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS*)(self)),dest,(Compound_Lib_Entry_GC_MS*)(source));
                   dest = (Compound_Lib_Entry_GC_MS*)(((nint)(dest))+152);
                 }
               copied = true;
             } finally {
               if (copied==false) {
-                DestroyRange(block,dest,((std.rj*)(self)));
-                Deallocate(((std.rj*)(self)),block,newCapacity);
+                DestroyRange(block,dest,((std.allocator_Compound_Lib_Entry_GC_MS*)(self)));
+                Deallocate(((std.allocator_Compound_Lib_Entry_GC_MS*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { DestroyRange((Compound_Lib_Entry_GC_MS*)(first),(Compound_Lib_Entry_GC_MS*)(last),((std.rj*)(self)));
-                Deallocate(((std.rj*)(self)),(Compound_Lib_Entry_GC_MS*)(first),capacity);
+              { DestroyRange((Compound_Lib_Entry_GC_MS*)(first),(Compound_Lib_Entry_GC_MS*)(last),((std.allocator_Compound_Lib_Entry_GC_MS*)(self)));
+                Deallocate(((std.allocator_Compound_Lib_Entry_GC_MS*)(self)),(Compound_Lib_Entry_GC_MS*)(first),capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*152);
@@ -394,11 +394,11 @@ internal unsafe partial class Module1 {
             *(int *)(self) = (int)(block);
           }
     }
-    internal static unsafe void Tidy(std.nl* self)
+    internal static unsafe void Tidy(std.vector_Compound_Lib_Entry_GC_MS* self)
      { // vector<Compound_Lib_Entry_GC_MS>::_Tidy
         if (*(int *)(self)!=0)
           { OrphanAll(((std._Container_base0*)(self)));
-            DestroyRange((Compound_Lib_Entry_GC_MS*)(*(int *)(self)),(Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)self)+4)),((std.rj*)(self)));
+            DestroyRange((Compound_Lib_Entry_GC_MS*)(*(int *)(self)),(Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)self)+4)),((std.allocator_Compound_Lib_Entry_GC_MS*)(self)));
             delete(((void*)(*(int *)(self))));
             *(int *)(self) = 0;
             *(int *)(((nint)(self))+4) = 0;
@@ -408,7 +408,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Destroys the library entries from _First up to _Last, 152 bytes apart, through DestructCompoundLibEntryGCMS.
     /// </summary>
-    internal static unsafe void DestroyRange(Compound_Lib_Entry_GC_MS* _First, Compound_Lib_Entry_GC_MS* _Last, std.rj* _Al)
+    internal static unsafe void DestroyRange(Compound_Lib_Entry_GC_MS* _First, Compound_Lib_Entry_GC_MS* _Last, std.allocator_Compound_Lib_Entry_GC_MS* _Al)
     {
         for (Compound_Lib_Entry_GC_MS* item = _First; item != _Last; item = (Compound_Lib_Entry_GC_MS*)((byte*)item + 152))
         {
@@ -418,36 +418,36 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// The same growth for 136-byte elements: ConstructWithCleanup copies.
     /// </summary>
-    internal static unsafe void Reserve(std.np* self, uint _Count)
+    internal static unsafe void Reserve(std.vector_Chromatogram_Peak_Group_Compound* self, uint _Count)
      { // vector<Chromatogram_Peak_Group_Compound>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/136;
         if ((uint)(*(int *)(((nint)self)+8)-last)/136 < _Count)
-          { uint capacity = Capacity(((std.np*)(self)));
-            uint limit = MaxSize(((std.rp*)(self)));
+          { uint capacity = Capacity(((std.vector_Chromatogram_Peak_Group_Compound*)(self)));
+            uint limit = MaxSize(((std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Chromatogram_Peak_Group_Compound* block = Allocate(((std.rp*)(self)),newCapacity);
+            Chromatogram_Peak_Group_Compound* block = Allocate(((std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound*)(self)),newCapacity);
             Chromatogram_Peak_Group_Compound* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 136)
-                { ConstructWithCleanup(((std.rp*)(self)),dest,(Chromatogram_Peak_Group_Compound*)(source));
+                { ConstructWithCleanup(((std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound*)(self)),dest,(Chromatogram_Peak_Group_Compound*)(source));
                   dest = (Chromatogram_Peak_Group_Compound*)(((nint)(dest))+136);
                 }
               copied = true;
             } finally {
               if (copied==false) {
-                DestroyRange(block,dest,((std.wh*)(self)));
-                Deallocate(((std.wh*)(self)),block,newCapacity);
+                DestroyRange(block,dest,((std.allocator_Chromatogram_Peak_Group_Compound*)(self)));
+                Deallocate(((std.allocator_Chromatogram_Peak_Group_Compound*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { DestroyRange((Chromatogram_Peak_Group_Compound*)(first),(Chromatogram_Peak_Group_Compound*)(last),((std.wh*)(self)));
-                Deallocate(((std.wh*)(self)),(Chromatogram_Peak_Group_Compound*)(first),capacity);
+              { DestroyRange((Chromatogram_Peak_Group_Compound*)(first),(Chromatogram_Peak_Group_Compound*)(last),((std.allocator_Chromatogram_Peak_Group_Compound*)(self)));
+                Deallocate(((std.allocator_Chromatogram_Peak_Group_Compound*)(self)),(Chromatogram_Peak_Group_Compound*)(first),capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity*136);
@@ -455,11 +455,11 @@ internal unsafe partial class Module1 {
             *(int *)(self) = (int)(block);
           }
     }
-    internal static unsafe void Tidy(std.np* self)
+    internal static unsafe void Tidy(std.vector_Chromatogram_Peak_Group_Compound* self)
      { // vector<Chromatogram_Peak_Group_Compound>::_Tidy
         if (*(int *)(self)!=0)
           { OrphanAll(((std._Container_base0*)(self)));
-            DestroyRange((Chromatogram_Peak_Group_Compound*)(*(int *)(self)),(Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)self)+4)),((std.wh*)(self)));
+            DestroyRange((Chromatogram_Peak_Group_Compound*)(*(int *)(self)),(Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)self)+4)),((std.allocator_Chromatogram_Peak_Group_Compound*)(self)));
             delete(((void*)(*(int *)(self))));
             *(int *)(self) = 0;
             *(int *)(((nint)(self))+4) = 0;
@@ -470,47 +470,47 @@ internal unsafe partial class Module1 {
     /// Destroys the 136-byte records from _First up to _Last: the string at 88, then the point
     /// vector at 0.
     /// </summary>
-    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Compound* _First, Chromatogram_Peak_Group_Compound* _Last, std.wh* _Al)
+    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Compound* _First, Chromatogram_Peak_Group_Compound* _Last, std.allocator_Chromatogram_Peak_Group_Compound* _Al)
     {
         for (Chromatogram_Peak_Group_Compound* item = _First; item != _Last; item = (Chromatogram_Peak_Group_Compound*)((byte*)item + 136))
         {
-            Tidy((std.bu*)((byte*)item + 88), true, 0u);
-            Tidy((std.dm*)item);
+            Tidy((std.basic_string*)((byte*)item + 88), true, 0u);
+            Tidy((std.vector_Data_Point*)item);
         }
     }
     /// <summary>
     /// The same growth for 128-byte elements: ConstructWithCleanup copies.
     /// </summary>
-    internal static unsafe void Reserve(std.dx* self, uint _Count)
+    internal static unsafe void Reserve(std.vector_Chromatogram_Peak_Group_Identify* self, uint _Count)
      { // vector<Chromatogram_Peak_Group_Identify>::_Reserve
         int first = *(int *)(self);
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)>>7;
         if ((uint)(*(int *)(((nint)self)+8)-last)>>7 < _Count)
-          { uint capacity = Capacity(((std.dx*)(self)));
-            uint limit = MaxSize(((std.gg*)(self)));
+          { uint capacity = Capacity(((std.vector_Chromatogram_Peak_Group_Identify*)(self)));
+            uint limit = MaxSize(((std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
             uint grown = limit-capacity/2 < capacity ? 0u : capacity+capacity/2;
             uint newCapacity = grown < size+_Count ? size+_Count : grown;
-            Chromatogram_Peak_Group_Identify* block = Allocate(((std.fi*)(self)),newCapacity);
+            Chromatogram_Peak_Group_Identify* block = Allocate(((std.allocator_Chromatogram_Peak_Group_Identify*)(self)),newCapacity);
             Chromatogram_Peak_Group_Identify* dest = block;
             bool copied = false;
             try {
               for (int source = first; source!=last; source += 128)
-                { ConstructWithCleanup(((std.gg*)(self)),dest,(Chromatogram_Peak_Group_Identify*)(source));
+                { ConstructWithCleanup(((std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify*)(self)),dest,(Chromatogram_Peak_Group_Identify*)(source));
                   dest = (Chromatogram_Peak_Group_Identify*)(((nint)(dest))+128);
                 }
               copied = true;
             } finally {
               if (copied==false) {
-                DestroyRange(block,dest,((std.fi*)(self)));
-                Deallocate(((std.fi*)(self)),block,newCapacity);
+                DestroyRange(block,dest,((std.allocator_Chromatogram_Peak_Group_Identify*)(self)));
+                Deallocate(((std.allocator_Chromatogram_Peak_Group_Identify*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { DestroyRange((Chromatogram_Peak_Group_Identify*)(first),(Chromatogram_Peak_Group_Identify*)(last),((std.fi*)(self)));
-                Deallocate(((std.fi*)(self)),(Chromatogram_Peak_Group_Identify*)(first),capacity);
+              { DestroyRange((Chromatogram_Peak_Group_Identify*)(first),(Chromatogram_Peak_Group_Identify*)(last),((std.allocator_Chromatogram_Peak_Group_Identify*)(self)));
+                Deallocate(((std.allocator_Chromatogram_Peak_Group_Identify*)(self)),(Chromatogram_Peak_Group_Identify*)(first),capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
             *(int *)(((nint)(self))+8) = (int)(block)+(int)(newCapacity<<7);
@@ -522,12 +522,12 @@ internal unsafe partial class Module1 {
     /// Destroys the 128-byte records from _First up to _Last: the string at 88, then the point
     /// vector at 0.
     /// </summary>
-    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Identify* _First, Chromatogram_Peak_Group_Identify* _Last, std.fi* _Al)
+    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Identify* _First, Chromatogram_Peak_Group_Identify* _Last, std.allocator_Chromatogram_Peak_Group_Identify* _Al)
     {
         for (Chromatogram_Peak_Group_Identify* item = _First; item != _Last; item = (Chromatogram_Peak_Group_Identify*)((byte*)item + 128))
         {
-            Tidy((std.bu*)((byte*)item + 88), true, 0u);
-            Tidy((std.dm*)item);
+            Tidy((std.basic_string*)((byte*)item + 88), true, 0u);
+            Tidy((std.vector_Data_Point*)item);
         }
     }
 
@@ -555,7 +555,7 @@ internal unsafe partial class Module1 {
     internal static unsafe Chromatogram_Peak_Group_Identify* ConstructChromatogramPeakGroupIdentify(Chromatogram_Peak_Group_Identify* self, Chromatogram_Peak_Group_Identify* _Right)
      { // Chromatogram_Peak_Group_Identify::Chromatogram_Peak_Group_Identify
         ConstructChromatogramPeakGroup((Chromatogram_Peak_Group*)self, (Chromatogram_Peak_Group*)_Right);
-        ConstructString((std.bu*)((byte*)self + 88), (std.bu*)((byte*)_Right + 88));
+        ConstructString((std.basic_string*)((byte*)self + 88), (std.basic_string*)((byte*)_Right + 88));
         *(double*)((byte*)self + 112) = *(double*)((byte*)_Right + 112);
         *(double*)((byte*)self + 120) = *(double*)((byte*)_Right + 120);
         return self;
@@ -590,9 +590,9 @@ internal unsafe partial class Module1 {
     /// A head node has its left (0), parent (4) and right (8) links on itself, the color byte at
     /// 12 set to black (1) and the nil byte at 13 set.
     /// </summary>
-    internal static unsafe std.sg* Buyheadnode(std.sh* self)
+    internal static unsafe std._Tree_node_uint_vector_Peak_Branch* Buyheadnode(std._Tree_alloc_uint_vector_Peak_Branch* self)
      { // _Tree_alloc::_Buyheadnode
-        std.sg* node = Allocate(((std.wj*)(self)),1u);
+        std._Tree_node_uint_vector_Peak_Branch* node = Allocate(((std.wj*)(self)),1u);
         *Left(node) = node;
         *Parent(node) = node;
         *Right(node) = node;
@@ -600,9 +600,9 @@ internal unsafe partial class Module1 {
         *Isnil(node) = 1;
         return node;
     }
-    internal static unsafe std.sk* Buyheadnode(std.sl* self)
+    internal static unsafe std._Tree_node_uint_vector_double* Buyheadnode(std._Tree_alloc_uint_vector_double* self)
      { // _Tree_alloc::_Buyheadnode
-        std.sk* node = Allocate(((std.wk*)(self)),1u);
+        std._Tree_node_uint_vector_double* node = Allocate(((std.wk*)(self)),1u);
         *Left(node) = node;
         *Parent(node) = node;
         *Right(node) = node;
@@ -610,19 +610,19 @@ internal unsafe partial class Module1 {
         *Isnil(node) = 1;
         return node;
     }
-    internal static unsafe std.sn* Buyheadnode(std.so* self)
+    internal static unsafe std._Tree_node_uint_double* Buyheadnode(std._Tree_alloc_uint_double* self)
      { // _Tree_alloc::_Buyheadnode
-        std.sn* node = Allocate(((std.wl*)(self)),1u);
-        *(std.sn**)(node) = node;
+        std._Tree_node_uint_double* node = Allocate(((std.wl*)(self)),1u);
+        *(std._Tree_node_uint_double**)(node) = node;
         *Parent(node) = node;
         *Right(node) = node;
         *Color(node) = 1;
         *Isnil(node) = 1;
         return node;
     }
-    internal static unsafe std.tr* Buyheadnode(std.ts* self)
+    internal static unsafe std._Tree_node_uint_uint* Buyheadnode(std._Tree_alloc_uint_uint* self)
      { // _Tree_alloc::_Buyheadnode
-        std.tr* node = Allocate(((std.wn*)(self)),1u);
+        std._Tree_node_uint_uint* node = Allocate(((std.wn*)(self)),1u);
         *Left(node) = node;
         *Parent(node) = node;
         *Right(node) = node;
@@ -635,9 +635,9 @@ internal unsafe partial class Module1 {
     /// first ancestor reached from a left child (the head past the last node). At the head it
     /// stays put.
     /// </summary>
-    internal static unsafe std.st* Increment(std.st* self)
+    internal static unsafe std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch* Increment(std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch* self)
      { // _Tree_unchecked_const_iterator::operator++
-        std.sg* node = (std.sg*)(*(int *)(self));
+        std._Tree_node_uint_vector_Peak_Branch* node = (std._Tree_node_uint_vector_Peak_Branch*)(*(int *)(self));
         if (*Isnil(node)==0)
           { if (*Isnil(*Right(node))==0)
               { node = *Right(node);
@@ -645,7 +645,7 @@ internal unsafe partial class Module1 {
                   node = *Left(node);
               }
             else
-              { std.sg* parent;
+              { std._Tree_node_uint_vector_Peak_Branch* parent;
                 while (*Isnil(parent = *Parent(node))==0 && node==*Right(parent))
                   node = parent;
                 node = parent;
@@ -654,9 +654,9 @@ internal unsafe partial class Module1 {
           }
         return self;
     }
-    internal static unsafe std.ta* Increment(std.ta* self)
+    internal static unsafe std._Tree_unchecked_const_iterator_uint_vector_double* Increment(std._Tree_unchecked_const_iterator_uint_vector_double* self)
      { // _Tree_unchecked_const_iterator::operator++
-        std.sk* node = (std.sk*)(*(int *)(self));
+        std._Tree_node_uint_vector_double* node = (std._Tree_node_uint_vector_double*)(*(int *)(self));
         if (*Isnil(node)==0)
           { if (*Isnil(*Right(node))==0)
               { node = *Right(node);
@@ -664,7 +664,7 @@ internal unsafe partial class Module1 {
                   node = *Left(node);
               }
             else
-              { std.sk* parent;
+              { std._Tree_node_uint_vector_double* parent;
                 while (*Isnil(parent = *Parent(node))==0 && node==*Right(parent))
                   node = parent;
                 node = parent;

@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Chromatogram_Peak_Group* ConstructChromatogramPeakGroup(Chromatogram_Peak_Group* self, Chromatogram_Peak_Group* _Right)
     { // Chromatogram_Peak_Group::Chromatogram_Peak_Group
-        ConstructVector((std.dm*)self, (std.dm*)_Right);
+        ConstructVector((std.vector_Data_Point*)self, (std.vector_Data_Point*)_Right);
         self->max_intensity_sum = _Right->max_intensity_sum;
         self->area = _Right->area;
         self->peak_time_score = _Right->peak_time_score;
@@ -29,7 +29,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Chromatogram_Peak* ConstructChromatogramPeak(Chromatogram_Peak* self, Chromatogram_Peak* _Right)
     { // Chromatogram_Peak::Chromatogram_Peak
-        ConstructVector((std.dm*)self, (std.dm*)_Right);
+        ConstructVector((std.vector_Data_Point*)self, (std.vector_Data_Point*)_Right);
         *(int*)((byte*)self + 12) = *(int*)((byte*)_Right + 12);
         *(int*)((byte*)self + 16) = *(int*)((byte*)_Right + 16);
         *(double*)((byte*)self + 24) = *(double*)((byte*)_Right + 24);
@@ -49,7 +49,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static adduct_configure_node* ConstructAdductConfigureNode(adduct_configure_node* self, adduct_configure_node* _Right)
     { // adduct_configure_node::adduct_configure_node
-        ConstructString((std.bu*)self, (std.bu*)_Right);
+        ConstructString((std.basic_string*)self, (std.basic_string*)_Right);
         for (int offset = 24; offset < 48; offset += 4)
         {
             *(int*)((byte*)self + offset) = *(int*)((byte*)_Right + offset);
@@ -64,8 +64,8 @@ internal unsafe partial class Module1
     internal static Library_Match_Item* ConstructLibraryMatchItem(Library_Match_Item* self, Library_Match_Item* _Right)
     { // Library_Match_Item::Library_Match_Item
         *(double*)self = *(double*)_Right;
-        ConstructString((std.bu*)((byte*)self + 8), (std.bu*)((byte*)_Right + 8));
-        ConstructVector((std.dn*)((byte*)self + 32), (std.dn*)((byte*)_Right + 32));
+        ConstructString((std.basic_string*)((byte*)self + 8), (std.basic_string*)((byte*)_Right + 8));
+        ConstructVector((std.vector_Spectrum_Data_Point*)((byte*)self + 32), (std.vector_Spectrum_Data_Point*)((byte*)_Right + 32));
         return self;
     }
 
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
     /// branch vector at 0 through ConstructVector, then the words at 12, 16 and 20. If a copy throws, Tidy
     /// releases what was built so far.
     /// </summary>
-    internal static std.oe* ConstructVector(std.oe* self, std.oe* _Right)
+    internal static std.vector_Peak_Branch* ConstructVector(std.vector_Peak_Branch* self, std.vector_Peak_Branch* _Right)
     { // vector<Peak_Branch>::vector
         uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) / 24);
         *(int*)self = 0;
@@ -105,7 +105,7 @@ internal unsafe partial class Module1
                     byte* end = (byte*)(*(int*)((byte*)_Right + 4));
                     for (byte* dest = block; source != end; source += 24, dest += 24)
                     {
-                        ConstructVector((std.oe*)dest, (std.oe*)source);
+                        ConstructVector((std.vector_Peak_Branch*)dest, (std.vector_Peak_Branch*)source);
                         *(int*)(dest + 12) = *(int*)(source + 12);
                         *(int*)(dest + 16) = *(int*)(source + 16);
                         *(int*)(dest + 20) = *(int*)(source + 20);
@@ -129,7 +129,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy-constructs the branch vector of a map value. The same copy as ConstructVector.
     /// </summary>
-    internal static std.oe* efm(std.oe* self, std.oe* _Right)
+    internal static std.vector_Peak_Branch* efm(std.vector_Peak_Branch* self, std.vector_Peak_Branch* _Right)
     { // vector<Peak_Branch>::vector
         return ConstructVector(self, _Right);
     }
@@ -138,14 +138,14 @@ internal unsafe partial class Module1
     /// Copy constructor for a vector of doubles: storage for exactly _Right's count, then one
     /// block copy.
     /// </summary>
-    internal static std.ds* ConstructVector(std.ds* self, std.ds* _Right)
+    internal static std.vector_double* ConstructVector(std.vector_double* self, std.vector_double* _Right)
     { // vector<double>::vector
         uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) >> 3);
         ConstructVector(self);
         if (count != 0u)
         {
             // Allocate checks the count against its bound and calls XbadAlloc past it.
-            std.ev allocator = default(std.ev);
+            std._Wrap_alloc_allocator_double allocator = default(std._Wrap_alloc_allocator_double);
             double* block = Allocate(&allocator, count);
             *(int*)self = (int)block;
             *(int*)((byte*)self + 8) = (int)(block + count);
@@ -158,7 +158,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy-constructs the double vector of a map value. The same copy as ConstructVector.
     /// </summary>
-    internal static std.ds* eft(std.ds* self, std.ds* _Right)
+    internal static std.vector_double* eft(std.vector_double* self, std.vector_double* _Right)
     { // vector<double>::vector
         return ConstructVector(self, _Right);
     }
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     /// Copy constructor for a vector of 16-byte points: storage for exactly _Right's count, then
     /// one block copy.
     /// </summary>
-    internal static std.dn* ConstructVector(std.dn* self, std.dn* _Right)
+    internal static std.vector_Spectrum_Data_Point* ConstructVector(std.vector_Spectrum_Data_Point* self, std.vector_Spectrum_Data_Point* _Right)
     { // vector<Spectrum_Data_Point>::vector
         uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) >> 4);
         *(int*)self = 0;
@@ -201,7 +201,7 @@ internal unsafe partial class Module1
     /// source that fits the capacity is copied over the old points; otherwise the old storage is
     /// freed and ConstructVector builds a new copy. Self-assignment changes nothing.
     /// </summary>
-    internal static std.dn* Assign(std.dn* self, std.dn* _Right)
+    internal static std.vector_Spectrum_Data_Point* Assign(std.vector_Spectrum_Data_Point* self, std.vector_Spectrum_Data_Point* _Right)
     { // vector<Spectrum_Data_Point>::operator=
         if (self != _Right)
         {
@@ -251,13 +251,13 @@ internal unsafe partial class Module1
         Library_Match_Item _Tmp;
         ConstructLibraryMatchItem(&_Tmp, _Left);
         *(double*)_Left = *(double*)_Right;
-        CopyAssign((std.bu*)((byte*)_Left + 8), (std.bu*)((byte*)_Right + 8));
-        Assign((std.dn*)((byte*)_Left + 32), (std.dn*)((byte*)_Right + 32));
+        CopyAssign((std.basic_string*)((byte*)_Left + 8), (std.basic_string*)((byte*)_Right + 8));
+        Assign((std.vector_Spectrum_Data_Point*)((byte*)_Left + 32), (std.vector_Spectrum_Data_Point*)((byte*)_Right + 32));
         *(double*)_Right = *(double*)&_Tmp;
-        CopyAssign((std.bu*)((byte*)_Right + 8), (std.bu*)((byte*)&_Tmp + 8));
-        Assign((std.dn*)((byte*)_Right + 32), (std.dn*)((byte*)&_Tmp + 32));
-        Tidy((std.dn*)((byte*)&_Tmp + 32));
-        Tidy((std.bu*)((byte*)&_Tmp + 8), true, 0u);
+        CopyAssign((std.basic_string*)((byte*)_Right + 8), (std.basic_string*)((byte*)&_Tmp + 8));
+        Assign((std.vector_Spectrum_Data_Point*)((byte*)_Right + 32), (std.vector_Spectrum_Data_Point*)((byte*)&_Tmp + 32));
+        Tidy((std.vector_Spectrum_Data_Point*)((byte*)&_Tmp + 32));
+        Tidy((std.basic_string*)((byte*)&_Tmp + 8), true, 0u);
     }
 
     /// <summary>
@@ -276,7 +276,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The "less" of strings: true when _Left compares below _Right.
     /// </summary>
-    internal static bool Invoke(std.bu* _Left, std.bu* _Right)
+    internal static bool Invoke(std.basic_string* _Left, std.basic_string* _Right)
     { // std::less<basic_string<char>>::operator()
         return Compare(_Left, _Right) < 0;
     }
@@ -284,7 +284,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Swaps the 16-byte buffers of two strings: the inline characters or the heap pointer.
     /// </summary>
-    internal static void SwapBuffer(std.bu* _Left, std.bu* _Right)
+    internal static void SwapBuffer(std.basic_string* _Left, std.basic_string* _Right)
     { // std::swap<basic_string<char>::_Bxty>
         for (int offset = 0; offset < 16; offset += 4)
         {
@@ -307,14 +307,14 @@ internal unsafe partial class Module1
     /// out (MoveConstructString); when it sorts before the first, the prefix moves back one slot (MoveBackward), otherwise
     /// larger neighbours move right until its place is found. The third parameter is never read.
     /// </summary>
-    internal static void InsertionSort1(std.bu* _First, std.bu* _Last, int __unnamed002)
+    internal static void InsertionSort1(std.basic_string* _First, std.basic_string* _Last, int __unnamed002)
     { // std::_Insertion_sort1<basic_string<char>*>
         if (_First != _Last)
         {
-            for (std.bu* _Next = _First + 1; _Next != _Last; ++_Next)
+            for (std.basic_string* _Next = _First + 1; _Next != _Last; ++_Next)
             {
-                std.bu* _Next1 = _Next;
-                std.bu _Val;
+                std.basic_string* _Next1 = _Next;
+                std.basic_string _Val;
                 MoveConstructString(&_Val, _Next);
                 if (Invoke(&_Val, _First))
                 {
@@ -324,7 +324,7 @@ internal unsafe partial class Module1
                 else
                 {
                     // *_First is not above _Val, so the scan stops at or before it.
-                    for (std.bu* _First1 = _Next1 - 1; Invoke(&_Val, _First1); _Next1 = _First1, --_First1)
+                    for (std.basic_string* _First1 = _Next1 - 1; Invoke(&_Val, _First1); _Next1 = _First1, --_First1)
                     {
                         MoveAssign(_Next1, _First1);
                     }
@@ -388,7 +388,7 @@ internal unsafe partial class Module1
     /// ConstructGuarded and returns the end of the copies. If a copy throws, the finished copies are released
     /// (the point vector at 32 by Tidy, the string at 8 by Tidy).
     /// </summary>
-    internal static Library_Match_Item* UninitializedCopy(std.gk _First, std.gk _Last, Library_Match_Item* _Dest, std.qc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static Library_Match_Item* UninitializedCopy(std._Vector_const_iterator_Library_Match_Item _First, std._Vector_const_iterator_Library_Match_Item _Last, Library_Match_Item* _Dest, std._Wrap_alloc_allocator_Library_Match_Item* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<Library_Match_Item>
         Library_Match_Item* _Next = _Dest;
         bool copied = false;
@@ -407,8 +407,8 @@ internal unsafe partial class Module1
             {
                 for (; _Next != _Dest; _Next = (Library_Match_Item*)((byte*)_Next + 48))
                 {
-                    Tidy((std.dn*)((byte*)_Next + 32));
-                    Tidy((std.bu*)((byte*)_Next + 8), true, 0u);
+                    Tidy((std.vector_Spectrum_Data_Point*)((byte*)_Next + 32));
+                    Tidy((std.basic_string*)((byte*)_Next + 8), true, 0u);
                 }
             }
         }
@@ -419,7 +419,7 @@ internal unsafe partial class Module1
     /// Copies the doubles of [_First, _Last) into raw storage at _Dest and returns the end of the
     /// copies.
     /// </summary>
-    internal static double* UninitializedCopy(std.lo _First, std.lo _Last, double* _Dest, std.ev* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static double* UninitializedCopy(std._Vector_iterator_double _First, std._Vector_iterator_double _Last, double* _Dest, std._Wrap_alloc_allocator_double* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<double>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 8)
         {
@@ -433,7 +433,7 @@ internal unsafe partial class Module1
     /// Copies the 32-byte points of [_First, _Last) into raw storage at _Dest and returns the end
     /// of the copies. A null slot is skipped.
     /// </summary>
-    internal static Data_Point* UninitializedCopy(std.lp _First, std.lp _Last, Data_Point* _Dest, std.fp* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static Data_Point* UninitializedCopy(std._Vector_iterator_Data_Point _First, std._Vector_iterator_Data_Point _Last, Data_Point* _Dest, std._Wrap_alloc_allocator_Data_Point* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<Data_Point>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 32)
         {
@@ -450,7 +450,7 @@ internal unsafe partial class Module1
     /// Builds doubles at _Dest from the floats of [_First, _Last) and returns the end of the
     /// copies.
     /// </summary>
-    internal static double* UninitializedCopy(std.lr _First, std.lr _Last, double* _Dest, std.ev* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static double* UninitializedCopy(std._Vector_iterator_float _First, std._Vector_iterator_float _Last, double* _Dest, std._Wrap_alloc_allocator_double* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<float, double>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 4)
         {
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
     /// Builds floats at _Dest from the doubles of [_First, _Last), each rounded to float, and
     /// returns the end of the copies. A null slot is skipped.
     /// </summary>
-    internal static float* UninitializedCopy(std.lo _First, std.lo _Last, float* _Dest, std.pn* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static float* UninitializedCopy(std._Vector_iterator_double _First, std._Vector_iterator_double _Last, float* _Dest, std._Wrap_alloc_allocator_float* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<double, float>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 8)
         {
@@ -482,7 +482,7 @@ internal unsafe partial class Module1
     /// Copies the floats of [_First, _Last) into raw storage at _Dest and returns the end of the
     /// copies. A null slot is skipped.
     /// </summary>
-    internal static float* UninitializedCopy(std.lr _First, std.lr _Last, float* _Dest, std.pn* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static float* UninitializedCopy(std._Vector_iterator_float _First, std._Vector_iterator_float _Last, float* _Dest, std._Wrap_alloc_allocator_float* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     { // std::_Uninit_copy<float>
         for (; *(int*)&_First != *(int*)&_Last; *(int*)&_First += 4)
         {
@@ -498,7 +498,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy-constructs a string in place at _Ptr, as ConstructValue does.
     /// </summary>
-    internal static void fbg(std.ey* _Al, std.bu* _Ptr, std.bu* _V0)
+    internal static void fbg(std.allocator_string* _Al, std.basic_string* _Ptr, std.basic_string* _V0)
     { // allocator<basic_string<char>>::construct
         ConstructValue(_Al, _Ptr, _V0);
     }
@@ -508,9 +508,9 @@ internal unsafe partial class Module1
     /// or else the first ancestor reached from a left child (the head past the last node). At the
     /// head it stays put.
     /// </summary>
-    internal static std.tu* Increment(std.tu* self)
+    internal static std._Tree_unchecked_const_iterator_uint_uint* Increment(std._Tree_unchecked_const_iterator_uint_uint* self)
     { // _Tree_unchecked_const_iterator::operator++
-        std.tr* node = (std.tr*)(*(int*)self);
+        std._Tree_node_uint_uint* node = (std._Tree_node_uint_uint*)(*(int*)self);
         if (*Isnil(node) == 0)
         {
             if (*Isnil(*Right(node)) == 0)
@@ -523,7 +523,7 @@ internal unsafe partial class Module1
             }
             else
             {
-                std.tr* parent;
+                std._Tree_node_uint_uint* parent;
                 while (*Isnil(parent = *Parent(node)) == 0 && node == *Right(parent))
                 {
                     node = parent;
@@ -539,22 +539,22 @@ internal unsafe partial class Module1
     /// Steps to the next node in key order (see Increment); nodes keep left at 0, parent at 4, right at
     /// 8 and the nil byte at 13. At the head it stays put.
     /// </summary>
-    internal static std.sq* Increment(std.sq* self)
+    internal static std._Tree_unchecked_const_iterator_uint_double* Increment(std._Tree_unchecked_const_iterator_uint_double* self)
     { // _Tree_unchecked_const_iterator::operator++
-        std.sn* node = (std.sn*)(*(int*)self);
+        std._Tree_node_uint_double* node = (std._Tree_node_uint_double*)(*(int*)self);
         if (*Isnil(node) == 0)
         {
             if (*Isnil(*Right(node)) == 0)
             {
                 node = *Right(node);
-                while (*Isnil(*(std.sn**)node) == 0)
+                while (*Isnil(*(std._Tree_node_uint_double**)node) == 0)
                 {
-                    node = *(std.sn**)node;
+                    node = *(std._Tree_node_uint_double**)node;
                 }
             }
             else
             {
-                std.sn* parent;
+                std._Tree_node_uint_double* parent;
                 while (*Isnil(parent = *Parent(node)) == 0 && node == *Right(parent))
                 {
                     node = parent;
@@ -571,16 +571,16 @@ internal unsafe partial class Module1
     /// rightmost node of the left subtree, else to the first ancestor reached from a right child.
     /// At the first node it stays put.
     /// </summary>
-    internal static std.sq* Decrement(std.sq* self)
+    internal static std._Tree_unchecked_const_iterator_uint_double* Decrement(std._Tree_unchecked_const_iterator_uint_double* self)
     { // _Tree_unchecked_const_iterator::operator--
-        std.sn* node = (std.sn*)(*(int*)self);
+        std._Tree_node_uint_double* node = (std._Tree_node_uint_double*)(*(int*)self);
         if (*Isnil(node) != 0)
         {
             node = *Right(node);
         }
-        else if (*Isnil(*(std.sn**)node) == 0)
+        else if (*Isnil(*(std._Tree_node_uint_double**)node) == 0)
         {
-            node = *(std.sn**)node;
+            node = *(std._Tree_node_uint_double**)node;
             while (*Isnil(*Right(node)) == 0)
             {
                 node = *Right(node);
@@ -588,8 +588,8 @@ internal unsafe partial class Module1
         }
         else
         {
-            std.sn* parent;
-            while (*Isnil(parent = *Parent(node)) == 0 && node == *(std.sn**)parent)
+            std._Tree_node_uint_double* parent;
+            while (*Isnil(parent = *Parent(node)) == 0 && node == *(std._Tree_node_uint_double**)parent)
             {
                 node = parent;
             }
@@ -607,11 +607,11 @@ internal unsafe partial class Module1
     /// byte 0 (red), the nil byte 0, and the value at 16 copied from _Val by ConstructGuarded. If the copy
     /// throws, the node's storage is given back.
     /// </summary>
-    internal static std.sg* Buynode(std.ph* e, std.ny* _Val)
+    internal static std._Tree_node_uint_vector_Peak_Branch* Buynode(std._Tree_buy_uint_vector_Peak_Branch* e, std.pair_uint_vector_Peak_Branch* _Val)
     { // _Tree_val::_Buynode
         std.wx allocator = default(std.wx);
-        std.sg* head = (std.sg*)(*(int*)e);
-        std.sg* node = Allocate(&allocator, 1u);
+        std._Tree_node_uint_vector_Peak_Branch* head = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)e);
+        std._Tree_node_uint_vector_Peak_Branch* node = Allocate(&allocator, 1u);
         *Left(node) = head;
         *Parent(node) = head;
         *Right(node) = head;
@@ -620,7 +620,7 @@ internal unsafe partial class Module1
         bool built = false;
         try
         {
-            ConstructGuarded(&allocator, (std.sr*)((byte*)node + 16), _Val);
+            ConstructGuarded(&allocator, (std.pair_const_uint_vector_Peak_Branch*)((byte*)node + 16), _Val);
             built = true;
         }
         finally
@@ -640,14 +640,14 @@ internal unsafe partial class Module1
     /// When the key is already present, the new node is destroyed and f gets the existing node.
     /// After linking, the tree is rebalanced (red-black) and the root is made black.
     /// </summary>
-    internal static std.sf* InsertHint(std.oq* e, std.sf* f, std.na _Where, std.sr* _Val, std.sg* _Newnode)
+    internal static std._Tree_iterator_uint_vector_Peak_Branch* InsertHint(std._Tree_uint_vector_Peak_Branch* e, std._Tree_iterator_uint_vector_Peak_Branch* f, std._Tree_const_iterator_uint_vector_Peak_Branch _Where, std.pair_const_uint_vector_Peak_Branch* _Val, std._Tree_node_uint_vector_Peak_Branch* _Newnode)
     { // _Tree::_Insert_hint
-        std.sg* head = (std.sg*)(*(int*)e);
-        std.sg* where = (std.sg*)(*(int*)&_Where);
+        std._Tree_node_uint_vector_Peak_Branch* head = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)e);
+        std._Tree_node_uint_vector_Peak_Branch* where = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)&_Where);
         uint key = *(uint*)_Val;
-        std.sg* parent = null;
+        std._Tree_node_uint_vector_Peak_Branch* parent = null;
         bool addLeft = true;
-        std.sg* next;
+        std._Tree_node_uint_vector_Peak_Branch* next;
         if (*(uint*)((byte*)e + 4) == 0u)
         {
             parent = head;
@@ -697,7 +697,7 @@ internal unsafe partial class Module1
         }
         if (parent == null)
         {
-            std.sg* trynode = *Root(e);
+            std._Tree_node_uint_vector_Peak_Branch* trynode = *Root(e);
             parent = head;
             addLeft = true;
             while (*Isnil(trynode) == 0)
@@ -709,7 +709,7 @@ internal unsafe partial class Module1
             if (!addLeft || parent != *Lmost(e))
             {
                 // The nearest smaller-or-equal key decides whether the key is new.
-                std.sg* below = addLeft ? TreePrevious(parent) : parent;
+                std._Tree_node_uint_vector_Peak_Branch* below = addLeft ? TreePrevious(parent) : parent;
                 if (!(*(uint*)((byte*)below + 16) < key))
                 {
                     DestroyTreeNode(_Newnode);
@@ -749,14 +749,14 @@ internal unsafe partial class Module1
             }
         }
         // Rebalance: offset 0 is the near side when the parent is a left child, 8 otherwise.
-        std.sg* node = _Newnode;
+        std._Tree_node_uint_vector_Peak_Branch* node = _Newnode;
         while (*Color(*Parent(node)) == 0)
         {
-            std.sg* up = *Parent(node);
-            std.sg* grand = *Parent(up);
+            std._Tree_node_uint_vector_Peak_Branch* up = *Parent(node);
+            std._Tree_node_uint_vector_Peak_Branch* grand = *Parent(up);
             int near = up == *Left(grand) ? 0 : 8;
             int far = 8 - near;
-            std.sg* uncle = *(std.sg**)((byte*)grand + far);
+            std._Tree_node_uint_vector_Peak_Branch* uncle = *(std._Tree_node_uint_vector_Peak_Branch**)((byte*)grand + far);
             if (*Color(uncle) == 0)
             {
                 *Color(up) = 1;
@@ -766,7 +766,7 @@ internal unsafe partial class Module1
             }
             else
             {
-                if (node == *(std.sg**)((byte*)up + far))
+                if (node == *(std._Tree_node_uint_vector_Peak_Branch**)((byte*)up + far))
                 {
                     node = up;
                     TreeRotate(e, node, near, far);
@@ -780,7 +780,7 @@ internal unsafe partial class Module1
         *(int*)f = (int)_Newnode;
         return f;
 
-        static std.sg* TreeNext(std.sg* p)
+        static std._Tree_node_uint_vector_Peak_Branch* TreeNext(std._Tree_node_uint_vector_Peak_Branch* p)
         {
             if (*Isnil(*Right(p)) == 0)
             {
@@ -791,7 +791,7 @@ internal unsafe partial class Module1
                 }
                 return p;
             }
-            std.sg* q;
+            std._Tree_node_uint_vector_Peak_Branch* q;
             while (*Isnil(q = *Parent(p)) == 0 && p == *Right(q))
             {
                 p = q;
@@ -799,7 +799,7 @@ internal unsafe partial class Module1
             return q;
         }
 
-        static std.sg* TreePrevious(std.sg* p)
+        static std._Tree_node_uint_vector_Peak_Branch* TreePrevious(std._Tree_node_uint_vector_Peak_Branch* p)
         {
             if (*Isnil(*Left(p)) == 0)
             {
@@ -810,7 +810,7 @@ internal unsafe partial class Module1
                 }
                 return p;
             }
-            std.sg* q;
+            std._Tree_node_uint_vector_Peak_Branch* q;
             while (*Isnil(q = *Parent(p)) == 0 && p == *Left(q))
             {
                 p = q;
@@ -819,16 +819,16 @@ internal unsafe partial class Module1
         }
 
         // Turns pivot's far child into its parent; near and far are the link offsets 0 and 8.
-        static void TreeRotate(std.oq* tree, std.sg* pivot, int near, int far)
+        static void TreeRotate(std._Tree_uint_vector_Peak_Branch* tree, std._Tree_node_uint_vector_Peak_Branch* pivot, int near, int far)
         {
-            std.sg* child = *(std.sg**)((byte*)pivot + far);
-            std.sg* inner = *(std.sg**)((byte*)child + near);
-            *(std.sg**)((byte*)pivot + far) = inner;
+            std._Tree_node_uint_vector_Peak_Branch* child = *(std._Tree_node_uint_vector_Peak_Branch**)((byte*)pivot + far);
+            std._Tree_node_uint_vector_Peak_Branch* inner = *(std._Tree_node_uint_vector_Peak_Branch**)((byte*)child + near);
+            *(std._Tree_node_uint_vector_Peak_Branch**)((byte*)pivot + far) = inner;
             if (*Isnil(inner) == 0)
             {
                 *Parent(inner) = pivot;
             }
-            std.sg* above = *Parent(pivot);
+            std._Tree_node_uint_vector_Peak_Branch* above = *Parent(pivot);
             *Parent(child) = above;
             if (pivot == *Root(tree))
             {
@@ -842,14 +842,14 @@ internal unsafe partial class Module1
             {
                 *Right(above) = child;
             }
-            *(std.sg**)((byte*)child + near) = pivot;
+            *(std._Tree_node_uint_vector_Peak_Branch**)((byte*)child + near) = pivot;
             *Parent(pivot) = child;
         }
 
-        static void DestroyTreeNode(std.sg* node)
+        static void DestroyTreeNode(std._Tree_node_uint_vector_Peak_Branch* node)
         {
             std.wx allocator = default(std.wx);
-            Tidy((std.oe*)((byte*)node + 20));
+            Tidy((std.vector_Peak_Branch*)((byte*)node + 20));
             Deallocate(&allocator, node, 1u);
         }
     }

@@ -14,24 +14,24 @@ internal partial class Module1
         return _this;
     }
 
-    internal static unsafe uint UnusedCapacity(std.cj* _this)
+    internal static unsafe uint UnusedCapacity(std.vector_int* _this)
     {
         // Free slots are the 4-byte elements between offset 4, the end of the used part, and
         // offset 8, the end of storage. The shift assumes 4-byte elements.
         return (uint)((*(int*)((byte*)_this + 8) - *(int*)((byte*)_this + 4)) >> 2);
     }
 
-    internal static unsafe uint MaxSize(std.cj* _this)
+    internal static unsafe uint MaxSize(std.vector_int* _this)
     {
         // The per-element limit for 4-byte elements, matching the check in Allocate.
         return 1073741823u;
     }
 
-    internal static unsafe void DestroyRange(std.cj* _this, int* _First, int* _Last)
+    internal static unsafe void DestroyRange(std.vector_int* _this, int* _First, int* _Last)
     {
     }
 
-    internal static unsafe uint GrowTo(std.cj* _this, uint _Count)
+    internal static unsafe uint GrowTo(std.vector_int* _this, uint _Count)
     {
         // Capacity is the 4-byte element count between offset 0 and offset 8, the end of storage.
         uint capacity = (uint)((*(int*)((byte*)_this + 8) - *(int*)_this) >> 2);
@@ -45,17 +45,17 @@ internal partial class Module1
         return grown >= _Count ? grown : _Count;
     }
 
-    internal static unsafe std.ff* ConstructAllocator(std.ff* _this)
+    internal static unsafe std._Wrap_alloc_allocator_int* ConstructAllocator(std._Wrap_alloc_allocator_int* _this)
     {
         return _this;
     }
 
-    internal static unsafe std.ff* ConstructAllocator(std.ff* _this, std.fd* _Right)
+    internal static unsafe std._Wrap_alloc_allocator_int* ConstructAllocator(std._Wrap_alloc_allocator_int* _this, std.allocator_int* _Right)
     {
         return _this;
     }
 
-    internal static unsafe int* Allocate(std.ff* _this, uint _Count)
+    internal static unsafe int* Allocate(std._Wrap_alloc_allocator_int* _this, uint _Count)
     {
         // A zero count returns null without calling @new. Callers must treat a null buffer as
         // empty, not as a failure.
@@ -80,14 +80,14 @@ internal partial class Module1
         return (int*)memory;
     }
 
-    internal static unsafe void Deallocate(std.ff* _this, int* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std._Wrap_alloc_allocator_int* _this, int* _Ptr, uint _Count)
     {
         // The count is ignored; delete releases the whole block. Pass only pointers obtained from
         // the matching Allocate.
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.fd* ConstructAllocator(std.fd* _this, std.fd* _Al)
+    internal static unsafe std.allocator_int* ConstructAllocator(std.allocator_int* _this, std.allocator_int* _Al)
     {
         return _this;
     }
@@ -100,12 +100,12 @@ internal partial class Module1
         return _this;
     }
 
-    internal static unsafe std.gg* SelectOnCopy(std.fj* _this, std.gg* _Al)
+    internal static unsafe std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* SelectOnCopy(std._Vector_alloc_Chromatogram_Peak_Group_Identify* _this, std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* _Al)
     {
         return _Al;
     }
 
-    internal static unsafe void Deallocate(std.gg* _this, Chromatogram_Peak_Group_Identify* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* _this, Chromatogram_Peak_Group_Identify* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -122,13 +122,13 @@ internal partial class Module1
     /// Only the raw element pointer is stored, in the first 4 bytes; the container argument is
     /// dropped. Holding pointers in int slots ties this layout to a 32-bit process.
     /// </summary>
-    internal static unsafe std.dy* ConstructIterator(std.dy* _this, Detect_Compound_Identify_Item* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std._Vector_const_iterator_Detect_Compound_Identify_Item* ConstructIterator(std._Vector_const_iterator_Detect_Compound_Identify_Item* _this, Detect_Compound_Identify_Item* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)_this = (int)_Parg;
         return _this;
     }
 
-    internal static unsafe Detect_Compound_Identify_Item* Dereference(std.dy* _this)
+    internal static unsafe Detect_Compound_Identify_Item* Dereference(std._Vector_const_iterator_Detect_Compound_Identify_Item* _this)
     {
         return (Detect_Compound_Identify_Item*)*(int*)_this;
     }
@@ -136,34 +136,34 @@ internal partial class Module1
     /// <summary>
     /// Moves ahead one element. 28 is the byte stride used for Detect_Compound_Identify_Item here.
     /// </summary>
-    internal static unsafe std.dy* Increment(std.dy* _this)
+    internal static unsafe std._Vector_const_iterator_Detect_Compound_Identify_Item* Increment(std._Vector_const_iterator_Detect_Compound_Identify_Item* _this)
     {
         *(int*)_this = *(int*)_this + 28;
         return _this;
     }
 
-    internal static unsafe void CheckCompatible(std.dy* _this, std.dy* _Right)
+    internal static unsafe void CheckCompatible(std._Vector_const_iterator_Detect_Compound_Identify_Item* _this, std._Vector_const_iterator_Detect_Compound_Identify_Item* _Right)
     {
     }
 
-    internal static unsafe std.gk* ConstructIterator(std.gk* _this, Library_Match_Item* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std._Vector_const_iterator_Library_Match_Item* ConstructIterator(std._Vector_const_iterator_Library_Match_Item* _this, Library_Match_Item* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)_this = (int)_Parg;
         return _this;
     }
 
-    internal static unsafe Library_Match_Item* Dereference(std.gk* _this)
+    internal static unsafe Library_Match_Item* Dereference(std._Vector_const_iterator_Library_Match_Item* _this)
     {
         return (Library_Match_Item*)*(int*)_this;
     }
 
-    internal static unsafe std.ar* ConstructIterator(std.ar* _this, sbyte* _Parg, std._Container_base0* _Pstring)
+    internal static unsafe std._String_iterator* ConstructIterator(std._String_iterator* _this, sbyte* _Parg, std._Container_base0* _Pstring)
     {
         *(int*)_this = (int)_Parg;
         return _this;
     }
 
-    internal static unsafe std.eq* ConstructIterator(std.eq* _this, Chromatogram_Peak_Group_Identify_Align* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* ConstructIterator(std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* _this, Chromatogram_Peak_Group_Identify_Align* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)_this = (int)_Parg;
         return _this;
@@ -173,30 +173,30 @@ internal partial class Module1
     /// _Off counts elements of 168 bytes, not bytes. A negative _Off moves forward, e.g. -2 adds
     /// 336 bytes.
     /// </summary>
-    internal static unsafe std.eq* SubtractAssign(std.eq* _this, int _Off)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* SubtractAssign(std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* _this, int _Off)
     {
         *(int*)_this = *(int*)_this + _Off * -168;
         return _this;
     }
 
-    internal static unsafe Chromatogram_Peak_Group_Identify_Align* Dereference(std.gl* _this)
+    internal static unsafe Chromatogram_Peak_Group_Identify_Align* Dereference(std._Vector_const_iterator_Chromatogram_Peak_Group_Identify_Align* _this)
     {
         return (Chromatogram_Peak_Group_Identify_Align*)*(int*)_this;
     }
 
-    internal static unsafe std.av* ConstructIterator(std.av* _this, std.bu* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std._Vector_const_iterator_string* ConstructIterator(std._Vector_const_iterator_string* _this, std.basic_string* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)_this = (int)_Parg;
         return _this;
     }
 
-    internal static unsafe std.aw* ConstructIterator(std.aw* _this, int* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std._Vector_const_iterator_int* ConstructIterator(std._Vector_const_iterator_int* _this, int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)_this = (int)_Parg;
         return _this;
     }
 
-    internal static unsafe uint MaxSize(std.bu* _this)
+    internal static unsafe uint MaxSize(std.basic_string* _this)
     {
         // 4294967294 is uint.MaxValue minus 1.
         return 4294967294u;
@@ -204,7 +204,7 @@ internal partial class Module1
 
     //true when _Ptr points into the string's current characters
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsInside(std.bu* _this, sbyte* _Ptr)
+    internal static unsafe bool IsInside(std.basic_string* _this, sbyte* _Ptr)
     {
         if (_Ptr != null)
         {
@@ -224,17 +224,17 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe std.dz* SelectOnCopy(std.dz* _this, std.dz* _Al)
+    internal static unsafe std.allocator_char* SelectOnCopy(std.allocator_char* _this, std.allocator_char* _Al)
     {
         return _Al;
     }
 
-    internal static unsafe std.dz* Assign(std.dz* _this, std.dz* _Right)
+    internal static unsafe std.allocator_char* Assign(std.allocator_char* _this, std.allocator_char* _Right)
     {
         return _this;
     }
 
-    internal static unsafe void Deallocate(std.dz* _this, sbyte* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.allocator_char* _this, sbyte* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
@@ -244,37 +244,37 @@ internal partial class Module1
         return _this;
     }
 
-    internal static unsafe void Deallocate(std.eo* _this, Data_Point* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.allocator_Data_Point* _this, Data_Point* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.fp* ConstructAllocator(std.fp* _this)
+    internal static unsafe std._Wrap_alloc_allocator_Data_Point* ConstructAllocator(std._Wrap_alloc_allocator_Data_Point* _this)
     {
         return _this;
     }
 
-    internal static unsafe void Deallocate(std.er* _this, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group_Identify_Align* _this, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.ft* ConstructAllocator(std.ft* _this)
+    internal static unsafe std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* ConstructAllocator(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* _this)
     {
         return _this;
     }
 
-    internal static unsafe uint Size(std.ds* _this)
+    internal static unsafe uint Size(std.vector_double* _this)
     {
         return (uint)((*(int*)((byte*)_this + 4) - *(int*)_this) >> 3);
     }
 
-    internal static unsafe void Deallocate(std.et* _this, double* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.allocator_double* _this, double* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe double* Allocate(std.ev* _this, uint _Count)
+    internal static unsafe double* Allocate(std._Wrap_alloc_allocator_double* _this, uint _Count)
     {
         if (_Count == 0u)
         {
@@ -295,32 +295,32 @@ internal partial class Module1
         return (double*)memory;
     }
 
-    internal static unsafe uint MaxSize(std.ev* _this)
+    internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_double* _this)
     {
         return 536870911u;
     }
 
-    internal static unsafe uint Size(std.ck* _this)
+    internal static unsafe uint Size(std.vector_string* _this)
     {
         return (uint)((*(int*)((byte*)_this + 4) - *(int*)_this) / 24);
     }
 
-    internal static unsafe std.ey* SelectOnCopy(std.ey* _this, std.ey* _Al)
+    internal static unsafe std.allocator_string* SelectOnCopy(std.allocator_string* _this, std.allocator_string* _Al)
     {
         return _Al;
     }
 
-    internal static unsafe std.ey* Assign(std.ey* _this, std.ey* _Right)
+    internal static unsafe std.allocator_string* Assign(std.allocator_string* _this, std.allocator_string* _Right)
     {
         return _this;
     }
 
-    internal static unsafe void Deallocate(std.ey* _this, std.bu* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.allocator_string* _this, std.basic_string* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.bu* Allocate(std.ey* _this, uint _Count)
+    internal static unsafe std.basic_string* Allocate(std.allocator_string* _this, uint _Count)
     {
         if (_Count == 0u)
         {
@@ -339,35 +339,35 @@ internal partial class Module1
         {
             XbadAlloc();
         }
-        return (std.bu*)memory;
+        return (std.basic_string*)memory;
     }
 
-    internal static unsafe uint MaxSize(std.fa* _this)
+    internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_string* _this)
     {
         return 178956970u;
     }
 
-    internal static unsafe uint Size(std.cj* _this)
+    internal static unsafe uint Size(std.vector_int* _this)
     {
         return (uint)((*(int*)((byte*)_this + 4) - *(int*)_this) >> 2);
     }
 
-    internal static unsafe std.fd* SelectOnCopy(std.fd* _this, std.fd* _Al)
+    internal static unsafe std.allocator_int* SelectOnCopy(std.allocator_int* _this, std.allocator_int* _Al)
     {
         return _Al;
     }
 
-    internal static unsafe std.fd* Assign(std.fd* _this, std.fd* _Right)
+    internal static unsafe std.allocator_int* Assign(std.allocator_int* _this, std.allocator_int* _Right)
     {
         return _this;
     }
 
-    internal static unsafe void Deallocate(std.fd* _this, int* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.allocator_int* _this, int* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe int* Allocate(std.fd* _this, uint _Count)
+    internal static unsafe int* Allocate(std.allocator_int* _this, uint _Count)
     {
         if (_Count == 0u)
         {
@@ -386,22 +386,22 @@ internal partial class Module1
         return (int*)memory;
     }
 
-    internal static unsafe uint MaxSize(std.ff* _this)
+    internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_int* _this)
     {
         return 1073741823u;
     }
 
-    internal static unsafe void Deallocate(std.fi* _this, Chromatogram_Peak_Group_Identify* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group_Identify* _this, Chromatogram_Peak_Group_Identify* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.gg* ConstructAllocator(std.gg* _this)
+    internal static unsafe std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* ConstructAllocator(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* _this)
     {
         return _this;
     }
 
-    internal static unsafe std.ay* ConstructIterator(std.ay* _this, sbyte* _Parg, std._Container_base0* _Pstring)
+    internal static unsafe std._String_const_iterator* ConstructIterator(std._String_const_iterator* _this, sbyte* _Parg, std._Container_base0* _Pstring)
     {
         *(int*)_this = (int)_Parg;
         return _this;
@@ -410,19 +410,19 @@ internal partial class Module1
     /// <summary>
     /// _Off counts 168-byte elements, so 3 advances 504 bytes.
     /// </summary>
-    internal static unsafe std.eq* AddAssign(std.eq* _this, int _Off)
+    internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* AddAssign(std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* _this, int _Off)
     {
         *(int*)_this = *(int*)_this + _Off * 168;
         return _this;
     }
 
-    internal static unsafe std.gl* ConstructIterator(std.gl* _this, Chromatogram_Peak_Group_Identify_Align* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std._Vector_const_iterator_Chromatogram_Peak_Group_Identify_Align* ConstructIterator(std._Vector_const_iterator_Chromatogram_Peak_Group_Identify_Align* _this, Chromatogram_Peak_Group_Identify_Align* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)_this = (int)_Parg;
         return _this;
     }
 
-    internal static unsafe sbyte* Allocate(std.eb* _this, uint _Count)
+    internal static unsafe sbyte* Allocate(std._Wrap_alloc_allocator_char* _this, uint _Count)
     {
         if (_Count == 0u)
         {
@@ -438,12 +438,12 @@ internal partial class Module1
         return (sbyte*)memory;
     }
 
-    internal static unsafe uint MaxSize(std.eb* _this)
+    internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_char* _this)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe double* Allocate(std.et* _this, uint _Count)
+    internal static unsafe double* Allocate(std.allocator_double* _this, uint _Count)
     {
         if (_Count == 0u)
         {
@@ -462,28 +462,28 @@ internal partial class Module1
         return (double*)memory;
     }
 
-    internal static unsafe uint MaxSize(std.et* _Al)
+    internal static unsafe uint MaxSize(std.allocator_double* _Al)
     {
         return 536870911u;
     }
 
-    internal static unsafe uint MaxSize(std.ey* _Al)
+    internal static unsafe uint MaxSize(std.allocator_string* _Al)
     {
         return 178956970u;
     }
 
-    internal static unsafe uint MaxSize(std.fd* _Al)
+    internal static unsafe uint MaxSize(std.allocator_int* _Al)
     {
         return 1073741823u;
     }
 
-    internal static unsafe std.gl* AddAssign(std.gl* _this, int _Off)
+    internal static unsafe std._Vector_const_iterator_Chromatogram_Peak_Group_Identify_Align* AddAssign(std._Vector_const_iterator_Chromatogram_Peak_Group_Identify_Align* _this, int _Off)
     {
         *(int*)_this = *(int*)_this + _Off * 168;
         return _this;
     }
 
-    internal static unsafe sbyte* Allocate(std.dz* _this, uint _Count)
+    internal static unsafe sbyte* Allocate(std.allocator_char* _this, uint _Count)
     {
         if (_Count == 0u)
         {
@@ -497,27 +497,27 @@ internal partial class Module1
         return (sbyte*)memory;
     }
 
-    internal static unsafe uint MaxSize(std.dz* _Al)
+    internal static unsafe uint MaxSize(std.allocator_char* _Al)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe uint MaxCount(std.et* _this)
+    internal static unsafe uint MaxCount(std.allocator_double* _this)
     {
         return 536870911u;
     }
 
-    internal static unsafe uint MaxCount(std.ey* _this)
+    internal static unsafe uint MaxCount(std.allocator_string* _this)
     {
         return 178956970u;
     }
 
-    internal static unsafe uint MaxCount(std.fd* _this)
+    internal static unsafe uint MaxCount(std.allocator_int* _this)
     {
         return 1073741823u;
     }
 
-    internal static unsafe uint MaxCount(std.dz* _this)
+    internal static unsafe uint MaxCount(std.allocator_char* _this)
     {
         return uint.MaxValue;
     }
@@ -526,16 +526,16 @@ internal partial class Module1
     /// This is a byte difference between the stored pointers. For sbyte elements it equals the
     /// element count.
     /// </summary>
-    internal static unsafe int Difference(std.ay* _this, std.ay* _Right)
+    internal static unsafe int Difference(std._String_const_iterator* _this, std._String_const_iterator* _Right)
     {
         return *(int*)_this - *(int*)_Right;
     }
 
-    internal static unsafe void CheckCompatible(std.ay* _this, std.ay* _Right)
+    internal static unsafe void CheckCompatible(std._String_const_iterator* _this, std._String_const_iterator* _Right)
     {
     }
 
-    internal static unsafe std.bu* AddressOf(std.bu* _Arg)
+    internal static unsafe std.basic_string* AddressOf(std.basic_string* _Arg)
     {
         return _Arg;
     }
@@ -544,7 +544,7 @@ internal partial class Module1
     /// Always false, the counterpart of AreEqual for this allocator type.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.eb* _Left, std.eb* _Right)
+    internal static unsafe bool NotEqual(std._Wrap_alloc_allocator_char* _Left, std._Wrap_alloc_allocator_char* _Right)
     {
         return false;
     }
@@ -554,7 +554,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void ConstructGuarded(std.ev* _this, double* _Ptr, double* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_double* _this, double* _Ptr, double* _V0)
     {
         // A null slot means nothing is built and no cleanup runs.
         if (_Ptr == null)
@@ -579,7 +579,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Construct(std.ev* _this, double* _Ptr, double* _V0)
+    internal static unsafe void Construct(std._Wrap_alloc_allocator_double* _this, double* _Ptr, double* _V0)
     {
         if (_Ptr != null)
         {
@@ -587,18 +587,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.bu* Unfancy(std.bu* _Val)
+    internal static unsafe std.basic_string* Unfancy(std.basic_string* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void ConstructGuarded(std.fa* _this, std.bu* _Ptr, std.bu* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_string* _this, std.basic_string* _Ptr, std.basic_string* _V0)
     {
         if (_Ptr == null)
         {
             return;
         }
-        std.bu* slot = _Ptr;
+        std.basic_string* slot = _Ptr;
         bool constructed = false;
         // Size (offset 16) and capacity (offset 20) are zeroed before Tidy runs, so the slot reads
         // as an empty string with inline storage (capacity below 16, as IsInside tests) rather
@@ -632,7 +632,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructGuarded(std.ff* _this, int* _Ptr, int* _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_int* _this, int* _Ptr, int* _V0)
     {
         if (_Ptr == null)
         {
@@ -654,7 +654,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructGuarded(std.eb* _this, sbyte** _Ptr, sbyte** _V0)
+    internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_char* _this, sbyte** _Ptr, sbyte** _V0)
     {
         if (_Ptr == null)
         {
@@ -676,7 +676,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destroy(std.eb* _this, sbyte** _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_allocator_char* _this, sbyte** _Ptr)
     {
     }
 
@@ -698,11 +698,11 @@ internal partial class Module1
     /// <summary>
     /// Data_Point elements need no per-element release, so this does nothing.
     /// </summary>
-    internal static unsafe void DestroyRange(Data_Point* _First, Data_Point* _Last, std.fp* _Al)
+    internal static unsafe void DestroyRange(Data_Point* _First, Data_Point* _Last, std._Wrap_alloc_allocator_Data_Point* _Al)
     {
     }
 
-    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, std.ft* _Al)
+    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* _Al)
     {
         // _Last must lie a whole number of 168-byte steps past _First, or the loop never meets it.
         // An empty range calls DestructChromatogramPeakGroupIdentifyAlign zero times.
@@ -715,11 +715,11 @@ internal partial class Module1
     /// <summary>
     /// Doubles need no release, so the range is left as is.
     /// </summary>
-    internal static unsafe void DestroyRange(double* _First, double* _Last, std.ev* _Al)
+    internal static unsafe void DestroyRange(double* _First, double* _Last, std._Wrap_alloc_allocator_double* _Al)
     {
     }
 
-    internal static unsafe double* UninitializedMove(std.ds* _this, double* _First, double* _Last, double* _Ptr)
+    internal static unsafe double* UninitializedMove(std.vector_double* _this, double* _First, double* _Last, double* _Ptr)
     {
         // The byte count is rounded down to whole 8-byte elements. memmove tolerates overlapping
         // ranges. The result points just past the last copied element, e.g. 3 doubles copy 24
@@ -728,21 +728,21 @@ internal partial class Module1
         return (double*)((byte*)memmove((void*)_Ptr, (void*)_First, byteCount) + (int)byteCount);
     }
 
-    internal static unsafe void DestroyRange(std.bu* _First, std.bu* _Last, std.fa* _Al)
+    internal static unsafe void DestroyRange(std.basic_string* _First, std.basic_string* _Last, std._Wrap_alloc_allocator_string* _Al)
     {
         // Steps 24 bytes per string. _Last must be reachable by whole steps; an equal pair does
         // nothing.
-        for (std.bu* item = _First; item != _Last; item = (std.bu*)((byte*)item + 24))
+        for (std.basic_string* item = _First; item != _Last; item = (std.basic_string*)((byte*)item + 24))
         {
             Tidy(item, true, 0u);
         }
     }
 
-    internal static unsafe void DestroyRange(int* _First, int* _Last, std.ff* _Al)
+    internal static unsafe void DestroyRange(int* _First, int* _Last, std._Wrap_alloc_allocator_int* _Al)
     {
     }
 
-    internal static unsafe int* UninitializedMove(std.cj* _this, int* _First, int* _Last, int* _Ptr)
+    internal static unsafe int* UninitializedMove(std.vector_int* _this, int* _First, int* _Last, int* _Ptr)
     {
         // Same as the double version with 4-byte elements: 5 ints copy 20 bytes and return _Ptr +
         // 5.
@@ -750,13 +750,13 @@ internal partial class Module1
         return (int*)((byte*)memmove((void*)_Ptr, (void*)_First, byteCount) + (int)byteCount);
     }
 
-    internal static unsafe std.bu* AllocateBuffer(uint _Count, std.bu* _Kind)
+    internal static unsafe std.basic_string* AllocateBuffer(uint _Count, std.basic_string* _Kind)
     {
         if (_Count == 0u)
         {
             return null;
         }
-        // Same 24-byte limit as Allocate(std.ey*), so the multiplication below cannot wrap.
+        // Same 24-byte limit as Allocate(std.allocator_string*), so the multiplication below cannot wrap.
         if (_Count > 178956970u)
         {
             XbadAlloc();
@@ -767,7 +767,7 @@ internal partial class Module1
         {
             XbadAlloc();
         }
-        return (std.bu*)memory;
+        return (std.basic_string*)memory;
     }
 
     internal static unsafe int* AllocateBuffer(uint _Count, int* _Kind)
@@ -822,18 +822,18 @@ internal partial class Module1
         return (sbyte*)memory;
     }
 
-    internal static unsafe sbyte* Dereference(std.ar* _this)
+    internal static unsafe sbyte* Dereference(std._String_iterator* _this)
     {
         return (sbyte*)*(int*)_this;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AreEqual(std.ay* _this, std.ay* _Right)
+    internal static unsafe bool AreEqual(std._String_const_iterator* _this, std._String_const_iterator* _Right)
     {
         return *(int*)_this == *(int*)_Right;
     }
 
-    internal static unsafe sbyte* Dereference(std.ay* _this)
+    internal static unsafe sbyte* Dereference(std._String_const_iterator* _this)
     {
         return (sbyte*)*(int*)_this;
     }
@@ -843,7 +843,7 @@ internal partial class Module1
     /// released through another.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AreEqual(std.eb* _Left, std.eb* _Right)
+    internal static unsafe bool AreEqual(std._Wrap_alloc_allocator_char* _Left, std._Wrap_alloc_allocator_char* _Right)
     {
         return true;
     }
@@ -853,7 +853,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructGuarded(std.et* _Al, double* _Ptr, double* _V0)
+    internal static unsafe void ConstructGuarded(std.allocator_double* _Al, double* _Ptr, double* _V0)
     {
         if (_Ptr == null)
         {
@@ -880,7 +880,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void Construct(std.et* _Al, double* _Ptr, double* _V0)
+    internal static unsafe void Construct(std.allocator_double* _Al, double* _Ptr, double* _V0)
     {
         if (_Ptr != null)
         {
@@ -888,20 +888,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.bu* UninitializedCopy(std.av _First, std.av _Last, std.bu* _Dest, std.fa* _Al)
+    internal static unsafe std.basic_string* UninitializedCopy(std._Vector_const_iterator_string _First, std._Vector_const_iterator_string _Last, std.basic_string* _Dest, std._Wrap_alloc_allocator_string* _Al)
     {
         return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe void ConstructGuarded(std.ey* _Al, std.bu* _Ptr, std.bu* _V0)
+    internal static unsafe void ConstructGuarded(std.allocator_string* _Al, std.basic_string* _Ptr, std.basic_string* _V0)
     {
         if (_Ptr == null)
         {
             return;
         }
-        std.bu* slot = _Ptr;
+        std.basic_string* slot = _Ptr;
         bool constructed = false;
-        // Same order as ConstructGuarded(std.fa*, ...): zero the size and capacity first, then
+        // Same order as ConstructGuarded(std._Wrap_alloc_allocator_string*, ...): zero the size and capacity first, then
         // Tidy, then AssignRv.
         try
         {
@@ -920,12 +920,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int* UninitializedCopy(std.aw _First, std.aw _Last, int* _Dest, std.ff* _Al)
+    internal static unsafe int* UninitializedCopy(std._Vector_const_iterator_int _First, std._Vector_const_iterator_int _Last, int* _Dest, std._Wrap_alloc_allocator_int* _Al)
     {
         return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe void ConstructGuarded(std.fd* _Al, int* _Ptr, int* _V0)
+    internal static unsafe void ConstructGuarded(std.allocator_int* _Al, int* _Ptr, int* _V0)
     {
         if (_Ptr == null)
         {
@@ -948,7 +948,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AreEqual(std.dz* _Left, std.dz* _Right)
+    internal static unsafe bool AreEqual(std.allocator_char* _Left, std.allocator_char* _Right)
     {
         return true;
     }
@@ -958,7 +958,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructGuarded(std.dz* _Al, sbyte** _Ptr, sbyte** _V0)
+    internal static unsafe void ConstructGuarded(std.allocator_char* _Al, sbyte** _Ptr, sbyte** _V0)
     {
         if (_Ptr == null)
         {
@@ -980,7 +980,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destroy(std.dz* _Al, sbyte** _Ptr)
+    internal static unsafe void Destroy(std.allocator_char* _Al, sbyte** _Ptr)
     {
     }
 
@@ -992,7 +992,7 @@ internal partial class Module1
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void DestroyRange(Data_Point* _First, Data_Point* _Last, std.fp* _Al, std._Nonscalar_ptr_iterator_tag _Category)
+    internal static unsafe void DestroyRange(Data_Point* _First, Data_Point* _Last, std._Wrap_alloc_allocator_Data_Point* _Al, std._Nonscalar_ptr_iterator_tag _Category)
     {
     }
 
@@ -1001,7 +1001,7 @@ internal partial class Module1
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, std.ft* _Al, std._Nonscalar_ptr_iterator_tag _Category)
+    internal static unsafe void DestroyRange(Chromatogram_Peak_Group_Identify_Align* _First, Chromatogram_Peak_Group_Identify_Align* _Last, std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* _Al, std._Nonscalar_ptr_iterator_tag _Category)
     {
         while (_First != _Last)
         {
@@ -1019,31 +1019,31 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void DestroyRange(double* _First, double* _Last, std.ev* _Al, std._Scalar_ptr_iterator_tag _Category)
+    internal static unsafe void DestroyRange(double* _First, double* _Last, std._Wrap_alloc_allocator_double* _Al, std._Scalar_ptr_iterator_tag _Category)
     {
     }
 
-    internal static unsafe double* UninitializedMove(double* _First, double* _Last, double* _Dest, std.ev* _Al)
+    internal static unsafe double* UninitializedMove(double* _First, double* _Last, double* _Dest, std._Wrap_alloc_allocator_double* _Al)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 3) * 8);
         return (double*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.bu* _First, std.bu* _Last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.basic_string* _First, std.basic_string* _Last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void DestroyRange(std.bu* _First, std.bu* _Last, std.fa* _Al, std._Nonscalar_ptr_iterator_tag _Category)
+    internal static unsafe void DestroyRange(std.basic_string* _First, std.basic_string* _Last, std._Wrap_alloc_allocator_string* _Al, std._Nonscalar_ptr_iterator_tag _Category)
     {
         while (_First != _Last)
         {
             Tidy(_First, true, 0u);
-            _First = (std.bu*)((byte*)_First + 24);
+            _First = (std.basic_string*)((byte*)_First + 24);
         }
     }
 
-    internal static unsafe std.bu* UninitializedMove(std.bu* _First, std.bu* _Last, std.bu* _Dest, std.fa* _Al)
+    internal static unsafe std.basic_string* UninitializedMove(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std._Wrap_alloc_allocator_string* _Al)
     {
         return UninitializedMove(_First, _Last, _Dest, _Al, null, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -1053,11 +1053,11 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void DestroyRange(int* _First, int* _Last, std.ff* _Al, std._Scalar_ptr_iterator_tag _Category)
+    internal static unsafe void DestroyRange(int* _First, int* _Last, std._Wrap_alloc_allocator_int* _Al, std._Scalar_ptr_iterator_tag _Category)
     {
     }
 
-    internal static unsafe int* UninitializedMove(int* _First, int* _Last, int* _Dest, std.ff* _Al)
+    internal static unsafe int* UninitializedMove(int* _First, int* _Last, int* _Dest, std._Wrap_alloc_allocator_int* _Al)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
         return (int*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
@@ -1068,7 +1068,7 @@ internal partial class Module1
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void ConstructValue(std.et* _this, double* _Ptr, double* _Val)
+    internal static unsafe void ConstructValue(std.allocator_double* _this, double* _Ptr, double* _Val)
     {
         if (_Ptr != null)
         {
@@ -1076,7 +1076,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructWithCleanup(std.et* _this, double* _Ptr, double* _V0)
+    internal static unsafe void ConstructWithCleanup(std.allocator_double* _this, double* _Ptr, double* _V0)
     {
         if (_Ptr == null)
         {
@@ -1098,20 +1098,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.av* _First, std.bu** _Dest)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_const_iterator_string* _First, std.basic_string** _Dest)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void ConstructWithCleanup(std.ey* _this, std.bu* _Ptr, std.bu* _V0)
+    internal static unsafe void ConstructWithCleanup(std.allocator_string* _this, std.basic_string* _Ptr, std.basic_string* _V0)
     {
         if (_Ptr == null)
         {
             return;
         }
-        std.bu* slot = _Ptr;
+        std.basic_string* slot = _Ptr;
         bool constructed = false;
-        // Same order as ConstructGuarded(std.fa*, ...): zero the size and capacity first, then
+        // Same order as ConstructGuarded(std._Wrap_alloc_allocator_string*, ...): zero the size and capacity first, then
         // Tidy, then AssignRv.
         try
         {
@@ -1130,12 +1130,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.aw* _First, int** _Dest)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_const_iterator_int* _First, int** _Dest)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void ConstructWithCleanup(std.fd* _this, int* _Ptr, int* _V0)
+    internal static unsafe void ConstructWithCleanup(std.allocator_int* _this, int* _Ptr, int* _V0)
     {
         if (_Ptr == null)
         {
@@ -1157,7 +1157,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructWithCleanup(std.dz* _this, sbyte** _Ptr, sbyte** _V0)
+    internal static unsafe void ConstructWithCleanup(std.allocator_char* _this, sbyte** _Ptr, sbyte** _V0)
     {
         if (_Ptr == null)
         {
@@ -1179,15 +1179,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyElement(std.dz* _this, sbyte** _Ptr)
+    internal static unsafe void DestroyElement(std.allocator_char* _this, sbyte** _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.fp* _this, Data_Point* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_allocator_Data_Point* _this, Data_Point* _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.ft* _this, Chromatogram_Peak_Group_Identify_Align* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* _this, Chromatogram_Peak_Group_Identify_Align* _Ptr)
     {
         DestructChromatogramPeakGroupIdentifyAlign(_Ptr);
     }
@@ -1197,18 +1197,18 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe double* UninitializedCopy(double* _First, double* _Last, double* _Dest, std.ev* _Al, double* _Kind, std._Scalar_ptr_iterator_tag _Category)
+    internal static unsafe double* UninitializedCopy(double* _First, double* _Last, double* _Dest, std._Wrap_alloc_allocator_double* _Al, double* _Kind, std._Scalar_ptr_iterator_tag _Category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 3) * 8);
         return (double*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
 
-    internal static unsafe void Destroy(std.fa* _this, std.bu* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_allocator_string* _this, std.basic_string* _Ptr)
     {
         Tidy(_Ptr, true, 0u);
     }
 
-    internal static unsafe std.bu* NullPointer(std.bu* _Arg)
+    internal static unsafe std.basic_string* NullPointer(std.basic_string* _Arg)
     {
         return null;
     }
@@ -1218,33 +1218,33 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe int* UninitializedCopy(int* _First, int* _Last, int* _Dest, std.ff* _Al, int* _Kind, std._Scalar_ptr_iterator_tag _Category)
+    internal static unsafe int* UninitializedCopy(int* _First, int* _Last, int* _Dest, std._Wrap_alloc_allocator_int* _Al, int* _Kind, std._Scalar_ptr_iterator_tag _Category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
         return (int*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
 
-    internal static unsafe std.bu* Dereference(std.av* _this)
+    internal static unsafe std.basic_string* Dereference(std._Vector_const_iterator_string* _this)
     {
-        return (std.bu*)*(int*)_this;
+        return (std.basic_string*)*(int*)_this;
     }
 
     /// <summary>
     /// Advances one 24-byte string object.
     /// </summary>
-    internal static unsafe std.av* Increment(std.av* _this)
+    internal static unsafe std._Vector_const_iterator_string* Increment(std._Vector_const_iterator_string* _this)
     {
         *(int*)_this = *(int*)_this + 24;
         return _this;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.av* _this, std.av* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_string* _this, std._Vector_const_iterator_string* _Right)
     {
         return *(int*)_this != *(int*)_Right;
     }
 
-    internal static unsafe int* Dereference(std.aw* _this)
+    internal static unsafe int* Dereference(std._Vector_const_iterator_int* _this)
     {
         return (int*)*(int*)_this;
     }
@@ -1252,46 +1252,46 @@ internal partial class Module1
     /// <summary>
     /// Advances one 4-byte int.
     /// </summary>
-    internal static unsafe std.aw* Increment(std.aw* _this)
+    internal static unsafe std._Vector_const_iterator_int* Increment(std._Vector_const_iterator_int* _this)
     {
         *(int*)_this = *(int*)_this + 4;
         return _this;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.aw* _this, std.aw* _Right)
+    internal static unsafe bool NotEqual(std._Vector_const_iterator_int* _this, std._Vector_const_iterator_int* _Right)
     {
         return *(int*)_this != *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AreEqual(std.av* _this, std.av* _Right)
+    internal static unsafe bool AreEqual(std._Vector_const_iterator_string* _this, std._Vector_const_iterator_string* _Right)
     {
         return *(int*)_this == *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AreEqual(std.aw* _this, std.aw* _Right)
+    internal static unsafe bool AreEqual(std._Vector_const_iterator_int* _this, std._Vector_const_iterator_int* _Right)
     {
         return *(int*)_this == *(int*)_Right;
     }
 
-    internal static unsafe void CheckCompatible(std.av* _this, std.av* _Right)
+    internal static unsafe void CheckCompatible(std._Vector_const_iterator_string* _this, std._Vector_const_iterator_string* _Right)
     {
     }
 
-    internal static unsafe void CheckCompatible(std.aw* _this, std.aw* _Right)
+    internal static unsafe void CheckCompatible(std._Vector_const_iterator_int* _this, std._Vector_const_iterator_int* _Right)
     {
     }
 
-    internal static unsafe void Construct(std.fa* _this, std.bu* _Ptr, std.bu* _V0)
+    internal static unsafe void Construct(std._Wrap_alloc_allocator_string* _this, std.basic_string* _Ptr, std.basic_string* _V0)
     {
-        // The std.fa pointer is reinterpreted as std.ey for ConstructValue. Keep the two layouts
+        // The std._Wrap_alloc_allocator_string pointer is reinterpreted as std.allocator_string for ConstructValue. Keep the two layouts
         // interchangeable.
-        ConstructValue((std.ey*)_this, _Ptr, _V0);
+        ConstructValue((std.allocator_string*)_this, _Ptr, _V0);
     }
 
-    internal static unsafe void Construct(std.ff* _this, int* _Ptr, int* _V0)
+    internal static unsafe void Construct(std._Wrap_alloc_allocator_int* _this, int* _Ptr, int* _V0)
     {
         if (_Ptr != null)
         {
@@ -1299,30 +1299,30 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destroy(std.ff* _this, int* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_allocator_int* _this, int* _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.eo* _Al, Data_Point* _Ptr)
+    internal static unsafe void Destroy(std.allocator_Data_Point* _Al, Data_Point* _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.er* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr)
+    internal static unsafe void Destroy(std.allocator_Chromatogram_Peak_Group_Identify_Align* _Al, Chromatogram_Peak_Group_Identify_Align* _Ptr)
     {
         DestructChromatogramPeakGroupIdentifyAlign(_Ptr);
     }
 
-    internal static unsafe void Destroy(std.ey* _Al, std.bu* _Ptr)
+    internal static unsafe void Destroy(std.allocator_string* _Al, std.basic_string* _Ptr)
     {
         Tidy(_Ptr, true, 0u);
     }
 
-    internal static unsafe std.bu* Forward(std.bu* _Arg)
+    internal static unsafe std.basic_string* Forward(std.basic_string* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void Construct(std.ey* _Al, std.bu* _Ptr, std.bu* _V0)
+    internal static unsafe void Construct(std.allocator_string* _Al, std.basic_string* _Ptr, std.basic_string* _V0)
     {
         ConstructValue(_Al, _Ptr, _V0);
     }
@@ -1332,7 +1332,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void Construct(std.fd* _Al, int* _Ptr, int* _V0)
+    internal static unsafe void Construct(std.allocator_int* _Al, int* _Ptr, int* _V0)
     {
         if (_Ptr != null)
         {
@@ -1340,7 +1340,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destroy(std.fd* _Al, int* _Ptr)
+    internal static unsafe void Destroy(std.allocator_int* _Al, int* _Ptr)
     {
     }
 }

@@ -234,7 +234,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Mass_Trace* ConstructMassTrace(Mass_Trace* this_)
     {
-        std.dm* next = (std.dm*)((int*)this_ + 16 / sizeof(int));
+        std.vector_Data_Point* next = (std.vector_Data_Point*)((int*)this_ + 16 / sizeof(int));
 
         *(int*)next = 0;
         *((int*)next + 1) = 0;
@@ -245,7 +245,7 @@ internal partial class Module1
 
     internal unsafe static void DestructMassTrace(Mass_Trace* this_)
     {
-        Tidy((std.dm*)((int*)this_ + 16 / sizeof(int)));
+        Tidy((std.vector_Data_Point*)((int*)this_ + 16 / sizeof(int)));
     }
 
     /// <summary>
@@ -288,7 +288,7 @@ internal partial class Module1
     /// Copy constructor: size and capacity at offsets 16 and 20 are zeroed, so the string starts
     /// inline, and then all of Src is copied through Assign.
     /// </summary>
-    internal unsafe static std.bu* ConstructString(std.bu* Dest, std.bu* Src)
+    internal unsafe static std.basic_string* ConstructString(std.basic_string* Dest, std.basic_string* Src)
     {
         std._Container_base0* next = (std._Container_base0*)((int*)Dest + 16 / sizeof(int));
 
@@ -301,7 +301,7 @@ internal partial class Module1
         return Dest;
     }
 
-    internal unsafe static std.bu* ConstructString(std.bu* this_)
+    internal unsafe static std.basic_string* ConstructString(std.basic_string* this_)
     {
         std._Container_base0* next = (std._Container_base0*)((int*)this_ + 16 / sizeof(int));
 
@@ -317,7 +317,7 @@ internal partial class Module1
     /// Builds the string from a null-terminated C string. The length is counted here, and an empty
     /// source gives a count of 0.
     /// </summary>
-    internal unsafe static std.bu* ConstructString(std.bu* this_, sbyte* src)
+    internal unsafe static std.basic_string* ConstructString(std.basic_string* this_, sbyte* src)
     {
         std._Container_base0* basic = (std._Container_base0*)((int*)this_ + 16 / sizeof(int));
 
@@ -352,7 +352,7 @@ internal partial class Module1
     /// <summary>
     /// Move constructor: this starts empty and then takes Src's contents through AssignRv.
     /// </summary>
-    internal unsafe static std.bu* MoveConstructString(std.bu* Dest, std.bu* Src)
+    internal unsafe static std.basic_string* MoveConstructString(std.basic_string* Dest, std.basic_string* Src)
     {
         std._Container_base0* next = (std._Container_base0*)((int*)Dest + 16 / sizeof(int));
 
@@ -369,7 +369,7 @@ internal partial class Module1
     /// Move assignment. Self-assignment is skipped, because releasing this first would destroy the
     /// source.
     /// </summary>
-    internal unsafe static std.bu* MoveAssign(std.bu* Dest, std.bu* Src)
+    internal unsafe static std.basic_string* MoveAssign(std.basic_string* Dest, std.basic_string* Src)
     {
         if (Dest != Src)
         {
@@ -379,7 +379,7 @@ internal partial class Module1
         return Dest;
     }
 
-    internal unsafe static void DestructString(std.bu* this_)
+    internal unsafe static void DestructString(std.basic_string* this_)
     {
         Tidy(this_, true, 0u);
     }
@@ -387,7 +387,7 @@ internal partial class Module1
     /// <summary>
     /// Copy assignment, with self-assignment skipped.
     /// </summary>
-    internal unsafe static std.bu* CopyAssign(std.bu* Dest, std.bu* Src)
+    internal unsafe static std.basic_string* CopyAssign(std.basic_string* Dest, std.basic_string* Src)
     {
         if (Dest != Src)
         {
@@ -396,7 +396,7 @@ internal partial class Module1
         return Dest;
     }
 
-    internal unsafe static std.dm* ConstructVector(std.dm* this_)
+    internal unsafe static std.vector_Data_Point* ConstructVector(std.vector_Data_Point* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -405,33 +405,33 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void DestructVector(std.dm* this_)
+    internal unsafe static void DestructVector(std.vector_Data_Point* this_)
     {
         Tidy(this_);
     }
 
-    internal unsafe static uint Size(std.dm* this_)
+    internal unsafe static uint Size(std.vector_Data_Point* this_)
     {
         // Element count: (last - first) / 32, because these elements are 32 bytes.
         return (uint)(*((int*)this_ + 1)
             - *(int*)this_ >> 5);
     }
 
-    internal unsafe static uint Size(std.dn* this_)
+    internal unsafe static uint Size(std.vector_Spectrum_Data_Point* this_)
     {
         // Element count with 16-byte elements.
         return (uint)(*((int*)this_ + 1)
             - *(int*)this_ >> 4);
     }
 
-    internal unsafe static std.dq* Begin(std.dp* inner, std.dq* outer)
+    internal unsafe static std._Vector_iterator_Library_Match_Item* Begin(std.vector_Library_Match_Item* inner, std._Vector_iterator_Library_Match_Item* outer)
     {
         *(int*)outer = *(int*)inner;
 
         return outer;
     }
 
-    internal unsafe static std.dr* ConstructVector(std.dr* this_)
+    internal unsafe static std.vector_Chromatogram_Peak_Group_Identify_Align* ConstructVector(std.vector_Chromatogram_Peak_Group_Identify_Align* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -440,19 +440,19 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void DestructVector(std.dr* this_)
+    internal unsafe static void DestructVector(std.vector_Chromatogram_Peak_Group_Identify_Align* this_)
     {
         Tidy(this_);
     }
 
-    internal unsafe static uint Size(std.dr* this_)
+    internal unsafe static uint Size(std.vector_Chromatogram_Peak_Group_Identify_Align* this_)
     {
         // Element count with 168-byte peak group elements.
         return (uint)((*((int*)this_ + 1)
             - *(int*)this_) / 168);
     }
 
-    internal unsafe static std.ds* ConstructVector(std.ds* inner)
+    internal unsafe static std.vector_double* ConstructVector(std.vector_double* inner)
     {
         *(int*)inner = 0;
         *((int*)inner + 1) = 0;
@@ -461,7 +461,7 @@ internal partial class Module1
         return inner;
     }
 
-    internal unsafe static void DestructVector(std.ds* inner)
+    internal unsafe static void DestructVector(std.vector_double* inner)
     {
         Tidy(inner);
     }
@@ -472,7 +472,7 @@ internal partial class Module1
     /// is found again from the new base. For example, _Val at base + 24 gives _Off 3, read back as
     /// new base + 24.
     /// </summary>
-    internal unsafe static void PushBack(std.ds* this_, double* _Val)
+    internal unsafe static void PushBack(std.vector_double* this_, double* _Val)
     {
         uint _Mylast = (uint)*((int*)this_ + 1);
         bool inside = !((uint)_Val >= _Mylast) && !((uint)(*(int*)this_) > (uint)_Val);
@@ -517,43 +517,43 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.du* Begin(std.dt* inner, std.du* outer)
+    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* Begin(std.vector_Detect_Compound_Identify_Item* inner, std._Vector_iterator_Detect_Compound_Identify_Item* outer)
     {
         *(int*)outer = *(int*)inner;
 
         return outer;
     }
 
-    internal unsafe static std.du* End(std.dt* inner, std.du* outer)
+    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* End(std.vector_Detect_Compound_Identify_Item* inner, std._Vector_iterator_Detect_Compound_Identify_Item* outer)
     {
         *(int*)outer = *((int*)inner + 1);
 
         return outer;
     }
 
-    internal unsafe static bool Empty(std.dt* inner)
+    internal unsafe static bool Empty(std.vector_Detect_Compound_Identify_Item* inner)
     {
         return (byte)(*(int*)inner == *((int*)inner + 1) ? 1 : 0) != 0;
     }
 
-    internal unsafe static msclr.interop.details.dw* ConstructCharBuffer(msclr.interop.details.dw* this_, uint size)
+    internal unsafe static msclr.interop.details.char_buffer_char* ConstructCharBuffer(msclr.interop.details.char_buffer_char* this_, uint size)
     {
         *(int*)this_ = (int)NewArray(size);
         return this_;
     }
 
-    internal unsafe static void DestructCharBuffer(msclr.interop.details.dw* this_)
+    internal unsafe static void DestructCharBuffer(msclr.interop.details.char_buffer_char* this_)
     {
         // Frees the buffer stored at offset 0 through DeleteArray.
         DeleteArray((void*)*(int*)this_);
     }
 
-    internal unsafe static sbyte* Get(msclr.interop.details.dw* this_)
+    internal unsafe static sbyte* Get(msclr.interop.details.char_buffer_char* this_)
     {
         return (sbyte*)*(int*)this_;
     }
 
-    internal unsafe static sbyte* Release(msclr.interop.details.dw* this_)
+    internal unsafe static sbyte* Release(msclr.interop.details.char_buffer_char* this_)
     {
         // Hands the buffer to the caller and clears the stored pointer, so DestructCharBuffer later frees nothing
         // the caller now owns.
@@ -563,7 +563,7 @@ internal partial class Module1
         return (sbyte*)result;
     }
 
-    internal unsafe static std.ck* ConstructVector(std.ck* this_)
+    internal unsafe static std.vector_string* ConstructVector(std.vector_string* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -576,7 +576,7 @@ internal partial class Module1
     /// Same self-aliasing append as PushBack, for 24-byte strings. The slot index is kept across Reserve
     /// because the string being copied may live in this vector.
     /// </summary>
-    internal unsafe static void PushBack(std.ck* this_, std.bu* _Val)
+    internal unsafe static void PushBack(std.vector_string* this_, std.basic_string* _Val)
     {
         uint olast = (uint)*((int*)this_ + 1);
         bool inside = !((uint)_Val >= olast) && !((uint)(*(int*)this_) > (uint)_Val);
@@ -590,8 +590,8 @@ internal partial class Module1
                 Reserve(this_, 1u);
             }
 
-            std.bu* ptr = (std.bu*)(num * 24 + *(int*)this_);
-            std.bu* b1 = (std.bu*)*((int*)this_ + 1);
+            std.basic_string* ptr = (std.basic_string*)(num * 24 + *(int*)this_);
+            std.basic_string* b1 = (std.basic_string*)*((int*)this_ + 1);
 
             if (b1 != null)
             {
@@ -611,7 +611,7 @@ internal partial class Module1
                 Reserve(this_, 1u);
             }
 
-            std.bu* a1 = (std.bu*)*((int*)this_ + 1);
+            std.basic_string* a1 = (std.basic_string*)*((int*)this_ + 1);
 
             if (a1 != null)
             {
@@ -626,12 +626,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void DestructVector(std.ck* this_)
+    internal unsafe static void DestructVector(std.vector_string* this_)
     {
         Tidy(this_);
     }
 
-    internal unsafe static std.cj* ConstructVector(std.cj* this_)
+    internal unsafe static std.vector_int* ConstructVector(std.vector_int* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -643,7 +643,7 @@ internal partial class Module1
     /// <summary>
     /// Same self-aliasing append for 4-byte ints, grown through Reserve.
     /// </summary>
-    internal unsafe static void PushBack(std.cj* this_, int* _Val)
+    internal unsafe static void PushBack(std.vector_int* this_, int* _Val)
     {
         uint _Mylast = (uint)*((int*)this_ + 1);
         bool inside = !((uint)_Val >= _Mylast) && !((uint)(*(int*)this_) > (uint)_Val);
@@ -685,12 +685,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void DestructVector(std.cj* this_)
+    internal unsafe static void DestructVector(std.vector_int* this_)
     {
         Tidy(this_);
     }
 
-    internal unsafe static std.dx* ConstructVector(std.dx* this_)
+    internal unsafe static std.vector_Chromatogram_Peak_Group_Identify* ConstructVector(std.vector_Chromatogram_Peak_Group_Identify* this_)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -698,19 +698,19 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void DestructVector(std.dx* this_)
+    internal unsafe static void DestructVector(std.vector_Chromatogram_Peak_Group_Identify* this_)
     {
         Tidy(this_);
     }
 
-    internal unsafe static uint Size(std.dx* this_)
+    internal unsafe static uint Size(std.vector_Chromatogram_Peak_Group_Identify* this_)
     {
         // Element count with 128-byte elements.
         return (uint)(*((int*)this_ + 1)
             - *(int*)this_ >> 7);
     }
 
-    internal unsafe static Detect_Compound_Identify_Item* bfh(std.du* this_)
+    internal unsafe static Detect_Compound_Identify_Item* bfh(std._Vector_iterator_Detect_Compound_Identify_Item* this_)
     {
         return (Detect_Compound_Identify_Item*)*(int*)this_;
     }
@@ -718,7 +718,7 @@ internal partial class Module1
     /// <summary>
     /// Returns true when the two iterators differ. AreEqual is the equality test.
     /// </summary>
-    internal unsafe static bool NotEqual(std.dy* Left, std.dy* Right)
+    internal unsafe static bool NotEqual(std._Vector_const_iterator_Detect_Compound_Identify_Item* Left, std._Vector_const_iterator_Detect_Compound_Identify_Item* Right)
     {
         int result;
 
@@ -734,7 +734,7 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal unsafe static Library_Match_Item* bfk(std.dq* this_)
+    internal unsafe static Library_Match_Item* bfk(std._Vector_iterator_Library_Match_Item* this_)
     {
         return (Library_Match_Item*)*(int*)this_;
     }
@@ -745,7 +745,7 @@ internal partial class Module1
     /// terminator. Otherwise the heap pointer is taken over and cleared in Src, so only this string
     /// owns the buffer.
     /// </summary>
-    internal unsafe static void AssignRv(std.bu* this_, std.bu* Src)
+    internal unsafe static void AssignRv(std.basic_string* this_, std.basic_string* Src)
     {
         if ((uint)*((int*)Src + 5) < 16u)
         {
@@ -773,12 +773,12 @@ internal partial class Module1
         Tidy(Src, false, 0u);
     }
 
-    internal unsafe static std.bu* Assign(std.bu* this_, std.bu* Src)
+    internal unsafe static std.basic_string* Assign(std.basic_string* this_, std.basic_string* Src)
     {
         return Assign(this_, Src, 0u, uint.MaxValue);
     }
 
-    internal unsafe static std.bu* Assign(std.bu* this_, sbyte* _Ptr)
+    internal unsafe static std.basic_string* Assign(std.basic_string* this_, sbyte* _Ptr)
     {
         uint _Count;
         if (*_Ptr == 0)
@@ -804,7 +804,7 @@ internal partial class Module1
     /// Gives the start of the characters: the heap pointer when capacity is 16 or more, otherwise
     /// the inline buffer at the start of the object.
     /// </summary>
-    internal unsafe static std.ar* Begin(std.bu* this_, std.ar* outer)
+    internal unsafe static std._String_iterator* Begin(std.basic_string* this_, std._String_iterator* outer)
     {
         sbyte* data;
 
@@ -824,7 +824,7 @@ internal partial class Module1
     /// <summary>
     /// Gives the end of the characters, which is the data start plus the size at offset 16.
     /// </summary>
-    internal unsafe static std.ar* End(std.bu* this_, std.ar* outer)
+    internal unsafe static std._String_iterator* End(std.basic_string* this_, std._String_iterator* outer)
     {
         sbyte* data;
 
@@ -841,17 +841,17 @@ internal partial class Module1
         return outer;
     }
 
-    internal unsafe static uint Length(std.bu* this_)
+    internal unsafe static uint Length(std.basic_string* this_)
     {
         return (uint)(*((int*)this_ + 4));
     }
 
-    internal unsafe static std.dz* ConstructAllocator(std.dz* this_)
+    internal unsafe static std.allocator_char* ConstructAllocator(std.allocator_char* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.ea* ConstructStringAlloc(std.ea* this_, std.dz* op_1)
+    internal unsafe static std._String_alloc* ConstructStringAlloc(std._String_alloc* this_, std.allocator_char* op_1)
     {
         *((int*)this_ + 4) = 0;
         *((int*)this_ + 5) = 0;
@@ -859,16 +859,16 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void ChangeAlloc(std.ea* this_, std.eb* op_1)
+    internal unsafe static void ChangeAlloc(std._String_alloc* this_, std._Wrap_alloc_allocator_char* op_1)
     {
     }
 
-    internal unsafe static std.eb* Getal(std.ea* this_, std.eb* outer)
+    internal unsafe static std._Wrap_alloc_allocator_char* Getal(std._String_alloc* this_, std._Wrap_alloc_allocator_char* outer)
     {
         return outer;
     }
 
-    internal unsafe static std.eb* SelectOnCopy(std.eb* this_, std.eb* outer)
+    internal unsafe static std._Wrap_alloc_allocator_char* SelectOnCopy(std._Wrap_alloc_allocator_char* this_, std._Wrap_alloc_allocator_char* outer)
     {
         return outer;
     }
@@ -877,7 +877,7 @@ internal partial class Module1
     /// Releases the vector's storage only when the first pointer is set. All three pointers are
     /// then cleared, so a second call does nothing.
     /// </summary>
-    internal unsafe static void Tidy(std.dm* this_)
+    internal unsafe static void Tidy(std.vector_Data_Point* this_)
     {
         if (*(int*)this_ != 0)
         {
@@ -889,12 +889,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.eo* ConstructAllocator(std.eo* this_)
+    internal unsafe static std.allocator_Data_Point* ConstructAllocator(std.allocator_Data_Point* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.ep* ConstructVectorAlloc(std.ep* this_, std.eo* op_1)
+    internal unsafe static std._Vector_alloc_Data_Point* ConstructVectorAlloc(std._Vector_alloc_Data_Point* this_, std.allocator_Data_Point* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -902,7 +902,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.eq* End(std.dr* inner, std.eq* outer)
+    internal unsafe static std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* End(std.vector_Chromatogram_Peak_Group_Identify_Align* inner, std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* outer)
     {
         *(int*)outer = *((int*)inner + 1);
 
@@ -912,7 +912,7 @@ internal partial class Module1
     /// <summary>
     /// Each 168-byte peak group element is destroyed through DestroyRange before the block is freed.
     /// </summary>
-    internal unsafe static void Tidy(std.dr* this_)
+    internal unsafe static void Tidy(std.vector_Chromatogram_Peak_Group_Identify_Align* this_)
     {
         if (*(int*)this_ != 0)
         {
@@ -925,12 +925,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.er* ConstructAllocator(std.er* this_)
+    internal unsafe static std.allocator_Chromatogram_Peak_Group_Identify_Align* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Identify_Align* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.es* ConstructVectorAlloc(std.es* this_, std.er* op_1)
+    internal unsafe static std._Vector_alloc_Chromatogram_Peak_Group_Identify_Align* ConstructVectorAlloc(std._Vector_alloc_Chromatogram_Peak_Group_Identify_Align* this_, std.allocator_Chromatogram_Peak_Group_Identify_Align* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -938,7 +938,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static uint bgh(std.ds* this_)
+    internal unsafe static uint bgh(std.vector_double* this_)
     {
         return (uint)(*((int*)this_ + 1)
             - *(int*)this_ >> 3);
@@ -947,7 +947,7 @@ internal partial class Module1
     /// <summary>
     /// True only when _Ptr lies in [first, last). One past the end counts as outside.
     /// </summary>
-    internal unsafe static bool IsInside(std.ds* this_, double* _Ptr)
+    internal unsafe static bool IsInside(std.vector_double* this_, double* _Ptr)
     {
         int result;
 
@@ -963,7 +963,7 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal unsafe static void Tidy(std.ds* this_)
+    internal unsafe static void Tidy(std.vector_double* this_)
     {
         if (*(int*)this_ != 0)
         {
@@ -975,16 +975,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void OrphanRange(std.ds* this_, double* op_1, double* op_2)
+    internal unsafe static void OrphanRange(std.vector_double* this_, double* op_1, double* op_2)
     {
     }
 
-    internal unsafe static std.et* ConstructAllocator(std.et* this_)
+    internal unsafe static std.allocator_double* ConstructAllocator(std.allocator_double* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.eu* ConstructVectorAlloc(std.eu* this_, std.et* op_1)
+    internal unsafe static std._Vector_alloc_double* ConstructVectorAlloc(std._Vector_alloc_double* this_, std.allocator_double* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -992,32 +992,32 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.ev* Getal(std.eu* this_, std.ev* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_double* Getal(std._Vector_alloc_double* this_, std._Wrap_alloc_allocator_double* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.av* Begin(std.ck* inner, std.av* outer)
+    internal unsafe static std._Vector_const_iterator_string* Begin(std.vector_string* inner, std._Vector_const_iterator_string* outer)
     {
         *(int*)outer = *(int*)inner;
 
         return outer;
     }
 
-    internal unsafe static std.av* End(std.ck* inner, std.av* outer)
+    internal unsafe static std._Vector_const_iterator_string* End(std.vector_string* inner, std._Vector_const_iterator_string* outer)
     {
         *(int*)outer = *((int*)inner + 1);
 
         return outer;
     }
 
-    internal unsafe static uint bgs(std.ck* this_)
+    internal unsafe static uint bgs(std.vector_string* this_)
     {
         return (uint)((*((int*)this_ + 1)
             - *(int*)this_) / 24);
     }
 
-    internal unsafe static bool IsInside(std.ck* this_, std.bu* _Ptr)
+    internal unsafe static bool IsInside(std.vector_string* this_, std.basic_string* _Ptr)
     {
         int result;
 
@@ -1036,12 +1036,12 @@ internal partial class Module1
     /// <summary>
     /// Each 24-byte string is released with Tidy before the block is freed.
     /// </summary>
-    internal unsafe static void Tidy(std.ck* this_)
+    internal unsafe static void Tidy(std.vector_string* this_)
     {
         if (*(int*)this_ != 0)
         {
             OrphanAll((std._Container_base0*)this_);
-            DestroyRange(this_, (std.bu*)*(int*)this_, (std.bu*)*((int*)this_ + 1));
+            DestroyRange(this_, (std.basic_string*)*(int*)this_, (std.basic_string*)*((int*)this_ + 1));
             delete((void*)*(int*)this_);
             *(int*)this_ = 0;
             *((int*)this_ + 1) = 0;
@@ -1049,16 +1049,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void OrphanRange(std.ck* this_, std.bu* op_1, std.bu* op_2)
+    internal unsafe static void OrphanRange(std.vector_string* this_, std.basic_string* op_1, std.basic_string* op_2)
     {
     }
 
-    internal unsafe static std.ey* ConstructAllocator(std.ey* this_)
+    internal unsafe static std.allocator_string* ConstructAllocator(std.allocator_string* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.ez* ConstructVectorAlloc(std.ez* this_, std.ey* op_1)
+    internal unsafe static std._Vector_alloc_string* ConstructVectorAlloc(std._Vector_alloc_string* this_, std.allocator_string* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1066,37 +1066,37 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.fa* Getal(std.ez* this_, std.fa* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_string* Getal(std._Vector_alloc_string* this_, std._Wrap_alloc_allocator_string* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.fa* SelectOnCopy(std.fa* this_, std.fa* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_string* SelectOnCopy(std._Wrap_alloc_allocator_string* this_, std._Wrap_alloc_allocator_string* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.aw* Begin(std.cj* inner, std.aw* outer)
+    internal unsafe static std._Vector_const_iterator_int* Begin(std.vector_int* inner, std._Vector_const_iterator_int* outer)
     {
         *(int*)outer = *(int*)inner;
 
         return outer;
     }
 
-    internal unsafe static std.aw* End(std.cj* inner, std.aw* outer)
+    internal unsafe static std._Vector_const_iterator_int* End(std.vector_int* inner, std._Vector_const_iterator_int* outer)
     {
         *(int*)outer = *((int*)inner + 1);
 
         return outer;
     }
 
-    internal unsafe static uint bhe(std.cj* this_)
+    internal unsafe static uint bhe(std.vector_int* this_)
     {
         return (uint)(*((int*)this_ + 1)
             - *(int*)this_ >> 2);
     }
 
-    internal unsafe static bool IsInside(std.cj* this_, int* _Ptr)
+    internal unsafe static bool IsInside(std.vector_int* this_, int* _Ptr)
     {
         int result;
 
@@ -1112,7 +1112,7 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal unsafe static void Tidy(std.cj* this_)
+    internal unsafe static void Tidy(std.vector_int* this_)
     {
         if (*(int*)this_ != 0)
         {
@@ -1124,16 +1124,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void OrphanRange(std.cj* this_, int* op_1, int* op_2)
+    internal unsafe static void OrphanRange(std.vector_int* this_, int* op_1, int* op_2)
     {
     }
 
-    internal unsafe static std.fd* ConstructAllocator(std.fd* this_)
+    internal unsafe static std.allocator_int* ConstructAllocator(std.allocator_int* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.fe* ConstructVectorAlloc(std.fe* this_, std.fd* op_1)
+    internal unsafe static std._Vector_alloc_int* ConstructVectorAlloc(std._Vector_alloc_int* this_, std.allocator_int* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1141,22 +1141,22 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.ff* Getal(std.fe* this_, std.ff* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_int* Getal(std._Vector_alloc_int* this_, std._Wrap_alloc_allocator_int* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.ff* SelectOnCopy(std.ff* this_, std.ff* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_int* SelectOnCopy(std._Wrap_alloc_allocator_int* this_, std._Wrap_alloc_allocator_int* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static std.fi* ConstructAllocator(std.fi* this_)
+    internal unsafe static std.allocator_Chromatogram_Peak_Group_Identify* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Identify* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.fj* ConstructVectorAlloc(std.fj* this_, std.fi* op_1)
+    internal unsafe static std._Vector_alloc_Chromatogram_Peak_Group_Identify* ConstructVectorAlloc(std._Vector_alloc_Chromatogram_Peak_Group_Identify* this_, std.allocator_Chromatogram_Peak_Group_Identify* op_1)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1164,14 +1164,14 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std.du* ConstructIterator(std.du* this_, Detect_Compound_Identify_Item* outer, std._Container_base0* op_1)
+    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* ConstructIterator(std._Vector_iterator_Detect_Compound_Identify_Item* this_, Detect_Compound_Identify_Item* outer, std._Container_base0* op_1)
     {
         *(int*)this_ = (int)outer;
 
         return this_;
     }
 
-    internal unsafe static Detect_Compound_Identify_Item* bht(std.du* this_)
+    internal unsafe static Detect_Compound_Identify_Item* bht(std._Vector_iterator_Detect_Compound_Identify_Item* this_)
     {
         return (Detect_Compound_Identify_Item*)*(int*)this_;
     }
@@ -1179,31 +1179,31 @@ internal partial class Module1
     /// <summary>
     /// Steps the iterator forward by one 28-byte Detect_Compound_Identify_Item.
     /// </summary>
-    internal unsafe static std.du* Increment(std.du* this_)
+    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* Increment(std._Vector_iterator_Detect_Compound_Identify_Item* this_)
     {
         *(int*)this_ = *(int*)this_ + 28;
 
         return this_;
     }
 
-    internal unsafe static bool AreEqual(std.dy* Left, std.dy* Right)
+    internal unsafe static bool AreEqual(std._Vector_const_iterator_Detect_Compound_Identify_Item* Left, std._Vector_const_iterator_Detect_Compound_Identify_Item* Right)
     {
         return (byte)(*(int*)Left == *(int*)Right ? 1 : 0) != 0;
     }
 
-    internal unsafe static std.dq* ConstructIterator(std.dq* this_, Library_Match_Item* outer, std._Container_base0* op_1)
+    internal unsafe static std._Vector_iterator_Library_Match_Item* ConstructIterator(std._Vector_iterator_Library_Match_Item* this_, Library_Match_Item* outer, std._Container_base0* op_1)
     {
         *(int*)this_ = (int)outer;
 
         return this_;
     }
 
-    internal unsafe static Library_Match_Item* bhw(std.dq* this_)
+    internal unsafe static Library_Match_Item* bhw(std._Vector_iterator_Library_Match_Item* this_)
     {
         return (Library_Match_Item*)*(int*)this_;
     }
 
-    internal unsafe static Chromatogram_Peak_Group_Identify_Align* bhx(std.eq* this_)
+    internal unsafe static Chromatogram_Peak_Group_Identify_Align* bhx(std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* this_)
     {
         return (Chromatogram_Peak_Group_Identify_Align*)*(int*)this_;
     }
@@ -1218,43 +1218,43 @@ internal partial class Module1
         return _Val;
     }
 
-    internal unsafe static std.eb* ConstructAllocator(std.eb* this_)
+    internal unsafe static std._Wrap_alloc_allocator_char* ConstructAllocator(std._Wrap_alloc_allocator_char* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.eb* ConstructAllocator(std.eb* this_, std.dz* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_char* ConstructAllocator(std._Wrap_alloc_allocator_char* this_, std.allocator_char* op_1)
     {
         return this_;
     }
 
-    internal unsafe static void Deallocate(std.eb* this_, sbyte* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_char* this_, sbyte* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static std.dz* ConstructAllocator(std.dz* this_, std.dz* op_1)
+    internal unsafe static std.allocator_char* ConstructAllocator(std.allocator_char* this_, std.allocator_char* op_1)
     {
         return this_;
     }
 
-    internal unsafe static std.ef* ConstructStringVal(std.ef* this_)
+    internal unsafe static std._String_val* ConstructStringVal(std._String_val* this_)
     {
         *((int*)this_ + 4) = 0;
         *((int*)this_ + 5) = 0;
         return this_;
     }
 
-    internal unsafe static void bik(std.dm* this_, Data_Point* op_1, Data_Point* op_2)
+    internal unsafe static void bik(std.vector_Data_Point* this_, Data_Point* op_1, Data_Point* op_2)
     {
     }
 
-    internal unsafe static std.fp* Getal(std.ep* this_, std.fp* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_Data_Point* Getal(std._Vector_alloc_Data_Point* this_, std._Wrap_alloc_allocator_Data_Point* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static void Deallocate(std.fp* this_, Data_Point* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_Data_Point* this_, Data_Point* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
@@ -1270,7 +1270,7 @@ internal partial class Module1
     /// <summary>
     /// Walks [outer, op_1) in 168-byte steps. An empty range destroys nothing.
     /// </summary>
-    internal unsafe static void DestroyRange(std.dr* this_,
+    internal unsafe static void DestroyRange(std.vector_Chromatogram_Peak_Group_Identify_Align* this_,
         Chromatogram_Peak_Group_Identify_Align* outer, Chromatogram_Peak_Group_Identify_Align* op_1)
     {
         Chromatogram_Peak_Group_Identify_Align* _First = outer;
@@ -1286,12 +1286,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.ft* Getal(std.es* this_, std.ft* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* Getal(std._Vector_alloc_Chromatogram_Peak_Group_Identify_Align* this_, std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* op_1)
     {
         return op_1;
     }
 
-    internal unsafe static void Deallocate(std.ft* this_, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* this_, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
@@ -1307,20 +1307,20 @@ internal partial class Module1
     /// <summary>
     /// Spare capacity in doubles: (end of storage - last) / 8.
     /// </summary>
-    internal unsafe static uint UnusedCapacity(std.ds* this_)
+    internal unsafe static uint UnusedCapacity(std.vector_double* this_)
     {
         return (uint)(*((int*)this_ + 2)
             - *((int*)this_ + 1) >> 3);
     }
 
-    internal unsafe static uint MaxSize(std.ds* this_)
+    internal unsafe static uint MaxSize(std.vector_double* this_)
     {
         // The element limit for 8-byte doubles. 536870911 times 8 is 4294967288, which is within
         // uint.
         return 536870911u;
     }
 
-    internal unsafe static void DestroyRange(std.ds* this_, double* _First, double* _Last)
+    internal unsafe static void DestroyRange(std.vector_double* this_, double* _First, double* _Last)
     {
     }
 
@@ -1329,7 +1329,7 @@ internal partial class Module1
     /// larger, the count is used. For example, capacity 10 and count 11 give 15, while capacity 10
     /// and count 20 give 20.
     /// </summary>
-    internal unsafe static uint GrowTo(std.ds* this_, uint _Count)
+    internal unsafe static uint GrowTo(std.vector_double* this_, uint _Count)
     {
         uint _Newcapacity, num;
         uint num1 = (uint)(*((int*)this_ + 2)
@@ -1362,12 +1362,12 @@ internal partial class Module1
         return _Newcapacity;
     }
 
-    internal unsafe static std.ev* ConstructAllocator(std.ev* this_)
+    internal unsafe static std._Wrap_alloc_allocator_double* ConstructAllocator(std._Wrap_alloc_allocator_double* this_)
     {
         return this_;
     }
 
-    internal unsafe static void Deallocate(std.ev* this_, double* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_double* this_, double* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
@@ -1383,13 +1383,13 @@ internal partial class Module1
     /// <summary>
     /// Spare capacity in 24-byte strings.
     /// </summary>
-    internal unsafe static uint UnusedCapacity(std.ck* this_)
+    internal unsafe static uint UnusedCapacity(std.vector_string* this_)
     {
         return (uint)((*((int*)this_ + 2)
             - *((int*)this_ + 1)) / 24);
     }
 
-    internal unsafe static uint MaxSize(std.ck* this_)
+    internal unsafe static uint MaxSize(std.vector_string* this_)
     {
         return 178956970u;
     }
@@ -1397,15 +1397,15 @@ internal partial class Module1
     /// <summary>
     /// Walks [outer, op_1) in 24-byte steps, releasing each string.
     /// </summary>
-    internal unsafe static void DestroyRange(std.ck* this_, std.bu* outer, std.bu* op_1)
+    internal unsafe static void DestroyRange(std.vector_string* this_, std.basic_string* outer, std.basic_string* op_1)
     {
-        std.bu* _First = outer;
+        std.basic_string* _First = outer;
         if (outer != op_1)
         {
             do
             {
                 Tidy(_First, true, 0u);
-                _First = (std.bu*)((int*)_First + 24 / sizeof(int));
+                _First = (std.basic_string*)((int*)_First + 24 / sizeof(int));
             }
             while (_First != op_1);
         }
@@ -1415,7 +1415,7 @@ internal partial class Module1
     /// Same 1.5x growth for 24-byte elements. The limit 178956970 times 24 is 4294967280, which
     /// still fits in a uint.
     /// </summary>
-    internal unsafe static uint GrowTo(std.ck* this_, uint _Count)
+    internal unsafe static uint GrowTo(std.vector_string* this_, uint _Count)
     {
         uint _Newcapacity, num;
         uint num1 = (uint)((*((int*)this_ + 2)
@@ -1446,17 +1446,17 @@ internal partial class Module1
         return _Newcapacity;
     }
 
-    internal unsafe static std.fa* ConstructAllocator(std.fa* this_)
+    internal unsafe static std._Wrap_alloc_allocator_string* ConstructAllocator(std._Wrap_alloc_allocator_string* this_)
     {
         return this_;
     }
 
-    internal unsafe static std.fa* ConstructAllocator(std.fa* this_, std.ey* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_string* ConstructAllocator(std._Wrap_alloc_allocator_string* this_, std.allocator_string* op_1)
     {
         return this_;
     }
 
-    internal unsafe static std.bu* Allocate(std.fa* this_, uint _Count)
+    internal unsafe static std.basic_string* Allocate(std._Wrap_alloc_allocator_string* this_, uint _Count)
     {
         void* memory = null;
 
@@ -1480,15 +1480,15 @@ internal partial class Module1
             }
         }
 
-        return (std.bu*)memory;
+        return (std.basic_string*)memory;
     }
 
-    internal unsafe static void Deallocate(std.fa* this_, std.bu* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_string* this_, std.basic_string* _Ptr, uint op_1)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static std.ey* ConstructAllocator(std.ey* this_, std.ey* op_1)
+    internal unsafe static std.allocator_string* ConstructAllocator(std.allocator_string* this_, std.allocator_string* op_1)
     {
         return this_;
     }

@@ -25,7 +25,7 @@ internal struct Mass_Trace
     [FieldOffset(0)] internal double mz;
     [FieldOffset(8)] internal int max_intensity;
     [FieldOffset(12)] internal int max_intensity_rt;
-    [FieldOffset(16)] internal std.dm Chromatogram_Peak_Indexes;
+    [FieldOffset(16)] internal std.vector_Data_Point Chromatogram_Peak_Indexes;
 }
 
 /// <summary>
@@ -79,11 +79,11 @@ internal struct Chromatogram_Peak_Group_Identify_Align
     [FieldOffset(72)] internal int master_peak_group_id;
     [FieldOffset(76)] internal int child_peak_group_id;
     [FieldOffset(80)] internal int parallel_child_peak_group_id;
-    [FieldOffset(88)] internal std.bu Annot_Compound_Adducts;
+    [FieldOffset(88)] internal std.basic_string Annot_Compound_Adducts;
     [FieldOffset(112)] internal double annot_neutral_mass;
     [FieldOffset(120)] internal double maxo_ms2_score;
     [FieldOffset(128)] internal int annot_in_source_unique_ms2_feature_id;
-    [FieldOffset(132)] internal std.bu Adducts_Clusters;
+    [FieldOffset(132)] internal std.basic_string Adducts_Clusters;
     [FieldOffset(156)] internal int Identification;
     [FieldOffset(160)] internal double libmz_diff_min;
 }
@@ -96,7 +96,7 @@ internal struct Sample_Group_Component
 {
     [FieldOffset(0)] internal int first;
     [FieldOffset(4)] internal int count;
-    [FieldOffset(8)] internal std.dn second;
+    [FieldOffset(8)] internal std.vector_Spectrum_Data_Point second;
 }
 
 // Records reached only through raw offsets, sized by their element strides.

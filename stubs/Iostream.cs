@@ -4,27 +4,27 @@
 // destructors have nothing to release and getline reports that it is not available.
 internal unsafe partial class Module1
 {
-    internal static void DestructSentryBase(std.cc._Sentry_base* self)
+    internal static void DestructSentryBase(std.basic_istream._Sentry_base* self)
      { // basic_istream::_Sentry_base::~_Sentry_base
     }
 
-    internal static void DestructFstream(std.ni* self)
+    internal static void DestructFstream(std.basic_fstream* self)
      { // ~basic_fstream
     }
 
-    internal static void DestructIfstream(std.nj* self)
+    internal static void DestructIfstream(std.basic_ifstream* self)
      { // ~basic_ifstream
     }
 
-    internal static void DestructOfstream(std.nn* self)
+    internal static void DestructOfstream(std.basic_ofstream* self)
      { // ~basic_ofstream
     }
 
-    internal static void DestructIos(std.da* self)
+    internal static void DestructIos(std.basic_ios* self)
      { // ~basic_ios
     }
 
-    internal static std.cc* GetLine(std.cc* _Istr, std.bu* _Str, sbyte _Delim)
+    internal static std.basic_istream* GetLine(std.basic_istream* _Istr, std.basic_string* _Str, sbyte _Delim)
      { // std::getline(basic_istream&, basic_string&, char)
         throw new System.NotSupportedException("getline: input streams are not available");
     }

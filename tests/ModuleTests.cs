@@ -10,7 +10,7 @@ namespace Tests
     {
         static sbyte* S(string s) => (sbyte*)Marshal.StringToHGlobalAnsi(s);
 
-        static string Text(std.bu* s)
+        static string Text(std.basic_string* s)
         {
             sbyte* data = *((int*)s + 5) >= 16 ? (sbyte*)*(int*)s : (sbyte*)s;
             return new string(data, 0, *((int*)s + 4));
@@ -19,7 +19,7 @@ namespace Tests
         [Test]
         public void StringsConstructAssignAndCompareAcrossTheInlineLimit()
         {
-            std.bu inline15, heap16, copy, assigned;
+            std.basic_string inline15, heap16, copy, assigned;
             Module1.ConstructString(&inline15, S("fifteen chars!!"));
             Module1.ConstructString(&heap16, S("sixteen chars!!!"));
             Assert.That(*((int*)&inline15 + 5), Is.LessThan(16));
@@ -46,7 +46,7 @@ namespace Tests
         [Test]
         public void AppendsOfTheirOwnElementsSurviveGrowth()
         {
-            std.ds doubles;
+            std.vector_double doubles;
             Module1.ConstructVector(&doubles);
             double ten = 10, twenty = 20;
             Module1.PushBack(&doubles, &ten);
@@ -60,7 +60,7 @@ namespace Tests
             Assert.AreEqual(8u, Module1.Size(&doubles), "eight elements in storage for nine");
             Module1.DestructVector(&doubles);
 
-            std.cj ints;
+            std.vector_int ints;
             Module1.ConstructVector(&ints);
             int seven = 7;
             Module1.PushBack(&ints, &seven);
@@ -76,21 +76,21 @@ namespace Tests
             Module1.DestructVector(&ints);
 
             // PushBack moves its element in (through AssignRv): the source is left empty.
-            std.ck strings;
+            std.vector_string strings;
             Module1.ConstructVector(&strings);
-            std.bu longText;
+            std.basic_string longText;
             Module1.ConstructString(&longText, S("a string longer than sixteen"));
             Module1.PushBack(&strings, &longText);
             Assert.AreEqual("", Text(&longText));
             for (int i = 0; i < 4; i++)
             {
-                Module1.PushBack(&strings, (std.bu*)*(int*)&strings + i);
+                Module1.PushBack(&strings, (std.basic_string*)*(int*)&strings + i);
             }
             Assert.AreEqual(5, (*((int*)&strings + 1) - *(int*)&strings) / 24);
             Assert.AreEqual(5u, Module1.Size(&strings), "five elements in storage for six");
             for (int i = 0; i < 5; i++)
             {
-                Assert.AreEqual(i == 4 ? "a string longer than sixteen" : "", Text((std.bu*)*(int*)&strings + i));
+                Assert.AreEqual(i == 4 ? "a string longer than sixteen" : "", Text((std.basic_string*)*(int*)&strings + i));
             }
             Module1.DestructString(&longText);
             Module1.DestructVector(&strings);
@@ -99,7 +99,7 @@ namespace Tests
         [Test]
         public void NewListStartsEmptyWithItsSentinel()
         {
-            std.nq list;
+            std.list_Mass_Trace list;
             Module1.ConstructList(&list);
             int head = *(int*)&list;
             Assert.AreNotEqual(0, head);

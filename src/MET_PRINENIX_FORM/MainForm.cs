@@ -116,7 +116,7 @@ namespace MET_PRINENIX_FORM
                 Show("Enter a number for the m/z and for the tolerance.");
                 return;
             }
-            if (Module1.Size((std.nr*)((byte*)engine + 204)) == 0u)
+            if (Module1.Size((std.vector_Spectrum_Scan*)((byte*)engine + 204)) == 0u)
             {
                 Show("Open a sample first.");
                 return;

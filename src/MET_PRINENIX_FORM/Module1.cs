@@ -4,14 +4,14 @@ using ZedGraph;
 
     unsafe partial class Module1
     {
-        internal static void DestroyElement(std.eo* self, Data_Point* _Ptr)
+        internal static void DestroyElement(std.allocator_Data_Point* self, Data_Point* _Ptr)
         {
         }
-        internal static void DestroyElement(std.er* self, Chromatogram_Peak_Group_Identify_Align* _Ptr)
+        internal static void DestroyElement(std.allocator_Chromatogram_Peak_Group_Identify_Align* self, Chromatogram_Peak_Group_Identify_Align* _Ptr)
         {
             DestructChromatogramPeakGroupIdentifyAlign(_Ptr);
         }
-        internal static void DestroyElement(std.ey* self, std.bu* _Ptr)
+        internal static void DestroyElement(std.allocator_string* self, std.basic_string* _Ptr)
         {
             Tidy(_Ptr, true, 0u);
         }
@@ -31,7 +31,7 @@ using ZedGraph;
         /// <summary>
         /// The same destroy-then-optionally-free pattern for a string.
         /// </summary>
-        internal static void* ScalarDeletingDestructor(std.bu* self, uint flags)
+        internal static void* ScalarDeletingDestructor(std.basic_string* self, uint flags)
         {
             Tidy(self, true, 0u);
             if ((flags & 1u) != 0u)
@@ -44,9 +44,9 @@ using ZedGraph;
         /// Copy-constructs a string in place at _Ptr. Size and capacity are zeroed first so the
         /// init call below starts from an empty small buffer before the copy.
         /// </summary>
-        internal static void ConstructValue(std.ey* self, std.bu* _Ptr, std.bu* _Val)
+        internal static void ConstructValue(std.allocator_string* self, std.basic_string* _Ptr, std.basic_string* _Val)
         {
-            std.bu* block = _Ptr;
+            std.basic_string* block = _Ptr;
             bool done = false;
             try
             {
@@ -69,14 +69,14 @@ using ZedGraph;
                 }
             }
         }
-        internal static void ConstructValue(std.fd* self, int* _Ptr, int* _Val)
+        internal static void ConstructValue(std.allocator_int* self, int* _Ptr, int* _Val)
         {
             if (_Ptr != null)
             {
                 *_Ptr = *_Val;
             }
         }
-        internal static void DestroyElement(std.fd* self, int* _Ptr)
+        internal static void DestroyElement(std.allocator_int* self, int* _Ptr)
         {
         }
         internal static sbyte* strchr(sbyte* _Str, int _Ch)
@@ -188,9 +188,9 @@ using ZedGraph;
             *(int*)self = (int)Init(true);
             return self;
         }
-        internal static void DestructSentry(std.cc.sentry* self)
+        internal static void DestructSentry(std.basic_istream.sentry* self)
         {
-            DestructSentryBase((std.cc._Sentry_base*)self);
+            DestructSentryBase((std.basic_istream._Sentry_base*)self);
         }
         /// <summary>
         /// Reads one byte. It returns false on end of file or error, and then *_Byte is left
@@ -414,17 +414,17 @@ using ZedGraph;
             return _time64(_Time);
         }
 
-        internal static void VbaseDestructor(std.ni* self)
+        internal static void VbaseDestructor(std.basic_fstream* self)
         {
-            std.ni* list = (std.ni*)((ulong)(long)self + (ulong)112L);
+            std.basic_fstream* list = (std.basic_fstream*)((ulong)(long)self + (ulong)112L);
             DestructFstream(list);
-            DestructIos((std.da*)list);
+            DestructIos((std.basic_ios*)list);
         }
-        internal static void VbaseDestructor(std.nj* self)
+        internal static void VbaseDestructor(std.basic_ifstream* self)
         {
-            std.nj* list = (std.nj*)((ulong)(long)self + (ulong)104L);
+            std.basic_ifstream* list = (std.basic_ifstream*)((ulong)(long)self + (ulong)104L);
             DestructIfstream(list);
-            DestructIos((std.da*)list);
+            DestructIos((std.basic_ios*)list);
         }
         /// <summary>
         /// Puts the embedded string into the empty small-buffer state. Size and capacity must be
@@ -434,18 +434,18 @@ using ZedGraph;
         {
             *(int*)((ulong)(long)self + 16UL) = 0;
             *(int*)((ulong)(long)self + 20UL) = 0;
-            Tidy((std.bu*)self, false, 0u);
+            Tidy((std.basic_string*)self, false, 0u);
             return self;
         }
         internal static void DestructAdductConfigureNode(adduct_configure_node* self)
         {
-            Tidy((std.bu*)self, true, 0u);
+            Tidy((std.basic_string*)self, true, 0u);
         }
-        internal static void VbaseDestructor(std.nn* self)
+        internal static void VbaseDestructor(std.basic_ofstream* self)
         {
-            std.nn* list = (std.nn*)((ulong)(long)self + (ulong)96L);
+            std.basic_ofstream* list = (std.basic_ofstream*)((ulong)(long)self + (ulong)96L);
             DestructOfstream(list);
-            DestructIos((std.da*)list);
+            DestructIos((std.basic_ios*)list);
         }
         /// <summary>
         /// Member-wise assignment of a mass trace: a double, two ints, then the point vector at
@@ -457,7 +457,7 @@ using ZedGraph;
             *(double*)((ulong)(long)self) = *(double*)other;
             *(int*)((ulong)(long)self + 8UL) = *(int*)((ulong)(long)other + 8UL);
             *(int*)((ulong)(long)self + 12UL) = *(int*)((ulong)(long)other + 12UL);
-            ConstructVector((std.dm*)((ulong)(long)self + 16UL), (std.dm*)((ulong)(long)other + 16UL));
+            ConstructVector((std.vector_Data_Point*)((ulong)(long)self + 16UL), (std.vector_Data_Point*)((ulong)(long)other + 16UL));
             return self;
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -495,7 +495,7 @@ using ZedGraph;
         }
         internal static void DestructChromatogramPeakGroup(Chromatogram_Peak_Group* self)
         {
-            Tidy((std.dm*)self);
+            Tidy((std.vector_Data_Point*)self);
         }
         /// <summary>
         /// A vector is empty when its first, last and end pointers are all null. The same
@@ -510,11 +510,11 @@ using ZedGraph;
         }
         internal static void DestructPeakBranch(Peak_Branch* self)
         {
-            Tidy((std.oe*)self);
+            Tidy((std.vector_Peak_Branch*)self);
         }
-        internal static void DestructPair(std.ny* self)
+        internal static void DestructPair(std.pair_uint_vector_Peak_Branch* self)
         {
-            Tidy((std.oe*)((ulong)(long)self + 4UL));
+            Tidy((std.vector_Peak_Branch*)((ulong)(long)self + 4UL));
         }
         internal static Peak_Branch* ConstructPeakBranch(Peak_Branch* self)
         {
@@ -532,7 +532,7 @@ using ZedGraph;
         }
         internal static void DestructChromatogramPeak(Chromatogram_Peak* self)
         {
-            Tidy((std.dm*)self);
+            Tidy((std.vector_Data_Point*)self);
         }
         /// <summary>
         /// Assigns the point vector first, then copies the scalar fields at offsets 12-76 one by
@@ -540,7 +540,7 @@ using ZedGraph;
         /// </summary>
         internal static Chromatogram_Peak* Assign(Chromatogram_Peak* self, Chromatogram_Peak* other)
         {
-            Assign((std.dm*)self, (std.dm*)other);
+            Assign((std.vector_Data_Point*)self, (std.vector_Data_Point*)other);
             *(int*)((ulong)(long)self + 12UL) = *(int*)((ulong)(long)other + 12UL);
             *(int*)((ulong)(long)self + 16UL) = *(int*)((ulong)(long)other + 16UL);
             *(double*)((ulong)(long)self + 24UL) = *(double*)((ulong)(long)other + 24UL);
@@ -553,9 +553,9 @@ using ZedGraph;
             *(int*)((ulong)(long)self + 76UL) = *(int*)((ulong)(long)other + 76UL);
             return self;
         }
-        internal static void DestructPair(std.nz* self)
+        internal static void DestructPair(std.pair_uint_vector_double* self)
         {
-            Tidy((std.ds*)((ulong)(long)self + 4UL));
+            Tidy((std.vector_double*)((ulong)(long)self + 4UL));
         }
         /// <summary>
         /// Only the component vector at offset 8 is initialised. The first 8 bytes are left as they
@@ -563,7 +563,7 @@ using ZedGraph;
         /// </summary>
         internal static Sample_Group_Component* ConstructSampleGroupComponent(Sample_Group_Component* self)
         {
-            std.dn* components = (std.dn*)((ulong)(long)self + (ulong)8L);
+            std.vector_Spectrum_Data_Point* components = (std.vector_Spectrum_Data_Point*)((ulong)(long)self + (ulong)8L);
             *(int*)((ulong)(long)components) = 0;
             *(int*)((ulong)(long)components + 4UL) = 0;
             *(int*)((ulong)(long)components + 8UL) = 0;
@@ -571,7 +571,7 @@ using ZedGraph;
         }
         internal static void DestructSampleGroupComponent(Sample_Group_Component* self)
         {
-            Tidy((std.dn*)((ulong)(long)self + (ulong)8L));
+            Tidy((std.vector_Spectrum_Data_Point*)((ulong)(long)self + (ulong)8L));
         }
         /// <summary>
         /// Releases the seven engine buffers at offsets 176-200. Each slot is zeroed after release,
@@ -620,25 +620,25 @@ using ZedGraph;
                 DeleteArray(buffer7);
                 *(int*)((System.IntPtr)self + 200) = 0;
             }
-            Clear((std.nr*)((System.IntPtr)self + 204));
-            Clear((std.nq*)((System.IntPtr)self + 216));
-            std.nm* vectorA = (std.nm*)((System.IntPtr)self + 224);
+            Clear((std.vector_Spectrum_Scan*)((System.IntPtr)self + 204));
+            Clear((std.list_Mass_Trace*)((System.IntPtr)self + 216));
+            std.vector_Chromatogram_Peak* vectorA = (std.vector_Chromatogram_Peak*)((System.IntPtr)self + 224);
             OrphanAll((std._Container_base0*)vectorA);
             // Destroys the elements and then resets the end pointer to the start. Capacity stays
             // allocated for reuse.
-            Destroy((std.nm*)vectorA, *(int*)vectorA, *(int*)((System.IntPtr)vectorA + 4));
+            Destroy((std.vector_Chromatogram_Peak*)vectorA, *(int*)vectorA, *(int*)((System.IntPtr)vectorA + 4));
             *(int*)((System.IntPtr)vectorA + 4) = *(int*)vectorA;
-            std.no* vectorB = (std.no*)((System.IntPtr)self + 236);
+            std.vector_Chromatogram_Peak_Group* vectorB = (std.vector_Chromatogram_Peak_Group*)((System.IntPtr)self + 236);
             OrphanAll((std._Container_base0*)vectorB);
-            Destroy((std.no*)vectorB, *(int*)vectorB, *(int*)((System.IntPtr)vectorB + 4));
+            Destroy((std.vector_Chromatogram_Peak_Group*)vectorB, *(int*)vectorB, *(int*)((System.IntPtr)vectorB + 4));
             *(int*)((System.IntPtr)vectorB + 4) = *(int*)vectorB;
-            std.dr* vectorC = (std.dr*)((System.IntPtr)self + 248);
+            std.vector_Chromatogram_Peak_Group_Identify_Align* vectorC = (std.vector_Chromatogram_Peak_Group_Identify_Align*)((System.IntPtr)self + 248);
             OrphanAll((std._Container_base0*)vectorC);
-            DestroyRange((std.dr*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)((System.IntPtr)vectorC + 4));
+            DestroyRange((std.vector_Chromatogram_Peak_Group_Identify_Align*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)((System.IntPtr)vectorC + 4));
             *(int*)((System.IntPtr)vectorC + 4) = *(int*)vectorC;
-            Clear((std.ds*)((System.IntPtr)self + 476));
-            Clear((std.ds*)((System.IntPtr)self + 488));
-            Clear((std.dt*)((System.IntPtr)self + 500));
+            Clear((std.vector_double*)((System.IntPtr)self + 476));
+            Clear((std.vector_double*)((System.IntPtr)self + 488));
+            Clear((std.vector_Detect_Compound_Identify_Item*)((System.IntPtr)self + 500));
         }
         /// <summary>
         /// Passes the engine's ResetVectorValue range and buffers to the binning routine. Note the order: the
@@ -668,7 +668,7 @@ using ZedGraph;
         /// Assigns a zero-terminated string. Its length is measured here, and an empty string gives
         /// length 0.
         /// </summary>
-        internal static std.bu* CopyAssign(std.bu* self, sbyte* _Ptr)
+        internal static std.basic_string* CopyAssign(std.basic_string* self, sbyte* _Ptr)
         {
             uint length;
             if (*_Ptr == 0)
@@ -686,16 +686,16 @@ using ZedGraph;
             }
             return Assign(self, _Ptr, length);
         }
-        internal static uint Size(std.bu* self)
+        internal static uint Size(std.basic_string* self)
         {
             return (uint)(*(int*)((ulong)(long)self + 16UL));
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool Empty(std.bu* self)
+        internal static bool Empty(std.basic_string* self)
         {
             return (*(int*)((ulong)(long)self + 16UL) == 0) ? true : false;
         }
-        internal static uint Find(std.bu* self, sbyte* _Ptr, uint _Off)
+        internal static uint Find(std.basic_string* self, sbyte* _Ptr, uint _Off)
         {
             uint length;
             if (*_Ptr == 0)
@@ -713,7 +713,7 @@ using ZedGraph;
             }
             return Find(self, _Ptr, _Off, length);
         }
-        internal static uint Rfind(std.bu* self, sbyte* _Ptr, uint _Off)
+        internal static uint Rfind(std.basic_string* self, sbyte* _Ptr, uint _Off)
         {
             uint length;
             if (*_Ptr == 0)
@@ -735,7 +735,7 @@ using ZedGraph;
         /// Compares this whole string with _Right. A capacity of 16 or more means the characters
         /// live on the heap behind the first field. Otherwise they sit inline in the object.
         /// </summary>
-        internal static int Compare(std.bu* self, std.bu* _Right)
+        internal static int Compare(std.basic_string* self, std.basic_string* _Right)
         {
             uint length = (uint)(*(int*)((ulong)(long)_Right + 16UL));
             sbyte* data;
@@ -749,7 +749,7 @@ using ZedGraph;
             }
             return Compare(self, 0u, (uint)(*(int*)((ulong)(long)self + 16UL)), data, length);
         }
-        internal static int Compare(std.bu* self, sbyte* _Ptr)
+        internal static int Compare(std.basic_string* self, sbyte* _Ptr)
         {
             uint length;
             if (*_Ptr == 0)
@@ -775,28 +775,28 @@ using ZedGraph;
         {
             return *(sbyte*)((ulong)(long)self + 13UL);
         }
-        internal static std.al* ConstructBackInsertIterator(std.al* self, std.bu* _Cont)
+        internal static std.al* ConstructBackInsertIterator(std.al* self, std.basic_string* _Cont)
         {
             *(int*)((ulong)(long)self) = (int)((ulong)(long)_Cont);
             return self;
         }
-        internal static std.od* ConstructVector(std.od* self)
+        internal static std.vector_float* ConstructVector(std.vector_float* self)
         {
             *(int*)((ulong)(long)self) = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void DestructVector(std.od* self)
+        internal static void DestructVector(std.vector_float* self)
         {
             Tidy(self);
         }
-        internal static std.lr* Begin(std.od* self, std.lr* dest)
+        internal static std._Vector_iterator_float* Begin(std.vector_float* self, std._Vector_iterator_float* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
             return dest;
         }
-        internal static std.lr* End(std.od* self, std.lr* dest)
+        internal static std._Vector_iterator_float* End(std.vector_float* self, std._Vector_iterator_float* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -804,7 +804,7 @@ using ZedGraph;
         /// <summary>
         /// The byte span is shifted right by 2 to give the count of 4-byte floats.
         /// </summary>
-        internal static uint Size(std.od* self)
+        internal static uint Size(std.vector_float* self)
         {
             return (uint)(*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self) >> 2);
         }
@@ -813,7 +813,7 @@ using ZedGraph;
         /// move the buffer out from under it. So its index is taken first and the source is
         /// re-derived after any growth.
         /// </summary>
-        internal static void PushBack(std.od* self, float* _Val)
+        internal static void PushBack(std.vector_float* self, float* _Val)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             int inside;
@@ -875,24 +875,24 @@ using ZedGraph;
             }
             *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self + 4UL) + 4;
         }
-        internal static void Clear(std.od* self)
+        internal static void Clear(std.vector_float* self)
         {
             OrphanAll((std._Container_base0*)self);
             *(int*)((ulong)(long)self + 4UL) = *(int*)((ulong)(long)self);
         }
 
-        internal static std.lp* Begin(std.dm* self, std.lp* dest)
+        internal static std._Vector_iterator_Data_Point* Begin(std.vector_Data_Point* self, std._Vector_iterator_Data_Point* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
             return dest;
         }
-        internal static std.lp* End(std.dm* self, std.lp* dest)
+        internal static std._Vector_iterator_Data_Point* End(std.vector_Data_Point* self, std._Vector_iterator_Data_Point* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
             return dest;
         }
 
-        internal static Data_Point* Data(std.dm* self)
+        internal static Data_Point* Data(std.vector_Data_Point* self)
         {
             return (Data_Point*)(*(int*)((ulong)(long)self));
         }
@@ -900,7 +900,7 @@ using ZedGraph;
         /// <summary>
         /// Drops the last 32-byte point without destroying it. An empty vector is left alone.
         /// </summary>
-        internal static void PopBack(std.dm* self)
+        internal static void PopBack(std.vector_Data_Point* self)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             if ((int)last != *(int*)self)
@@ -910,28 +910,28 @@ using ZedGraph;
 
         }
 
-        internal static void Assign(std.dm* self, uint _Count, Data_Point* _Val)
+        internal static void Assign(std.vector_Data_Point* self, uint _Count, Data_Point* _Val)
         {
             Module1.AssignN(self, _Count, _Val);
         }
 
-        internal static std.oe* ConstructVector(std.oe* self)
+        internal static std.vector_Peak_Branch* ConstructVector(std.vector_Peak_Branch* self)
         {
             *(int*)((ulong)(long)self) = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void DestructVector(std.oe* self)
+        internal static void DestructVector(std.vector_Peak_Branch* self)
         {
             Tidy(self);
         }
-        internal static std.of* Begin(std.oe* self, std.of* dest)
+        internal static std._Vector_iterator_Peak_Branch* Begin(std.vector_Peak_Branch* self, std._Vector_iterator_Peak_Branch* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
             return dest;
         }
-        internal static std.of* End(std.oe* self, std.of* dest)
+        internal static std._Vector_iterator_Peak_Branch* End(std.vector_Peak_Branch* self, std._Vector_iterator_Peak_Branch* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -939,83 +939,83 @@ using ZedGraph;
         /// <summary>
         /// The count of 24-byte branch records.
         /// </summary>
-        internal static uint Size(std.oe* self)
+        internal static uint Size(std.vector_Peak_Branch* self)
         {
             return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 24L);
         }
-        internal static std.dn* ConstructVector(std.dn* self)
+        internal static std.vector_Spectrum_Data_Point* ConstructVector(std.vector_Spectrum_Data_Point* self)
         {
             *(uint*)((ulong)(long)self) = 0u;
             *(uint*)((ulong)(long)self + 4UL) = 0u;
             *(uint*)((ulong)(long)self + 8UL) = 0u;
             return self;
         }
-        internal static void DestructVector(std.dn* self)
+        internal static void DestructVector(std.vector_Spectrum_Data_Point* self)
         {
             Tidy(self);
         }
-        internal static std.mf* Begin(std.dn* self, std.mf* dest)
+        internal static std._Vector_iterator_Spectrum_Data_Point* Begin(std.vector_Spectrum_Data_Point* self, std._Vector_iterator_Spectrum_Data_Point* dest)
         {
             *(uint*)((ulong)(long)dest) = *(uint*)((ulong)(long)self);
             return dest;
         }
-        internal static std.mf* End(std.dn* self, std.mf* dest)
+        internal static std._Vector_iterator_Spectrum_Data_Point* End(std.vector_Spectrum_Data_Point* self, std._Vector_iterator_Spectrum_Data_Point* dest)
         {
             *(uint*)((ulong)(long)dest) = *(uint*)((ulong)(long)self + 4UL);
             return dest;
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool Empty(std.dn* self)
+        internal static bool Empty(std.vector_Spectrum_Data_Point* self)
         {
             return (*(int*)((ulong)(long)self) == *(int*)((ulong)(long)self + 4UL)) ? true : false;
         }
-        internal static void Clear(std.dn* self)
+        internal static void Clear(std.vector_Spectrum_Data_Point* self)
         {
             OrphanAll((std._Container_base0*)self);
             *(uint*)((ulong)(long)self + 4UL) = *(uint*)((ulong)(long)self);
         }
-        internal static std.dp* ConstructVector(std.dp* self)
+        internal static std.vector_Library_Match_Item* ConstructVector(std.vector_Library_Match_Item* self)
         {
             *(uint*)self = 0u;
             *(uint*)((ulong)(long)self + 4UL) = 0u;
             *(uint*)((ulong)(long)self + 8UL) = 0u;
             return self;
         }
-        internal static void DestructVector(std.dp* self)
+        internal static void DestructVector(std.vector_Library_Match_Item* self)
         {
             Tidy(self);
         }
-        internal static std.dq* End(std.dp* self, std.dq* dest)
+        internal static std._Vector_iterator_Library_Match_Item* End(std.vector_Library_Match_Item* self, std._Vector_iterator_Library_Match_Item* dest)
         {
             *(uint*)((ulong)(long)dest) = *(uint*)((ulong)(long)self + 4UL);
             return dest;
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool Empty(std.dp* self)
+        internal static bool Empty(std.vector_Library_Match_Item* self)
         {
             return (*(int*)((ulong)(long)self) == *(int*)((ulong)(long)self + 4UL)) ? true : false;
         }
-        internal static Library_Match_Item* Data(std.dp* self)
+        internal static Library_Match_Item* Data(std.vector_Library_Match_Item* self)
         {
             return (Library_Match_Item*)(*(int*)((ulong)(long)self));
         }
-        internal static std.nr* ConstructVector(std.nr* self)
+        internal static std.vector_Spectrum_Scan* ConstructVector(std.vector_Spectrum_Scan* self)
         {
             *(uint*)self = 0u;
             *(uint*)((ulong)(long)self + 4UL) = 0u;
             *(uint*)((ulong)(long)self + 8UL) = 0u;
             return self;
         }
-        internal static void DestructVector(std.nr* self)
+        internal static void DestructVector(std.vector_Spectrum_Scan* self)
         {
             Tidy(self);
         }
-        internal static std.og* Begin(std.nr* self, std.og* dest)
+        internal static std._Vector_iterator_Spectrum_Scan* Begin(std.vector_Spectrum_Scan* self, std._Vector_iterator_Spectrum_Scan* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self);
             return dest;
         }
-        internal static std.og* End(std.nr* self, std.og* dest)
+        internal static std._Vector_iterator_Spectrum_Scan* End(std.vector_Spectrum_Scan* self, std._Vector_iterator_Spectrum_Scan* dest)
         {
             *(int*)((ulong)(long)dest) = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -1023,7 +1023,7 @@ using ZedGraph;
         /// <summary>
         /// The count of 48-byte scan records.
         /// </summary>
-        internal static uint Size(std.nr* self)
+        internal static uint Size(std.vector_Spectrum_Scan* self)
         {
             return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 48L);
         }
@@ -1032,7 +1032,7 @@ using ZedGraph;
         /// through the scan copy routine. If that copy throws, the finally block releases the slot
         /// and the end pointer is not advanced.
         /// </summary>
-        internal static void PushBack(std.nr* self, Spectrum_Scan* _Val)
+        internal static void PushBack(std.vector_Spectrum_Scan* self, Spectrum_Scan* _Val)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             int inside;
@@ -1107,14 +1107,14 @@ using ZedGraph;
         /// Starts the list with its size at 0 and a freshly allocated sentinel head node. That node
         /// must exist before any insert.
         /// </summary>
-        internal static std.nq* ConstructList(std.nq* self)
+        internal static std.list_Mass_Trace* ConstructList(std.list_Mass_Trace* self)
         {
             *(int*)self = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
-            *(int*)self = (int)Buynode((std.qm*)self, 0u, 0);
+            *(int*)self = (int)Buynode((std._List_alloc_Mass_Trace*)self, 0u, 0);
             return self;
         }
-        internal static std.ls* End(std.nq* self, std.ls* dest)
+        internal static std._List_iterator_Mass_Trace* End(std.list_Mass_Trace* self, std._List_iterator_Mass_Trace* dest)
         {
             *(int*)dest = *(int*)self;
             return dest;
@@ -1122,32 +1122,32 @@ using ZedGraph;
         /// <summary>
         /// The size is kept as a counter, not by walking the nodes.
         /// </summary>
-        internal static uint Size(std.nq* self)
+        internal static uint Size(std.list_Mass_Trace* self)
         {
             return (uint)(*(int*)((ulong)(long)self + 4UL));
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool Empty(std.nq* self)
+        internal static bool Empty(std.list_Mass_Trace* self)
         {
             return (*(int*)((ulong)(long)self + 4UL) == 0) ? true : false;
         }
-        internal static std.nm* ConstructVector(std.nm* self)
+        internal static std.vector_Chromatogram_Peak* ConstructVector(std.vector_Chromatogram_Peak* self)
         {
             *(int*)self = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void DestructVector(std.nm* self)
+        internal static void DestructVector(std.vector_Chromatogram_Peak* self)
         {
             Tidy(self);
         }
-        internal static std.oh* Begin(std.nm* self, std.oh* dest)
+        internal static std._Vector_iterator_Chromatogram_Peak* Begin(std.vector_Chromatogram_Peak* self, std._Vector_iterator_Chromatogram_Peak* dest)
         {
             *(int*)dest = *(int*)self;
             return dest;
         }
-        internal static std.oh* End(std.nm* self, std.oh* dest)
+        internal static std._Vector_iterator_Chromatogram_Peak* End(std.vector_Chromatogram_Peak* self, std._Vector_iterator_Chromatogram_Peak* dest)
         {
             *(int*)dest = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -1155,19 +1155,19 @@ using ZedGraph;
         /// <summary>
         /// The count of 80-byte peak records.
         /// </summary>
-        internal static uint Size(std.nm* self)
+        internal static uint Size(std.vector_Chromatogram_Peak* self)
         {
             return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 80L);
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static bool Empty(std.nm* self)
+        internal static bool Empty(std.vector_Chromatogram_Peak* self)
         {
             return (*(int*)((ulong)(long)self) == *(int*)((ulong)(long)self + 4UL)) ? true : false;
         }
         /// <summary>
         /// The same self-aliasing-safe append for 80-byte peak records.
         /// </summary>
-        internal static void PushBack(std.nm* self, Chromatogram_Peak* _Val)
+        internal static void PushBack(std.vector_Chromatogram_Peak* self, Chromatogram_Peak* _Val)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             int inside;
@@ -1243,7 +1243,7 @@ using ZedGraph;
         /// Removes the last peak, destroying it before shrinking. An empty vector is left
         /// untouched.
         /// </summary>
-        internal static void PopBack(std.nm* self)
+        internal static void PopBack(std.vector_Chromatogram_Peak* self)
         {
             uint last = (uint)(*(int*)((ulong)(long)self + 4UL));
             if ((int)last != *(int*)self)
@@ -1256,29 +1256,29 @@ using ZedGraph;
         /// <summary>
         /// Destroys every peak, then sets the end pointer back to the start. Capacity is kept.
         /// </summary>
-        internal static void Clear(std.nm* self)
+        internal static void Clear(std.vector_Chromatogram_Peak* self)
         {
             OrphanAll((std._Container_base0*)self);
             Destroy(self, *(int*)self, *(int*)((ulong)(long)self + 4UL));
             *(int*)((ulong)(long)self + 4UL) = *(int*)self;
         }
-        internal static std.no* ConstructVector(std.no* self)
+        internal static std.vector_Chromatogram_Peak_Group* ConstructVector(std.vector_Chromatogram_Peak_Group* self)
         {
             *(int*)self = 0;
             *(int*)((ulong)(long)self + 4UL) = 0;
             *(int*)((ulong)(long)self + 8UL) = 0;
             return self;
         }
-        internal static void DestructVector(std.no* self)
+        internal static void DestructVector(std.vector_Chromatogram_Peak_Group* self)
         {
             Tidy(self);
         }
-        internal static std.mc* Begin(std.no* self, std.mc* dest)
+        internal static std._Vector_iterator_Chromatogram_Peak_Group* Begin(std.vector_Chromatogram_Peak_Group* self, std._Vector_iterator_Chromatogram_Peak_Group* dest)
         {
             *(int*)dest = *(int*)self;
             return dest;
         }
-        internal static std.mc* End(std.no* self, std.mc* dest)
+        internal static std._Vector_iterator_Chromatogram_Peak_Group* End(std.vector_Chromatogram_Peak_Group* self, std._Vector_iterator_Chromatogram_Peak_Group* dest)
         {
             *(int*)dest = *(int*)((ulong)(long)self + 4UL);
             return dest;
@@ -1286,7 +1286,7 @@ using ZedGraph;
         /// <summary>
         /// The count of 88-byte records.
         /// </summary>
-        internal static uint Size(std.no* self)
+        internal static uint Size(std.vector_Chromatogram_Peak_Group* self)
         {
             return (uint)((*(int*)((ulong)(long)self + 4UL) - *(int*)((ulong)(long)self)) / 88L);
         }
