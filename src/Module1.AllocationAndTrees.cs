@@ -10,7 +10,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint MaxSize(std.px* e)
 	{
-		return unchecked((uint)268435455);
+		return unchecked(268435455);
 	}
 
 	internal static unsafe Library_Match_Item* Allocate(std.allocator_Library_Match_Item* e, uint _Count)
@@ -42,7 +42,7 @@ internal partial class Module1
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Library_Match_Item* e)
 	{
 		// Reports the bound checked for 48-byte elements in Allocate, Allocate and Allocate.
-		return unchecked((uint)89478485);
+		return unchecked(89478485);
 	}
 
 	internal static unsafe uint Capacity(std.vector_Spectrum_Scan* e)
@@ -69,7 +69,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void Deallocate(std.allocator_Spectrum_Scan* e, Spectrum_Scan* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe Spectrum_Scan* Allocate(std.allocator_Spectrum_Scan* e, uint _Count)
@@ -98,7 +98,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Spectrum_Scan* e)
 	{
-		return unchecked((uint)89478485);
+		return unchecked(89478485);
 	}
 
 	internal static unsafe std._List_node_Mass_Trace* Buyheadnode(std._List_alloc_Mass_Trace* e)
@@ -124,7 +124,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.ux* e, std._List_node_Mass_Trace* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	/// <summary>
@@ -156,7 +156,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak* e, Chromatogram_Peak* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe Chromatogram_Peak* Allocate(std.allocator_Chromatogram_Peak* e, uint _Count)
@@ -185,7 +185,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak* e)
 	{
-		return unchecked((uint)53687091);
+		return unchecked(53687091);
 	}
 
 	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group* e)
@@ -206,7 +206,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group* e, Chromatogram_Peak_Group* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe Chromatogram_Peak_Group* Allocate(std.allocator_Chromatogram_Peak_Group* e, uint _Count)
@@ -235,7 +235,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group* e)
 	{
-		return unchecked((uint)48806446);
+		return unchecked(48806446);
 	}
 
 	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Identify_Align* e)
@@ -280,7 +280,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* e)
 	{
-		return unchecked((uint)25565281);
+		return unchecked(25565281);
 	}
 
 	internal static unsafe uint Capacity(std.vector_adduct_configure_node* e)
@@ -290,7 +290,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.allocator_adduct_configure_node* e, adduct_configure_node* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe adduct_configure_node* Allocate(std._Wrap_alloc_allocator_adduct_configure_node* e, uint _Count)
@@ -319,7 +319,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_adduct_configure_node* e)
 	{
-		return unchecked((uint)89478485);
+		return unchecked(89478485);
 	}
 
 	internal static unsafe std.allocator_double* SelectOnCopy(std.allocator_double* e, std.allocator_double* f)
@@ -351,7 +351,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.allocator_Detect_Compound_Identify_Item* e, Detect_Compound_Identify_Item* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe Detect_Compound_Identify_Item* Allocate(std.allocator_Detect_Compound_Identify_Item* e, uint _Count)
@@ -380,7 +380,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Detect_Compound_Identify_Item* e)
 	{
-		return unchecked((uint)153391689);
+		return unchecked(153391689);
 	}
 
 	internal static unsafe uint Capacity(std.vector_Compound_Lib_Entry_GC_MS* e)
@@ -401,7 +401,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.allocator_Compound_Lib_Entry_GC_MS* e, Compound_Lib_Entry_GC_MS* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe Compound_Lib_Entry_GC_MS* Allocate(std.allocator_Compound_Lib_Entry_GC_MS* e, uint _Count)
@@ -430,7 +430,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* e)
 	{
-		return unchecked((uint)28256363);
+		return unchecked(28256363);
 	}
 
 	/// <summary>
@@ -454,7 +454,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group_Compound* e, Chromatogram_Peak_Group_Compound* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e, uint _Count)
@@ -483,7 +483,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e)
 	{
-		return unchecked((uint)31580641);
+		return unchecked(31580641);
 	}
 
 	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Identify* e)
@@ -529,7 +529,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* e)
 	{
-		return unchecked((uint)33554431);
+		return unchecked(33554431);
 	}
 
 	internal static unsafe std.ru* Buyheadnode(std.rv* e)
@@ -544,7 +544,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.wi* e, std.ru* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe std.rx* ResetListValue(std.rx* e)
@@ -591,7 +591,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std.sa* e)
 	{
-		return unchecked((uint)1073741823);
+		return unchecked(1073741823);
 	}
 
 	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Lmost(std._Tree_uint_vector_Peak_Branch* e)
@@ -624,7 +624,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.wj* e, std._Tree_node_uint_vector_Peak_Branch* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
@@ -674,7 +674,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.wk* e, std._Tree_node_uint_vector_double* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_vector_double* _Pnode)
@@ -718,7 +718,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.wl* e, std._Tree_node_uint_double* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_double* _Pnode)
@@ -787,7 +787,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.allocator_Detect_Peak* e, Detect_Peak* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe Detect_Peak* Allocate(std._Wrap_alloc_allocator_Detect_Peak* e, uint _Count)
@@ -816,7 +816,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Detect_Peak* e)
 	{
-		return unchecked((uint)107374182);
+		return unchecked(107374182);
 	}
 
 	/// <summary>
@@ -995,7 +995,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.allocator_cluster_node* e, cluster_node* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe cluster_node* Allocate(std.allocator_cluster_node* e, uint _Count)
@@ -1024,7 +1024,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_cluster_node* e)
 	{
-		return unchecked((uint)268435455);
+		return unchecked(268435455);
 	}
 
 	internal static unsafe std._Vector_iterator_int* AddAssign(std._Vector_iterator_int* e, int _Off)
@@ -1040,7 +1040,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.allocator_Sample_Group_Component* e, Sample_Group_Component* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe Sample_Group_Component* Allocate(std._Wrap_alloc_allocator_Sample_Group_Component* e, uint _Count)
@@ -1069,7 +1069,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Sample_Group_Component* e)
 	{
-		return unchecked((uint)214748364);
+		return unchecked(214748364);
 	}
 
 	internal static unsafe std._Tree_node_uint_uint** Lmost(std._Tree_uint_uint* e)
@@ -1097,7 +1097,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.wn* e, std._Tree_node_uint_uint* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_uint* _Pnode)
@@ -1149,49 +1149,49 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std.allocator_float* _Al)
 	{
-		return unchecked((uint)1073741823);
+		return unchecked(1073741823);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Data_Point* _Al)
 	{
 		// 134217727 * 32 = 4294967264, the count bound for 32-byte elements.
-		return unchecked((uint)134217727);
+		return unchecked(134217727);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_CWT_Data_Point* _Al)
 	{
 		// 178956970 * 24 = 4294967280, the count bound for 24-byte elements.
-		return unchecked((uint)178956970);
+		return unchecked(178956970);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Spectrum_Data_Point* _Al)
 	{
-		return unchecked((uint)268435455);
+		return unchecked(268435455);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Library_Match_Item* _Al)
 	{
-		return unchecked((uint)89478485);
+		return unchecked(89478485);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Spectrum_Scan* _Al)
 	{
-		return unchecked((uint)89478485);
+		return unchecked(89478485);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak* _Al)
 	{
-		return unchecked((uint)53687091);
+		return unchecked(53687091);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak_Group* _Al)
 	{
-		return unchecked((uint)48806446);
+		return unchecked(48806446);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak_Group_Identify_Align* _Al)
 	{
-		return unchecked((uint)25565281);
+		return unchecked(25565281);
 	}
 
 	internal static unsafe adduct_configure_node* Allocate(std.allocator_adduct_configure_node* e, uint _Count)
@@ -1220,17 +1220,17 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std.allocator_adduct_configure_node* _Al)
 	{
-		return unchecked((uint)89478485);
+		return unchecked(89478485);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Detect_Compound_Identify_Item* _Al)
 	{
-		return unchecked((uint)153391689);
+		return unchecked(153391689);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Compound_Lib_Entry_GC_MS* _Al)
 	{
-		return unchecked((uint)28256363);
+		return unchecked(28256363);
 	}
 
 	internal static unsafe std._Vector_const_iterator_Chromatogram_Peak* AddAssign(std._Vector_const_iterator_Chromatogram_Peak* e, int _Off)
@@ -1265,17 +1265,17 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak_Group_Compound* _Al)
 	{
-		return unchecked((uint)31580641);
+		return unchecked(31580641);
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_Chromatogram_Peak_Group_Identify* _Al)
 	{
-		return unchecked((uint)33554431);
+		return unchecked(33554431);
 	}
 
 	internal static unsafe uint MaxSize(std.ry* _Al)
 	{
-		return unchecked((uint)1073741823);
+		return unchecked(1073741823);
 	}
 
 	internal unsafe static void Erase(std._Tree_uint_vector_Peak_Branch* e, std._Tree_node_uint_vector_Peak_Branch* _Rootnode)
@@ -1298,7 +1298,7 @@ internal partial class Module1
 				// The stored value starts at offset 16. The part at offset 20 is released through
 				// Tidy before the node memory is deleted.
 				Tidy((std.vector_Peak_Branch*)((byte*)e2 + 4));
-				delete((void*)_Rootnode);
+				delete(_Rootnode);
 				_Rootnode = ptr;
 			}
 			while (*(sbyte*)((byte*)ptr + 13) == 0);
@@ -1326,7 +1326,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.wx* e, std._Tree_node_uint_vector_Peak_Branch* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Color(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
@@ -1348,7 +1348,7 @@ internal partial class Module1
 				ptr = (std._Tree_node_uint_vector_double*)(*(int*)ptr);
 				std._Tree_node_uint_vector_double* e2 = (std._Tree_node_uint_vector_double*)((byte*)_Rootnode + 16);
 				Tidy((std.vector_double*)((byte*)e2 + 4));
-				delete((void*)_Rootnode);
+				delete(_Rootnode);
 				_Rootnode = ptr;
 			}
 			while (*(sbyte*)((byte*)ptr + 13) == 0);
@@ -1375,7 +1375,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.wy* e, std._Tree_node_uint_vector_double* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Color(std._Tree_node_uint_vector_double* _Pnode)
@@ -1395,7 +1395,7 @@ internal partial class Module1
 				// first.
 				Erase(e, (std._Tree_node_uint_double*)(*(int*)((byte*)ptr + 8)));
 				ptr = (std._Tree_node_uint_double*)(*(int*)ptr);
-				delete((void*)_Rootnode);
+				delete(_Rootnode);
 				_Rootnode = ptr;
 			}
 			while (*(sbyte*)((byte*)ptr + 13) == 0);
@@ -1422,7 +1422,7 @@ internal partial class Module1
 
 	internal static unsafe void Deallocate(std.wz* e, std._Tree_node_uint_double* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Color(std._Tree_node_uint_double* _Pnode)
@@ -1475,7 +1475,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std.allocator_Detect_Peak* _Al)
 	{
-		return unchecked((uint)107374182);
+		return unchecked(107374182);
 	}
 
 	internal static unsafe std._Tree_const_iterator_uint_vector_double* Increment(std._Tree_const_iterator_uint_vector_double* e)
@@ -1499,7 +1499,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std.vx* e)
 	{
-		return unchecked((uint)1073741823);
+		return unchecked(1073741823);
 	}
 
 	internal static unsafe void Clear(std.vx* e)
@@ -1535,7 +1535,7 @@ internal partial class Module1
 
 	internal static unsafe uint MaxSize(std.allocator_cluster_node* _Al)
 	{
-		return unchecked((uint)268435455);
+		return unchecked(268435455);
 	}
 
 	internal static unsafe std._Vector_const_iterator_int* AddAssign(std._Vector_const_iterator_int* e, int _Off)

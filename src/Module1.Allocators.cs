@@ -84,7 +84,7 @@ internal partial class Module1
     {
         // The count is ignored; delete releases the whole block. Pass only pointers obtained from
         // the matching Allocate.
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.allocator_int* ConstructAllocator(std.allocator_int* _this, std.allocator_int* _Al)
@@ -107,7 +107,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* _this, Chromatogram_Peak_Group_Identify* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.gj* ResetVectorValue(std.gj* _this)
@@ -236,7 +236,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.allocator_char* _this, sbyte* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.ei* Assign(std.ei* _this, std.ei* _Right)
@@ -246,7 +246,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.allocator_Data_Point* _this, Data_Point* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std._Wrap_alloc_allocator_Data_Point* ConstructAllocator(std._Wrap_alloc_allocator_Data_Point* _this)
@@ -256,7 +256,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group_Identify_Align* _this, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* ConstructAllocator(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* _this)
@@ -271,7 +271,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.allocator_double* _this, double* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe double* Allocate(std._Wrap_alloc_allocator_double* _this, uint _Count)
@@ -317,7 +317,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.allocator_string* _this, std.basic_string* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.basic_string* Allocate(std.allocator_string* _this, uint _Count)
@@ -364,7 +364,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.allocator_int* _this, int* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe int* Allocate(std.allocator_int* _this, uint _Count)
@@ -393,7 +393,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group_Identify* _this, Chromatogram_Peak_Group_Identify* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* ConstructAllocator(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* _this)
@@ -574,7 +574,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -617,7 +617,7 @@ internal partial class Module1
             // handed to delete with the same pointer in both arguments.
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -649,7 +649,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -671,7 +671,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -725,7 +725,7 @@ internal partial class Module1
         // ranges. The result points just past the last copied element, e.g. 3 doubles copy 24
         // bytes and return _Dest + 3. An empty range returns _Ptr unchanged.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 3) * 8);
-        return (double*)((byte*)memmove((void*)_Ptr, (void*)_First, byteCount) + (int)byteCount);
+        return (double*)((byte*)memmove(_Ptr, _First, byteCount) + (int)byteCount);
     }
 
     internal static unsafe void DestroyRange(std.basic_string* _First, std.basic_string* _Last, std._Wrap_alloc_allocator_string* _Al)
@@ -747,7 +747,7 @@ internal partial class Module1
         // Same as the double version with 4-byte elements: 5 ints copy 20 bytes and return _Ptr +
         // 5.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (int*)((byte*)memmove((void*)_Ptr, (void*)_First, byteCount) + (int)byteCount);
+        return (int*)((byte*)memmove(_Ptr, _First, byteCount) + (int)byteCount);
     }
 
     internal static unsafe std.basic_string* AllocateBuffer(uint _Count, std.basic_string* _Kind)
@@ -870,7 +870,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -915,7 +915,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -942,7 +942,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -975,7 +975,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -1026,7 +1026,7 @@ internal partial class Module1
     internal static unsafe double* UninitializedMove(double* _First, double* _Last, double* _Dest, std._Wrap_alloc_allocator_double* _Al)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 3) * 8);
-        return (double*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (double*)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.basic_string* _First, std.basic_string* _Last)
@@ -1060,7 +1060,7 @@ internal partial class Module1
     internal static unsafe int* UninitializedMove(int* _First, int* _Last, int* _Dest, std._Wrap_alloc_allocator_int* _Al)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (int*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (int*)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(Chromatogram_Peak_Group_Identify* _First, Chromatogram_Peak_Group_Identify* _Last)
@@ -1093,7 +1093,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -1125,7 +1125,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -1152,7 +1152,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -1174,7 +1174,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)_Ptr);
+                delete(slot, _Ptr);
             }
         }
     }
@@ -1200,7 +1200,7 @@ internal partial class Module1
     internal static unsafe double* UninitializedCopy(double* _First, double* _Last, double* _Dest, std._Wrap_alloc_allocator_double* _Al, double* _Kind, std._Scalar_ptr_iterator_tag _Category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 3) * 8);
-        return (double*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (double*)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     internal static unsafe void Destroy(std._Wrap_alloc_allocator_string* _this, std.basic_string* _Ptr)
@@ -1221,7 +1221,7 @@ internal partial class Module1
     internal static unsafe int* UninitializedCopy(int* _First, int* _Last, int* _Dest, std._Wrap_alloc_allocator_int* _Al, int* _Kind, std._Scalar_ptr_iterator_tag _Category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (int*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (int*)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     internal static unsafe std.basic_string* Dereference(std._Vector_const_iterator_string* _this)

@@ -26,7 +26,7 @@ using ZedGraph;
             {
                 delete(self);
             }
-            return (void*)self;
+            return self;
         }
         /// <summary>
         /// The same destroy-then-optionally-free pattern for a string.
@@ -38,7 +38,7 @@ using ZedGraph;
             {
                 delete(self);
             }
-            return (void*)self;
+            return self;
         }
         /// <summary>
         /// Copy-constructs a string in place at _Ptr. Size and capacity are zeroed first so the
@@ -52,8 +52,8 @@ using ZedGraph;
             {
                 if (_Ptr != null)
                 {
-                    *(int*)((ulong)(long)_Ptr + (ulong)16L) = 0;
-                    *(int*)((ulong)(long)_Ptr + (ulong)20L) = 0;
+                    *(int*)((ulong)(long)_Ptr + 16L) = 0;
+                    *(int*)((ulong)(long)_Ptr + 20L) = 0;
                     Tidy(_Ptr, false, 0u);
                     Assign(_Ptr, _Val, 0u, uint.MaxValue);
                 }
@@ -145,7 +145,7 @@ using ZedGraph;
         }
         internal static int ToIntType(sbyte* _Ch)
         {
-            return (int)(*(byte*)_Ch);
+            return *(byte*)_Ch;
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         internal static bool EqIntType(int* _Left, int* _Right)
@@ -216,7 +216,7 @@ using ZedGraph;
         internal static bool Fputc(sbyte _Byte, _iobuf* _File)
         {
             int result;
-            if (fputc((int)_Byte, _File) == -1)
+            if (fputc(_Byte, _File) == -1)
             {
                 result = 0;
             }
@@ -233,7 +233,7 @@ using ZedGraph;
         internal static bool Ungetc(sbyte* _Byte, _iobuf* _File)
         {
             int result;
-            if (ungetc((int)(*(byte*)_Byte), _File) == -1)
+            if (ungetc(*(byte*)_Byte, _File) == -1)
             {
                 result = 0;
             }
@@ -312,7 +312,7 @@ using ZedGraph;
                     // every failure case, so the caller never owns a half-built block.
                     _set_errno(12);
                 }
-                free((void*)dir);
+                free(dir);
                 dir = null;
             }
             return dir;
@@ -396,7 +396,7 @@ using ZedGraph;
                     FindClose(handle);
                     *(int*)((System.IntPtr)dirp + 596) = -1;
                 }
-                free((void*)dirp);
+                free(dirp);
                 result = 0;
             }
             return result;
@@ -407,7 +407,7 @@ using ZedGraph;
         }
         internal static int localtime_s(tm* _Tm, long* _Time)
         {
-            return (int)_localtime64_s(_Tm, _Time);
+            return _localtime64_s(_Tm, _Time);
         }
         internal static long time(long* _Time)
         {
@@ -416,13 +416,13 @@ using ZedGraph;
 
         internal static void VbaseDestructor(std.basic_fstream* self)
         {
-            std.basic_fstream* list = (std.basic_fstream*)((ulong)(long)self + (ulong)112L);
+            std.basic_fstream* list = (std.basic_fstream*)((ulong)(long)self + 112L);
             DestructFstream(list);
             DestructIos((std.basic_ios*)list);
         }
         internal static void VbaseDestructor(std.basic_ifstream* self)
         {
-            std.basic_ifstream* list = (std.basic_ifstream*)((ulong)(long)self + (ulong)104L);
+            std.basic_ifstream* list = (std.basic_ifstream*)((ulong)(long)self + 104L);
             DestructIfstream(list);
             DestructIos((std.basic_ios*)list);
         }
@@ -443,7 +443,7 @@ using ZedGraph;
         }
         internal static void VbaseDestructor(std.basic_ofstream* self)
         {
-            std.basic_ofstream* list = (std.basic_ofstream*)((ulong)(long)self + (ulong)96L);
+            std.basic_ofstream* list = (std.basic_ofstream*)((ulong)(long)self + 96L);
             DestructOfstream(list);
             DestructIos((std.basic_ios*)list);
         }
@@ -563,7 +563,7 @@ using ZedGraph;
         /// </summary>
         internal static Sample_Group_Component* ConstructSampleGroupComponent(Sample_Group_Component* self)
         {
-            std.vector_Spectrum_Data_Point* components = (std.vector_Spectrum_Data_Point*)((ulong)(long)self + (ulong)8L);
+            std.vector_Spectrum_Data_Point* components = (std.vector_Spectrum_Data_Point*)((ulong)(long)self + 8L);
             *(int*)((ulong)(long)components) = 0;
             *(int*)((ulong)(long)components + 4UL) = 0;
             *(int*)((ulong)(long)components + 8UL) = 0;
@@ -571,7 +571,7 @@ using ZedGraph;
         }
         internal static void DestructSampleGroupComponent(Sample_Group_Component* self)
         {
-            Tidy((std.vector_Spectrum_Data_Point*)((ulong)(long)self + (ulong)8L));
+            Tidy((std.vector_Spectrum_Data_Point*)((ulong)(long)self + 8L));
         }
         /// <summary>
         /// Releases the seven engine buffers at offsets 176-200. Each slot is zeroed after release,
@@ -626,15 +626,15 @@ using ZedGraph;
             OrphanAll((std._Container_base0*)vectorA);
             // Destroys the elements and then resets the end pointer to the start. Capacity stays
             // allocated for reuse.
-            Destroy((std.vector_Chromatogram_Peak*)vectorA, *(int*)vectorA, *(int*)((System.IntPtr)vectorA + 4));
+            Destroy(vectorA, *(int*)vectorA, *(int*)((System.IntPtr)vectorA + 4));
             *(int*)((System.IntPtr)vectorA + 4) = *(int*)vectorA;
             std.vector_Chromatogram_Peak_Group* vectorB = (std.vector_Chromatogram_Peak_Group*)((System.IntPtr)self + 236);
             OrphanAll((std._Container_base0*)vectorB);
-            Destroy((std.vector_Chromatogram_Peak_Group*)vectorB, *(int*)vectorB, *(int*)((System.IntPtr)vectorB + 4));
+            Destroy(vectorB, *(int*)vectorB, *(int*)((System.IntPtr)vectorB + 4));
             *(int*)((System.IntPtr)vectorB + 4) = *(int*)vectorB;
             std.vector_Chromatogram_Peak_Group_Identify_Align* vectorC = (std.vector_Chromatogram_Peak_Group_Identify_Align*)((System.IntPtr)self + 248);
             OrphanAll((std._Container_base0*)vectorC);
-            DestroyRange((std.vector_Chromatogram_Peak_Group_Identify_Align*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)((System.IntPtr)vectorC + 4));
+            DestroyRange(vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)vectorC, (Chromatogram_Peak_Group_Identify_Align*)*(int*)((System.IntPtr)vectorC + 4));
             *(int*)((System.IntPtr)vectorC + 4) = *(int*)vectorC;
             Clear((std.vector_double*)((System.IntPtr)self + 476));
             Clear((std.vector_double*)((System.IntPtr)self + 488));

@@ -11,55 +11,55 @@ internal unsafe partial class Module1
     {
         int _Idx = default(int), _Idx_down = default(int);
         uint _Drop = default(uint);
-        int _Hole_old = (int)_Hole;
+        int _Hole_old = _Hole;
         // Start at the right child. For _Hole 0 the children are 1 and 2, so _Idx is 2.
-        _Idx = (int)(((int)_Hole * 2) + 2);
+        _Idx = (_Hole * 2) + 2;
         // The loop only runs while both children exist, meaning the right child at _Idx is still
         // below _Bottom.
-        if ((int)_Idx < (int)_Bottom)
+        if (_Idx < _Bottom)
         {
             do
             {
                 // This picks the larger child. When the two children are equal the right one is
                 // kept. The left child sits at _Idx - 1, which is the "- 4" bytes in the address.
                 if ((uint)(*(int*)(((uint)_Idx * 4) + (nint)_First)) < (uint)(*(int*)(((uint)_Idx * 4) + (nint)_First - 4)))
-                    _Idx = (int)(_Idx - 1);
-                *(int*)(((uint)_Hole * 4) + (nint)_First) = (int)(*(int*)(((uint)_Idx * 4) + (nint)_First));
+                    _Idx = _Idx - 1;
+                *(int*)(((uint)_Hole * 4) + (nint)_First) = *(int*)(((uint)_Idx * 4) + (nint)_First);
                 // The hole moves down one level each pass, so it always ends at a leaf or at the
                 // last parent.
-                _Hole = (int)_Idx;
-                _Idx = (int)(((int)_Idx * 2) + 2);
-            } while ((int)_Idx < (int)_Bottom);
+                _Hole = _Idx;
+                _Idx = (_Idx * 2) + 2;
+            } while (_Idx < _Bottom);
         }
         // _Idx equals _Bottom only when the hole has just a left child, the last element. That
         // child moves up on its own. Example: _Bottom 4, _Hole 1 gives _Idx 4, so slot 3 moves
         // into slot 1.
-        if ((int)_Idx == (int)_Bottom)
+        if (_Idx == _Bottom)
         {
-            *(int*)(((uint)_Hole * 4) + (nint)_First) = (int)(*(int*)(((uint)_Bottom * 4) + (nint)_First - 4));
+            *(int*)(((uint)_Hole * 4) + (nint)_First) = *(int*)(((uint)_Bottom * 4) + (nint)_First - 4);
             _Hole = _Bottom - 1;
         }
         // Second phase: *_Val climbs from the leaf hole back toward _Hole_old and never rises
         // above the slot it started from.
-        _Idx = (int)_Hole;
+        _Idx = _Hole;
         // The parent of slot i is (i - 1) / 2. Example: slot 5 has parent 2 and slot 6 also has
         // parent 2.
-        _Idx_down = (int)(((int)_Hole - 1) / 2);
-        if ((int)_Hole_old < (int)_Hole)
+        _Idx_down = (_Hole - 1) / 2;
+        if (_Hole_old < _Hole)
         {
             do
             {
                 _Drop = (uint)(*(int*)(((uint)_Idx_down * 4) + (nint)_First));
                 // A parent that is not smaller than the value stops the climb. Equal values
                 // therefore stay below their parent, and the heap order stays intact.
-                if ((uint)_Drop >= (uint)(*(int*)_Val))
+                if (_Drop >= (uint)(*(int*)_Val))
                     break;
                 *(int*)(((uint)_Idx * 4) + (nint)_First) = (int)_Drop;
-                _Idx = (int)_Idx_down;
-                _Idx_down = (int)(((int)_Idx_down - 1) / 2);
-            } while ((int)_Hole_old < (int)_Idx);
+                _Idx = _Idx_down;
+                _Idx_down = (_Idx_down - 1) / 2;
+            } while (_Hole_old < _Idx);
         }
-        *(int*)(((uint)_Idx * 4) + (nint)_First) = (int)(*(int*)_Val);
+        *(int*)(((uint)_Idx * 4) + (nint)_First) = *(int*)_Val;
     }
 
     /// <summary>
@@ -86,29 +86,29 @@ internal unsafe partial class Module1
     internal static void Med3(int* _First, int* _Mid, int* _Last)
     {
         int _Val = default(int), _Tmp1 = default(int), _Tmp2 = default(int);
-        _Val = (int)(*_Mid);
-        _Tmp1 = (int)(*_First);
+        _Val = *_Mid;
+        _Tmp1 = *_First;
         // Step one orders the first and middle values.
-        if ((int)_Val < (int)_Tmp1)
+        if (_Val < _Tmp1)
         {
-            int _Tmp = (int)_Val;
-            *_Mid = (int)_Tmp1;
-            *_First = (int)_Tmp;
+            int _Tmp = _Val;
+            *_Mid = _Tmp1;
+            *_First = _Tmp;
         }
-        _Tmp2 = (int)(*_Last);
+        _Tmp2 = *_Last;
         // Step two brings the smallest of middle and last into _Mid. That value may also be
         // smaller than *_First, so one more comparison follows.
-        if ((int)_Tmp2 < (int)*_Mid)
+        if (_Tmp2 < *_Mid)
         {
-            _Tmp1 = (int)_Tmp2;
-            *_Last = (int)*_Mid;
-            *_Mid = (int)_Tmp1;
+            _Tmp1 = _Tmp2;
+            *_Last = *_Mid;
+            *_Mid = _Tmp1;
             // Reload *_First because step one may have changed it.
-            _Tmp1 = (int)(*_First);
-            if ((int)_Tmp2 < (int)_Tmp1)
+            _Tmp1 = *_First;
+            if (_Tmp2 < _Tmp1)
             {
-                *_Mid = (int)_Tmp1;
-                *_First = (int)_Tmp2;
+                *_Mid = _Tmp1;
+                *_First = _Tmp2;
             }
         }
     }
@@ -125,42 +125,42 @@ internal unsafe partial class Module1
     {
         int _Idx = default(int), _Idx_down = default(int);
         int _Drop = default(int);
-        int _Hole_old = (int)_Hole;
-        _Idx = (int)(((int)_Hole * 2) + 2);
-        if ((int)_Idx < (int)_Bottom)
+        int _Hole_old = _Hole;
+        _Idx = (_Hole * 2) + 2;
+        if (_Idx < _Bottom)
         {
             do
             {
                 // Compare as signed ints. On a tie the right child is kept.
-                if ((int)(*(int*)(((uint)_Idx * 4) + (nint)_First)) < (int)(*(int*)(((uint)_Idx * 4) + (nint)_First - 4)))
-                    _Idx = (int)(_Idx - 1);
-                *(int*)(((uint)_Hole * 4) + (nint)_First) = (int)(*(int*)(((uint)_Idx * 4) + (nint)_First));
-                _Hole = (int)_Idx;
-                _Idx = (int)(((int)_Idx * 2) + 2);
-            } while ((int)_Idx < (int)_Bottom);
+                if (*(int*)(((uint)_Idx * 4) + (nint)_First) < *(int*)(((uint)_Idx * 4) + (nint)_First - 4))
+                    _Idx = _Idx - 1;
+                *(int*)(((uint)_Hole * 4) + (nint)_First) = *(int*)(((uint)_Idx * 4) + (nint)_First);
+                _Hole = _Idx;
+                _Idx = (_Idx * 2) + 2;
+            } while (_Idx < _Bottom);
         }
         // A lone left child at the end of the heap moves up without any comparison.
-        if ((int)_Idx == (int)_Bottom)
+        if (_Idx == _Bottom)
         {
-            *(int*)(((uint)_Hole * 4) + (nint)_First) = (int)(*(int*)(((uint)_Bottom * 4) + (nint)_First - 4));
+            *(int*)(((uint)_Hole * 4) + (nint)_First) = *(int*)(((uint)_Bottom * 4) + (nint)_First - 4);
             _Hole = _Bottom - 1;
         }
-        _Idx = (int)_Hole;
-        _Idx_down = (int)(((int)_Hole - 1) / 2);
-        if ((int)_Hole_old < (int)_Hole)
+        _Idx = _Hole;
+        _Idx_down = (_Hole - 1) / 2;
+        if (_Hole_old < _Hole)
         {
             do
             {
-                _Drop = (int)(*(int*)(((uint)_Idx_down * 4) + (nint)_First));
+                _Drop = *(int*)(((uint)_Idx_down * 4) + (nint)_First);
                 // Stop at the first parent that is not smaller than the new value.
-                if ((int)_Drop >= (int)(*_Val))
+                if (_Drop >= *_Val)
                     break;
-                *(int*)(((uint)_Idx * 4) + (nint)_First) = (int)_Drop;
-                _Idx = (int)_Idx_down;
-                _Idx_down = (int)(((int)_Idx_down - 1) / 2);
-            } while ((int)_Hole_old < (int)_Idx);
+                *(int*)(((uint)_Idx * 4) + (nint)_First) = _Drop;
+                _Idx = _Idx_down;
+                _Idx_down = (_Idx_down - 1) / 2;
+            } while (_Hole_old < _Idx);
         }
-        *(int*)(((uint)_Idx * 4) + (nint)_First) = (int)(*(int*)_Val);
+        *(int*)(((uint)_Idx * 4) + (nint)_First) = *_Val;
     }
 
     /// <summary>
@@ -297,7 +297,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((std.pair_const_uint_double*)(_Ptr_old)), ((std.pair_const_uint_double*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -322,7 +322,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((std.pair_const_uint_uint*)(_Ptr_old)), ((std.pair_const_uint_uint*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -365,7 +365,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Mass_Trace*)(_Ptr_old)), ((Mass_Trace*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -393,9 +393,9 @@ internal unsafe partial class Module1
             // from an empty member.
             std.vector_Peak_Branch* p_0_0 = ((std.vector_Peak_Branch*)(((nint)(_Ptr) 
                             + 4)));
-            *((int*)(p_0_0)) = ((int)(0));
-            ((int*)(p_0_0))[1] = ((int)(0));
-            ((int*)(p_0_0))[2] = ((int)(0));
+            *((int*)(p_0_0)) = 0;
+            ((int*)(p_0_0))[1] = 0;
+            ((int*)(p_0_0))[2] = 0;
             efm(((std.vector_Peak_Branch*)(((nint)(_Ptr) 
                             + 4))), ((std.vector_Peak_Branch*)(((nint)(_V0) 
                             + 4))));
@@ -403,7 +403,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((std.pair_const_uint_vector_Peak_Branch*)(_Ptr_old)), ((std.pair_const_uint_vector_Peak_Branch*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -422,9 +422,9 @@ internal unsafe partial class Module1
             *((int*)(_Ptr)) = *((int*)(_V0));
             std.vector_double* p_0_0 = ((std.vector_double*)(((nint)(_Ptr) 
                             + 4)));
-            *((int*)(p_0_0)) = ((int)(0));
-            ((int*)(p_0_0))[1] = ((int)(0));
-            ((int*)(p_0_0))[2] = ((int)(0));
+            *((int*)(p_0_0)) = 0;
+            ((int*)(p_0_0))[1] = 0;
+            ((int*)(p_0_0))[2] = 0;
             eft(((std.vector_double*)(((nint)(_Ptr) 
                             + 4))), ((std.vector_double*)(((nint)(_V0) 
                             + 4))));
@@ -432,7 +432,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((std.pair_const_uint_vector_double*)(_Ptr_old)), ((std.pair_const_uint_vector_double*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -494,7 +494,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Library_Match_Item*)(_Ptr_old)), ((Library_Match_Item*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -519,7 +519,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Spectrum_Scan*)(_Ptr_old)), ((Spectrum_Scan*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Chromatogram_Peak*)(_Ptr_old)), ((Chromatogram_Peak*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -571,7 +571,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Chromatogram_Peak_Group*)(_Ptr_old)), ((Chromatogram_Peak_Group*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -597,7 +597,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Chromatogram_Peak_Group_Identify_Align*)(_Ptr_old)), ((Chromatogram_Peak_Group_Identify_Align*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -623,7 +623,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((adduct_configure_node*)(_Ptr_old)), ((adduct_configure_node*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -659,7 +659,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Compound_Lib_Entry_GC_MS*)(_Ptr_old)), ((Compound_Lib_Entry_GC_MS*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -685,7 +685,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Chromatogram_Peak_Group_Compound*)(_Ptr_old)), ((Chromatogram_Peak_Group_Compound*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -711,7 +711,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Chromatogram_Peak_Group_Identify*)(_Ptr_old)), ((Chromatogram_Peak_Group_Identify*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -762,7 +762,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Sample_Group_Component*)(_Ptr_old)), ((Sample_Group_Component*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -792,7 +792,7 @@ internal unsafe partial class Module1
         }
         finally {
             if ((!static_init_guard)) {
-                delete(((Mass_Trace*)(_Ptr_old)), ((Mass_Trace*)(_Ptr)));
+                delete(_Ptr_old, _Ptr);
             }
         }
     }
@@ -859,20 +859,20 @@ internal unsafe partial class Module1
             SwapAll(((std._Container_base0*)(_Left)), ((std._Container_base0*)(_Right)));
             SwapBuffer(_Left, _Right);
             // The int at offset 16 and the uint at offset 20 are swapped by hand after SwapBuffer.
-            tmp__0 = ((int)(*((int*)(((nint)(_Left) 
-                            + 16)))));
+            tmp__0 = *((int*)(((nint)(_Left)
+                            + 16)));
             *((int*)(((nint)(_Left) 
-                        + 16))) = ((int)(*((int*)(((nint)(_Right) 
-                            + 16)))));
+                        + 16))) = *((int*)(((nint)(_Right)
+                            + 16)));
             *((int*)(((nint)(_Right) 
-                        + 16))) = ((int)(tmp__0));
-            tmp__1 = ((uint)(*((uint*)(((nint)(_Left) 
-                            + 20)))));
+                        + 16))) = tmp__0;
+            tmp__1 = *((uint*)(((nint)(_Left)
+                            + 20)));
             *((uint*)(((nint)(_Left) 
-                        + 20))) = ((uint)(*((uint*)(((nint)(_Right) 
-                            + 20)))));
+                        + 20))) = *((uint*)(((nint)(_Right)
+                            + 20)));
             *((uint*)(((nint)(_Right) 
-                        + 20))) = ((uint)(tmp__1));
+                        + 20))) = tmp__1;
         }
     }
 
@@ -884,7 +884,7 @@ internal unsafe partial class Module1
     /// Invoke(parent, value) holds.
     /// </summary>
     internal static void PushHeap(std.basic_string* _First, int _Hole, int _Top, std.basic_string* _Val) {
-        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        int _Idx = (_Hole - 1) / 2;
         if ((_Top < _Hole)) {
             do {
                 std.basic_string* _pKe = ((std.basic_string*)(((nint)(_First) 
@@ -894,8 +894,8 @@ internal unsafe partial class Module1
                 }
                 MoveAssign(((std.basic_string*)(((nint)(_First) 
                             + (_Hole * 24)))), _pKe);
-                _Hole = ((int)(_Idx));
-                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+                _Hole = _Idx;
+                _Idx = (_Idx - 1) / 2;
             } while ((_Top < _Hole));
         }
         MoveAssign(((std.basic_string*)(((nint)(_First) 
@@ -928,7 +928,7 @@ internal unsafe partial class Module1
     /// elements. Example: 40 bytes adds 5.
     /// </summary>
     internal static void Distance2(double* _First, double* _Last, int* _Off, std.random_access_iterator_tag _Tag) {
-        *_Off = ((int)(((int)(*_Off)) + ((((nint)(_Last) 
+        *_Off = ((int)(*_Off + ((((nint)(_Last) 
                             - (nint)(_First))) >> 3)));
     }
 
@@ -958,10 +958,10 @@ internal unsafe partial class Module1
     /// count.
     /// </summary>
     internal static float* UninitializedCopy(float* _First, float* _Last, float* _Dest, std._Wrap_alloc_allocator_float* _Al, std._Scalar_ptr_iterator_tag _Tag) {
-        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
-                            - (nint)(_First)) 
-                            >> 2)) 
-                            * 4))));
+        uint _Count = ((uint)((int)((((nint)(_Last)
+                            - (nint)(_First))
+                            >> 2))
+                            * 4));
         return ((float*)(((nint)(memmove(_Dest, _First, _Count)) 
                         + (int)(_Count))));
     }
@@ -983,15 +983,15 @@ internal unsafe partial class Module1
         int _Shft;
         float* _pFirst2;
         int _Off;
-        _Count = ((int)(_Size));
-        _Ncount = ((int)(_Shifts));
+        _Count = _Size;
+        _Ncount = _Shifts;
         // Euclid's algorithm leaves gcd(_Size, _Shifts) in _Count. That is the number of
         // independent swap cycles. Example: _Size 6 and _Shifts 4 give 2.
         if ((_Shifts != 0)) {
             do {
-                _Off = ((int)(((int)(_Count % _Ncount))));
-                _Count = ((int)(_Ncount));
-                _Ncount = ((int)(_Off));
+                _Off = _Count % _Ncount;
+                _Count = _Ncount;
+                _Ncount = _Off;
             } while ((_Off != 0));
         }
         // When _Shifts is 0, or equals _Size, the rotation changes nothing and the cycles are
@@ -1019,7 +1019,7 @@ internal unsafe partial class Module1
                                     >> 2)));
                     // This wraps without running past _Last. Example: _Size 6, _Shifts 4, slot 4
                     // leads to slot 2.
-                    if ((((int)(_Shifts)) < ((int)(_Shft)))) {
+                    if ((_Shifts < _Shft)) {
                         _First2 = ((float*)(((nint)(_First2) 
                                         + (_Shifts * 4))));
                     }
@@ -1029,7 +1029,7 @@ internal unsafe partial class Module1
                     }
                 } while ((_First2 != _pFirst2));
                 // Each cycle starts one slot before the previous one.
-                _Count = ((int)((_Count - 1)));
+                _Count = (_Count - 1);
                 _pFirst2 = ((float*)(((nint)(_pFirst2) 
                             - 4)));
             } while ((0 < _Count));
@@ -1046,7 +1046,7 @@ internal unsafe partial class Module1
     /// test and stops the climb.
     /// </summary>
     internal static void PushHeap(double* _First, int _Hole, int _Top, double* _Val) {
-        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        int _Idx = (_Hole - 1) / 2;
         if ((_Top < _Hole)) {
             do {
                 double _Drop = ((double)(*((double*)(((nint)(_First) 
@@ -1056,8 +1056,8 @@ internal unsafe partial class Module1
                 }
                 *((double*)(((nint)(_First) 
                             + (_Hole * 8)))) = ((double)(_Drop));
-                _Hole = ((int)(_Idx));
-                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+                _Hole = _Idx;
+                _Idx = (_Idx - 1) / 2;
             } while ((_Top < _Hole));
         }
         *((double*)(((nint)(_First) 
@@ -1070,10 +1070,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static double* MoveBackward(double* _First, double* _Last, double* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
         double* _Udest = default(double*);
-        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
-                            - (nint)(_First)) 
-                            >> 3)) 
-                            * 8))));
+        uint _Count = ((uint)((int)((((nint)(_Last)
+                            - (nint)(_First))
+                            >> 3))
+                            * 8));
         _Udest = ((double*)(((nint)(_Dest) - (int)(_Count))));
         memmove(_Udest, _First, _Count);
         return _Udest;
@@ -1088,7 +1088,7 @@ internal unsafe partial class Module1
     /// Float version of PushHeap. The values are widened to double for the comparison.
     /// </summary>
     internal static void PushHeap(float* _First, int _Hole, int _Top, float* _Val) {
-        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        int _Idx = (_Hole - 1) / 2;
         if ((_Top < _Hole)) {
             do {
                 float _Drop = ((float)(*((float*)(((nint)(_First) 
@@ -1098,8 +1098,8 @@ internal unsafe partial class Module1
                 }
                 *((float*)(((nint)(_First) 
                             + (_Hole * 4)))) = ((float)(_Drop));
-                _Hole = ((int)(_Idx));
-                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+                _Hole = _Idx;
+                _Idx = (_Idx - 1) / 2;
             } while ((_Top < _Hole));
         }
         *((float*)(((nint)(_First) 
@@ -1111,10 +1111,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static float* MoveBackward(float* _First, float* _Last, float* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
         float* _Udest = default(float*);
-        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
-                            - (nint)(_First)) 
-                            >> 2)) 
-                            * 4))));
+        uint _Count = ((uint)((int)((((nint)(_Last)
+                            - (nint)(_First))
+                            >> 2))
+                            * 4));
         _Udest = ((float*)(((nint)(_Dest) - (int)(_Count))));
         memmove(_Udest, _First, _Count);
         return _Udest;
@@ -1125,7 +1125,7 @@ internal unsafe partial class Module1
     /// returns _This.
     /// </summary>
     internal static std.pair_const_uint_vector_Peak_Branch* ConstructPair(std.pair_const_uint_vector_Peak_Branch* _This, std.pair_uint_vector_Peak_Branch* _Right, void** _Unused) {
-        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        *((int*)(_This)) = *((int*)(_Right));
         ConstructVector(((std.vector_Peak_Branch*)(((nint)(_This) 
                         + 4))), ((std.vector_Peak_Branch*)(((nint)(_Right) 
                         + 4))));
@@ -1136,7 +1136,7 @@ internal unsafe partial class Module1
     /// Assigns the int at offset 0 and the member at offset 4 through ConstructVector. It returns _This.
     /// </summary>
     internal static std.pair_const_uint_vector_double* ConstructPair(std.pair_const_uint_vector_double* _This, std.pair_uint_vector_double* _Right, void** _Unused) {
-        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        *((int*)(_This)) = *((int*)(_Right));
         ConstructVector(((std.vector_double*)(((nint)(_This) 
                         + 4))), ((std.vector_double*)(((nint)(_Right) 
                         + 4))));
@@ -1148,7 +1148,7 @@ internal unsafe partial class Module1
     /// copied.
     /// </summary>
     internal static std.pair_const_uint_double* ConstructPair(std.pair_const_uint_double* _This, std.pair_uint_double* _Right, void** _Unused) {
-        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        *((int*)(_This)) = *((int*)(_Right));
         *((double*)(((nint)(_This) 
                         + 8))) = ((double)(*((double*)(((nint)(_Right) 
                         + 8)))));
@@ -1160,18 +1160,18 @@ internal unsafe partial class Module1
     /// value.
     /// </summary>
     internal static void PushHeap(uint* _First, int _Hole, int _Top, uint* _Val) {
-        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        int _Idx = (_Hole - 1) / 2;
         if ((_Top < _Hole)) {
             do {
-                uint _Drop = ((uint)(*((uint*)(((nint)(_First) 
-                                    + (_Idx * 4))))));
-                if ((_Drop >= ((uint)((*_Val))))) {
+                uint _Drop = *((uint*)(((nint)(_First)
+                                    + (_Idx * 4))));
+                if ((_Drop >= (*_Val))) {
                     break;
                 }
                 *((int*)(((nint)(_First) 
                             + (_Hole * 4)))) = ((int)(_Drop));
-                _Hole = ((int)(_Idx));
-                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+                _Hole = _Idx;
+                _Idx = (_Idx - 1) / 2;
             } while ((_Top < _Hole));
         }
         *((int*)(((nint)(_First) 
@@ -1180,10 +1180,10 @@ internal unsafe partial class Module1
 
     internal static uint* MoveBackward(uint* _First, uint* _Last, uint* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
         uint* _Udest = default(uint*);
-        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
-                            - (nint)(_First)) 
-                            >> 2)) 
-                            * 4))));
+        uint _Count = ((uint)((int)((((nint)(_Last)
+                            - (nint)(_First))
+                            >> 2))
+                            * 4));
         _Udest = ((uint*)(((nint)(_Dest) - (int)(_Count))));
         memmove(_Udest, _First, _Count);
         return _Udest;
@@ -1193,30 +1193,30 @@ internal unsafe partial class Module1
     /// Signed push-up toward _Top. It stops at the first parent that is not smaller than the value.
     /// </summary>
     internal static void PushHeap(int* _First, int _Hole, int _Top, int* _Val) {
-        int _Idx = ((int)(((int)(_Hole - 1)) / 2));
+        int _Idx = (_Hole - 1) / 2;
         if ((_Top < _Hole)) {
             do {
-                int _Drop = ((int)(*((int*)(((nint)(_First) 
-                                    + (_Idx * 4))))));
-                if ((_Drop >= ((int)((*_Val))))) {
+                int _Drop = *((int*)(((nint)(_First)
+                                    + (_Idx * 4))));
+                if ((_Drop >= (*_Val))) {
                     break;
                 }
                 *((int*)(((nint)(_First) 
-                            + (_Hole * 4)))) = ((int)(_Drop));
-                _Hole = ((int)(_Idx));
-                _Idx = ((int)(((int)(_Idx - 1)) / 2));
+                            + (_Hole * 4)))) = _Drop;
+                _Hole = _Idx;
+                _Idx = (_Idx - 1) / 2;
             } while ((_Top < _Hole));
         }
         *((int*)(((nint)(_First) 
-                    + (_Hole * 4)))) = ((int)(*_Val));
+                    + (_Hole * 4)))) = *_Val;
     }
 
     internal static int* MoveBackward(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag _Tag) {
         int* _Udest = default(int*);
-        uint _Count = ((uint)((int)(((int)((((nint)(_Last) 
-                            - (nint)(_First)) 
-                            >> 2)) 
-                            * 4))));
+        uint _Count = ((uint)((int)((((nint)(_Last)
+                            - (nint)(_First))
+                            >> 2))
+                            * 4));
         _Udest = ((int*)(((nint)(_Dest) - (int)(_Count))));
         memmove(_Udest, _First, _Count);
         return _Udest;
@@ -1279,7 +1279,7 @@ internal unsafe partial class Module1
     }
 
     internal static std.pair_const_uint_double* gik(std.pair_const_uint_double* _This, std.pair_uint_double* _Right, void** _Unused) {
-        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        *((int*)(_This)) = *((int*)(_Right));
         *((double*)(((nint)(_This) 
                         + 8))) = ((double)(*((double*)(((nint)(_Right) 
                         + 8)))));
@@ -1290,10 +1290,10 @@ internal unsafe partial class Module1
     /// Assigns two ints from _Right and returns _This.
     /// </summary>
     internal static std.pair_const_uint_uint* ConstructPair(std.pair_const_uint_uint* _This, std.pair_uint_uint* _Right, void** _Unused) {
-        *((int*)(_This)) = ((int)(*((int*)(_Right))));
+        *((int*)(_This)) = *((int*)(_Right));
         *((int*)(((nint)(_This) 
-                        + 4))) = ((int)(*((int*)(((nint)(_Right) 
-                        + 4)))));
+                        + 4))) = *((int*)(((nint)(_Right)
+                        + 4)));
         return _This;
     }
 }

@@ -307,7 +307,7 @@ internal partial class Module1
                 _Ptr->max_intensity_rt = _V0->max_intensity_rt;
                 // The scalar fields are copied directly, but the index collection goes through ConstructVector
                 // so it gets its own storage.
-                ConstructVector((std.vector_Data_Point*)&_Ptr->Chromatogram_Peak_Indexes, (std.vector_Data_Point*)&_V0->Chromatogram_Peak_Indexes);
+                ConstructVector(&_Ptr->Chromatogram_Peak_Indexes, &_V0->Chromatogram_Peak_Indexes);
             }
 
             _Success = true;
@@ -340,11 +340,11 @@ internal partial class Module1
                 _Ptr->first = _V0->first;
                 // The three pointers of the second member are nulled before efm runs. This means
                 // efm starts from an empty buffer instead of whatever bytes were in the raw slot.
-                std.vector_Peak_Branch* _Emplace_reservation = (std.vector_Peak_Branch*)&_Ptr->second;
+                std.vector_Peak_Branch* _Emplace_reservation = &_Ptr->second;
                 _Emplace_reservation->first = null;
                 _Emplace_reservation->last = null;
                 _Emplace_reservation->end = null;
-                efm(_Emplace_reservation, (std.vector_Peak_Branch*)&_V0->second);
+                efm(_Emplace_reservation, &_V0->second);
             }
 
             _Success = true;
@@ -368,11 +368,11 @@ internal partial class Module1
             {
                 _Ptr->first = _V0->first;
                 // Same reset as above, here before eft copies the source's second member.
-                std.vector_double* _Emplace_reservation = (std.vector_double*)&_Ptr->second;
+                std.vector_double* _Emplace_reservation = &_Ptr->second;
                 _Emplace_reservation->first = null;
                 _Emplace_reservation->last = null;
                 _Emplace_reservation->end = null;
-                eft(_Emplace_reservation, (std.vector_double*)&_V0->second);
+                eft(_Emplace_reservation, &_V0->second);
             }
 
             _Success = true;
@@ -620,7 +620,7 @@ internal partial class Module1
     internal static unsafe void Destroy(std.allocator_Sample_Group_Component* _Al, Sample_Group_Component* _Ptr)
     {
         // Only the second member is released, through Tidy. first and count need no cleanup here.
-        Tidy((std.vector_Spectrum_Data_Point*)&_Ptr->second);
+        Tidy(&_Ptr->second);
     }
 
     internal static unsafe void ConstructGuarded(std._Wrap_alloc_allocator_Sample_Group_Component* _Al, Sample_Group_Component* _Ptr, Sample_Group_Component* _V0)
@@ -635,7 +635,7 @@ internal partial class Module1
                 _Ptr->count = _V0->count;
                 // first and count are copied by value, and the nested second member is copied
                 // through ConstructVector.
-                ConstructVector((std.vector_Spectrum_Data_Point*)&_Ptr->second, (std.vector_Spectrum_Data_Point*)&_V0->second);
+                ConstructVector(&_Ptr->second, &_V0->second);
             }
 
             _Success = true;
@@ -704,11 +704,11 @@ internal partial class Module1
         _Dest->parallel_child_peak_group_id = _Right->parallel_child_peak_group_id;
         // These two members go through CopyAssign rather than plain assignment. The other fields are
         // scalars copied by value.
-        CopyAssign((std.basic_string*)&_Dest->Annot_Compound_Adducts, (std.basic_string*)&_Right->Annot_Compound_Adducts);
+        CopyAssign(&_Dest->Annot_Compound_Adducts, &_Right->Annot_Compound_Adducts);
         _Dest->annot_neutral_mass = _Right->annot_neutral_mass;
         _Dest->maxo_ms2_score = _Right->maxo_ms2_score;
         _Dest->annot_in_source_unique_ms2_feature_id = _Right->annot_in_source_unique_ms2_feature_id;
-        CopyAssign((std.basic_string*)&_Dest->Adducts_Clusters, (std.basic_string*)&_Right->Adducts_Clusters);
+        CopyAssign(&_Dest->Adducts_Clusters, &_Right->Adducts_Clusters);
         _Dest->Identification = _Right->Identification;
         _Dest->libmz_diff_min = _Right->libmz_diff_min;
         return (_Dest);
@@ -784,7 +784,7 @@ internal partial class Module1
         {
             do
             {
-                std.basic_string* _Pidx = (std.basic_string*)_First + _Idx;
+                std.basic_string* _Pidx = _First + _Idx;
                 if (Invoke(_Pidx, _Pidx - 1))
                 {
                     --_Idx;
@@ -975,11 +975,11 @@ internal partial class Module1
             {
                 // On a tie the right child is taken, because the index steps left only when the
                 // right child is strictly smaller.
-                if (*(double*)(_First + _Idx) < *(double*)(_First + _Idx - 1))
+                if (*(_First + _Idx) < *(_First + _Idx - 1))
                 {
                     --_Idx;
                 }
-                *(double*)(_First + _Hole) = *(double*)(_First + _Idx);
+                *(_First + _Hole) = *(_First + _Idx);
                 _Hole = _Idx;
                 _Idx = _Idx * 2 + 2;
             }
@@ -991,7 +991,7 @@ internal partial class Module1
         // child at 3 fills the hole.
         if (_Idx == _Bottom)
         {
-            *(double*)(_First + _Hole) = *(double*)(_First + _Bottom - 1);
+            *(_First + _Hole) = *(_First + _Bottom - 1);
             _Hole = _Bottom - 1;
         }
 
@@ -1003,19 +1003,19 @@ internal partial class Module1
         {
             do
             {
-                _Tmp = *(double*)(_First + _Idx);
+                _Tmp = *(_First + _Idx);
                 if (!(_Tmp < *_Val))
                 {
                     break;
                 }
-                *(double*)(_First + _Top) = _Tmp;
+                *(_First + _Top) = _Tmp;
                 _Top = _Idx;
                 _Idx = (_Idx - 1) / 2;
             }
             while (_Top2 < _Top);
         }
 
-        *(double*)(_First + _Top) = *_Val;
+        *(_First + _Top) = *_Val;
     }
 
     /// <summary>
@@ -1101,11 +1101,11 @@ internal partial class Module1
         {
             do
             {
-                if (*(float*)(_First + _Idx) < *(float*)(_First + _Idx - 1))
+                if (*(_First + _Idx) < *(_First + _Idx - 1))
                 {
                     --_Idx;
                 }
-                *(float*)(_First + _Hole) = *(float*)(_First + _Idx);
+                *(_First + _Hole) = *(_First + _Idx);
                 _Hole = _Idx;
                 _Idx = _Idx * 2 + 2;
             }
@@ -1114,7 +1114,7 @@ internal partial class Module1
 
         if (_Idx == _Bottom)
         {
-            *(float*)(_First + _Hole) = *(float*)(_First + _Bottom - 1);
+            *(_First + _Hole) = *(_First + _Bottom - 1);
             _Hole = _Bottom - 1;
         }
 
@@ -1145,7 +1145,7 @@ internal partial class Module1
             if (_Ptr != null)
             {
                 _Ptr->first = _V0->first;
-                ConstructVector((std.vector_Peak_Branch*)&_Ptr->second, (std.vector_Peak_Branch*)&_V0->second);
+                ConstructVector(&_Ptr->second, &_V0->second);
             }
 
             _Success = true;
@@ -1171,7 +1171,7 @@ internal partial class Module1
             if (_Ptr != null)
             {
                 _Ptr->first = _V0->first;
-                ConstructVector((std.vector_double*)&_Ptr->second, (std.vector_double*)&_V0->second);
+                ConstructVector(&_Ptr->second, &_V0->second);
             }
 
             _Success = true;

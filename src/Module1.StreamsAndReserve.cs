@@ -153,18 +153,18 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static unsafe void Reserve(std.vector_double* self, uint _Count)
      { // vector<double>::_Reserve
-        if (UnusedCapacity(((std.vector_double*)(self))) < _Count)
-          { uint size = bgh(((std.vector_double*)(self)));
-            if (MaxSize(((std.vector_double*)(self)))-size < _Count)
+        if (UnusedCapacity(self) < _Count)
+          { uint size = bgh(self);
+            if (MaxSize(self) -size < _Count)
               XbadAlloc();
             uint capacity = (uint)((*(int *)(((nint)self)+8)-*(int *)(self))>>3);
-            uint newCapacity = GrowTo(((std.vector_double*)(self)),size+_Count);
+            uint newCapacity = GrowTo(self, size+_Count);
             double* block = Allocate(((std._Wrap_alloc_allocator_double*)(self)),newCapacity);
             double* first = (double*)(*(int *)(self));
             double* last = (double*)(*(int *)(((nint)self)+4));
-            UninitializedMove(((std.vector_double*)(self)),first,last,block);
+            UninitializedMove(self, first,last,block);
             if (first!=null)
-              { DestroyRange(((std.vector_double*)(self)),first,last);
+              { DestroyRange(self, first,last);
                 Deallocate(((std._Wrap_alloc_allocator_double*)(self)),first,capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
@@ -178,18 +178,18 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static unsafe void Reserve(std.vector_int* self, uint _Count)
      { // vector<int>::_Reserve
-        if (UnusedCapacity(((std.vector_int*)(self))) < _Count)
-          { uint size = bhe(((std.vector_int*)(self)));
-            if (MaxSize(((std.vector_int*)(self)))-size < _Count)
+        if (UnusedCapacity(self) < _Count)
+          { uint size = bhe(self);
+            if (MaxSize(self) -size < _Count)
               XbadAlloc();
             uint capacity = (uint)((*(int *)(((nint)self)+8)-*(int *)(self))>>2);
-            uint newCapacity = GrowTo(((std.vector_int*)(self)),size+_Count);
+            uint newCapacity = GrowTo(self, size+_Count);
             int* block = Allocate(((std._Wrap_alloc_allocator_int*)(self)),newCapacity);
             int* first = (int*)(*(int *)(self));
             int* last = (int*)(*(int *)(((nint)self)+4));
-            UninitializedMove(((std.vector_int*)(self)),first,last,block);
+            UninitializedMove(self, first,last,block);
             if (first!=null)
-              { DestroyRange(((std.vector_int*)(self)),first,last);
+              { DestroyRange(self, first,last);
                 Deallocate(((std._Wrap_alloc_allocator_int*)(self)),first,capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
@@ -211,7 +211,7 @@ internal unsafe partial class Module1 {
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/88;
         if ((uint)(*(int *)(((nint)self)+8)-last)/88 < _Count)
-          { uint capacity = Capacity(((std.vector_Chromatogram_Peak_Group*)(self)));
+          { uint capacity = Capacity(self);
             uint limit = MaxSize(((std.allocator_Chromatogram_Peak_Group*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
@@ -228,12 +228,12 @@ internal unsafe partial class Module1 {
               copied = true;
             } finally {
               if (copied==false) {
-                Destroy(((std.vector_Chromatogram_Peak_Group*)(self)),(int)(block),(int)(dest));
+                Destroy(self, (int)(block),(int)(dest));
                 Deallocate(((std.allocator_Chromatogram_Peak_Group*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { Destroy(((std.vector_Chromatogram_Peak_Group*)(self)),first,last);
+              { Destroy(self, first,last);
                 Deallocate(((std.allocator_Chromatogram_Peak_Group*)(self)),(Chromatogram_Peak_Group*)(first),capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
@@ -251,7 +251,7 @@ internal unsafe partial class Module1 {
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/168;
         if ((uint)(*(int *)(((nint)self)+8)-last)/168 < _Count)
-          { uint capacity = Capacity(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)));
+          { uint capacity = Capacity(self);
             uint limit = MaxSize(((std.allocator_Chromatogram_Peak_Group_Identify_Align*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
@@ -268,12 +268,12 @@ internal unsafe partial class Module1 {
               copied = true;
             } finally {
               if (copied==false) {
-                DestroyRange(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),block,dest);
+                DestroyRange(self, block,dest);
                 Deallocate(((std.allocator_Chromatogram_Peak_Group_Identify_Align*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { DestroyRange(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),(Chromatogram_Peak_Group_Identify_Align*)(last));
+              { DestroyRange(self, (Chromatogram_Peak_Group_Identify_Align*)(first),(Chromatogram_Peak_Group_Identify_Align*)(last));
                 Deallocate(((std.allocator_Chromatogram_Peak_Group_Identify_Align*)(self)),(Chromatogram_Peak_Group_Identify_Align*)(first),capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
@@ -291,7 +291,7 @@ internal unsafe partial class Module1 {
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/48;
         if ((uint)(*(int *)(((nint)self)+8)-last)/48 < _Count)
-          { uint capacity = Capacity(((std.vector_adduct_configure_node*)(self)));
+          { uint capacity = Capacity(self);
             uint limit = MaxSize(((std.allocator_adduct_configure_node*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
@@ -308,12 +308,12 @@ internal unsafe partial class Module1 {
               copied = true;
             } finally {
               if (copied==false) {
-                DestroyRange(((std.vector_adduct_configure_node*)(self)),(int)(block),(int)(dest));
+                DestroyRange(self, (int)(block),(int)(dest));
                 Deallocate(((std.allocator_adduct_configure_node*)(self)),block,newCapacity);
               }
             }
             if (first!=0)
-              { DestroyRange(((std.vector_adduct_configure_node*)(self)),first,last);
+              { DestroyRange(self, first,last);
                 Deallocate(((std.allocator_adduct_configure_node*)(self)),(adduct_configure_node*)(first),capacity);
               }
             OrphanAll(((std._Container_base0*)(self)));
@@ -339,7 +339,7 @@ internal unsafe partial class Module1 {
      { // vector<adduct_configure_node>::_Tidy
         if (*(int *)(self)!=0)
           { OrphanAll(((std._Container_base0*)(self)));
-            DestroyRange(((std.vector_adduct_configure_node*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+            DestroyRange(self, *(int *)(self),*(int *)(((nint)self)+4));
             delete(((void*)(*(int *)(self))));
             *(int *)(self) = 0;
             *(int *)(((nint)(self))+4) = 0;
@@ -363,7 +363,7 @@ internal unsafe partial class Module1 {
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/152;
         if ((uint)(*(int *)(((nint)self)+8)-last)/152 < _Count)
-          { uint capacity = Capacity(((std.vector_Compound_Lib_Entry_GC_MS*)(self)));
+          { uint capacity = Capacity(self);
             uint limit = MaxSize(((std.allocator_Compound_Lib_Entry_GC_MS*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
@@ -424,7 +424,7 @@ internal unsafe partial class Module1 {
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)/136;
         if ((uint)(*(int *)(((nint)self)+8)-last)/136 < _Count)
-          { uint capacity = Capacity(((std.vector_Chromatogram_Peak_Group_Compound*)(self)));
+          { uint capacity = Capacity(self);
             uint limit = MaxSize(((std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound*)(self)));
             if (limit-size < _Count)
               XbadAlloc();
@@ -487,7 +487,7 @@ internal unsafe partial class Module1 {
         int last = *(int *)(((nint)self)+4);
         uint size = (uint)(last-first)>>7;
         if ((uint)(*(int *)(((nint)self)+8)-last)>>7 < _Count)
-          { uint capacity = Capacity(((std.vector_Chromatogram_Peak_Group_Identify*)(self)));
+          { uint capacity = Capacity(self);
             uint limit = MaxSize(((std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify*)(self)));
             if (limit-size < _Count)
               XbadAlloc();

@@ -23,7 +23,7 @@ internal partial class Module1 {
             // The storage is full when last has reached the capacity end, so Reserve is asked for room
             // for one more element before anything is written.
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Chromatogram_Peak_Group*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             // The source address is rebuilt from the index against the possibly new first, so the
             // copy reads the moved element.
             Chromatogram_Peak_Group* source = (Chromatogram_Peak_Group*)(index*88+*(int *)(((nint)self)));
@@ -33,30 +33,30 @@ internal partial class Module1 {
             try {
               // A null slot is skipped, but last is still advanced below.
               if (slot!=null)
-                ConstructChromatogramPeakGroup(((Chromatogram_Peak_Group*)(slot)),((Chromatogram_Peak_Group*)(source)));
+                ConstructChromatogramPeakGroup(slot, source);
               constructed = true;
             } finally {
               // If ConstructChromatogramPeakGroup throws, constructed stays false and delete is called on the slot before the
               // exception continues. Last is then never advanced, so the size is unchanged.
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+88;
           } else {
             // _Val lies outside the list, so growing cannot move it and it is copied directly.
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Chromatogram_Peak_Group*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             Chromatogram_Peak_Group* slot = (Chromatogram_Peak_Group*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructChromatogramPeakGroup(((Chromatogram_Peak_Group*)(slot)),((Chromatogram_Peak_Group*)(_Val)));
+                ConstructChromatogramPeakGroup(slot, _Val);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+88;
@@ -69,7 +69,7 @@ internal partial class Module1 {
     internal static unsafe void Clear(std.vector_Chromatogram_Peak_Group* self)
      { // vector<Chromatogram_Peak_Group>::_Tidy
         OrphanAll(((std._Container_base0*)(self)));
-        Destroy(((std.vector_Chromatogram_Peak_Group*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+        Destroy(self, *(int *)(self),*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
@@ -98,34 +98,34 @@ internal partial class Module1 {
             // Example: _Val 336 bytes past first gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/168;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             Chromatogram_Peak_Group_Identify_Align* source = (Chromatogram_Peak_Group_Identify_Align*)(index*168+*(int *)(((nint)self)));
             Chromatogram_Peak_Group_Identify_Align* slot = (Chromatogram_Peak_Group_Identify_Align*)(*(int *)(((nint)self)+4));
             Chromatogram_Peak_Group_Identify_Align* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructChromatogramPeakGroupIdentifyAlign(((Chromatogram_Peak_Group_Identify_Align*)(slot)),((Chromatogram_Peak_Group_Identify_Align*)(source)));
+                ConstructChromatogramPeakGroupIdentifyAlign(slot, source);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+168;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             Chromatogram_Peak_Group_Identify_Align* slot = (Chromatogram_Peak_Group_Identify_Align*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group_Identify_Align* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructChromatogramPeakGroupIdentifyAlign(((Chromatogram_Peak_Group_Identify_Align*)(slot)),((Chromatogram_Peak_Group_Identify_Align*)(_Val)));
+                ConstructChromatogramPeakGroupIdentifyAlign(slot, _Val);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+168;
@@ -137,7 +137,7 @@ internal partial class Module1 {
     internal static unsafe void Clear(std.vector_Chromatogram_Peak_Group_Identify_Align* self)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::_Tidy
         OrphanAll(((std._Container_base0*)(self)));
-        DestroyRange(((std.vector_Chromatogram_Peak_Group_Identify_Align*)(self)),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(self),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(((nint)self)+4));
+        DestroyRange(self, (Chromatogram_Peak_Group_Identify_Align*)*(int *)(self),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
@@ -152,7 +152,7 @@ internal partial class Module1 {
     }
     internal static unsafe void DestructVector(std.vector_adduct_configure_node* self)
      { // vector<adduct_configure_node>::_Tidy_deallocate
-        Tidy(((std.vector_adduct_configure_node*)(self)));
+        Tidy(self);
     }
     /// <summary>
     /// The byte span is divided by the 48-byte element size. Example: last 144 bytes past first
@@ -179,34 +179,34 @@ internal partial class Module1 {
         if (inside!=0) {
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/48;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_adduct_configure_node*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             adduct_configure_node* source = (adduct_configure_node*)(index*48+*(int *)(((nint)self)));
             adduct_configure_node* slot = (adduct_configure_node*)(*(int *)(((nint)self)+4));
             adduct_configure_node* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructAdductConfigureNode(((adduct_configure_node*)(slot)),((adduct_configure_node*)(source)));
+                ConstructAdductConfigureNode(slot, source);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+48;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_adduct_configure_node*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             adduct_configure_node* slot = (adduct_configure_node*)(*(int *)(((nint)(self))+4));
             adduct_configure_node* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructAdductConfigureNode(((adduct_configure_node*)(slot)),((adduct_configure_node*)(_Val)));
+                ConstructAdductConfigureNode(slot, _Val);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+48;
@@ -215,7 +215,7 @@ internal partial class Module1 {
     internal static unsafe void Clear(std.vector_adduct_configure_node* self)
      { // vector<adduct_configure_node>::_Tidy
         OrphanAll(((std._Container_base0*)(self)));
-        DestroyRange(((std.vector_adduct_configure_node*)(self)),*(int *)(self),*(int *)(((nint)self)+4));
+        DestroyRange(self, *(int *)(self),*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     /// <summary>
@@ -236,34 +236,34 @@ internal partial class Module1 {
             // Example: _Val 24 bytes past first gives index 3.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/8;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_double*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             double* source = (double*)(index*8+*(int *)(((nint)self)));
             double* slot = (double*)(*(int *)(((nint)self)+4));
             double* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                *((double*)(slot)) = *((double*)(source));
+                *slot = *source;
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+8;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_double*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             double* slot = (double*)(*(int *)(((nint)(self))+4));
             double* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                *((double*)(slot)) = *((double*)(_Val));
+                *slot = *_Val;
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+8;
@@ -304,7 +304,7 @@ internal partial class Module1 {
     }
     internal static unsafe void DestructVector(std.vector_Detect_Compound_Identify_Item* self)
      { // vector<mz_ratio>::_Tidy_deallocate
-        Tidy(((std.vector_Detect_Compound_Identify_Item*)(self)));
+        Tidy(self);
     }
     /// <summary>
     /// Offset 80 holds the C stream, and zero there means no file is attached, so locking is
@@ -315,14 +315,14 @@ internal partial class Module1 {
      { // basic_filebuf<char, char_traits<char>>::_Lock
         uint file = (uint)(*(int *)(((nint)self)+80));
         
-        if (file!=(uint)(0))
+        if (file!= 0)
           _lock_file(file);
     }
     internal static unsafe void Unlock(std.basic_filebuf* self)
      { // basic_filebuf<char, char_traits<char>>::_Unlock
         uint file = (uint)(*(int *)(((nint)self)+80));
         
-        if (file!=(uint)(0))
+        if (file!= 0)
           _unlock_file(file);
     }
     /// <summary>
@@ -352,7 +352,7 @@ internal partial class Module1 {
         // With no file, or with _Meta at -1, the call fails. Offset 64 is zero when _Initcvt
         // stored no facet, and only then does the byte go straight back into the C stream through
         // ungetc.
-        if (file!=(uint)(0) && -1!=_Meta)
+        if (file!= 0 && -1!=_Meta)
           { if (*(int *)(((nint)self)+64)==0)
               { if (ungetc((byte)(_Meta),(_iobuf*)(file))!=-1)
                   return _Meta;
@@ -364,7 +364,7 @@ internal partial class Module1 {
             if ((nint)(Gptr(((std.basic_streambuf*)(self))))!=(nint)(pushback))
               { *(sbyte*)(pushback) = ((sbyte)(_Meta));
                 // SetBack switches reading over to the stored byte.
-                SetBack(((std.basic_filebuf*)(self)));
+                SetBack(self);
                 return _Meta;
               }
           }
@@ -380,9 +380,9 @@ internal partial class Module1 {
         
         // Returns null when no file is attached or setvbuf reports failure. On success, Init
         // re-initialises the buffer with the open flag and self is returned.
-        if (file!=(uint)(0))
+        if (file!= 0)
           if (setvbuf(((_iobuf*)(file)),_Buffer,(null!=_Buffer || 0L!=_Count?0:4),((uint)(_Count)))==0)
-            { Init(((std.basic_filebuf*)(self)),*(int *)(((nint)self)+80),std.basic_filebuf._Initfl._Openfl);
+            { Init(self, *(int *)(((nint)self)+80),std.basic_filebuf._Initfl._Openfl);
               return (std.basic_streambuf*)(self);
             }
         return null;
@@ -392,7 +392,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void Initcvt(std.basic_filebuf* self, std.locale* _Loc)
      { // basic_filebuf<char, char_traits<char>>::_Initcvt
-        std.codecvt_char_char__Mbstatet* facet = ((std.codecvt_char_char__Mbstatet*)(UseFacet(((std.locale*)(_Loc)))));
+        std.codecvt_char_char__Mbstatet* facet = UseFacet(_Loc);
         // When AlwaysNoconv reports true, offset 64 becomes 0, which pbackfail treats as the
         // direct-to-stream case. Otherwise the facet address is kept there and Init is called.
         if (AlwaysNoconv(((std.codecvt_base*)(facet))))
@@ -473,7 +473,7 @@ internal partial class Module1 {
     internal static unsafe void Clear(std.vector_string* self)
      { // vector<Element>::_Tidy
         OrphanAll(((std._Container_base0*)(self)));
-        DestroyRange(((std.vector_string*)(self)),(std.basic_string*)*(int *)(self),(std.basic_string*)*(int *)(((nint)self)+4));
+        DestroyRange(self, (std.basic_string*)*(int *)(self),(std.basic_string*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     internal static unsafe std.vector_Compound_Lib_Entry_GC_MS* ConstructVector(std.vector_Compound_Lib_Entry_GC_MS* self)
@@ -485,7 +485,7 @@ internal partial class Module1 {
     }
     internal static unsafe void DestructVector(std.vector_Compound_Lib_Entry_GC_MS* self)
      { // vector<Compound_Lib_Entry_GC_MS>::_Tidy_deallocate
-        Tidy(((std.vector_Compound_Lib_Entry_GC_MS*)(self)));
+        Tidy(self);
     }
     internal static unsafe std._Vector_iterator_Compound_Lib_Entry_GC_MS* Begin(std.vector_Compound_Lib_Entry_GC_MS* self, std._Vector_iterator_Compound_Lib_Entry_GC_MS* it)
      { // vector<Compound_Lib_Entry_GC_MS>::begin
@@ -514,34 +514,34 @@ internal partial class Module1 {
             // Example: _Val 304 bytes past first gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/152;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Compound_Lib_Entry_GC_MS*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             Compound_Lib_Entry_GC_MS* source = (Compound_Lib_Entry_GC_MS*)(index*152+*(int *)(((nint)self)));
             Compound_Lib_Entry_GC_MS* slot = (Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)self)+4));
             Compound_Lib_Entry_GC_MS* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructCompoundLibEntryGCMS(((Compound_Lib_Entry_GC_MS*)(slot)),((Compound_Lib_Entry_GC_MS*)(source)));
+                ConstructCompoundLibEntryGCMS(slot, source);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+152;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Compound_Lib_Entry_GC_MS*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             Compound_Lib_Entry_GC_MS* slot = (Compound_Lib_Entry_GC_MS*)(*(int *)(((nint)(self))+4));
             Compound_Lib_Entry_GC_MS* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructCompoundLibEntryGCMS(((Compound_Lib_Entry_GC_MS*)(slot)),((Compound_Lib_Entry_GC_MS*)(_Val)));
+                ConstructCompoundLibEntryGCMS(slot, _Val);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+152;
@@ -604,7 +604,7 @@ internal partial class Module1 {
     }
     internal static unsafe void DestructVector(std.vector_Chromatogram_Peak_Group_Compound* self)
      { // vector<Chromatogram_Peak_Group_Compound>::_Tidy_deallocate
-        Tidy(((std.vector_Chromatogram_Peak_Group_Compound*)(self)));
+        Tidy(self);
     }
     internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Compound* Begin(std.vector_Chromatogram_Peak_Group_Compound* self, std._Vector_iterator_Chromatogram_Peak_Group_Compound* it)
      { // vector<Chromatogram_Peak_Group_Compound>::begin
@@ -639,7 +639,7 @@ internal partial class Module1 {
         if (inside!=0) {
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))/136;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Chromatogram_Peak_Group_Compound*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             Chromatogram_Peak_Group_Compound* source
              = (Chromatogram_Peak_Group_Compound*)(index*136+*(int *)(((nint)self)));
             Chromatogram_Peak_Group_Compound* slot = (Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)self)+4));
@@ -647,27 +647,27 @@ internal partial class Module1 {
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructChromatogramPeakGroupCompound(((Chromatogram_Peak_Group_Compound*)(slot)),((Chromatogram_Peak_Group_Compound*)(source)));
+                ConstructChromatogramPeakGroupCompound(slot, source);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+136;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Chromatogram_Peak_Group_Compound*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             Chromatogram_Peak_Group_Compound* slot = (Chromatogram_Peak_Group_Compound*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group_Compound* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructChromatogramPeakGroupCompound(((Chromatogram_Peak_Group_Compound*)(slot)),((Chromatogram_Peak_Group_Compound*)(_Val)));
+                ConstructChromatogramPeakGroupCompound(slot, _Val);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+136;
@@ -709,34 +709,34 @@ internal partial class Module1 {
             // Example: _Val 256 bytes past first, shifted right by 7, gives index 2.
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))>>7;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Chromatogram_Peak_Group_Identify*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             Chromatogram_Peak_Group_Identify* source = (Chromatogram_Peak_Group_Identify*)((index<<7)+*(int *)(((nint)self)));
             Chromatogram_Peak_Group_Identify* slot = (Chromatogram_Peak_Group_Identify*)(*(int *)(((nint)self)+4));
             Chromatogram_Peak_Group_Identify* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructChromatogramPeakGroupIdentify(((Chromatogram_Peak_Group_Identify*)(slot)),((Chromatogram_Peak_Group_Identify*)(source)));
+                ConstructChromatogramPeakGroupIdentify(slot, source);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+128;
           } else {
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_Chromatogram_Peak_Group_Identify*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             Chromatogram_Peak_Group_Identify* slot = (Chromatogram_Peak_Group_Identify*)(*(int *)(((nint)(self))+4));
             Chromatogram_Peak_Group_Identify* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                ConstructChromatogramPeakGroupIdentify(((Chromatogram_Peak_Group_Identify*)(slot)),((Chromatogram_Peak_Group_Identify*)(_Val)));
+                ConstructChromatogramPeakGroupIdentify(slot, _Val);
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+128;
@@ -816,28 +816,28 @@ internal partial class Module1 {
         if (inside!=0) {
             nint index = ((nint)(_Val)-*(int *)(((nint)self)))>>2;
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_int*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             int* source = (int*)((index<<2)+*(int *)(((nint)self)));
             int* slot = (int*)(*(int *)(((nint)self)+4));
             int* guard = slot; // _Pnext_for_mutation
             bool constructed = false;
             try {
               if (slot!=null)
-                *((int*)(slot)) = *((int*)(source));
+                *slot = *source;
               constructed = true;
             } finally {
               if (constructed==false) {
-                delete(((void*)(guard)),((void*)(slot)));
+                delete(guard, slot);
               }
             }
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+4;
           } else {
             // The outside path copies directly, without the guard used above.
             if ((int)last==*(int *)(((nint)(self))+8))
-              Reserve(((std.vector_int*)(self)),((uint)(1u)));
+              Reserve(self, 1u);
             int* slot = (int*)(*(int *)(((nint)(self))+4));
             if (slot!=null)
-              *((int*)(slot)) = *((int*)(_Val));
+              *slot = *_Val;
             *(int *)(((nint)(self))+4) = *(int *)(((nint)self)+4)+4;
           }
     }
@@ -849,7 +849,7 @@ internal partial class Module1 {
      { // vector<int>::pop_back
         uint last = (uint)(*(int *)(((nint)self)+4));
         if (*(int *)(self)!=(int)last)
-          *(int *)(((nint)self)+4) = (int)(last-(uint)(4));
+          *(int *)(((nint)self)+4) = (int)(last- 4);
     }
     /// <summary>
     /// Storage and capacity are kept.

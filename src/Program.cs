@@ -11,7 +11,7 @@ internal partial class Module1
     /// <param name="Src">异常指针</param>
     internal unsafe static std.exception_ptr* ConstructExceptionPtr(std.exception_ptr* Dest, std.exception_ptr* Src)
     {
-        __ExceptionPtrCopy((void*)Dest, (void*)Src);
+        __ExceptionPtrCopy(Dest, Src);
         return Dest;
     }
 
@@ -72,7 +72,7 @@ internal partial class Module1
         }
         else
         {
-            return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
+            return (sbyte*)memmove(_First1, _First2, _Count);
         }
     }
 
@@ -222,10 +222,10 @@ internal partial class Module1
 
         if ((flags & 1) != 0)
         {
-            delete((void*)this_);
+            delete(this_);
         }
 
-        return (void*)this_;
+        return this_;
     }
 
     /// <summary>
@@ -752,7 +752,7 @@ internal partial class Module1
             uint _Count = (uint)(*((int*)Src + 4) + 1);
             if (_Count != 0)
             {
-                memmove((void*)this_, (void*)Src, _Count);
+                memmove(this_, Src, _Count);
             }
         }
         else
@@ -1230,7 +1230,7 @@ internal partial class Module1
 
     internal unsafe static void Deallocate(std._Wrap_alloc_allocator_char* this_, sbyte* _Ptr, uint op_1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static std.allocator_char* ConstructAllocator(std.allocator_char* this_, std.allocator_char* op_1)
@@ -1256,7 +1256,7 @@ internal partial class Module1
 
     internal unsafe static void Deallocate(std._Wrap_alloc_allocator_Data_Point* this_, Data_Point* _Ptr, uint op_1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static std.fs* ResetVectorValue(std.fs* this_)
@@ -1293,7 +1293,7 @@ internal partial class Module1
 
     internal unsafe static void Deallocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* this_, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint op_1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static std.fw* ResetVectorValue(std.fw* this_)
@@ -1369,7 +1369,7 @@ internal partial class Module1
 
     internal unsafe static void Deallocate(std._Wrap_alloc_allocator_double* this_, double* _Ptr, uint op_1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static std.fx* ResetVectorValue(std.fx* this_)
@@ -1485,7 +1485,7 @@ internal partial class Module1
 
     internal unsafe static void Deallocate(std._Wrap_alloc_allocator_string* this_, std.basic_string* _Ptr, uint op_1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static std.allocator_string* ConstructAllocator(std.allocator_string* this_, std.allocator_string* op_1)

@@ -22,7 +22,7 @@ namespace Met_Extract_Data
 
             // Zeroing mBuf after the free makes a second call a no-op, so the buffer is not
             // released twice.
-            uint a_uint = (uint)mBuf;
+            uint a_uint = mBuf;
             if (a_uint != 0)
             {
                 sqlite3_free(a_uint);
@@ -36,7 +36,7 @@ namespace Met_Extract_Data
         void operator_instead()
         {
 
-            uint a_uint = (uint)mBuf;
+            uint a_uint = mBuf;
             if (a_uint != 0)
             {
                 sqlite3_free(a_uint);
@@ -80,7 +80,7 @@ namespace Met_Extract_Data
         {
             // Lengths and the encoded flag are reset only when a buffer exists; with no buffer
             // these fields are left as they are.
-            uint pBuf = (uint)mpBuf;
+            uint pBuf = mpBuf;
             if (pBuf != 0)
             {
                 mnBinaryLen = 0;
@@ -234,7 +234,7 @@ namespace Met_Extract_Data
                 value = (sbyte*)sqlite3_column_text(mpVM, nField);
             }
 
-            return (sbyte*)value;
+            return value;
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace Met_Extract_Data
         public byte* fieldValue(sbyte* szField, int* pnLen) // throw(CppSQLite3Exception)
         {
             int nField = fieldIndex(szField);
-            return (byte*)fieldValue(nField, pnLen);
+            return fieldValue(nField, pnLen);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -265,7 +265,7 @@ namespace Met_Extract_Data
         public void free()
         {
             // Zeroing mresult after sqlite3_free_table makes repeated calls harmless.
-            uint szResults = (uint)mresult;
+            uint szResults = mresult;
             if (szResults != 0)
             {
                 sqlite3_free_table(szResults);
