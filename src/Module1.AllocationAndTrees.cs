@@ -8,12 +8,12 @@ internal partial class Module1
 	/// <summary>
 	/// Same value as the 16-byte bound checked in Allocate.
 	/// </summary>
-	internal static unsafe uint MaxSize(std.px* e)
+	internal static unsafe uint MaxSize(std.px* self)
 	{
 		return unchecked(268435455);
 	}
 
-	internal static unsafe Library_Match_Item* Allocate(std.allocator_Library_Match_Item* e, uint _Count)
+	internal static unsafe Library_Match_Item* Allocate(std.allocator_Library_Match_Item* self, uint _Count)
 	{
 		void* result = null;
 		// A zero count returns null without allocating and without calling XbadAlloc.
@@ -39,40 +39,40 @@ internal partial class Module1
 		return (Library_Match_Item*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Library_Match_Item* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Library_Match_Item* self)
 	{
 		// Reports the bound checked for 48-byte elements in Allocate, Allocate and Allocate.
 		return unchecked(89478485);
 	}
 
-	internal static unsafe uint Capacity(std.vector_Spectrum_Scan* e)
+	internal static unsafe uint Capacity(std.vector_Spectrum_Scan* self)
 	{
 		// Count is the byte distance from the pointer at offset 0 to the pointer at offset 8,
 		// divided by 48. For example, 480 bytes gives 10; any partial element is dropped by the
 		// integer division.
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 48);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 48);
 	}
 
-	internal static unsafe std.allocator_Spectrum_Scan* SelectOnCopy(std.allocator_Spectrum_Scan* e, std.allocator_Spectrum_Scan* f)
+	internal static unsafe std.allocator_Spectrum_Scan* SelectOnCopy(std.allocator_Spectrum_Scan* self, std.allocator_Spectrum_Scan* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_Spectrum_Scan* ConstructAllocator(std.allocator_Spectrum_Scan* e, std.allocator_Spectrum_Scan* A_0)
+	internal static unsafe std.allocator_Spectrum_Scan* ConstructAllocator(std.allocator_Spectrum_Scan* self, std.allocator_Spectrum_Scan* _Right)
 	{
-		return e;
+		return self;
 	}
 
 	/// <summary>
 	/// The count argument is ignored; the whole block goes back through delete.
 	/// </summary>
-	internal static unsafe void Deallocate(std.allocator_Spectrum_Scan* e, Spectrum_Scan* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Spectrum_Scan* self, Spectrum_Scan* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe Spectrum_Scan* Allocate(std.allocator_Spectrum_Scan* e, uint _Count)
+	internal static unsafe Spectrum_Scan* Allocate(std.allocator_Spectrum_Scan* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -96,33 +96,33 @@ internal partial class Module1
 		return (Spectrum_Scan*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Spectrum_Scan* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Spectrum_Scan* self)
 	{
 		return unchecked(89478485);
 	}
 
-	internal static unsafe std._List_node_Mass_Trace* Buyheadnode(std._List_alloc_Mass_Trace* e)
+	internal static unsafe std._List_node_Mass_Trace* Buyheadnode(std._List_alloc_Mass_Trace* self)
 	{
-		return Buynode(e, 0, 0);
+		return Buynode(self, 0, 0);
 	}
 
-	internal static unsafe std.ux* SelectOnCopy(std.ux* e, std.ux* f)
+	internal static unsafe std.ux* SelectOnCopy(std.ux* self, std.ux* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
-	internal static unsafe std.ux* ConstructAllocator(std.ux* e)
+	internal static unsafe std.ux* ConstructAllocator(std.ux* self)
 	{
-		return e;
+		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe std.ux* ConstructAllocator(std.ux* e, std.ux* A_0)
+	internal static unsafe std.ux* ConstructAllocator(std.ux* self, std.ux* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.ux* e, std._List_node_Mass_Trace* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.ux* self, std._List_node_Mass_Trace* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -130,36 +130,36 @@ internal partial class Module1
 	/// <summary>
 	/// Both fields are zeroed.
 	/// </summary>
-	internal static unsafe std.qo* ResetListValue(std.qo* e)
+	internal static unsafe std.qo* ResetListValue(std.qo* self)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
 	}
 
-	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak* self)
 	{
 		// Same measure with 80-byte elements; 800 bytes gives 10.
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 80);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 80);
 	}
 
-	internal static unsafe std.allocator_Chromatogram_Peak* SelectOnCopy(std.allocator_Chromatogram_Peak* e, std.allocator_Chromatogram_Peak* f)
+	internal static unsafe std.allocator_Chromatogram_Peak* SelectOnCopy(std.allocator_Chromatogram_Peak* self, std.allocator_Chromatogram_Peak* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_Chromatogram_Peak* ConstructAllocator(std.allocator_Chromatogram_Peak* e, std.allocator_Chromatogram_Peak* A_0)
+	internal static unsafe std.allocator_Chromatogram_Peak* ConstructAllocator(std.allocator_Chromatogram_Peak* self, std.allocator_Chromatogram_Peak* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak* e, Chromatogram_Peak* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak* self, Chromatogram_Peak* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe Chromatogram_Peak* Allocate(std.allocator_Chromatogram_Peak* e, uint _Count)
+	internal static unsafe Chromatogram_Peak* Allocate(std.allocator_Chromatogram_Peak* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -183,33 +183,33 @@ internal partial class Module1
 		return (Chromatogram_Peak*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak* self)
 	{
 		return unchecked(53687091);
 	}
 
-	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group* self)
 	{
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 88);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 88);
 	}
 
-	internal static unsafe std.allocator_Chromatogram_Peak_Group* SelectOnCopy(std.allocator_Chromatogram_Peak_Group* e, std.allocator_Chromatogram_Peak_Group* f)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group* SelectOnCopy(std.allocator_Chromatogram_Peak_Group* self, std.allocator_Chromatogram_Peak_Group* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_Chromatogram_Peak_Group* ConstructAllocator(std.allocator_Chromatogram_Peak_Group* e, std.allocator_Chromatogram_Peak_Group* A_0)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group* ConstructAllocator(std.allocator_Chromatogram_Peak_Group* self, std.allocator_Chromatogram_Peak_Group* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group* e, Chromatogram_Peak_Group* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group* self, Chromatogram_Peak_Group* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe Chromatogram_Peak_Group* Allocate(std.allocator_Chromatogram_Peak_Group* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group* Allocate(std.allocator_Chromatogram_Peak_Group* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -233,28 +233,28 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group* self)
 	{
 		return unchecked(48806446);
 	}
 
-	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Identify_Align* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Identify_Align* self)
 	{
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 168);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 168);
 	}
 
-	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify_Align* SelectOnCopy(std.allocator_Chromatogram_Peak_Group_Identify_Align* e, std.allocator_Chromatogram_Peak_Group_Identify_Align* f)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify_Align* SelectOnCopy(std.allocator_Chromatogram_Peak_Group_Identify_Align* self, std.allocator_Chromatogram_Peak_Group_Identify_Align* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify_Align* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Identify_Align* e, std.allocator_Chromatogram_Peak_Group_Identify_Align* A_0)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify_Align* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Identify_Align* self, std.allocator_Chromatogram_Peak_Group_Identify_Align* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Identify_Align* Allocate(std.allocator_Chromatogram_Peak_Group_Identify_Align* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Identify_Align* Allocate(std.allocator_Chromatogram_Peak_Group_Identify_Align* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -278,22 +278,22 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Identify_Align*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* self)
 	{
 		return unchecked(25565281);
 	}
 
-	internal static unsafe uint Capacity(std.vector_adduct_configure_node* e)
+	internal static unsafe uint Capacity(std.vector_adduct_configure_node* self)
 	{
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 48);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 48);
 	}
 
-	internal static unsafe void Deallocate(std.allocator_adduct_configure_node* e, adduct_configure_node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_adduct_configure_node* self, adduct_configure_node* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe adduct_configure_node* Allocate(std._Wrap_alloc_allocator_adduct_configure_node* e, uint _Count)
+	internal static unsafe adduct_configure_node* Allocate(std._Wrap_alloc_allocator_adduct_configure_node* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -317,44 +317,44 @@ internal partial class Module1
 		return (adduct_configure_node*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_adduct_configure_node* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_adduct_configure_node* self)
 	{
 		return unchecked(89478485);
 	}
 
-	internal static unsafe std.allocator_double* SelectOnCopy(std.allocator_double* e, std.allocator_double* f)
+	internal static unsafe std.allocator_double* SelectOnCopy(std.allocator_double* self, std.allocator_double* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_double* ConstructAllocator(std.allocator_double* e, std.allocator_double* A_0)
+	internal static unsafe std.allocator_double* ConstructAllocator(std.allocator_double* self, std.allocator_double* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe uint Capacity(std.vector_Detect_Compound_Identify_Item* e)
+	internal static unsafe uint Capacity(std.vector_Detect_Compound_Identify_Item* self)
 	{
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 28);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 28);
 	}
 
-	internal static unsafe std.allocator_Detect_Compound_Identify_Item* SelectOnCopy(std.allocator_Detect_Compound_Identify_Item* e, std.allocator_Detect_Compound_Identify_Item* f)
+	internal static unsafe std.allocator_Detect_Compound_Identify_Item* SelectOnCopy(std.allocator_Detect_Compound_Identify_Item* self, std.allocator_Detect_Compound_Identify_Item* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_Detect_Compound_Identify_Item* ConstructAllocator(std.allocator_Detect_Compound_Identify_Item* e, std.allocator_Detect_Compound_Identify_Item* A_0)
+	internal static unsafe std.allocator_Detect_Compound_Identify_Item* ConstructAllocator(std.allocator_Detect_Compound_Identify_Item* self, std.allocator_Detect_Compound_Identify_Item* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.allocator_Detect_Compound_Identify_Item* e, Detect_Compound_Identify_Item* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Detect_Compound_Identify_Item* self, Detect_Compound_Identify_Item* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe Detect_Compound_Identify_Item* Allocate(std.allocator_Detect_Compound_Identify_Item* e, uint _Count)
+	internal static unsafe Detect_Compound_Identify_Item* Allocate(std.allocator_Detect_Compound_Identify_Item* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -378,33 +378,33 @@ internal partial class Module1
 		return (Detect_Compound_Identify_Item*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Detect_Compound_Identify_Item* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Detect_Compound_Identify_Item* self)
 	{
 		return unchecked(153391689);
 	}
 
-	internal static unsafe uint Capacity(std.vector_Compound_Lib_Entry_GC_MS* e)
+	internal static unsafe uint Capacity(std.vector_Compound_Lib_Entry_GC_MS* self)
 	{
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 152);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 152);
 	}
 
-	internal static unsafe std.allocator_Compound_Lib_Entry_GC_MS* SelectOnCopy(std.allocator_Compound_Lib_Entry_GC_MS* e, std.allocator_Compound_Lib_Entry_GC_MS* f)
+	internal static unsafe std.allocator_Compound_Lib_Entry_GC_MS* SelectOnCopy(std.allocator_Compound_Lib_Entry_GC_MS* self, std.allocator_Compound_Lib_Entry_GC_MS* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_Compound_Lib_Entry_GC_MS* ConstructAllocator(std.allocator_Compound_Lib_Entry_GC_MS* e, std.allocator_Compound_Lib_Entry_GC_MS* A_0)
+	internal static unsafe std.allocator_Compound_Lib_Entry_GC_MS* ConstructAllocator(std.allocator_Compound_Lib_Entry_GC_MS* self, std.allocator_Compound_Lib_Entry_GC_MS* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.allocator_Compound_Lib_Entry_GC_MS* e, Compound_Lib_Entry_GC_MS* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Compound_Lib_Entry_GC_MS* self, Compound_Lib_Entry_GC_MS* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe Compound_Lib_Entry_GC_MS* Allocate(std.allocator_Compound_Lib_Entry_GC_MS* e, uint _Count)
+	internal static unsafe Compound_Lib_Entry_GC_MS* Allocate(std.allocator_Compound_Lib_Entry_GC_MS* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -428,7 +428,7 @@ internal partial class Module1
 		return (Compound_Lib_Entry_GC_MS*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* self)
 	{
 		return unchecked(28256363);
 	}
@@ -436,28 +436,28 @@ internal partial class Module1
 	/// <summary>
 	/// Moves the stored address by _Off whole 80-byte elements; a negative _Off moves it back.
 	/// </summary>
-	internal static unsafe std._Vector_iterator_Chromatogram_Peak* AddAssign(std._Vector_iterator_Chromatogram_Peak* e, int _Off)
+	internal static unsafe std._Vector_iterator_Chromatogram_Peak* AddAssign(std._Vector_iterator_Chromatogram_Peak* self, int _Off)
 	{
-		*(int*)e += _Off * 80;
-		return e;
+		*(int*)self += _Off * 80;
+		return self;
 	}
 
-	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Compound* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Compound* self)
 	{
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 136);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 136);
 	}
 
-	internal static unsafe std.allocator_Chromatogram_Peak_Group_Compound* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Compound* e)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Compound* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Compound* self)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group_Compound* e, Chromatogram_Peak_Group_Compound* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Chromatogram_Peak_Group_Compound* self, Chromatogram_Peak_Group_Compound* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -481,29 +481,29 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Compound*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* self)
 	{
 		return unchecked(31580641);
 	}
 
-	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Identify* e)
+	internal static unsafe uint Capacity(std.vector_Chromatogram_Peak_Group_Identify* self)
 	{
 		// Shifting by 7 divides by 128, the element size allocated in Allocate.
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) >> 7);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) >> 7);
 	}
 
-	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify* SelectOnCopy(std.allocator_Chromatogram_Peak_Group_Identify* e, std.allocator_Chromatogram_Peak_Group_Identify* f)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify* SelectOnCopy(std.allocator_Chromatogram_Peak_Group_Identify* self, std.allocator_Chromatogram_Peak_Group_Identify* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Identify* e, std.allocator_Chromatogram_Peak_Group_Identify* A_0)
+	internal static unsafe std.allocator_Chromatogram_Peak_Group_Identify* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Identify* self, std.allocator_Chromatogram_Peak_Group_Identify* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Identify* Allocate(std.allocator_Chromatogram_Peak_Group_Identify* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Identify* Allocate(std.allocator_Chromatogram_Peak_Group_Identify* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -527,45 +527,45 @@ internal partial class Module1
 		return (Chromatogram_Peak_Group_Identify*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* self)
 	{
 		return unchecked(33554431);
 	}
 
-	internal static unsafe std.ru* Buyheadnode(std.rv* e)
+	internal static unsafe std.ru* Buyheadnode(std.rv* self)
 	{
-		return Buynode0(e, 0, 0);
+		return Buynode0(self, 0, 0);
 	}
 
-	internal static unsafe std.wi* ConstructAllocator(std.wi* e)
+	internal static unsafe std.wi* ConstructAllocator(std.wi* self)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.wi* e, std.ru* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wi* self, std.ru* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe std.rx* ResetListValue(std.rx* e)
+	internal static unsafe std.rx* ResetListValue(std.rx* self)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
 	}
 
-	internal static unsafe std.ry* SelectOnCopy(std.ry* e, std.ry* f)
+	internal static unsafe std.ry* SelectOnCopy(std.ry* self, std.ry* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.ry* ConstructAllocator(std.ry* e, std.ry* A_0)
+	internal static unsafe std.ry* ConstructAllocator(std.ry* self, std.ry* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe uint* Allocate(std.ry* e, uint _Count)
+	internal static unsafe uint* Allocate(std.ry* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -589,40 +589,40 @@ internal partial class Module1
 		return (uint*)result;
 	}
 
-	internal static unsafe uint MaxSize(std.sa* e)
+	internal static unsafe uint MaxSize(std.sa* self)
 	{
 		return unchecked(1073741823);
 	}
 
-	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Lmost(std._Tree_uint_vector_Peak_Branch* e)
+	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Lmost(std._Tree_uint_vector_Peak_Branch* self)
 	{
 		// The first field points to the head node, and the head's link at offset 0 is returned.
-		return (std._Tree_node_uint_vector_Peak_Branch**)(*(int*)e);
+		return (std._Tree_node_uint_vector_Peak_Branch**)(*(int*)self);
 	}
 
-	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Root(std._Tree_uint_vector_Peak_Branch* e)
+	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Root(std._Tree_uint_vector_Peak_Branch* self)
 	{
 		// Returns the head node's link at offset 4.
-		return (std._Tree_node_uint_vector_Peak_Branch**)(*(int*)e + 4);
+		return (std._Tree_node_uint_vector_Peak_Branch**)(*(int*)self + 4);
 	}
 
 	/// <summary>
 	/// Both fields start at zero, then the head node returned by Buyheadnode is stored at offset 0.
 	/// </summary>
-	internal static unsafe std._Tree_buy_uint_vector_Peak_Branch* ConstructTreeBuy(std._Tree_buy_uint_vector_Peak_Branch* e, std.allocator_pair_const_uint_vector_Peak_Branch* _Al)
+	internal static unsafe std._Tree_buy_uint_vector_Peak_Branch* ConstructTreeBuy(std._Tree_buy_uint_vector_Peak_Branch* self, std.allocator_pair_const_uint_vector_Peak_Branch* _Al)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode((std._Tree_alloc_uint_vector_Peak_Branch*)e);
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)Buyheadnode((std._Tree_alloc_uint_vector_Peak_Branch*)self);
+		return self;
 	}
 
-	internal static unsafe std.wj* Getal(std._Tree_alloc_uint_vector_Peak_Branch* e, std.wj* f)
+	internal static unsafe std.wj* Getal(std._Tree_alloc_uint_vector_Peak_Branch* self, std.wj* dest)
 	{
-		return f;
+		return dest;
 	}
 
-	internal static unsafe void Deallocate(std.wj* e, std._Tree_node_uint_vector_Peak_Branch* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wj* self, std._Tree_node_uint_vector_Peak_Branch* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -630,8 +630,8 @@ internal partial class Module1
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
 	{
 		// Byte 13 is the flag that the freeing walks test to stop.
-		byte* num = (byte*)_Pnode + 13;
-		return (sbyte*)num;
+		byte* isnil = (byte*)_Pnode + 13;
+		return (sbyte*)isnil;
 	}
 
 	internal unsafe static std._Tree_node_uint_vector_Peak_Branch** Left(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
@@ -649,38 +649,38 @@ internal partial class Module1
 		return (std._Tree_node_uint_vector_Peak_Branch**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std._Tree_node_uint_vector_double** Lmost(std._Tree_uint_vector_double* e)
+	internal static unsafe std._Tree_node_uint_vector_double** Lmost(std._Tree_uint_vector_double* self)
 	{
-		return (std._Tree_node_uint_vector_double**)(*(int*)e);
+		return (std._Tree_node_uint_vector_double**)(*(int*)self);
 	}
 
-	internal static unsafe std._Tree_node_uint_vector_double** Root(std._Tree_uint_vector_double* e)
+	internal static unsafe std._Tree_node_uint_vector_double** Root(std._Tree_uint_vector_double* self)
 	{
-		return (std._Tree_node_uint_vector_double**)(*(int*)e + 4);
+		return (std._Tree_node_uint_vector_double**)(*(int*)self + 4);
 	}
 
-	internal static unsafe std._Tree_buy_uint_vector_double* ConstructTreeBuy(std._Tree_buy_uint_vector_double* e, std.allocator_pair_const_uint_vector_double* _Al)
+	internal static unsafe std._Tree_buy_uint_vector_double* ConstructTreeBuy(std._Tree_buy_uint_vector_double* self, std.allocator_pair_const_uint_vector_double* _Al)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode((std._Tree_alloc_uint_vector_double*)e);
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)Buyheadnode((std._Tree_alloc_uint_vector_double*)self);
+		return self;
 	}
 
-	internal static unsafe std.wk* Getal(std._Tree_alloc_uint_vector_double* e, std.wk* f)
+	internal static unsafe std.wk* Getal(std._Tree_alloc_uint_vector_double* self, std.wk* dest)
 	{
-		return f;
+		return dest;
 	}
 
-	internal static unsafe void Deallocate(std.wk* e, std._Tree_node_uint_vector_double* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wk* self, std._Tree_node_uint_vector_double* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_vector_double* _Pnode)
 	{
-		byte* num = (byte*)_Pnode + 13;
-		return (sbyte*)num;
+		byte* isnil = (byte*)_Pnode + 13;
+		return (sbyte*)isnil;
 	}
 
 	internal unsafe static std._Tree_node_uint_vector_double** Left(std._Tree_node_uint_vector_double* _Pnode)
@@ -698,33 +698,33 @@ internal partial class Module1
 		return (std._Tree_node_uint_vector_double**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std._Tree_node_uint_double** Root(std._Tree_uint_double* e)
+	internal static unsafe std._Tree_node_uint_double** Root(std._Tree_uint_double* self)
 	{
-		return (std._Tree_node_uint_double**)(*(int*)e + 4);
+		return (std._Tree_node_uint_double**)(*(int*)self + 4);
 	}
 
-	internal static unsafe std._Tree_buy_uint_double* ConstructTreeBuy(std._Tree_buy_uint_double* e, std.allocator_pair_const_uint_double* _Al)
+	internal static unsafe std._Tree_buy_uint_double* ConstructTreeBuy(std._Tree_buy_uint_double* self, std.allocator_pair_const_uint_double* _Al)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode((std._Tree_alloc_uint_double*)e);
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)Buyheadnode((std._Tree_alloc_uint_double*)self);
+		return self;
 	}
 
-	internal static unsafe std.wl* Getal(std._Tree_alloc_uint_double* e, std.wl* f)
+	internal static unsafe std.wl* Getal(std._Tree_alloc_uint_double* self, std.wl* dest)
 	{
-		return f;
+		return dest;
 	}
 
-	internal static unsafe void Deallocate(std.wl* e, std._Tree_node_uint_double* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wl* self, std._Tree_node_uint_double* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_double* _Pnode)
 	{
-		byte* num = (byte*)_Pnode + 13;
-		return (sbyte*)num;
+		byte* isnil = (byte*)_Pnode + 13;
+		return (sbyte*)isnil;
 	}
 
 	internal unsafe static std._Tree_node_uint_double** Parent(std._Tree_node_uint_double* _Pnode)
@@ -737,60 +737,60 @@ internal partial class Module1
 		return (std._Tree_node_uint_double**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std._Tree_unchecked_const_iterator_uint_double* ConstructIterator(std._Tree_unchecked_const_iterator_uint_double* e, std._Tree_node_uint_double* _Pnode, std._Tree_val_uint_double* _Plist)
+	internal static unsafe std._Tree_unchecked_const_iterator_uint_double* ConstructIterator(std._Tree_unchecked_const_iterator_uint_double* self, std._Tree_node_uint_double* _Pnode, std._Tree_val_uint_double* _Plist)
 	{
-		*(int*)e = (int)_Pnode;
-		return e;
+		*(int*)self = (int)_Pnode;
+		return self;
 	}
 
-	internal static unsafe std._Tree_const_iterator_uint_vector_Peak_Branch* ConstructIterator(std._Tree_const_iterator_uint_vector_Peak_Branch* e, std._Tree_node_uint_vector_Peak_Branch* _Pnode, std._Tree_val_uint_vector_Peak_Branch* _Plist)
+	internal static unsafe std._Tree_const_iterator_uint_vector_Peak_Branch* ConstructIterator(std._Tree_const_iterator_uint_vector_Peak_Branch* self, std._Tree_node_uint_vector_Peak_Branch* _Pnode, std._Tree_val_uint_vector_Peak_Branch* _Plist)
 	{
-		*(int*)e = (int)_Pnode;
-		return e;
+		*(int*)self = (int)_Pnode;
+		return self;
 	}
 
-	internal static unsafe std.pair_const_uint_vector_Peak_Branch* Dereference(std._Tree_const_iterator_uint_vector_Peak_Branch* e)
+	internal static unsafe std.pair_const_uint_vector_Peak_Branch* Dereference(std._Tree_const_iterator_uint_vector_Peak_Branch* self)
 	{
 		// A node's value starts at offset 16, after the three links and the flag bytes.
-		return (std.pair_const_uint_vector_Peak_Branch*)(*(int*)e + 16);
+		return (std.pair_const_uint_vector_Peak_Branch*)(*(int*)self + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std._Tree_const_iterator_uint_vector_Peak_Branch* e, std._Tree_const_iterator_uint_vector_Peak_Branch* _Right)
+	internal static unsafe bool NotEqual(std._Tree_const_iterator_uint_vector_Peak_Branch* self, std._Tree_const_iterator_uint_vector_Peak_Branch* _Right)
 	{
-		int num;
+		int differ;
 		// Iterators compare by node address alone.
-		if (*(int*)e != *(int*)_Right)
+		if (*(int*)self != *(int*)_Right)
 		{
-			num = 1;
+			differ = 1;
 		}
 		else
 		{
-			num = 0;
+			differ = 0;
 		}
-		return num != 0;
+		return differ != 0;
 	}
 
 	/// <summary>
 	/// Moves the stored address by _Off whole 24-byte elements.
 	/// </summary>
-	internal static unsafe std._Vector_iterator_Peak_Branch* AddAssign(std._Vector_iterator_Peak_Branch* e, int _Off)
+	internal static unsafe std._Vector_iterator_Peak_Branch* AddAssign(std._Vector_iterator_Peak_Branch* self, int _Off)
 	{
-		*(int*)e += _Off * 24;
-		return e;
+		*(int*)self += _Off * 24;
+		return self;
 	}
 
-	internal static unsafe uint Capacity(std.vector_Detect_Peak* e)
+	internal static unsafe uint Capacity(std.vector_Detect_Peak* self)
 	{
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 40);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 40);
 	}
 
-	internal static unsafe void Deallocate(std.allocator_Detect_Peak* e, Detect_Peak* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Detect_Peak* self, Detect_Peak* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe Detect_Peak* Allocate(std._Wrap_alloc_allocator_Detect_Peak* e, uint _Count)
+	internal static unsafe Detect_Peak* Allocate(std._Wrap_alloc_allocator_Detect_Peak* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -814,7 +814,7 @@ internal partial class Module1
 		return (Detect_Peak*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Detect_Peak* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Detect_Peak* self)
 	{
 		return unchecked(107374182);
 	}
@@ -822,39 +822,39 @@ internal partial class Module1
 	/// <summary>
 	/// The shift by 2 steps in 4-byte elements.
 	/// </summary>
-	internal static unsafe std.mz* AddAssign(std.mz* e, int _Off)
+	internal static unsafe std.mz* AddAssign(std.mz* self, int _Off)
 	{
-		*(int*)e += (_Off << 2);
-		return e;
+		*(int*)self += (_Off << 2);
+		return self;
 	}
 
-	internal static unsafe std._Tree_const_iterator_uint_vector_double* ConstructIterator(std._Tree_const_iterator_uint_vector_double* e, std._Tree_node_uint_vector_double* _Pnode, std._Tree_val_uint_vector_double* _Plist)
+	internal static unsafe std._Tree_const_iterator_uint_vector_double* ConstructIterator(std._Tree_const_iterator_uint_vector_double* self, std._Tree_node_uint_vector_double* _Pnode, std._Tree_val_uint_vector_double* _Plist)
 	{
-		*(int*)e = (int)_Pnode;
-		return e;
+		*(int*)self = (int)_Pnode;
+		return self;
 	}
 
-	internal static unsafe std.pair_const_uint_vector_double* Dereference(std._Tree_const_iterator_uint_vector_double* e)
+	internal static unsafe std.pair_const_uint_vector_double* Dereference(std._Tree_const_iterator_uint_vector_double* self)
 	{
-		return (std.pair_const_uint_vector_double*)(*(int*)e + 16);
+		return (std.pair_const_uint_vector_double*)(*(int*)self + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std._Tree_const_iterator_uint_vector_double* e, std._Tree_const_iterator_uint_vector_double* _Right)
+	internal static unsafe bool NotEqual(std._Tree_const_iterator_uint_vector_double* self, std._Tree_const_iterator_uint_vector_double* _Right)
 	{
-		int num;
-		if (*(int*)e != *(int*)_Right)
+		int differ;
+		if (*(int*)self != *(int*)_Right)
 		{
-			num = 1;
+			differ = 1;
 		}
 		else
 		{
-			num = 0;
+			differ = 0;
 		}
-		return num != 0;
+		return differ != 0;
 	}
 
-	internal static unsafe uint MaxSize(std.vector_bool* e)
+	internal static unsafe uint MaxSize(std.vector_bool* self)
 	{
 		// Returns 0xFFFFFFFF, the full uint range.
 		return unchecked((uint)(-1));
@@ -863,142 +863,141 @@ internal partial class Module1
 	/// <summary>
 	/// The iterator is set to the pointer at offset 0, the first element.
 	/// </summary>
-	internal static unsafe std.ly* Begin(std.vx* e, std.ly* f)
+	internal static unsafe std.ly* Begin(std.vx* self, std.ly* dest)
 	{
-		*(int*)f = *(int*)e;
-		return f;
+		*(int*)dest = *(int*)self;
+		return dest;
 	}
 
-	internal static unsafe std.mz* Begin(std.vx* e, std.mz* f)
+	internal static unsafe std.mz* Begin(std.vx* self, std.mz* dest)
 	{
-		*(int*)f = *(int*)e;
-		return f;
+		*(int*)dest = *(int*)self;
+		return dest;
 	}
 
 	/// <summary>
 	/// The iterator is set to the pointer at offset 4, the same end that Size counts to.
 	/// </summary>
-	internal static unsafe std.ly* End(std.vx* e, std.ly* f)
+	internal static unsafe std.ly* End(std.vx* self, std.ly* dest)
 	{
-		*(int*)f = *(int*)((byte*)e + 4);
-		return f;
+		*(int*)dest = *(int*)((byte*)self + 4);
+		return dest;
 	}
 
-	internal static unsafe std.mz* End(std.vx* e, std.mz* f)
+	internal static unsafe std.mz* End(std.vx* self, std.mz* dest)
 	{
-		*(int*)f = *(int*)((byte*)e + 4);
-		return f;
+		*(int*)dest = *(int*)((byte*)self + 4);
+		return dest;
 	}
 
-	internal static unsafe uint Size(std.vx* e)
+	internal static unsafe uint Size(std.vx* self)
 	{
 		// The end is read from offset 4 here, not offset 8, and the shift by 2 counts 4-byte
 		// values. For example, 40 bytes gives 10.
-		return (uint)((*(int*)((byte*)e + 4) - *(int*)e) >> 2);
+		return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 2);
 	}
 
-	internal unsafe static uint* Subscript(std.vx* e, uint _Pos)
+	internal unsafe static uint* Subscript(std.vx* self, uint _Pos)
 	{
 		// The address is the base plus _Pos * 4; _Pos 3 gives base + 12.
-		return (uint*)((int)(_Pos * 4u) + *(int*)e);
+		return (uint*)((int)(_Pos * 4u) + *(int*)self);
 	}
 
-	internal unsafe static void Tidy(std.vx* e)
+	internal unsafe static void Tidy(std.vx* self)
 	{
 		// A zero buffer pointer means nothing is held, so a repeated call does nothing.
-		if (*(int*)e != 0)
+		if (*(int*)self != 0)
 		{
 			// OrphanAll runs on the container before its buffer is deleted.
-			OrphanAll((std._Container_base0*)e);
+			OrphanAll((std._Container_base0*)self);
 			// After the delete, all three pointers are zeroed, so later counts read 0 and a second
 			// call skips the delete.
-			delete((void*)(*(int*)e));
-			*(int*)e = 0;
-			*(int*)((byte*)e + 4) = 0;
-			*(int*)((byte*)e + 8) = 0;
+			delete((void*)(*(int*)self));
+			*(int*)self = 0;
+			*(int*)((byte*)self + 4) = 0;
+			*(int*)((byte*)self + 8) = 0;
 		}
 	}
 
 	/// <summary>
 	/// All three pointers are zeroed, so every count over this object reads 0.
 	/// </summary>
-	internal static unsafe std.wm* ConstructVectorAlloc(std.wm* e, std.tc* A_0)
+	internal static unsafe std.wm* ConstructVectorAlloc(std.wm* self, std.tc* _Al)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		*(int*)((byte*)e + 8) = 0;
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		return self;
 	}
 
-	internal static unsafe std.sa* Getal(std.wm* e, std.sa* f)
+	internal static unsafe std.sa* Getal(std.wm* self, std.sa* dest)
 	{
-		return f;
+		return dest;
 	}
 
-	internal static unsafe int Difference(std._Vb_const_iterator* e, std._Vb_const_iterator* _Right)
+	internal static unsafe int Difference(std._Vb_const_iterator* self, std._Vb_const_iterator* _Right)
 	{
-		// Bit distance is 32 per 4-byte word plus the difference in bit index. For example, e two
+		// Bit distance is 32 per 4-byte word plus the difference in bit index. For example, self two
 		// words ahead at bit 3 against _Right at bit 30 gives 2 * 32 - 30 + 3 = 37.
-		int num = (*(int*)e - *(int*)_Right) >> 2;
-		int num2 = num * 32 - *(int*)((byte*)_Right + 4) + *(int*)((byte*)e + 4);
-		return num2;
+		int words = (*(int*)self - *(int*)_Right) >> 2;
+		return words * 32 - *(int*)((byte*)_Right + 4) + *(int*)((byte*)self + 4);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool AreEqual(std._Vb_const_iterator* e, std._Vb_const_iterator* _Right)
+	internal static unsafe bool AreEqual(std._Vb_const_iterator* self, std._Vb_const_iterator* _Right)
 	{
-		int num;
+		int equal;
 		// Positions are equal only when both the word address and the bit index match.
-		if (*(int*)e == *(int*)_Right && *(int*)((byte*)e + 4) == *(int*)((byte*)_Right + 4))
+		if (*(int*)self == *(int*)_Right && *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4))
 		{
-			num = 1;
+			equal = 1;
 		}
 		else
 		{
-			num = 0;
+			equal = 0;
 		}
-		return num != 0;
+		return equal != 0;
 	}
 
-	internal static unsafe void Inc(std._Vb_const_iterator* e)
+	internal static unsafe void Inc(std._Vb_const_iterator* self)
 	{
-		uint num = (uint)(*(int*)((byte*)e + 4));
+		uint bit = (uint)(*(int*)((byte*)self + 4));
 		// The bit index runs from 0 to 31. Stepping past 31 resets it to 0 and moves the word
 		// pointer on by 4 bytes.
-		if (num < 31)
+		if (bit < 31)
 		{
-			*(int*)((byte*)e + 4) = (int)num + 1;
+			*(int*)((byte*)self + 4) = (int)bit + 1;
 		}
 		else
 		{
-			*(int*)((byte*)e + 4) = 0;
-			*(int*)e = *(int*)e + 4;
+			*(int*)((byte*)self + 4) = 0;
+			*(int*)self = *(int*)self + 4;
 		}
 	}
 
-	internal static unsafe uint Capacity(std.vector_cluster_node* e)
+	internal static unsafe uint Capacity(std.vector_cluster_node* self)
 	{
 		// Shifting by 4 divides by 16, the element size allocated in Allocate.
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) >> 4);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) >> 4);
 	}
 
-	internal static unsafe std.allocator_cluster_node* SelectOnCopy(std.allocator_cluster_node* e, std.allocator_cluster_node* f)
+	internal static unsafe std.allocator_cluster_node* SelectOnCopy(std.allocator_cluster_node* self, std.allocator_cluster_node* _Al)
 	{
-		return f;
+		return _Al;
 	}
 
 	[SpecialName]
-	internal static unsafe std.allocator_cluster_node* ConstructAllocator(std.allocator_cluster_node* e, std.allocator_cluster_node* A_0)
+	internal static unsafe std.allocator_cluster_node* ConstructAllocator(std.allocator_cluster_node* self, std.allocator_cluster_node* _Right)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.allocator_cluster_node* e, cluster_node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_cluster_node* self, cluster_node* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe cluster_node* Allocate(std.allocator_cluster_node* e, uint _Count)
+	internal static unsafe cluster_node* Allocate(std.allocator_cluster_node* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1022,28 +1021,28 @@ internal partial class Module1
 		return (cluster_node*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_cluster_node* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_cluster_node* self)
 	{
 		return unchecked(268435455);
 	}
 
-	internal static unsafe std._Vector_iterator_int* AddAssign(std._Vector_iterator_int* e, int _Off)
+	internal static unsafe std._Vector_iterator_int* AddAssign(std._Vector_iterator_int* self, int _Off)
 	{
-		*(int*)e += (_Off << 2);
-		return e;
+		*(int*)self += (_Off << 2);
+		return self;
 	}
 
-	internal static unsafe uint Capacity(std.vector_Sample_Group_Component* e)
+	internal static unsafe uint Capacity(std.vector_Sample_Group_Component* self)
 	{
-		return (uint)((*(int*)((byte*)e + 8) - *(int*)e) / 20);
+		return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 20);
 	}
 
-	internal static unsafe void Deallocate(std.allocator_Sample_Group_Component* e, Sample_Group_Component* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.allocator_Sample_Group_Component* self, Sample_Group_Component* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe Sample_Group_Component* Allocate(std._Wrap_alloc_allocator_Sample_Group_Component* e, uint _Count)
+	internal static unsafe Sample_Group_Component* Allocate(std._Wrap_alloc_allocator_Sample_Group_Component* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1067,43 +1066,43 @@ internal partial class Module1
 		return (Sample_Group_Component*)result;
 	}
 
-	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Sample_Group_Component* e)
+	internal static unsafe uint MaxSize(std._Wrap_alloc_allocator_Sample_Group_Component* self)
 	{
 		return unchecked(214748364);
 	}
 
-	internal static unsafe std._Tree_node_uint_uint** Lmost(std._Tree_uint_uint* e)
+	internal static unsafe std._Tree_node_uint_uint** Lmost(std._Tree_uint_uint* self)
 	{
-		return (std._Tree_node_uint_uint**)(*(int*)e);
+		return (std._Tree_node_uint_uint**)(*(int*)self);
 	}
 
-	internal static unsafe std._Tree_node_uint_uint** Root(std._Tree_uint_uint* e)
+	internal static unsafe std._Tree_node_uint_uint** Root(std._Tree_uint_uint* self)
 	{
-		return (std._Tree_node_uint_uint**)(*(int*)e + 4);
+		return (std._Tree_node_uint_uint**)(*(int*)self + 4);
 	}
 
-	internal static unsafe std._Tree_buy_uint_uint* ConstructTreeBuy(std._Tree_buy_uint_uint* e, std.allocator_pair_const_uint_uint* _Al)
+	internal static unsafe std._Tree_buy_uint_uint* ConstructTreeBuy(std._Tree_buy_uint_uint* self, std.allocator_pair_const_uint_uint* _Al)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode((std._Tree_alloc_uint_uint*)e);
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)Buyheadnode((std._Tree_alloc_uint_uint*)self);
+		return self;
 	}
 
-	internal static unsafe std.wn* Getal(std._Tree_alloc_uint_uint* e, std.wn* f)
+	internal static unsafe std.wn* Getal(std._Tree_alloc_uint_uint* self, std.wn* dest)
 	{
-		return f;
+		return dest;
 	}
 
-	internal static unsafe void Deallocate(std.wn* e, std._Tree_node_uint_uint* _Ptr, uint _Count)
+	internal static unsafe void Deallocate(std.wn* self, std._Tree_node_uint_uint* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_uint* _Pnode)
 	{
-		byte* num = (byte*)_Pnode + 13;
-		return (sbyte*)num;
+		byte* isnil = (byte*)_Pnode + 13;
+		return (sbyte*)isnil;
 	}
 
 	internal unsafe static std._Tree_node_uint_uint** Left(std._Tree_node_uint_uint* _Pnode)
@@ -1121,30 +1120,30 @@ internal partial class Module1
 		return (std._Tree_node_uint_uint**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe std._Tree_const_iterator_uint_uint* ConstructIterator(std._Tree_const_iterator_uint_uint* e, std._Tree_node_uint_uint* _Pnode, std._Tree_val_uint_uint* _Plist)
+	internal static unsafe std._Tree_const_iterator_uint_uint* ConstructIterator(std._Tree_const_iterator_uint_uint* self, std._Tree_node_uint_uint* _Pnode, std._Tree_val_uint_uint* _Plist)
 	{
-		*(int*)e = (int)_Pnode;
-		return e;
+		*(int*)self = (int)_Pnode;
+		return self;
 	}
 
-	internal static unsafe std.pair_const_uint_uint* Dereference(std._Tree_const_iterator_uint_uint* e)
+	internal static unsafe std.pair_const_uint_uint* Dereference(std._Tree_const_iterator_uint_uint* self)
 	{
-		return (std.pair_const_uint_uint*)(*(int*)e + 16);
+		return (std.pair_const_uint_uint*)(*(int*)self + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std._Tree_const_iterator_uint_uint* e, std._Tree_const_iterator_uint_uint* _Right)
+	internal static unsafe bool NotEqual(std._Tree_const_iterator_uint_uint* self, std._Tree_const_iterator_uint_uint* _Right)
 	{
-		int num;
-		if (*(int*)e != *(int*)_Right)
+		int differ;
+		if (*(int*)self != *(int*)_Right)
 		{
-			num = 1;
+			differ = 1;
 		}
 		else
 		{
-			num = 0;
+			differ = 0;
 		}
-		return num != 0;
+		return differ != 0;
 	}
 
 	internal static unsafe uint MaxSize(std.allocator_float* _Al)
@@ -1194,7 +1193,7 @@ internal partial class Module1
 		return unchecked(25565281);
 	}
 
-	internal static unsafe adduct_configure_node* Allocate(std.allocator_adduct_configure_node* e, uint _Count)
+	internal static unsafe adduct_configure_node* Allocate(std.allocator_adduct_configure_node* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1233,13 +1232,13 @@ internal partial class Module1
 		return unchecked(28256363);
 	}
 
-	internal static unsafe std._Vector_const_iterator_Chromatogram_Peak* AddAssign(std._Vector_const_iterator_Chromatogram_Peak* e, int _Off)
+	internal static unsafe std._Vector_const_iterator_Chromatogram_Peak* AddAssign(std._Vector_const_iterator_Chromatogram_Peak* self, int _Off)
 	{
-		*(int*)e += _Off * 80;
-		return e;
+		*(int*)self += _Off * 80;
+		return self;
 	}
 
-	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std.allocator_Chromatogram_Peak_Group_Compound* e, uint _Count)
+	internal static unsafe Chromatogram_Peak_Group_Compound* Allocate(std.allocator_Chromatogram_Peak_Group_Compound* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1278,9 +1277,9 @@ internal partial class Module1
 		return unchecked(1073741823);
 	}
 
-	internal unsafe static void Erase(std._Tree_uint_vector_Peak_Branch* e, std._Tree_node_uint_vector_Peak_Branch* _Rootnode)
+	internal unsafe static void Erase(std._Tree_uint_vector_Peak_Branch* self, std._Tree_node_uint_vector_Peak_Branch* _Rootnode)
 	{
-		std._Tree_node_uint_vector_Peak_Branch* ptr = _Rootnode;
+		std._Tree_node_uint_vector_Peak_Branch* next = _Rootnode;
 		// A nonzero byte at offset 13 marks a node this walk never frees. Passing such a node as
 		// the root frees nothing, and reaching one ends the loop.
 		if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
@@ -1290,41 +1289,41 @@ internal partial class Module1
 				// The subtree under the link at offset 8 is freed by recursion, while the link at
 				// offset 0 is followed by this loop. Recursion depth therefore grows only along
 				// offset-8 links.
-				Erase(e, (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)((byte*)ptr + 8)));
+				Erase(self, (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)((byte*)next + 8)));
 				// The next node is read before the delete below, because the current node cannot
 				// be touched once freed.
-				ptr = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)ptr);
-				std._Tree_node_uint_vector_Peak_Branch* e2 = (std._Tree_node_uint_vector_Peak_Branch*)((byte*)_Rootnode + 16);
+				next = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)next);
+				std._Tree_node_uint_vector_Peak_Branch* value = (std._Tree_node_uint_vector_Peak_Branch*)((byte*)_Rootnode + 16);
 				// The stored value starts at offset 16. The part at offset 20 is released through
 				// Tidy before the node memory is deleted.
-				Tidy((std.vector_Peak_Branch*)((byte*)e2 + 4));
+				Tidy((std.vector_Peak_Branch*)((byte*)value + 4));
 				delete(_Rootnode);
-				_Rootnode = ptr;
+				_Rootnode = next;
 			}
-			while (*(sbyte*)((byte*)ptr + 13) == 0);
+			while (*(sbyte*)((byte*)next + 13) == 0);
 		}
 	}
 
-	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Rmost(std._Tree_uint_vector_Peak_Branch* e)
+	internal static unsafe std._Tree_node_uint_vector_Peak_Branch** Rmost(std._Tree_uint_vector_Peak_Branch* self)
 	{
 		// Returns the head node's link at offset 8.
-		return (std._Tree_node_uint_vector_Peak_Branch**)(*(int*)e + 8);
+		return (std._Tree_node_uint_vector_Peak_Branch**)(*(int*)self + 8);
 	}
 
-	internal static unsafe std._Tree_alloc_uint_vector_Peak_Branch* ConstructTreeAlloc(std._Tree_alloc_uint_vector_Peak_Branch* e, std.allocator_pair_const_uint_vector_Peak_Branch* A_0)
+	internal static unsafe std._Tree_alloc_uint_vector_Peak_Branch* ConstructTreeAlloc(std._Tree_alloc_uint_vector_Peak_Branch* self, std.allocator_pair_const_uint_vector_Peak_Branch* _Al)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode(e);
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)Buyheadnode(self);
+		return self;
 	}
 
-	internal static unsafe std.wj* ConstructAllocator(std.wj* e)
+	internal static unsafe std.wj* ConstructAllocator(std.wj* self)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.wx* e, std._Tree_node_uint_vector_Peak_Branch* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wx* self, std._Tree_node_uint_vector_Peak_Branch* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -1332,124 +1331,124 @@ internal partial class Module1
 	internal unsafe static sbyte* Color(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
 	{
 		// Byte 12 is a separate flag from the one at byte 13 that stops the walks.
-		byte* num = (byte*)_Pnode + 12;
-		return (sbyte*)num;
+		byte* color = (byte*)_Pnode + 12;
+		return (sbyte*)color;
 	}
 
-	internal static unsafe void Erase(std._Tree_uint_vector_double* e, std._Tree_node_uint_vector_double* _Rootnode)
+	internal static unsafe void Erase(std._Tree_uint_vector_double* self, std._Tree_node_uint_vector_double* _Rootnode)
 	{
-		std._Tree_node_uint_vector_double* ptr = _Rootnode;
+		std._Tree_node_uint_vector_double* next = _Rootnode;
 		if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
 		{
 			do
 			{
 				// Same walk as Erase, but the value part at offset 20 is released through Tidy.
-				Erase(e, (std._Tree_node_uint_vector_double*)(*(int*)((byte*)ptr + 8)));
-				ptr = (std._Tree_node_uint_vector_double*)(*(int*)ptr);
-				std._Tree_node_uint_vector_double* e2 = (std._Tree_node_uint_vector_double*)((byte*)_Rootnode + 16);
-				Tidy((std.vector_double*)((byte*)e2 + 4));
+				Erase(self, (std._Tree_node_uint_vector_double*)(*(int*)((byte*)next + 8)));
+				next = (std._Tree_node_uint_vector_double*)(*(int*)next);
+				std._Tree_node_uint_vector_double* value = (std._Tree_node_uint_vector_double*)((byte*)_Rootnode + 16);
+				Tidy((std.vector_double*)((byte*)value + 4));
 				delete(_Rootnode);
-				_Rootnode = ptr;
+				_Rootnode = next;
 			}
-			while (*(sbyte*)((byte*)ptr + 13) == 0);
+			while (*(sbyte*)((byte*)next + 13) == 0);
 		}
 	}
 
-	internal static unsafe std._Tree_node_uint_vector_double** Rmost(std._Tree_uint_vector_double* e)
+	internal static unsafe std._Tree_node_uint_vector_double** Rmost(std._Tree_uint_vector_double* self)
 	{
-		return (std._Tree_node_uint_vector_double**)(*(int*)e + 8);
+		return (std._Tree_node_uint_vector_double**)(*(int*)self + 8);
 	}
 
-	internal static unsafe std._Tree_alloc_uint_vector_double* ConstructTreeAlloc(std._Tree_alloc_uint_vector_double* e, std.allocator_pair_const_uint_vector_double* A_0)
+	internal static unsafe std._Tree_alloc_uint_vector_double* ConstructTreeAlloc(std._Tree_alloc_uint_vector_double* self, std.allocator_pair_const_uint_vector_double* _Al)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode(e);
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)Buyheadnode(self);
+		return self;
 	}
 
-	internal static unsafe std.wk* ConstructAllocator(std.wk* e)
+	internal static unsafe std.wk* ConstructAllocator(std.wk* self)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.wy* e, std._Tree_node_uint_vector_double* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wy* self, std._Tree_node_uint_vector_double* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Color(std._Tree_node_uint_vector_double* _Pnode)
 	{
-		byte* num = (byte*)_Pnode + 12;
-		return (sbyte*)num;
+		byte* color = (byte*)_Pnode + 12;
+		return (sbyte*)color;
 	}
 
-	internal static unsafe void Erase(std._Tree_uint_double* e, std._Tree_node_uint_double* _Rootnode)
+	internal static unsafe void Erase(std._Tree_uint_double* self, std._Tree_node_uint_double* _Rootnode)
 	{
-		std._Tree_node_uint_double* ptr = _Rootnode;
+		std._Tree_node_uint_double* next = _Rootnode;
 		if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
 		{
 			do
 			{
 				// Same walk as Erase, but each node is deleted without releasing any stored value
 				// first.
-				Erase(e, (std._Tree_node_uint_double*)(*(int*)((byte*)ptr + 8)));
-				ptr = (std._Tree_node_uint_double*)(*(int*)ptr);
+				Erase(self, (std._Tree_node_uint_double*)(*(int*)((byte*)next + 8)));
+				next = (std._Tree_node_uint_double*)(*(int*)next);
 				delete(_Rootnode);
-				_Rootnode = ptr;
+				_Rootnode = next;
 			}
-			while (*(sbyte*)((byte*)ptr + 13) == 0);
+			while (*(sbyte*)((byte*)next + 13) == 0);
 		}
 	}
 
-	internal static unsafe std._Tree_node_uint_double** Rmost(std._Tree_uint_double* e)
+	internal static unsafe std._Tree_node_uint_double** Rmost(std._Tree_uint_double* self)
 	{
-		return (std._Tree_node_uint_double**)(*(int*)e + 8);
+		return (std._Tree_node_uint_double**)(*(int*)self + 8);
 	}
 
-	internal static unsafe std._Tree_alloc_uint_double* ConstructTreeAlloc(std._Tree_alloc_uint_double* e, std.allocator_pair_const_uint_double* A_0)
+	internal static unsafe std._Tree_alloc_uint_double* ConstructTreeAlloc(std._Tree_alloc_uint_double* self, std.allocator_pair_const_uint_double* _Al)
 	{
-		*(int*)e = 0;
-		*(int*)((byte*)e + 4) = 0;
-		*(int*)e = (int)Buyheadnode(e);
-		return e;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)Buyheadnode(self);
+		return self;
 	}
 
-	internal static unsafe std.wl* ConstructAllocator(std.wl* e)
+	internal static unsafe std.wl* ConstructAllocator(std.wl* self)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(std.wz* e, std._Tree_node_uint_double* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wz* self, std._Tree_node_uint_double* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
 	internal unsafe static sbyte* Color(std._Tree_node_uint_double* _Pnode)
 	{
-		byte* num = (byte*)_Pnode + 12;
-		return (sbyte*)num;
+		byte* color = (byte*)_Pnode + 12;
+		return (sbyte*)color;
 	}
 
-	internal static unsafe std._Tree_const_iterator_uint_vector_Peak_Branch* Increment(std._Tree_const_iterator_uint_vector_Peak_Branch* e)
+	internal static unsafe std._Tree_const_iterator_uint_vector_Peak_Branch* Increment(std._Tree_const_iterator_uint_vector_Peak_Branch* self)
 	{
-		Increment((std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch*)e);
-		return e;
+		Increment((std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch*)self);
+		return self;
 	}
 
-	internal static unsafe std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch* ConstructIterator(std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch* e, std._Tree_node_uint_vector_Peak_Branch* _Pnode, std._Tree_val_uint_vector_Peak_Branch* _Plist)
+	internal static unsafe std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch* ConstructIterator(std._Tree_unchecked_const_iterator_uint_vector_Peak_Branch* self, std._Tree_node_uint_vector_Peak_Branch* _Pnode, std._Tree_val_uint_vector_Peak_Branch* _Plist)
 	{
-		*(int*)e = (int)_Pnode;
-		return e;
+		*(int*)self = (int)_Pnode;
+		return self;
 	}
 
-	internal static unsafe std.mr* AddAssign(std.mr* e, int _Off)
+	internal static unsafe std.mr* AddAssign(std.mr* self, int _Off)
 	{
-		*(int*)e += _Off * 24;
-		return e;
+		*(int*)self += _Off * 24;
+		return self;
 	}
 
-	internal static unsafe Detect_Peak* Allocate(std.allocator_Detect_Peak* e, uint _Count)
+	internal static unsafe Detect_Peak* Allocate(std.allocator_Detect_Peak* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -1478,56 +1477,56 @@ internal partial class Module1
 		return unchecked(107374182);
 	}
 
-	internal static unsafe std._Tree_const_iterator_uint_vector_double* Increment(std._Tree_const_iterator_uint_vector_double* e)
+	internal static unsafe std._Tree_const_iterator_uint_vector_double* Increment(std._Tree_const_iterator_uint_vector_double* self)
 	{
-		Increment((std._Tree_unchecked_const_iterator_uint_vector_double*)e);
-		return e;
+		Increment((std._Tree_unchecked_const_iterator_uint_vector_double*)self);
+		return self;
 	}
 
-	internal static unsafe std._Tree_unchecked_const_iterator_uint_vector_double* ConstructIterator(std._Tree_unchecked_const_iterator_uint_vector_double* e, std._Tree_node_uint_vector_double* _Pnode, std._Tree_val_uint_vector_double* _Plist)
+	internal static unsafe std._Tree_unchecked_const_iterator_uint_vector_double* ConstructIterator(std._Tree_unchecked_const_iterator_uint_vector_double* self, std._Tree_node_uint_vector_double* _Pnode, std._Tree_val_uint_vector_double* _Plist)
 	{
-		*(int*)e = (int)_Pnode;
-		return e;
+		*(int*)self = (int)_Pnode;
+		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool Empty(std.vector_bool* e)
+	internal static unsafe bool Empty(std.vector_bool* self)
 	{
 		// True only when the 32-bit field at offset 12 is zero.
-		return *(int*)((byte*)e + 12) == 0;
+		return *(int*)((byte*)self + 12) == 0;
 	}
 
-	internal static unsafe uint MaxSize(std.vx* e)
+	internal static unsafe uint MaxSize(std.vx* self)
 	{
 		return unchecked(1073741823);
 	}
 
-	internal static unsafe void Clear(std.vx* e)
+	internal static unsafe void Clear(std.vx* self)
 	{
 		// Only the pointer at offset 4 is reset to the start. The buffer at offset 0 and the
 		// pointer at offset 8 are left unchanged, so the memory stays allocated.
-		OrphanAll((std._Container_base0*)e);
-		*(int*)((byte*)e + 4) = *(int*)e;
+		OrphanAll((std._Container_base0*)self);
+		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal static unsafe void DestroyRange(std.vx* e, uint* _First, uint* _Last)
+	internal static unsafe void DestroyRange(std.vx* self, uint* _First, uint* _Last)
 	{
 	}
 
-	internal static unsafe uint* Ufill(std.vx* e, uint* _Ptr, uint _Count, uint* _Pval)
+	internal static unsafe uint* Ufill(std.vx* self, uint* _Ptr, uint _Count, uint* _Pval)
 	{
-		uint num = _Count;
-		uint* ptr = _Ptr;
+		uint remaining = _Count;
+		uint* slot = _Ptr;
 		// A zero count writes nothing and returns _Ptr unchanged.
 		if (_Count > 0)
 		{
 			do
 			{
-				*(int*)ptr = *(int*)_Pval;
-				num--;
-				ptr = (uint*)((byte*)ptr + 4);
+				*(int*)slot = *(int*)_Pval;
+				remaining--;
+				slot = (uint*)((byte*)slot + 4);
 			}
-			while (num > 0);
+			while (remaining > 0);
 		}
 		// Returns the address just past the last value written, _Ptr plus _Count * 4 bytes.
 		return (uint*)((byte*)_Ptr + (int)(_Count * 4u));
@@ -1538,13 +1537,13 @@ internal partial class Module1
 		return unchecked(268435455);
 	}
 
-	internal static unsafe std._Vector_const_iterator_int* AddAssign(std._Vector_const_iterator_int* e, int _Off)
+	internal static unsafe std._Vector_const_iterator_int* AddAssign(std._Vector_const_iterator_int* self, int _Off)
 	{
-		*(int*)e += (_Off << 2);
-		return e;
+		*(int*)self += (_Off << 2);
+		return self;
 	}
 
-	internal static unsafe Sample_Group_Component* Allocate(std.allocator_Sample_Group_Component* e, uint _Count)
+	internal static unsafe Sample_Group_Component* Allocate(std.allocator_Sample_Group_Component* self, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)

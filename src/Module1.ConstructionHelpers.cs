@@ -15,7 +15,7 @@ internal partial class Module1
 	/// Frees a whole subtree. A node whose byte at offset 13 is nonzero ends the walk and is never
 	/// freed, so an empty tree deletes nothing.
 	/// </summary>
-	internal static unsafe void Erase(_Tree_uint_uint* e, _Tree_node_uint_uint* _Rootnode)
+	internal static unsafe void Erase(_Tree_uint_uint* self, _Tree_node_uint_uint* _Rootnode)
 	{
 		_Tree_node_uint_uint* _Node = _Rootnode;
 		// Same end test as the loop condition. Without it, a call on an end node would free it.
@@ -25,7 +25,7 @@ internal partial class Module1
 			{
 				// The subtree at offset 8 is freed by recursion first. The loop then follows
 				// offset 0, so recursion depth only grows with the offset 8 links.
-				Erase(e, *(_Tree_node_uint_uint**)((byte*)_Node + 8));
+				Erase(self, *(_Tree_node_uint_uint**)((byte*)_Node + 8));
 				_Node = *(_Tree_node_uint_uint**)_Node;
 				// _Rootnode still holds the node just left, so it is deleted only after its links
 				// have been read.
@@ -36,27 +36,27 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe _Tree_node_uint_uint** Rmost(_Tree_uint_uint* e)
+	internal static unsafe _Tree_node_uint_uint** Rmost(_Tree_uint_uint* self)
 	{
-		// Returns the address of the field at offset 8 of the node stored first in e, not that
+		// Returns the address of the field at offset 8 of the node stored first in self, not that
 		// field's value.
-		return (_Tree_node_uint_uint**)((byte*)*(_Tree_node_uint_uint**)e + 8);
+		return (_Tree_node_uint_uint**)((byte*)*(_Tree_node_uint_uint**)self + 8);
 	}
 
-	internal static unsafe _Tree_alloc_uint_uint* ConstructTreeAlloc(_Tree_alloc_uint_uint* e, allocator_pair_const_uint_uint* A_0)
+	internal static unsafe _Tree_alloc_uint_uint* ConstructTreeAlloc(_Tree_alloc_uint_uint* self, allocator_pair_const_uint_uint* _Al)
 	{
-		*(_Tree_node_uint_uint**)e = null;
-		*(uint*)((byte*)e + 4) = 0;
-		*(_Tree_node_uint_uint**)e = Buyheadnode(e);
-		return e;
+		*(_Tree_node_uint_uint**)self = null;
+		*(uint*)((byte*)self + 4) = 0;
+		*(_Tree_node_uint_uint**)self = Buyheadnode(self);
+		return self;
 	}
 
-	internal static unsafe wn* ConstructAllocator(wn* e)
+	internal static unsafe wn* ConstructAllocator(wn* self)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe void Deallocate(xg* e, _Tree_node_uint_uint* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(xg* self, _Tree_node_uint_uint* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -66,44 +66,44 @@ internal partial class Module1
 		return (sbyte*)((byte*)_Pnode + 12);
 	}
 
-	internal static unsafe _Tree_const_iterator_uint_uint* Increment(_Tree_const_iterator_uint_uint* e)
+	internal static unsafe _Tree_const_iterator_uint_uint* Increment(_Tree_const_iterator_uint_uint* self)
 	{
-		Increment((_Tree_unchecked_const_iterator_uint_uint*)e);
-		return e;
+		Increment((_Tree_unchecked_const_iterator_uint_uint*)self);
+		return self;
 	}
 
-	internal static unsafe _Tree_unchecked_const_iterator_uint_uint* ConstructIterator(_Tree_unchecked_const_iterator_uint_uint* e, _Tree_node_uint_uint* _Pnode, _Tree_val_uint_uint* _Plist)
+	internal static unsafe _Tree_unchecked_const_iterator_uint_uint* ConstructIterator(_Tree_unchecked_const_iterator_uint_uint* self, _Tree_node_uint_uint* _Pnode, _Tree_val_uint_uint* _Plist)
 	{
-		*(_Tree_node_uint_uint**)e = _Pnode;
-		return e;
+		*(_Tree_node_uint_uint**)self = _Pnode;
+		return self;
 	}
 
-	internal static unsafe uint MaxCount(allocator_float* e)
+	internal static unsafe uint MaxCount(allocator_float* self)
 	{
 		return 1073741823;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Data_Point* e)
+	internal static unsafe uint MaxCount(allocator_Data_Point* self)
 	{
 		return 134217727;
 	}
 
-	internal static unsafe uint MaxCount(allocator_CWT_Data_Point* e)
+	internal static unsafe uint MaxCount(allocator_CWT_Data_Point* self)
 	{
 		return 178956970;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Spectrum_Data_Point* e)
+	internal static unsafe uint MaxCount(allocator_Spectrum_Data_Point* self)
 	{
 		return 268435455;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Library_Match_Item* e)
+	internal static unsafe uint MaxCount(allocator_Library_Match_Item* self)
 	{
 		return 89478485;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Spectrum_Scan* e)
+	internal static unsafe uint MaxCount(allocator_Spectrum_Scan* self)
 	{
 		return 89478485;
 	}
@@ -113,62 +113,62 @@ internal partial class Module1
 	/// nothing is allocated and XbadAlloc runs before null is returned. The cap keeps the 32-bit byte
 	/// count from wrapping: 107374182 * 40 = 4294967280.
 	/// </summary>
-	internal static unsafe _List_node_Mass_Trace* Allocate(qn* e, uint _Count)
+	internal static unsafe _List_node_Mass_Trace* Allocate(qn* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			// The limit test must come before the multiply. A larger count would wrap and allocate
 			// a short block.
 			if (107374182 >= _Count)
 			{
-				p = @new(_Count * 40);
+				memory = @new(_Count * 40);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_List_node_Mass_Trace*)p;
+		return (_List_node_Mass_Trace*)memory;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak* self)
 	{
 		return 53687091;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group* self)
 	{
 		return 48806446;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group_Identify_Align* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group_Identify_Align* self)
 	{
 		return 25565281;
 	}
 
-	internal static unsafe uint MaxCount(allocator_adduct_configure_node* e)
+	internal static unsafe uint MaxCount(allocator_adduct_configure_node* self)
 	{
 		return 89478485;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Detect_Compound_Identify_Item* e)
+	internal static unsafe uint MaxCount(allocator_Detect_Compound_Identify_Item* self)
 	{
 		return 153391689;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Compound_Lib_Entry_GC_MS* e)
+	internal static unsafe uint MaxCount(allocator_Compound_Lib_Entry_GC_MS* self)
 	{
 		return 28256363;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group_Compound* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group_Compound* self)
 	{
 		return 31580641;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group_Identify* e)
+	internal static unsafe uint MaxCount(allocator_Chromatogram_Peak_Group_Identify* self)
 	{
 		return 33554431;
 	}
@@ -176,201 +176,201 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern for 56-byte elements: 76695844 * 56 = 4294967264 still fits in a uint.
 	/// </summary>
-	internal static unsafe ru* Allocate(rw* e, uint _Count)
+	internal static unsafe ru* Allocate(rw* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (76695844 >= _Count)
 			{
-				p = @new(_Count * 56);
+				memory = @new(_Count * 56);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (ru*)p;
+		return (ru*)memory;
 	}
 
-	internal static unsafe uint MaxCount(ry* e)
+	internal static unsafe uint MaxCount(ry* self)
 	{
 		return 1073741823;
 	}
 
-	internal static unsafe wx* ConstructAllocator(wx* e)
+	internal static unsafe wx* ConstructAllocator(wx* self)
 	{
-		return e;
+		return self;
 	}
 
 	/// <summary>
 	/// Clears both the pointer and the count, so the object reads as empty.
 	/// </summary>
-	internal static unsafe _Tree_val_uint_vector_Peak_Branch* ConstructTreeVal(_Tree_val_uint_vector_Peak_Branch* e)
+	internal static unsafe _Tree_val_uint_vector_Peak_Branch* ConstructTreeVal(_Tree_val_uint_vector_Peak_Branch* self)
 	{
-		*(_Tree_node_uint_uint**)e = null;
-		*(uint*)((byte*)e + 4) = 0;
-		return e;
+		*(_Tree_node_uint_uint**)self = null;
+		*(uint*)((byte*)self + 4) = 0;
+		return self;
 	}
 
-	internal static unsafe wy* ConstructAllocator(wy* e)
+	internal static unsafe wy* ConstructAllocator(wy* self)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe _Tree_val_uint_vector_double* ConstructTreeVal(_Tree_val_uint_vector_double* e)
+	internal static unsafe _Tree_val_uint_vector_double* ConstructTreeVal(_Tree_val_uint_vector_double* self)
 	{
-		*(_Tree_node_uint_uint**)e = null;
-		*(uint*)((byte*)e + 4) = 0;
-		return e;
+		*(_Tree_node_uint_uint**)self = null;
+		*(uint*)((byte*)self + 4) = 0;
+		return self;
 	}
 
-	internal static unsafe wz* ConstructAllocator(wz* e)
+	internal static unsafe wz* ConstructAllocator(wz* self)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe _Tree_val_uint_double* ConstructTreeVal(_Tree_val_uint_double* e)
+	internal static unsafe _Tree_val_uint_double* ConstructTreeVal(_Tree_val_uint_double* self)
 	{
-		*(_Tree_node_uint_uint**)e = null;
-		*(uint*)((byte*)e + 4) = 0;
-		return e;
+		*(_Tree_node_uint_uint**)self = null;
+		*(uint*)((byte*)self + 4) = 0;
+		return self;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Detect_Peak* e)
+	internal static unsafe uint MaxCount(allocator_Detect_Peak* self)
 	{
 		return 107374182;
 	}
 
-	internal static unsafe uint MaxCount(allocator_cluster_node* e)
+	internal static unsafe uint MaxCount(allocator_cluster_node* self)
 	{
 		return 268435455;
 	}
 
-	internal static unsafe uint MaxCount(allocator_Sample_Group_Component* e)
+	internal static unsafe uint MaxCount(allocator_Sample_Group_Component* self)
 	{
 		return 214748364;
 	}
 
-	internal static unsafe xg* ConstructAllocator(xg* e)
+	internal static unsafe xg* ConstructAllocator(xg* self)
 	{
-		return e;
+		return self;
 	}
 
-	internal static unsafe _Tree_val_uint_uint* ConstructTreeVal(_Tree_val_uint_uint* e)
+	internal static unsafe _Tree_val_uint_uint* ConstructTreeVal(_Tree_val_uint_uint* self)
 	{
-		*(_Tree_node_uint_uint**)e = null;
-		*(uint*)((byte*)e + 4) = 0;
-		return e;
+		*(_Tree_node_uint_uint**)self = null;
+		*(uint*)((byte*)self + 4) = 0;
+		return self;
 	}
 
-	internal static unsafe _List_node_Mass_Trace* Allocate(ux* e, uint _Count)
+	internal static unsafe _List_node_Mass_Trace* Allocate(ux* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (107374182 >= _Count)
 			{
-				p = @new(_Count * 40);
+				memory = @new(_Count * 40);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_List_node_Mass_Trace*)p;
+		return (_List_node_Mass_Trace*)memory;
 	}
 
 	/// <summary>
 	/// The stored pointer is an sbyte*, so _Off moves it by bytes, not elements.
 	/// </summary>
-	internal static unsafe _String_iterator* AddAssign(_String_iterator* e, int _Off)
+	internal static unsafe _String_iterator* AddAssign(_String_iterator* self, int _Off)
 	{
-		*(sbyte**)e = *(sbyte**)e + _Off;
-		return e;
+		*(sbyte**)self = *(sbyte**)self + _Off;
+		return self;
 	}
 
-	internal static unsafe ru* Allocate(wi* e, uint _Count)
+	internal static unsafe ru* Allocate(wi* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (76695844 >= _Count)
 			{
-				p = @new(_Count * 56);
+				memory = @new(_Count * 56);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (ru*)p;
+		return (ru*)memory;
 	}
 
 	/// <summary>
 	/// Same pattern for 32-byte elements: 134217727 * 32 = 4294967264.
 	/// </summary>
-	internal static unsafe _Tree_node_uint_vector_Peak_Branch* Allocate(wj* e, uint _Count)
+	internal static unsafe _Tree_node_uint_vector_Peak_Branch* Allocate(wj* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (134217727 >= _Count)
 			{
-				p = @new(_Count * 32);
+				memory = @new(_Count * 32);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_Tree_node_uint_vector_Peak_Branch*)p;
+		return (_Tree_node_uint_vector_Peak_Branch*)memory;
 	}
 
-	internal static unsafe _Tree_node_uint_vector_double* Allocate(wk* e, uint _Count)
+	internal static unsafe _Tree_node_uint_vector_double* Allocate(wk* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (134217727 >= _Count)
 			{
-				p = @new(_Count * 32);
+				memory = @new(_Count * 32);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_Tree_node_uint_vector_double*)p;
+		return (_Tree_node_uint_vector_double*)memory;
 	}
 
-	internal static unsafe _Tree_node_uint_double* Allocate(wl* e, uint _Count)
+	internal static unsafe _Tree_node_uint_double* Allocate(wl* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (134217727 >= _Count)
 			{
-				p = @new(_Count * 32);
+				memory = @new(_Count * 32);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_Tree_node_uint_double*)p;
+		return (_Tree_node_uint_double*)memory;
 	}
 
-	internal static unsafe uint UnusedCapacity(vx* e)
+	internal static unsafe uint UnusedCapacity(vx* self)
 	{
 		// Counts 4-byte slots between the pointers at offsets 4 and 8.
-		return *(uint*)((byte*)e + 8) - *(uint*)((byte*)e + 4) >> 2;
+		return *(uint*)((byte*)self + 8) - *(uint*)((byte*)self + 4) >> 2;
 	}
 
 	/// <summary>
@@ -378,22 +378,22 @@ internal partial class Module1
 	/// and 8. For example, 10 slots gives 15. A request larger than that wins: 10 slots with _Count
 	/// 20 gives 20.
 	/// </summary>
-	internal static unsafe uint GrowTo(vx* e, uint _Count)
+	internal static unsafe uint GrowTo(vx* self, uint _Count)
 	{
-		uint _Off = *(uint*)((byte*)e + 8) - *(uint*)e >> 2;
-		uint num = _Off >> 1;
-		uint num2;
+		uint _Off = *(uint*)((byte*)self + 8) - *(uint*)self >> 2;
+		uint half = _Off >> 1;
+		uint grown;
 		// If adding half would pass 1073741823, the proposal falls to 0, so the result is exactly
 		// _Count.
-		if (1073741823 - num < _Off)
+		if (1073741823 - half < _Off)
 		{
-			num2 = 0;
+			grown = 0;
 		}
 		else
 		{
-			num2 = num + _Off;
+			grown = half + _Off;
 		}
-		uint result = num2;
+		uint result = grown;
 		if (result < _Count)
 		{
 			result = _Count;
@@ -401,120 +401,120 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void OrphanRange(vx* e, uint* A_0, uint* A_1)
+	internal static unsafe void OrphanRange(vx* self, uint* _First, uint* _Last)
 	{
 	}
 
 	/// <summary>
 	/// Same pattern for 24-byte elements: 178956970 * 24 = 4294967280.
 	/// </summary>
-	internal static unsafe _Tree_node_uint_uint* Allocate(wn* e, uint _Count)
+	internal static unsafe _Tree_node_uint_uint* Allocate(wn* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (178956970 >= _Count)
 			{
-				p = @new(_Count * 24);
+				memory = @new(_Count * 24);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_Tree_node_uint_uint*)p;
+		return (_Tree_node_uint_uint*)memory;
 	}
 
-	internal static unsafe _String_const_iterator* AddAssign(_String_const_iterator* e, int _Off)
+	internal static unsafe _String_const_iterator* AddAssign(_String_const_iterator* self, int _Off)
 	{
-		*(sbyte**)e = *(sbyte**)e + _Off;
-		return e;
+		*(sbyte**)self = *(sbyte**)self + _Off;
+		return self;
 	}
 
-	internal static unsafe _Tree_node_uint_vector_Peak_Branch* Allocate(wx* e, uint _Count)
+	internal static unsafe _Tree_node_uint_vector_Peak_Branch* Allocate(wx* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (134217727 >= _Count)
 			{
-				p = @new(_Count * 32);
+				memory = @new(_Count * 32);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_Tree_node_uint_vector_Peak_Branch*)p;
+		return (_Tree_node_uint_vector_Peak_Branch*)memory;
 	}
 
-	internal static unsafe _Tree_node_uint_vector_double* Allocate(wy* e, uint _Count)
+	internal static unsafe _Tree_node_uint_vector_double* Allocate(wy* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (134217727 >= _Count)
 			{
-				p = @new(_Count * 32);
+				memory = @new(_Count * 32);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_Tree_node_uint_vector_double*)p;
+		return (_Tree_node_uint_vector_double*)memory;
 	}
 
-	internal static unsafe _Tree_node_uint_double* Allocate(wz* e, uint _Count)
+	internal static unsafe _Tree_node_uint_double* Allocate(wz* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (134217727 >= _Count)
 			{
-				p = @new(_Count * 32);
+				memory = @new(_Count * 32);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_Tree_node_uint_double*)p;
+		return (_Tree_node_uint_double*)memory;
 	}
 
-	internal static unsafe uint Capacity(vx* e)
+	internal static unsafe uint Capacity(vx* self)
 	{
 		// Counts 4-byte slots between the pointers at offsets 0 and 8.
-		return *(uint*)((byte*)e + 8) - *(uint*)e >> 2;
+		return *(uint*)((byte*)self + 8) - *(uint*)self >> 2;
 	}
 
-	internal static unsafe _Tree_node_uint_uint* Allocate(xg* e, uint _Count)
+	internal static unsafe _Tree_node_uint_uint* Allocate(xg* self, uint _Count)
 	{
-		void* p = null;
+		void* memory = null;
 		if (_Count != 0)
 		{
 			if (178956970 >= _Count)
 			{
-				p = @new(_Count * 24);
+				memory = @new(_Count * 24);
 			}
-			if (p == null)
+			if (memory == null)
 			{
 				XbadAlloc();
 				return null;
 			}
 		}
-		return (_Tree_node_uint_uint*)p;
+		return (_Tree_node_uint_uint*)memory;
 	}
 
 	internal static unsafe void dst(int* _Left, int* _Right)
 	{
-		int num = *_Left;
+		int _Tmp = *_Left;
 		*_Left = *_Right;
-		*_Right = num;
+		*_Right = _Tmp;
 	}
 
 	internal static unsafe bool NotEqual(basic_string* _Left, sbyte* _Right)
@@ -539,16 +539,16 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe bool AreEqual(basic_string* _Left, basic_string* _Right)
 	{
-		sbyte* ptr;
+		sbyte* data;
 		if (16 <= *(uint*)((byte*)_Right + 20))
 		{
-			ptr = *(sbyte**)_Right;
+			data = *(sbyte**)_Right;
 		}
 		else
 		{
-			ptr = (sbyte*)_Right;
+			data = (sbyte*)_Right;
 		}
-		return Compare(_Left, 0u, *(uint*)((byte*)_Left + 16), ptr, *(uint*)((byte*)_Right + 16)) == 0;
+		return Compare(_Left, 0u, *(uint*)((byte*)_Left + 16), data, *(uint*)((byte*)_Right + 16)) == 0;
 	}
 
 	internal static unsafe double Log(uint _Left)
@@ -570,18 +570,18 @@ internal partial class Module1
 		return Math.Sqrt(_Left);
 	}
 
-	internal static unsafe pair_uint_double* ConstructPair(pair_uint_double* e, uint* _Val1, double* _Val2, void** __unnamed002)
+	internal static unsafe pair_uint_double* ConstructPair(pair_uint_double* self, uint* _Val1, double* _Val2, void** __unnamed002)
 	{
-		*(uint*)e = *_Val1;
-		*(double*)((byte*)e + 8) = *_Val2;
-		return e;
+		*(uint*)self = *_Val1;
+		*(double*)((byte*)self + 8) = *_Val2;
+		return self;
 	}
 
-	internal static unsafe pair_uint_uint* ConstructPair(pair_uint_uint* e, uint* _Val1, uint* _Val2, void** __unnamed002)
+	internal static unsafe pair_uint_uint* ConstructPair(pair_uint_uint* self, uint* _Val1, uint* _Val2, void** __unnamed002)
 	{
-		*(uint*)e = *_Val1;
-		*(uint*)((byte*)e + 4) = *_Val2;
-		return e;
+		*(uint*)self = *_Val1;
+		*(uint*)((byte*)self + 4) = *_Val2;
+		return self;
 	}
 
 	/// <summary>
@@ -589,26 +589,26 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void Advance(ml* _Where, int _Off)
 	{
-		int num = _Off;
+		int remaining = _Off;
 		if (0 < _Off)
 		{
 			do
 			{
 				Increment((_Tree_unchecked_const_iterator_uint_double*)_Where);
-				num--;
+				remaining--;
 			}
-			while (num > 0);
+			while (remaining > 0);
 		}
-		// After a forward run num is 0, so this branch only runs for a negative _Off.
-		if (num < 0)
+		// After a forward run remaining is 0, so this branch only runs for a negative _Off.
+		if (remaining < 0)
 		{
-			uint num2 = (uint)(-num);
+			uint back = (uint)(-remaining);
 			do
 			{
 				Decrement((_Tree_unchecked_const_iterator_uint_double*)_Where);
-				num2 -= 1u;
+				back -= 1u;
 			}
-			while (num2 > 0u);
+			while (back > 0u);
 		}
 	}
 
@@ -625,32 +625,32 @@ internal partial class Module1
 	/// A null _Ptr constructs nothing. The flag is set on both paths, so the delete in finally runs
 	/// only when the copy throws.
 	/// </summary>
-	internal static unsafe void ConstructGuarded(_Wrap_alloc_allocator_float* e, float* _Ptr, float* _V0)
+	internal static unsafe void ConstructGuarded(_Wrap_alloc_allocator_float* self, float* _Ptr, float* _V0)
 	{
-		float* ptr = _Ptr;
-		bool flag = false;
+		float* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				*_Ptr = *_V0;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void Construct(_Wrap_alloc_allocator_float* e, float* _Ptr, float* _V0)
+	internal static unsafe void Construct(_Wrap_alloc_allocator_float* self, float* _Ptr, float* _V0)
 	{
 		if (_Ptr != null)
 		{
@@ -692,29 +692,29 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Copies 48-byte items: the double at 0, the bu at 8 through CopyAssign and the dn at 32 through Assign.
+	/// Copies 48-byte items: the double at 0, the basic_string at 8 through CopyAssign and the vector_Spectrum_Data_Point at 32 through Assign.
 	/// Returns one past the last item written. An empty range returns _Dest.
 	/// </summary>
 	internal static unsafe Library_Match_Item* dwl(Library_Match_Item* _First, Library_Match_Item* _Last, Library_Match_Item* _Dest)
 	{
-		Library_Match_Item* ptr = _Dest;
-		Library_Match_Item* ptr2 = _First;
+		Library_Match_Item* to = _Dest;
+		Library_Match_Item* from = _First;
 		if (_First != _Last)
 		{
-			// ptr + num always addresses the same source item as ptr2, because the byte distance
+			// to + distance always addresses the same source item as from, because the byte distance
 			// between the two ranges stays fixed.
-			int num = (int)((long)_First - (long)_Dest);
+			int distance = (int)((long)_First - (long)_Dest);
 			do
 			{
-				*(double*)ptr = *(double*)ptr2;
-				CopyAssign((basic_string*)((byte*)ptr + 8), (basic_string*)((byte*)ptr + num + 8));
-				Assign((vector_Spectrum_Data_Point*)((byte*)ptr + 32), (vector_Spectrum_Data_Point*)((byte*)ptr2 + 32));
-				ptr = (Library_Match_Item*)((byte*)ptr + 48);
-				ptr2 = (Library_Match_Item*)((byte*)ptr2 + 48);
+				*(double*)to = *(double*)from;
+				CopyAssign((basic_string*)((byte*)to + 8), (basic_string*)((byte*)to + distance + 8));
+				Assign((vector_Spectrum_Data_Point*)((byte*)to + 32), (vector_Spectrum_Data_Point*)((byte*)from + 32));
+				to = (Library_Match_Item*)((byte*)to + 48);
+				from = (Library_Match_Item*)((byte*)from + 48);
 			}
-			while (ptr2 != _Last);
+			while (from != _Last);
 		}
-		return ptr;
+		return to;
 	}
 
 	internal static unsafe Library_Match_Item* dwn(Library_Match_Item* _Val)
@@ -725,52 +725,52 @@ internal partial class Module1
 	/// <summary>
 	/// Same guarded construction as the float version, using ConstructLibraryMatchItem to copy the item.
 	/// </summary>
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Library_Match_Item* e, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Library_Match_Item* self, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
 	{
-		Library_Match_Item* ptr = _Ptr;
-		bool flag = false;
+		Library_Match_Item* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructLibraryMatchItem(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void dwp(_Wrap_alloc_allocator_Library_Match_Item* e, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
+	internal static unsafe void dwp(_Wrap_alloc_allocator_Library_Match_Item* self, Library_Match_Item* _Ptr, Library_Match_Item* _V0)
 	{
-		Library_Match_Item* ptr = _Ptr;
-		bool flag = false;
+		Library_Match_Item* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructLibraryMatchItem(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -780,59 +780,59 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Spectrum_Scan* e, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Spectrum_Scan* self, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
 	{
-		Spectrum_Scan* ptr = _Ptr;
-		bool flag = false;
+		Spectrum_Scan* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructSpectrumScan(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void dwt(_Wrap_alloc_allocator_Spectrum_Scan* e, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
+	internal static unsafe void dwt(_Wrap_alloc_allocator_Spectrum_Scan* self, Spectrum_Scan* _Ptr, Spectrum_Scan* _V0)
 	{
-		Spectrum_Scan* ptr = _Ptr;
-		bool flag = false;
+		Spectrum_Scan* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructSpectrumScan(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe qk* ConstructAllocator(qk* e, ux* A_0)
+	internal static unsafe qk* ConstructAllocator(qk* self, ux* _Right)
 	{
-		return e;
+		return self;
 	}
 
 	internal static unsafe Chromatogram_Peak* AddressOf(Chromatogram_Peak* _Val)
@@ -840,57 +840,57 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak* e, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak* self, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
 	{
-		Chromatogram_Peak* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeak(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void dxa(_Wrap_alloc_allocator_Chromatogram_Peak* e, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
+	internal static unsafe void dxa(_Wrap_alloc_allocator_Chromatogram_Peak* self, Chromatogram_Peak* _Ptr, Chromatogram_Peak* _V0)
 	{
-		Chromatogram_Peak* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeak(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void Destroy(_Wrap_alloc_allocator_Chromatogram_Peak* e, Chromatogram_Peak* _Ptr)
+	internal static unsafe void Destroy(_Wrap_alloc_allocator_Chromatogram_Peak* self, Chromatogram_Peak* _Ptr)
 	{
 		Tidy((vector_Data_Point*)_Ptr);
 	}
@@ -901,13 +901,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe Chromatogram_Peak* dxc(Chromatogram_Peak* _First, Chromatogram_Peak* _Last, Chromatogram_Peak* _Dest)
 	{
-		Chromatogram_Peak* ptr = _Dest;
-		for (Chromatogram_Peak* ptr2 = _First; ptr2 != _Last; ptr2 = (Chromatogram_Peak*)((byte*)ptr2 + 80))
+		Chromatogram_Peak* to = _Dest;
+		for (Chromatogram_Peak* from = _First; from != _Last; from = (Chromatogram_Peak*)((byte*)from + 80))
 		{
-			Assign(ptr, ptr2);
-			ptr = (Chromatogram_Peak*)((byte*)ptr + 80);
+			Assign(to, from);
+			to = (Chromatogram_Peak*)((byte*)to + 80);
 		}
-		return ptr;
+		return to;
 	}
 
 	internal static unsafe Chromatogram_Peak_Group* AddressOf(Chromatogram_Peak_Group* _Val)
@@ -915,52 +915,52 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void dxf(_Wrap_alloc_allocator_Chromatogram_Peak_Group* e, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
+	internal static unsafe void dxf(_Wrap_alloc_allocator_Chromatogram_Peak_Group* self, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
 	{
-		Chromatogram_Peak_Group* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak_Group* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeakGroup(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group* e, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group* self, Chromatogram_Peak_Group* _Ptr, Chromatogram_Peak_Group* _V0)
 	{
-		Chromatogram_Peak_Group* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak_Group* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeakGroup(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -970,52 +970,52 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* e, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* self, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
 	{
-		Chromatogram_Peak_Group_Identify_Align* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak_Group_Identify_Align* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeakGroupIdentifyAlign(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void dxk(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* e, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
+	internal static unsafe void dxk(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* self, Chromatogram_Peak_Group_Identify_Align* _Ptr, Chromatogram_Peak_Group_Identify_Align* _V0)
 	{
-		Chromatogram_Peak_Group_Identify_Align* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak_Group_Identify_Align* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeakGroupIdentifyAlign(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -1025,52 +1025,52 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_adduct_configure_node* e, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_adduct_configure_node* self, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
 	{
-		adduct_configure_node* ptr = _Ptr;
-		bool flag = false;
+		adduct_configure_node* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructAdductConfigureNode(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void dxn(_Wrap_alloc_allocator_adduct_configure_node* e, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
+	internal static unsafe void dxn(_Wrap_alloc_allocator_adduct_configure_node* self, adduct_configure_node* _Ptr, adduct_configure_node* _V0)
 	{
-		adduct_configure_node* ptr = _Ptr;
-		bool flag = false;
+		adduct_configure_node* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructAdductConfigureNode(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -1085,27 +1085,27 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_double* e, double* _Ptr, double* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_double* self, double* _Ptr, double* _V0)
 	{
-		double* ptr = _Ptr;
-		bool flag = false;
+		double* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				*_Ptr = *_V0;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -1119,16 +1119,16 @@ internal partial class Module1
 	{
 		// The byte count is cut to whole doubles. memmove allows overlapping ranges. Three doubles
 		// copy 24 bytes, and the result is _Dest + 3.
-		uint num = (uint)(((long)_Last - (long)_First >> 3) * 8);
-		memmove(_Dest, _First, num);
-		return (double*)((long)_Dest + (long)(ulong)num);
+		uint byteCount = (uint)(((long)_Last - (long)_First >> 3) * 8);
+		memmove(_Dest, _First, byteCount);
+		return (double*)((long)_Dest + (long)(ulong)byteCount);
 	}
 
-	internal static unsafe double* UninitializedCopy(vector_double* e, double* _First, double* _Last, double* _Ptr)
+	internal static unsafe double* UninitializedCopy(vector_double* self, double* _First, double* _Last, double* _Ptr)
 	{
-		uint num = (uint)(((long)_Last - (long)_First >> 3) * 8);
+		uint byteCount = (uint)(((long)_Last - (long)_First >> 3) * 8);
 		// memmove returns its destination, so the result is one past the last double written.
-		return (double*)((long)memmove(_Ptr, _First, num) + (long)(ulong)num);
+		return (double*)((long)memmove(_Ptr, _First, byteCount) + (long)(ulong)byteCount);
 	}
 
 	/// <summary>
@@ -1136,25 +1136,25 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void UninitializedDefaultFillN(double* _First, uint _Count, _Wrap_alloc_allocator_double* _Al)
 	{
-		uint num = _Count;
-		double* ptr = _First;
+		uint remaining = _Count;
+		double* slot = _First;
 		if (0u < _Count)
 		{
 			do
 			{
-				*ptr = 0.0;
-				num--;
-				ptr++;
+				*slot = 0.0;
+				remaining--;
+				slot++;
 			}
-			while (num > 0u);
+			while (remaining > 0u);
 		}
 	}
 
 	internal static unsafe double* dxw(double* _First, double* _Last, double* _Dest)
 	{
-		uint num = (uint)(((long)_Last - (long)_First >> 3) * 8);
-		memmove(_Dest, _First, num);
-		return (double*)((long)_Dest + (long)(ulong)num);
+		uint byteCount = (uint)(((long)_Last - (long)_First >> 3) * 8);
+		memmove(_Dest, _First, byteCount);
+		return (double*)((long)_Dest + (long)(ulong)byteCount);
 	}
 
 	internal static unsafe Detect_Compound_Identify_Item* dxy(Detect_Compound_Identify_Item* _Val)
@@ -1168,23 +1168,23 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Copies 24-byte bu objects with CopyAssign and returns one past the last one written.
+	/// Copies 24-byte basic_string objects with CopyAssign and returns one past the last one written.
 	/// </summary>
 	internal static unsafe basic_string* Copy(basic_string* _First, basic_string* _Last, basic_string* _Dest)
 	{
-		basic_string* ptr = _Dest;
-		basic_string* ptr2 = _First;
+		basic_string* to = _Dest;
+		basic_string* from = _First;
 		if (_First != _Last)
 		{
 			do
 			{
-				CopyAssign(ptr, ptr2);
-				ptr = (basic_string*)((byte*)ptr + 24);
-				ptr2 = (basic_string*)((byte*)ptr2 + 24);
+				CopyAssign(to, from);
+				to = (basic_string*)((byte*)to + 24);
+				from = (basic_string*)((byte*)from + 24);
 			}
-			while (ptr2 != _Last);
+			while (from != _Last);
 		}
-		return ptr;
+		return to;
 	}
 
 	internal static unsafe basic_string* dyf(basic_string* _Val)
@@ -1192,9 +1192,9 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void dyg(_Wrap_alloc_allocator_string* e, basic_string* _Ptr, basic_string* _V0)
+	internal static unsafe void dyg(_Wrap_alloc_allocator_string* self, basic_string* _Ptr, basic_string* _V0)
 	{
-		fbg((allocator_string*)e, _Ptr, _V0);
+		fbg((allocator_string*)self, _Ptr, _V0);
 	}
 
 	internal static unsafe Compound_Lib_Entry_GC_MS* AddressOf(Compound_Lib_Entry_GC_MS* _Val)
@@ -1202,52 +1202,52 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* e, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* self, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
 	{
-		Compound_Lib_Entry_GC_MS* ptr = _Ptr;
-		bool flag = false;
+		Compound_Lib_Entry_GC_MS* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructCompoundLibEntryGCMS(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void dyk(_Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* e, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
+	internal static unsafe void dyk(_Wrap_alloc_allocator_Compound_Lib_Entry_GC_MS* self, Compound_Lib_Entry_GC_MS* _Ptr, Compound_Lib_Entry_GC_MS* _V0)
 	{
-		Compound_Lib_Entry_GC_MS* ptr = _Ptr;
-		bool flag = false;
+		Compound_Lib_Entry_GC_MS* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructCompoundLibEntryGCMS(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -1257,52 +1257,52 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* self, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
 	{
-		Chromatogram_Peak_Group_Compound* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak_Group_Compound* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeakGroupCompound(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void dyn(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* e, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
+	internal static unsafe void dyn(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Compound* self, Chromatogram_Peak_Group_Compound* _Ptr, Chromatogram_Peak_Group_Compound* _V0)
 	{
-		Chromatogram_Peak_Group_Compound* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak_Group_Compound* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeakGroupCompound(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -1312,52 +1312,52 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* e, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* self, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
 	{
-		Chromatogram_Peak_Group_Identify* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak_Group_Identify* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeakGroupIdentify(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void dyr(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* e, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
+	internal static unsafe void dyr(_Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify* self, Chromatogram_Peak_Group_Identify* _Ptr, Chromatogram_Peak_Group_Identify* _V0)
 	{
-		Chromatogram_Peak_Group_Identify* ptr = _Ptr;
-		bool flag = false;
+		Chromatogram_Peak_Group_Identify* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				ConstructChromatogramPeakGroupIdentify(_Ptr, _V0);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -1367,27 +1367,27 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_int* e, int* _Ptr, int* _V0)
+	internal static unsafe void ConstructWithCleanup(_Wrap_alloc_allocator_int* self, int* _Ptr, int* _V0)
 	{
-		int* ptr = _Ptr;
-		bool flag = false;
+		int* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				*_Ptr = *_V0;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -1407,27 +1407,27 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void ConstructGuarded(sa* e, uint* _Ptr, uint* _V0)
+	internal static unsafe void ConstructGuarded(sa* self, uint* _Ptr, uint* _V0)
 	{
-		uint* ptr = _Ptr;
-		bool flag = false;
+		uint* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				*_Ptr = *_V0;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
@@ -1439,17 +1439,17 @@ internal partial class Module1
 
 	internal static unsafe uint* dzc(uint* _First, uint* _Last, uint* _Dest)
 	{
-		uint num = (uint)(((long)_Last - (long)_First >> 2) * 4);
-		memmove(_Dest, _First, num);
-		return (uint*)((long)_Dest + (long)(ulong)num);
+		uint byteCount = (uint)(((long)_Last - (long)_First >> 2) * 4);
+		memmove(_Dest, _First, byteCount);
+		return (uint*)((long)_Dest + (long)(ulong)byteCount);
 	}
 
-	internal static unsafe uint* dzd(nw* e, uint* _First, uint* _Last, uint* _Ptr)
+	internal static unsafe uint* dzd(nw* self, uint* _First, uint* _Last, uint* _Ptr)
 	{
-		uint num = (uint)(((long)_Last - (long)_First >> 2) * 4);
+		uint byteCount = (uint)(((long)_Last - (long)_First >> 2) * 4);
 		// The byte count is divided by 4 again because the pointer is already a uint*. Five values
 		// give 20 bytes and _Ptr + 5.
-		return (uint*)memmove(_Ptr, _First, num) + (long)(ulong)(num / 4);
+		return (uint*)memmove(_Ptr, _First, byteCount) + (long)(ulong)(byteCount / 4);
 	}
 
 	internal static unsafe uint* dzf(uint* _Val)
@@ -1457,32 +1457,32 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructWithCleanup(sa* e, uint* _Ptr, uint* _V0)
+	internal static unsafe void ConstructWithCleanup(sa* self, uint* _Ptr, uint* _V0)
 	{
-		uint* ptr = _Ptr;
-		bool flag = false;
+		uint* slot = _Ptr;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				*_Ptr = *_V0;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr, _Ptr);
+				delete(slot, _Ptr);
 			}
 		}
 	}
 
-	internal static unsafe void Construct(sa* e, uint* _Ptr, uint* _V0)
+	internal static unsafe void Construct(sa* self, uint* _Ptr, uint* _V0)
 	{
 		if (_Ptr != null)
 		{
@@ -1494,26 +1494,26 @@ internal partial class Module1
 	/// The three fields after the key are zeroed before efm runs, so efm starts from an empty
 	/// object.
 	/// </summary>
-	internal static unsafe pair_uint_vector_Peak_Branch* ConstructPair(pair_uint_vector_Peak_Branch* e, uint* _Val1, vector_Peak_Branch* _Val2, void** __unnamed002)
+	internal static unsafe pair_uint_vector_Peak_Branch* ConstructPair(pair_uint_vector_Peak_Branch* self, uint* _Val1, vector_Peak_Branch* _Val2, void** __unnamed002)
 	{
-		*(uint*)e = *_Val1;
-		vector_Peak_Branch* ptr = (vector_Peak_Branch*)((byte*)e + 4);
-		*(uint*)ptr = 0;
-		*(uint*)((byte*)ptr + 4) = 0;
-		*(uint*)((byte*)ptr + 8) = 0;
-		efm(ptr, _Val2);
-		return e;
+		*(uint*)self = *_Val1;
+		vector_Peak_Branch* second = (vector_Peak_Branch*)((byte*)self + 4);
+		*(uint*)second = 0;
+		*(uint*)((byte*)second + 4) = 0;
+		*(uint*)((byte*)second + 8) = 0;
+		efm(second, _Val2);
+		return self;
 	}
 
 	/// <summary>
 	/// Buynode builds the node, and InsertHint links it at _Where, passing the value part that starts 16 bytes
 	/// into the node.
 	/// </summary>
-	internal static unsafe _Tree_iterator_uint_vector_Peak_Branch* EmplaceHint(_Tree_uint_vector_Peak_Branch* e, _Tree_iterator_uint_vector_Peak_Branch* f, _Tree_const_iterator_uint_vector_Peak_Branch _Where, pair_uint_vector_Peak_Branch* _Val)
+	internal static unsafe _Tree_iterator_uint_vector_Peak_Branch* EmplaceHint(_Tree_uint_vector_Peak_Branch* self, _Tree_iterator_uint_vector_Peak_Branch* dest, _Tree_const_iterator_uint_vector_Peak_Branch _Where, pair_uint_vector_Peak_Branch* _Val)
 	{
-		_Tree_node_uint_vector_Peak_Branch* ptr = Buynode((_Tree_buy_uint_vector_Peak_Branch*)e, _Val);
-		InsertHint(e, f, _Where, (pair_const_uint_vector_Peak_Branch*)((byte*)ptr + 16), ptr);
-		return f;
+		_Tree_node_uint_vector_Peak_Branch* node = Buynode((_Tree_buy_uint_vector_Peak_Branch*)self, _Val);
+		InsertHint(self, dest, _Where, (pair_const_uint_vector_Peak_Branch*)((byte*)node + 16), node);
+		return dest;
 	}
 
 	internal static unsafe uint* dzk(uint* _Arg)
@@ -1524,14 +1524,14 @@ internal partial class Module1
 	/// <summary>
 	/// As above: the object at offset 4 is zeroed before eft copies into it.
 	/// </summary>
-	internal static unsafe pair_uint_vector_double* ConstructPair(pair_uint_vector_double* e, uint* _Val1, vector_double* _Val2, void** __unnamed002)
+	internal static unsafe pair_uint_vector_double* ConstructPair(pair_uint_vector_double* self, uint* _Val1, vector_double* _Val2, void** __unnamed002)
 	{
-		*(uint*)e = *_Val1;
-		vector_double* ptr = (vector_double*)((byte*)e + 4);
-		*(uint*)ptr = 0;
-		*(uint*)((byte*)ptr + 4) = 0;
-		*(uint*)((byte*)ptr + 8) = 0;
-		eft(ptr, _Val2);
-		return e;
+		*(uint*)self = *_Val1;
+		vector_double* second = (vector_double*)((byte*)self + 4);
+		*(uint*)second = 0;
+		*(uint*)((byte*)second + 4) = 0;
+		*(uint*)((byte*)second + 8) = 0;
+		eft(second, _Val2);
+		return self;
 	}
 }

@@ -416,15 +416,15 @@ using ZedGraph;
 
         internal static void VbaseDestructor(std.basic_fstream* self)
         {
-            std.basic_fstream* list = (std.basic_fstream*)((ulong)(long)self + 112L);
-            DestructFstream(list);
-            DestructIos((std.basic_ios*)list);
+            std.basic_fstream* stream = (std.basic_fstream*)((ulong)(long)self + 112L);
+            DestructFstream(stream);
+            DestructIos((std.basic_ios*)stream);
         }
         internal static void VbaseDestructor(std.basic_ifstream* self)
         {
-            std.basic_ifstream* list = (std.basic_ifstream*)((ulong)(long)self + 104L);
-            DestructIfstream(list);
-            DestructIos((std.basic_ios*)list);
+            std.basic_ifstream* stream = (std.basic_ifstream*)((ulong)(long)self + 104L);
+            DestructIfstream(stream);
+            DestructIos((std.basic_ios*)stream);
         }
         /// <summary>
         /// Puts the embedded string into the empty small-buffer state. Size and capacity must be
@@ -443,9 +443,9 @@ using ZedGraph;
         }
         internal static void VbaseDestructor(std.basic_ofstream* self)
         {
-            std.basic_ofstream* list = (std.basic_ofstream*)((ulong)(long)self + 96L);
-            DestructOfstream(list);
-            DestructIos((std.basic_ios*)list);
+            std.basic_ofstream* stream = (std.basic_ofstream*)((ulong)(long)self + 96L);
+            DestructOfstream(stream);
+            DestructIos((std.basic_ios*)stream);
         }
         /// <summary>
         /// Member-wise assignment of a mass trace: a double, two ints, then the point vector at

@@ -603,14 +603,14 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Builds a red node for the tree whose head is at e: all three links on the head, the color
+    /// Builds a red node for the tree whose head is at self: all three links on the head, the color
     /// byte 0 (red), the nil byte 0, and the value at 16 copied from _Val by ConstructGuarded. If the copy
     /// throws, the node's storage is given back.
     /// </summary>
-    internal static std._Tree_node_uint_vector_Peak_Branch* Buynode(std._Tree_buy_uint_vector_Peak_Branch* e, std.pair_uint_vector_Peak_Branch* _Val)
+    internal static std._Tree_node_uint_vector_Peak_Branch* Buynode(std._Tree_buy_uint_vector_Peak_Branch* self, std.pair_uint_vector_Peak_Branch* _Val)
     { // _Tree_val::_Buynode
         std.wx allocator = default(std.wx);
-        std._Tree_node_uint_vector_Peak_Branch* head = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)e);
+        std._Tree_node_uint_vector_Peak_Branch* head = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)self);
         std._Tree_node_uint_vector_Peak_Branch* node = Allocate(&allocator, 1u);
         *Left(node) = head;
         *Parent(node) = head;
@@ -634,25 +634,25 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Links _Newnode (built by Buynode, value _Val, key the uint at its start) into the tree at e,
-    /// using _Where as a hint, and stores the resulting iterator in f. The hint is taken when the
+    /// Links _Newnode (built by Buynode, value _Val, key the uint at its start) into the tree at self,
+    /// using _Where as a hint, and stores the resulting iterator in dest. The hint is taken when the
     /// key belongs right before or right after it; otherwise the place is searched from the root.
-    /// When the key is already present, the new node is destroyed and f gets the existing node.
+    /// When the key is already present, the new node is destroyed and dest gets the existing node.
     /// After linking, the tree is rebalanced (red-black) and the root is made black.
     /// </summary>
-    internal static std._Tree_iterator_uint_vector_Peak_Branch* InsertHint(std._Tree_uint_vector_Peak_Branch* e, std._Tree_iterator_uint_vector_Peak_Branch* f, std._Tree_const_iterator_uint_vector_Peak_Branch _Where, std.pair_const_uint_vector_Peak_Branch* _Val, std._Tree_node_uint_vector_Peak_Branch* _Newnode)
+    internal static std._Tree_iterator_uint_vector_Peak_Branch* InsertHint(std._Tree_uint_vector_Peak_Branch* self, std._Tree_iterator_uint_vector_Peak_Branch* dest, std._Tree_const_iterator_uint_vector_Peak_Branch _Where, std.pair_const_uint_vector_Peak_Branch* _Val, std._Tree_node_uint_vector_Peak_Branch* _Newnode)
     { // _Tree::_Insert_hint
-        std._Tree_node_uint_vector_Peak_Branch* head = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)e);
+        std._Tree_node_uint_vector_Peak_Branch* head = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)self);
         std._Tree_node_uint_vector_Peak_Branch* where = (std._Tree_node_uint_vector_Peak_Branch*)(*(int*)&_Where);
         uint key = *(uint*)_Val;
         std._Tree_node_uint_vector_Peak_Branch* parent = null;
         bool addLeft = true;
         std._Tree_node_uint_vector_Peak_Branch* next;
-        if (*(uint*)((byte*)e + 4) == 0u)
+        if (*(uint*)((byte*)self + 4) == 0u)
         {
             parent = head;
         }
-        else if (where == *Lmost(e))
+        else if (where == *Lmost(self))
         {
             // At begin(): the node goes first when its key is below the first key.
             if (key < *(uint*)((byte*)where + 16))
@@ -663,10 +663,10 @@ internal unsafe partial class Module1
         else if (where == head)
         {
             // At end(): the node goes last when its key is above the last key.
-            if (*(uint*)((byte*)*Rmost(e) + 16) < key)
+            if (*(uint*)((byte*)*Rmost(self) + 16) < key)
             {
                 addLeft = false;
-                parent = *Rmost(e);
+                parent = *Rmost(self);
             }
         }
         else if (key < *(uint*)((byte*)where + 16) && *(uint*)((byte*)(next = TreePrevious(where)) + 16) < key)
@@ -697,7 +697,7 @@ internal unsafe partial class Module1
         }
         if (parent == null)
         {
-            std._Tree_node_uint_vector_Peak_Branch* trynode = *Root(e);
+            std._Tree_node_uint_vector_Peak_Branch* trynode = *Root(self);
             parent = head;
             addLeft = true;
             while (*Isnil(trynode) == 0)
@@ -706,46 +706,46 @@ internal unsafe partial class Module1
                 addLeft = key < *(uint*)((byte*)trynode + 16);
                 trynode = addLeft ? *Left(trynode) : *Right(trynode);
             }
-            if (!addLeft || parent != *Lmost(e))
+            if (!addLeft || parent != *Lmost(self))
             {
                 // The nearest smaller-or-equal key decides whether the key is new.
                 std._Tree_node_uint_vector_Peak_Branch* below = addLeft ? TreePrevious(parent) : parent;
                 if (!(*(uint*)((byte*)below + 16) < key))
                 {
                     DestroyTreeNode(_Newnode);
-                    *(int*)f = (int)below;
-                    return f;
+                    *(int*)dest = (int)below;
+                    return dest;
                 }
             }
         }
         // 134217727 nodes of 32 bytes are the most the allocator hands out.
-        if (134217726u <= *(uint*)((byte*)e + 4))
+        if (134217726u <= *(uint*)((byte*)self + 4))
         {
             DestroyTreeNode(_Newnode);
             XbadAlloc();
         }
-        *(uint*)((byte*)e + 4) = *(uint*)((byte*)e + 4) + 1u;
+        *(uint*)((byte*)self + 4) = *(uint*)((byte*)self + 4) + 1u;
         *Parent(_Newnode) = parent;
         if (parent == head)
         {
-            *Root(e) = _Newnode;
-            *Lmost(e) = _Newnode;
-            *Rmost(e) = _Newnode;
+            *Root(self) = _Newnode;
+            *Lmost(self) = _Newnode;
+            *Rmost(self) = _Newnode;
         }
         else if (addLeft)
         {
             *Left(parent) = _Newnode;
-            if (parent == *Lmost(e))
+            if (parent == *Lmost(self))
             {
-                *Lmost(e) = _Newnode;
+                *Lmost(self) = _Newnode;
             }
         }
         else
         {
             *Right(parent) = _Newnode;
-            if (parent == *Rmost(e))
+            if (parent == *Rmost(self))
             {
-                *Rmost(e) = _Newnode;
+                *Rmost(self) = _Newnode;
             }
         }
         // Rebalance: offset 0 is the near side when the parent is a left child, 8 otherwise.
@@ -769,16 +769,16 @@ internal unsafe partial class Module1
                 if (node == *(std._Tree_node_uint_vector_Peak_Branch**)((byte*)up + far))
                 {
                     node = up;
-                    TreeRotate(e, node, near, far);
+                    TreeRotate(self, node, near, far);
                 }
                 *Color(*Parent(node)) = 1;
                 *Color(*Parent(*Parent(node))) = 0;
-                TreeRotate(e, *Parent(*Parent(node)), far, near);
+                TreeRotate(self, *Parent(*Parent(node)), far, near);
             }
         }
-        *Color(*Root(e)) = 1;
-        *(int*)f = (int)_Newnode;
-        return f;
+        *Color(*Root(self)) = 1;
+        *(int*)dest = (int)_Newnode;
+        return dest;
 
         static std._Tree_node_uint_vector_Peak_Branch* TreeNext(std._Tree_node_uint_vector_Peak_Branch* p)
         {

@@ -391,11 +391,11 @@ internal unsafe partial class Module1
             *((int*)(_Ptr)) = *((int*)(_V0));
             // The three ints at offset 4 are zeroed before efm copies into them, so efm starts
             // from an empty member.
-            std.vector_Peak_Branch* p_0_0 = ((std.vector_Peak_Branch*)(((nint)(_Ptr) 
+            std.vector_Peak_Branch* second = ((std.vector_Peak_Branch*)(((nint)(_Ptr) 
                             + 4)));
-            *((int*)(p_0_0)) = 0;
-            ((int*)(p_0_0))[1] = 0;
-            ((int*)(p_0_0))[2] = 0;
+            *((int*)(second)) = 0;
+            ((int*)(second))[1] = 0;
+            ((int*)(second))[2] = 0;
             efm(((std.vector_Peak_Branch*)(((nint)(_Ptr) 
                             + 4))), ((std.vector_Peak_Branch*)(((nint)(_V0) 
                             + 4))));
@@ -420,11 +420,11 @@ internal unsafe partial class Module1
                 return;
             }
             *((int*)(_Ptr)) = *((int*)(_V0));
-            std.vector_double* p_0_0 = ((std.vector_double*)(((nint)(_Ptr) 
+            std.vector_double* second = ((std.vector_double*)(((nint)(_Ptr) 
                             + 4)));
-            *((int*)(p_0_0)) = 0;
-            ((int*)(p_0_0))[1] = 0;
-            ((int*)(p_0_0))[2] = 0;
+            *((int*)(second)) = 0;
+            ((int*)(second))[1] = 0;
+            ((int*)(second))[2] = 0;
             eft(((std.vector_double*)(((nint)(_Ptr) 
                             + 4))), ((std.vector_double*)(((nint)(_V0) 
                             + 4))));
@@ -798,8 +798,7 @@ internal unsafe partial class Module1
     }
 
     internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_const_iterator_Library_Match_Item* _Source, Library_Match_Item** _Dest) {
-        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
-        return _Result;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     /// <summary>
@@ -919,8 +918,7 @@ internal unsafe partial class Module1
     }
 
     internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_iterator_double* _Source, double** _Dest) {
-        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
-        return _Result;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     /// <summary>
@@ -942,8 +940,7 @@ internal unsafe partial class Module1
     }
 
     internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_iterator_Data_Point* _Source, Data_Point** _Dest) {
-        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
-        return _Result;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     /// <summary>
@@ -1037,8 +1034,7 @@ internal unsafe partial class Module1
     }
 
     internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_iterator_float* _Source, double** _Dest) {
-        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
-        return _Result;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     /// <summary>
@@ -1080,8 +1076,7 @@ internal unsafe partial class Module1
     }
 
     internal static std._Nonscalar_ptr_iterator_tag PointerCategory(std._Vector_iterator_double* _Source, float** _Dest) {
-        std._Nonscalar_ptr_iterator_tag _Result = default(std._Nonscalar_ptr_iterator_tag);
-        return _Result;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     /// <summary>

@@ -26,7 +26,7 @@ internal partial class Module1
         return Where;
     }
 
-    internal unsafe static void delete(void* op_1, void* op_2)
+    internal unsafe static void delete(void* op, void* Where)
     {
     }
 
@@ -86,7 +86,7 @@ internal partial class Module1
         *_Left = *_Right;
     }
 
-    internal unsafe static void Adopt(std._Iterator_base0* op_1, void* op_2)
+    internal unsafe static void Adopt(std._Iterator_base0* self, void* _Parent)
     {
     }
 
@@ -102,7 +102,7 @@ internal partial class Module1
         return Dest;
     }
 
-    internal unsafe static void DestructIteratorBase12(std._Iterator_base12* op_1)
+    internal unsafe static void DestructIteratorBase12(std._Iterator_base12* self)
     {
     }
 
@@ -334,15 +334,15 @@ internal partial class Module1
         }
         else
         {
-            sbyte* ptr = src;
+            sbyte* end = src;
 
             do
             {
-                ++ptr;
+                ++end;
             }
-            while (*ptr != '\0');
+            while (*end != '\0');
 
-            _Count = (uint)(int)(ptr - src);
+            _Count = (uint)(int)(end - src);
         }
 
         Assign(this_, src, _Count);
@@ -424,11 +424,11 @@ internal partial class Module1
             - *(int*)this_ >> 4);
     }
 
-    internal unsafe static std._Vector_iterator_Library_Match_Item* Begin(std.vector_Library_Match_Item* inner, std._Vector_iterator_Library_Match_Item* outer)
+    internal unsafe static std._Vector_iterator_Library_Match_Item* Begin(std.vector_Library_Match_Item* this_, std._Vector_iterator_Library_Match_Item* dest)
     {
-        *(int*)outer = *(int*)inner;
+        *(int*)dest = *(int*)this_;
 
-        return outer;
+        return dest;
     }
 
     internal unsafe static std.vector_Chromatogram_Peak_Group_Identify_Align* ConstructVector(std.vector_Chromatogram_Peak_Group_Identify_Align* this_)
@@ -452,18 +452,18 @@ internal partial class Module1
             - *(int*)this_) / 168);
     }
 
-    internal unsafe static std.vector_double* ConstructVector(std.vector_double* inner)
+    internal unsafe static std.vector_double* ConstructVector(std.vector_double* this_)
     {
-        *(int*)inner = 0;
-        *((int*)inner + 1) = 0;
-        *((int*)inner + 2) = 0;
+        *(int*)this_ = 0;
+        *((int*)this_ + 1) = 0;
+        *((int*)this_ + 2) = 0;
 
-        return inner;
+        return this_;
     }
 
-    internal unsafe static void DestructVector(std.vector_double* inner)
+    internal unsafe static void DestructVector(std.vector_double* this_)
     {
-        Tidy(inner);
+        Tidy(this_);
     }
 
     /// <summary>
@@ -517,23 +517,23 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* Begin(std.vector_Detect_Compound_Identify_Item* inner, std._Vector_iterator_Detect_Compound_Identify_Item* outer)
+    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* Begin(std.vector_Detect_Compound_Identify_Item* this_, std._Vector_iterator_Detect_Compound_Identify_Item* dest)
     {
-        *(int*)outer = *(int*)inner;
+        *(int*)dest = *(int*)this_;
 
-        return outer;
+        return dest;
     }
 
-    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* End(std.vector_Detect_Compound_Identify_Item* inner, std._Vector_iterator_Detect_Compound_Identify_Item* outer)
+    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* End(std.vector_Detect_Compound_Identify_Item* this_, std._Vector_iterator_Detect_Compound_Identify_Item* dest)
     {
-        *(int*)outer = *((int*)inner + 1);
+        *(int*)dest = *((int*)this_ + 1);
 
-        return outer;
+        return dest;
     }
 
-    internal unsafe static bool Empty(std.vector_Detect_Compound_Identify_Item* inner)
+    internal unsafe static bool Empty(std.vector_Detect_Compound_Identify_Item* this_)
     {
-        return (byte)(*(int*)inner == *((int*)inner + 1) ? 1 : 0) != 0;
+        return (byte)(*(int*)this_ == *((int*)this_ + 1) ? 1 : 0) != 0;
     }
 
     internal unsafe static msclr.interop.details.char_buffer_char* ConstructCharBuffer(msclr.interop.details.char_buffer_char* this_, uint size)
@@ -583,14 +583,14 @@ internal partial class Module1
 
         if (inside)
         {
-            int num = ((int)_Val - *(int*)this_) / 24;
+            int index = ((int)_Val - *(int*)this_) / 24;
 
             if ((int)olast == *((int*)this_ + 2))
             {
                 Reserve(this_, 1u);
             }
 
-            std.basic_string* ptr = (std.basic_string*)(num * 24 + *(int*)this_);
+            std.basic_string* source = (std.basic_string*)(index * 24 + *(int*)this_);
             std.basic_string* b1 = (std.basic_string*)*((int*)this_ + 1);
 
             if (b1 != null)
@@ -599,7 +599,7 @@ internal partial class Module1
                 *((int*)b1 + 5) = 0;
 
                 Tidy(b1, false, 0u);
-                AssignRv(b1, ptr);
+                AssignRv(b1, source);
             }
 
             *((int*)this_ + 1) += 24;
@@ -787,14 +787,14 @@ internal partial class Module1
         }
         else
         {
-            sbyte* ptr = _Ptr;
+            sbyte* end = _Ptr;
 
             do
             {
-                ++ptr;
+                ++end;
             }
-            while (*ptr != '\0');
-            _Count = (uint)(int)(ptr - _Ptr);
+            while (*end != '\0');
+            _Count = (uint)(int)(end - _Ptr);
         }
 
         return Assign(this_, _Ptr, _Count);
@@ -804,7 +804,7 @@ internal partial class Module1
     /// Gives the start of the characters: the heap pointer when capacity is 16 or more, otherwise
     /// the inline buffer at the start of the object.
     /// </summary>
-    internal unsafe static std._String_iterator* Begin(std.basic_string* this_, std._String_iterator* outer)
+    internal unsafe static std._String_iterator* Begin(std.basic_string* this_, std._String_iterator* dest)
     {
         sbyte* data;
 
@@ -817,14 +817,14 @@ internal partial class Module1
             data = (sbyte*)this_;
         }
 
-        *(int*)outer = (int)data;
-        return outer;
+        *(int*)dest = (int)data;
+        return dest;
     }
 
     /// <summary>
     /// Gives the end of the characters, which is the data start plus the size at offset 16.
     /// </summary>
-    internal unsafe static std._String_iterator* End(std.basic_string* this_, std._String_iterator* outer)
+    internal unsafe static std._String_iterator* End(std.basic_string* this_, std._String_iterator* dest)
     {
         sbyte* data;
 
@@ -837,8 +837,8 @@ internal partial class Module1
             data = (sbyte*)this_;
         }
 
-        *(int*)outer = *((int*)this_ + 4) + (int)data;
-        return outer;
+        *(int*)dest = *((int*)this_ + 4) + (int)data;
+        return dest;
     }
 
     internal unsafe static uint Length(std.basic_string* this_)
@@ -851,7 +851,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._String_alloc* ConstructStringAlloc(std._String_alloc* this_, std.allocator_char* op_1)
+    internal unsafe static std._String_alloc* ConstructStringAlloc(std._String_alloc* this_, std.allocator_char* _Al)
     {
         *((int*)this_ + 4) = 0;
         *((int*)this_ + 5) = 0;
@@ -859,18 +859,18 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void ChangeAlloc(std._String_alloc* this_, std._Wrap_alloc_allocator_char* op_1)
+    internal unsafe static void ChangeAlloc(std._String_alloc* this_, std._Wrap_alloc_allocator_char* _Al)
     {
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_char* Getal(std._String_alloc* this_, std._Wrap_alloc_allocator_char* outer)
+    internal unsafe static std._Wrap_alloc_allocator_char* Getal(std._String_alloc* this_, std._Wrap_alloc_allocator_char* dest)
     {
-        return outer;
+        return dest;
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_char* SelectOnCopy(std._Wrap_alloc_allocator_char* this_, std._Wrap_alloc_allocator_char* outer)
+    internal unsafe static std._Wrap_alloc_allocator_char* SelectOnCopy(std._Wrap_alloc_allocator_char* this_, std._Wrap_alloc_allocator_char* _Al)
     {
-        return outer;
+        return _Al;
     }
 
     /// <summary>
@@ -894,7 +894,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Vector_alloc_Data_Point* ConstructVectorAlloc(std._Vector_alloc_Data_Point* this_, std.allocator_Data_Point* op_1)
+    internal unsafe static std._Vector_alloc_Data_Point* ConstructVectorAlloc(std._Vector_alloc_Data_Point* this_, std.allocator_Data_Point* _Al)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -902,11 +902,11 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* End(std.vector_Chromatogram_Peak_Group_Identify_Align* inner, std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* outer)
+    internal unsafe static std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* End(std.vector_Chromatogram_Peak_Group_Identify_Align* this_, std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* dest)
     {
-        *(int*)outer = *((int*)inner + 1);
+        *(int*)dest = *((int*)this_ + 1);
 
-        return outer;
+        return dest;
     }
 
     /// <summary>
@@ -930,7 +930,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Vector_alloc_Chromatogram_Peak_Group_Identify_Align* ConstructVectorAlloc(std._Vector_alloc_Chromatogram_Peak_Group_Identify_Align* this_, std.allocator_Chromatogram_Peak_Group_Identify_Align* op_1)
+    internal unsafe static std._Vector_alloc_Chromatogram_Peak_Group_Identify_Align* ConstructVectorAlloc(std._Vector_alloc_Chromatogram_Peak_Group_Identify_Align* this_, std.allocator_Chromatogram_Peak_Group_Identify_Align* _Al)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -975,7 +975,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void OrphanRange(std.vector_double* this_, double* op_1, double* op_2)
+    internal unsafe static void OrphanRange(std.vector_double* this_, double* _First, double* _Last)
     {
     }
 
@@ -984,7 +984,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Vector_alloc_double* ConstructVectorAlloc(std._Vector_alloc_double* this_, std.allocator_double* op_1)
+    internal unsafe static std._Vector_alloc_double* ConstructVectorAlloc(std._Vector_alloc_double* this_, std.allocator_double* _Al)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -992,23 +992,23 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_double* Getal(std._Vector_alloc_double* this_, std._Wrap_alloc_allocator_double* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_double* Getal(std._Vector_alloc_double* this_, std._Wrap_alloc_allocator_double* dest)
     {
-        return op_1;
+        return dest;
     }
 
-    internal unsafe static std._Vector_const_iterator_string* Begin(std.vector_string* inner, std._Vector_const_iterator_string* outer)
+    internal unsafe static std._Vector_const_iterator_string* Begin(std.vector_string* this_, std._Vector_const_iterator_string* dest)
     {
-        *(int*)outer = *(int*)inner;
+        *(int*)dest = *(int*)this_;
 
-        return outer;
+        return dest;
     }
 
-    internal unsafe static std._Vector_const_iterator_string* End(std.vector_string* inner, std._Vector_const_iterator_string* outer)
+    internal unsafe static std._Vector_const_iterator_string* End(std.vector_string* this_, std._Vector_const_iterator_string* dest)
     {
-        *(int*)outer = *((int*)inner + 1);
+        *(int*)dest = *((int*)this_ + 1);
 
-        return outer;
+        return dest;
     }
 
     internal unsafe static uint bgs(std.vector_string* this_)
@@ -1049,7 +1049,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void OrphanRange(std.vector_string* this_, std.basic_string* op_1, std.basic_string* op_2)
+    internal unsafe static void OrphanRange(std.vector_string* this_, std.basic_string* _First, std.basic_string* _Last)
     {
     }
 
@@ -1058,7 +1058,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Vector_alloc_string* ConstructVectorAlloc(std._Vector_alloc_string* this_, std.allocator_string* op_1)
+    internal unsafe static std._Vector_alloc_string* ConstructVectorAlloc(std._Vector_alloc_string* this_, std.allocator_string* _Al)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1066,28 +1066,28 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_string* Getal(std._Vector_alloc_string* this_, std._Wrap_alloc_allocator_string* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_string* Getal(std._Vector_alloc_string* this_, std._Wrap_alloc_allocator_string* dest)
     {
-        return op_1;
+        return dest;
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_string* SelectOnCopy(std._Wrap_alloc_allocator_string* this_, std._Wrap_alloc_allocator_string* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_string* SelectOnCopy(std._Wrap_alloc_allocator_string* this_, std._Wrap_alloc_allocator_string* _Al)
     {
-        return op_1;
+        return _Al;
     }
 
-    internal unsafe static std._Vector_const_iterator_int* Begin(std.vector_int* inner, std._Vector_const_iterator_int* outer)
+    internal unsafe static std._Vector_const_iterator_int* Begin(std.vector_int* this_, std._Vector_const_iterator_int* dest)
     {
-        *(int*)outer = *(int*)inner;
+        *(int*)dest = *(int*)this_;
 
-        return outer;
+        return dest;
     }
 
-    internal unsafe static std._Vector_const_iterator_int* End(std.vector_int* inner, std._Vector_const_iterator_int* outer)
+    internal unsafe static std._Vector_const_iterator_int* End(std.vector_int* this_, std._Vector_const_iterator_int* dest)
     {
-        *(int*)outer = *((int*)inner + 1);
+        *(int*)dest = *((int*)this_ + 1);
 
-        return outer;
+        return dest;
     }
 
     internal unsafe static uint bhe(std.vector_int* this_)
@@ -1124,7 +1124,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void OrphanRange(std.vector_int* this_, int* op_1, int* op_2)
+    internal unsafe static void OrphanRange(std.vector_int* this_, int* _First, int* _Last)
     {
     }
 
@@ -1133,7 +1133,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Vector_alloc_int* ConstructVectorAlloc(std._Vector_alloc_int* this_, std.allocator_int* op_1)
+    internal unsafe static std._Vector_alloc_int* ConstructVectorAlloc(std._Vector_alloc_int* this_, std.allocator_int* _Al)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1141,14 +1141,14 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_int* Getal(std._Vector_alloc_int* this_, std._Wrap_alloc_allocator_int* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_int* Getal(std._Vector_alloc_int* this_, std._Wrap_alloc_allocator_int* dest)
     {
-        return op_1;
+        return dest;
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_int* SelectOnCopy(std._Wrap_alloc_allocator_int* this_, std._Wrap_alloc_allocator_int* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_int* SelectOnCopy(std._Wrap_alloc_allocator_int* this_, std._Wrap_alloc_allocator_int* _Al)
     {
-        return op_1;
+        return _Al;
     }
 
     internal unsafe static std.allocator_Chromatogram_Peak_Group_Identify* ConstructAllocator(std.allocator_Chromatogram_Peak_Group_Identify* this_)
@@ -1156,7 +1156,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Vector_alloc_Chromatogram_Peak_Group_Identify* ConstructVectorAlloc(std._Vector_alloc_Chromatogram_Peak_Group_Identify* this_, std.allocator_Chromatogram_Peak_Group_Identify* op_1)
+    internal unsafe static std._Vector_alloc_Chromatogram_Peak_Group_Identify* ConstructVectorAlloc(std._Vector_alloc_Chromatogram_Peak_Group_Identify* this_, std.allocator_Chromatogram_Peak_Group_Identify* _Al)
     {
         *(int*)this_ = 0;
         *((int*)this_ + 1) = 0;
@@ -1164,9 +1164,9 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* ConstructIterator(std._Vector_iterator_Detect_Compound_Identify_Item* this_, Detect_Compound_Identify_Item* outer, std._Container_base0* op_1)
+    internal unsafe static std._Vector_iterator_Detect_Compound_Identify_Item* ConstructIterator(std._Vector_iterator_Detect_Compound_Identify_Item* this_, Detect_Compound_Identify_Item* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)this_ = (int)outer;
+        *(int*)this_ = (int)_Parg;
 
         return this_;
     }
@@ -1191,9 +1191,9 @@ internal partial class Module1
         return (byte)(*(int*)Left == *(int*)Right ? 1 : 0) != 0;
     }
 
-    internal unsafe static std._Vector_iterator_Library_Match_Item* ConstructIterator(std._Vector_iterator_Library_Match_Item* this_, Library_Match_Item* outer, std._Container_base0* op_1)
+    internal unsafe static std._Vector_iterator_Library_Match_Item* ConstructIterator(std._Vector_iterator_Library_Match_Item* this_, Library_Match_Item* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)this_ = (int)outer;
+        *(int*)this_ = (int)_Parg;
 
         return this_;
     }
@@ -1223,17 +1223,17 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_char* ConstructAllocator(std._Wrap_alloc_allocator_char* this_, std.allocator_char* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_char* ConstructAllocator(std._Wrap_alloc_allocator_char* this_, std.allocator_char* _Right)
     {
         return this_;
     }
 
-    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_char* this_, sbyte* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_char* this_, sbyte* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
 
-    internal unsafe static std.allocator_char* ConstructAllocator(std.allocator_char* this_, std.allocator_char* op_1)
+    internal unsafe static std.allocator_char* ConstructAllocator(std.allocator_char* this_, std.allocator_char* _Right)
     {
         return this_;
     }
@@ -1245,16 +1245,16 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void bik(std.vector_Data_Point* this_, Data_Point* op_1, Data_Point* op_2)
+    internal unsafe static void bik(std.vector_Data_Point* this_, Data_Point* _First, Data_Point* _Last)
     {
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_Data_Point* Getal(std._Vector_alloc_Data_Point* this_, std._Wrap_alloc_allocator_Data_Point* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_Data_Point* Getal(std._Vector_alloc_Data_Point* this_, std._Wrap_alloc_allocator_Data_Point* dest)
     {
-        return op_1;
+        return dest;
     }
 
-    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_Data_Point* this_, Data_Point* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_Data_Point* this_, Data_Point* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -1268,13 +1268,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Walks [outer, op_1) in 168-byte steps. An empty range destroys nothing.
+    /// Walks [first, last) in 168-byte steps. An empty range destroys nothing.
     /// </summary>
     internal unsafe static void DestroyRange(std.vector_Chromatogram_Peak_Group_Identify_Align* this_,
-        Chromatogram_Peak_Group_Identify_Align* outer, Chromatogram_Peak_Group_Identify_Align* op_1)
+        Chromatogram_Peak_Group_Identify_Align* first, Chromatogram_Peak_Group_Identify_Align* last)
     {
-        Chromatogram_Peak_Group_Identify_Align* _First = outer;
-        if (outer != op_1)
+        Chromatogram_Peak_Group_Identify_Align* _First = first;
+        if (first != last)
         {
             do
             {
@@ -1282,16 +1282,16 @@ internal partial class Module1
 
                 _First = (Chromatogram_Peak_Group_Identify_Align*)((int*)_First + 168 / sizeof(int));
             }
-            while (_First != op_1);
+            while (_First != last);
         }
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* Getal(std._Vector_alloc_Chromatogram_Peak_Group_Identify_Align* this_, std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* Getal(std._Vector_alloc_Chromatogram_Peak_Group_Identify_Align* this_, std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* dest)
     {
-        return op_1;
+        return dest;
     }
 
-    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* this_, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_Chromatogram_Peak_Group_Identify_Align* this_, Chromatogram_Peak_Group_Identify_Align* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -1331,25 +1331,25 @@ internal partial class Module1
     /// </summary>
     internal unsafe static uint GrowTo(std.vector_double* this_, uint _Count)
     {
-        uint _Newcapacity, num;
-        uint num1 = (uint)(*((int*)this_ + 2)
+        uint _Newcapacity, grown;
+        uint capacity = (uint)(*((int*)this_ + 2)
             - *(int*)this_ >> 3);
-        uint i = num1 >> 1;
+        uint half = capacity >> 1;
         // When adding half would pass the element limit, num becomes 0, so the requested count
         // always wins.
-        if (536870911u - i < num1)
+        if (536870911u - half < capacity)
         {
-            num = 0u;
+            grown = 0u;
         }
         else
         {
-            num = i + num1;
+            grown = half + capacity;
         }
 
-        _Newcapacity = num;
+        _Newcapacity = grown;
 
         uint _Count1;
-        if (num >= _Count)
+        if (grown >= _Count)
         {
             _Count1 = _Newcapacity;
         }
@@ -1367,7 +1367,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_double* this_, double* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_double* this_, double* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -1395,19 +1395,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Walks [outer, op_1) in 24-byte steps, releasing each string.
+    /// Walks [first, last) in 24-byte steps, releasing each string.
     /// </summary>
-    internal unsafe static void DestroyRange(std.vector_string* this_, std.basic_string* outer, std.basic_string* op_1)
+    internal unsafe static void DestroyRange(std.vector_string* this_, std.basic_string* first, std.basic_string* last)
     {
-        std.basic_string* _First = outer;
-        if (outer != op_1)
+        std.basic_string* _First = first;
+        if (first != last)
         {
             do
             {
                 Tidy(_First, true, 0u);
                 _First = (std.basic_string*)((int*)_First + 24 / sizeof(int));
             }
-            while (_First != op_1);
+            while (_First != last);
         }
     }
 
@@ -1417,23 +1417,23 @@ internal partial class Module1
     /// </summary>
     internal unsafe static uint GrowTo(std.vector_string* this_, uint _Count)
     {
-        uint _Newcapacity, num;
-        uint num1 = (uint)((*((int*)this_ + 2)
+        uint _Newcapacity, grown;
+        uint capacity = (uint)((*((int*)this_ + 2)
             - *(int*)this_) / 24);
-        uint i = num1 >> 1;
-        if (178956970u - i < num1)
+        uint half = capacity >> 1;
+        if (178956970u - half < capacity)
         {
-            num = 0u;
+            grown = 0u;
         }
         else
         {
-            num = i + num1;
+            grown = half + capacity;
         }
 
-        _Newcapacity = num;
+        _Newcapacity = grown;
 
         uint _Count1;
-        if (num >= _Count)
+        if (grown >= _Count)
         {
             _Count1 = _Newcapacity;
         }
@@ -1451,7 +1451,7 @@ internal partial class Module1
         return this_;
     }
 
-    internal unsafe static std._Wrap_alloc_allocator_string* ConstructAllocator(std._Wrap_alloc_allocator_string* this_, std.allocator_string* op_1)
+    internal unsafe static std._Wrap_alloc_allocator_string* ConstructAllocator(std._Wrap_alloc_allocator_string* this_, std.allocator_string* _Right)
     {
         return this_;
     }
@@ -1483,12 +1483,12 @@ internal partial class Module1
         return (std.basic_string*)memory;
     }
 
-    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_string* this_, std.basic_string* _Ptr, uint op_1)
+    internal unsafe static void Deallocate(std._Wrap_alloc_allocator_string* this_, std.basic_string* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
 
-    internal unsafe static std.allocator_string* ConstructAllocator(std.allocator_string* this_, std.allocator_string* op_1)
+    internal unsafe static std.allocator_string* ConstructAllocator(std.allocator_string* this_, std.allocator_string* _Right)
     {
         return this_;
     }

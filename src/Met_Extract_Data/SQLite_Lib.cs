@@ -289,8 +289,7 @@ namespace Met_Extract_Data
             }
             else
             {
-                int value = atoi(fieldValue(nField));
-                return value;
+                return atoi(fieldValue(nField));
             }
         }
 
@@ -302,8 +301,7 @@ namespace Met_Extract_Data
             }
             else
             {
-                int value = atoi(fieldValue(szField));
-                return value;
+                return atoi(fieldValue(szField));
             }
         }
 
@@ -343,8 +341,7 @@ namespace Met_Extract_Data
             }
             else
             {
-                sbyte* psz = fieldValue(nField);
-                return psz;
+                return fieldValue(nField);
             }
         }
 
@@ -356,8 +353,7 @@ namespace Met_Extract_Data
             }
             else
             {
-                sbyte* psz = fieldValue(szField);
-                return psz;
+                return fieldValue(szField);
             }
         }
 
