@@ -57,6 +57,13 @@ internal unsafe partial class Module1
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
     internal static extern void* memmove(void* dest, void* src, uint count);
 
+    /// <summary>
+    /// The C library's strchr, which the C++ overload strchr hands on to. The terminator counts as
+    /// part of the string, so a 0 finds the end.
+    /// </summary>
+    [DllImport("msvcrt", EntryPoint = "strchr", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern sbyte* NativeStrchr(sbyte* _Str, int _Ch);
+
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
     internal static extern int fgetc(_iobuf* stream);
 

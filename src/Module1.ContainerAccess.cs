@@ -81,7 +81,7 @@ using ZedGraph;
         }
         internal static sbyte* strchr(sbyte* _Str, int _Ch)
         {
-            return ghw(_Str, _Ch);
+            return NativeStrchr(_Str, _Ch);
         }
         /// <summary>
         /// Compares _Count bytes as unsigned values, as memcmp does. It returns -1, 0 or 1, and 0
@@ -282,7 +282,7 @@ using ZedGraph;
                 DIR* fullPath = (DIR*)((ulong)dir + 600UL);
                 if (GetFullPathNameA(dirname, 260u, (sbyte*)fullPath, null) != 0u)
                 {
-                    sbyte* tail = ghw((sbyte*)fullPath, 0);
+                    sbyte* tail = NativeStrchr((sbyte*)fullPath, 0);
                     if ((ulong)fullPath < (ulong)tail)
                     {
                         sbyte last = *(tail - 1L);

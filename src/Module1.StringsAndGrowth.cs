@@ -1,6 +1,6 @@
 // The string core (tidy, growth, assign, find, compare), the growth and teardown of the vectors
 // that the engine keeps, the list head node and clear, the uninitialized copy and move steps, and
-// the small runtime pieces they rest on: array new and delete, strchr, the exception and locale
+// the small runtime pieces they rest on: array new and delete, the exception and locale
 // internals.
 using System;
 
@@ -734,18 +734,6 @@ internal unsafe partial class Module1
           free((void*)*(int*)((nint)self + 4));
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
-    }
-
-    /// <summary>
-    /// The first occurrence of the character _Ch (as a char) in _Str, or null. The terminator
-    /// counts as part of the string, so a 0 finds the end.
-    /// </summary>
-    internal static sbyte* ghw(sbyte* _Str, int _Ch)
-     { // strchr
-        for (; *_Str != (sbyte)_Ch; _Str++)
-          if (*_Str == 0)
-            return null;
-        return _Str;
     }
 
     /// <summary>
