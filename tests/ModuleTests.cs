@@ -4,7 +4,7 @@ using NUnit.Framework;
 
 namespace Tests
 {
-    /// <summary>The rules that the jobs rest on: strings, vectors, the list, folders, memcmp, sorting.</summary>
+    /// <summary>The rules that the window's work rests on: strings, vectors, the list, folders, memcmp, sorting.</summary>
     [TestFixture]
     public unsafe class ModuleTests
     {
