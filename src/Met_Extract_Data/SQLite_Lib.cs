@@ -22,10 +22,10 @@ namespace Met_Extract_Data
 
             // Zeroing mBuf after the free makes a second call a no-op, so the buffer is not
             // released twice.
-            uint a_uint = mBuf;
-            if (a_uint != 0)
+            uint buffer = mBuf;
+            if (buffer != 0)
             {
-                sqlite3_free(a_uint);
+                sqlite3_free(buffer);
                 mBuf = 0;
             }
         }
@@ -36,10 +36,10 @@ namespace Met_Extract_Data
         void operator_instead()
         {
 
-            uint a_uint = mBuf;
-            if (a_uint != 0)
+            uint buffer = mBuf;
+            if (buffer != 0)
             {
-                sqlite3_free(a_uint);
+                sqlite3_free(buffer);
                 mBuf = 0;
             }
         }
