@@ -479,8 +479,7 @@ using ZedGraph;
             }
             else
             {
-                double negQ = -q;
-                absQ = negQ;
+                absQ = -q;
             }
             int result;
             if (absP > absQ)
@@ -641,8 +640,8 @@ using ZedGraph;
             Clear((std.vector_Detect_Compound_Identify_Item*)((System.IntPtr)self + 500));
         }
         /// <summary>
-        /// Passes the engine's ResetVectorValue range and buffers to the binning routine. Note the order: the
-        /// third handle comes from offset 188 and the fourth from 184. Keep this order if the
+        /// Passes the engine's bin range and buffers to the binning routine. Note the order: the
+        /// size buffer comes from offset 188 and the m/z buffer from 184. Keep this order if the
         /// buffers are rearranged.
         /// </summary>
         internal static void ExtractEic(CMET_PRINENIX_Engine* self, double mass_bin, double ppm, double bin_size, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool PPM_DA, Mass_Trace* EIC_extracted)
@@ -650,18 +649,13 @@ using ZedGraph;
             uint bin_start = (uint)(*(int*)((System.IntPtr)self + 168));
             uint size = (uint)(*(int*)((System.IntPtr)self + 172));
             uint bin_end = bin_start;
-            uint handle1 = (uint)(*(int*)((System.IntPtr)self + 176));
-            uint handle2 = (uint)(*(int*)((System.IntPtr)self + 180));
-            uint handle3 = (uint)(*(int*)((System.IntPtr)self + 188));
-            uint handle4 = (uint)(*(int*)((System.IntPtr)self + 184));
-            uint handle5 = (uint)(*(int*)((System.IntPtr)self + 192));
-            uint handle6 = (uint)(*(int*)((System.IntPtr)self + 196));
-            double mass_bin2 = mass_bin;
-            double ppm2 = ppm;
-            double bin_size2 = bin_size;
-            bool PPM_DA2 = PPM_DA;
-            Mass_Trace* EIC_extracted2 = EIC_extracted;
-            Module1.EIC_extraction_binning(bin_start, size, 0u, bin_end, (int)handle1, (int)handle2, (int)handle3, (int)handle4, (int)handle5, (int)handle6, mass_bin2, ppm2, bin_size2, PPM_DA2, EIC_extracted2);
+            uint rt_buffer = (uint)(*(int*)((System.IntPtr)self + 176));
+            uint start_buffer = (uint)(*(int*)((System.IntPtr)self + 180));
+            uint size_buffer = (uint)(*(int*)((System.IntPtr)self + 188));
+            uint mz_buffer = (uint)(*(int*)((System.IntPtr)self + 184));
+            uint intensity_buffer = (uint)(*(int*)((System.IntPtr)self + 192));
+            uint number_buffer = (uint)(*(int*)((System.IntPtr)self + 196));
+            Module1.EIC_extraction_binning(bin_start, size, 0u, bin_end, (int)rt_buffer, (int)start_buffer, (int)size_buffer, (int)mz_buffer, (int)intensity_buffer, (int)number_buffer, mass_bin, ppm, bin_size, PPM_DA, EIC_extracted);
         }
 
         /// <summary>
