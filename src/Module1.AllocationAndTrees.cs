@@ -630,8 +630,7 @@ internal partial class Module1
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
 	{
 		// Byte 13 is the flag that the freeing walks test to stop.
-		byte* isnil = (byte*)_Pnode + 13;
-		return (sbyte*)isnil;
+		return (sbyte*)((byte*)_Pnode + 13);
 	}
 
 	internal unsafe static std._Tree_node_uint_vector_Peak_Branch** Left(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
@@ -679,8 +678,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_vector_double* _Pnode)
 	{
-		byte* isnil = (byte*)_Pnode + 13;
-		return (sbyte*)isnil;
+		return (sbyte*)((byte*)_Pnode + 13);
 	}
 
 	internal unsafe static std._Tree_node_uint_vector_double** Left(std._Tree_node_uint_vector_double* _Pnode)
@@ -723,8 +721,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_double* _Pnode)
 	{
-		byte* isnil = (byte*)_Pnode + 13;
-		return (sbyte*)isnil;
+		return (sbyte*)((byte*)_Pnode + 13);
 	}
 
 	internal unsafe static std._Tree_node_uint_double** Parent(std._Tree_node_uint_double* _Pnode)
@@ -1101,8 +1098,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* Isnil(std._Tree_node_uint_uint* _Pnode)
 	{
-		byte* isnil = (byte*)_Pnode + 13;
-		return (sbyte*)isnil;
+		return (sbyte*)((byte*)_Pnode + 13);
 	}
 
 	internal unsafe static std._Tree_node_uint_uint** Left(std._Tree_node_uint_uint* _Pnode)
@@ -1331,8 +1327,7 @@ internal partial class Module1
 	internal unsafe static sbyte* Color(std._Tree_node_uint_vector_Peak_Branch* _Pnode)
 	{
 		// Byte 12 is a separate flag from the one at byte 13 that stops the walks.
-		byte* color = (byte*)_Pnode + 12;
-		return (sbyte*)color;
+		return (sbyte*)((byte*)_Pnode + 12);
 	}
 
 	internal static unsafe void Erase(std._Tree_uint_vector_double* self, std._Tree_node_uint_vector_double* _Rootnode)
@@ -1379,8 +1374,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* Color(std._Tree_node_uint_vector_double* _Pnode)
 	{
-		byte* color = (byte*)_Pnode + 12;
-		return (sbyte*)color;
+		return (sbyte*)((byte*)_Pnode + 12);
 	}
 
 	internal static unsafe void Erase(std._Tree_uint_double* self, std._Tree_node_uint_double* _Rootnode)
@@ -1426,8 +1420,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* Color(std._Tree_node_uint_double* _Pnode)
 	{
-		byte* color = (byte*)_Pnode + 12;
-		return (sbyte*)color;
+		return (sbyte*)((byte*)_Pnode + 12);
 	}
 
 	internal static unsafe std._Tree_const_iterator_uint_vector_Peak_Branch* Increment(std._Tree_const_iterator_uint_vector_Peak_Branch* self)
