@@ -472,7 +472,7 @@ internal unsafe partial class Module1
     /// nothing. Floats need no destruction.
     /// </summary>
     internal static void Tidy(std.vector_float* self)
-     { // vector<float>::_Tidy_deallocate
+     { // vector<float>::_Tidy
         Tidy((std.vector_Data_Point*)self);
     }
 
@@ -481,7 +481,7 @@ internal unsafe partial class Module1
     /// the storage is freed.
     /// </summary>
     internal static void Tidy(std.vector_Peak_Branch* self)
-     { // vector<Peak_Branch>::_Tidy_deallocate
+     { // vector<Peak_Branch>::_Tidy
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
             for (int item = *(int*)self; item != *(int*)((nint)self + 4); item += 24)
@@ -497,7 +497,7 @@ internal unsafe partial class Module1
     /// The 16-byte points need no destruction; only the storage is freed, as Tidy frees it.
     /// </summary>
     internal static void Tidy(std.vector_Spectrum_Data_Point* self)
-     { // vector<Spectrum_Data_Point>::_Tidy_deallocate
+     { // vector<Spectrum_Data_Point>::_Tidy
         Tidy((std.vector_Data_Point*)self);
     }
 
@@ -506,7 +506,7 @@ internal unsafe partial class Module1
     /// storage is freed.
     /// </summary>
     internal static void Tidy(std.vector_Library_Match_Item* self)
-     { // vector<Library_Match_Item>::_Tidy_deallocate
+     { // vector<Library_Match_Item>::_Tidy
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
             for (int item = *(int*)self; item != *(int*)((nint)self + 4); item += 48)
@@ -524,7 +524,7 @@ internal unsafe partial class Module1
     /// The 48-byte scan records need no destruction; only the storage is freed, as Tidy frees it.
     /// </summary>
     internal static void Tidy(std.vector_Spectrum_Scan* self)
-     { // vector<Spectrum_Scan>::_Tidy_deallocate
+     { // vector<Spectrum_Scan>::_Tidy
         Tidy((std.vector_Data_Point*)self);
     }
 
@@ -532,7 +532,7 @@ internal unsafe partial class Module1
     /// The peaks are destroyed through Destroy before the storage is freed.
     /// </summary>
     internal static void Tidy(std.vector_Chromatogram_Peak* self)
-     { // vector<Chromatogram_Peak>::_Tidy_deallocate
+     { // vector<Chromatogram_Peak>::_Tidy
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
             Destroy(self, *(int*)self, *(int*)((nint)self + 4));
@@ -547,7 +547,7 @@ internal unsafe partial class Module1
     /// The groups are destroyed through Destroy before the storage is freed.
     /// </summary>
     internal static void Tidy(std.vector_Chromatogram_Peak_Group* self)
-     { // vector<Chromatogram_Peak_Group>::_Tidy_deallocate
+     { // vector<Chromatogram_Peak_Group>::_Tidy
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
             Destroy(self, *(int*)self, *(int*)((nint)self + 4));
@@ -563,7 +563,7 @@ internal unsafe partial class Module1
     /// storage is freed.
     /// </summary>
     internal static void Tidy(std.vector_Chromatogram_Peak_Group_Identify* self)
-     { // vector<Chromatogram_Peak_Group_Identify>::_Tidy_deallocate
+     { // vector<Chromatogram_Peak_Group_Identify>::_Tidy
         if (*(int*)self != 0)
           { OrphanAll((std._Container_base0*)self);
             DestroyRange((Chromatogram_Peak_Group_Identify*)*(int*)self, (Chromatogram_Peak_Group_Identify*)*(int*)((nint)self + 4), (std.allocator_Chromatogram_Peak_Group_Identify*)self);

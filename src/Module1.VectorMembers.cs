@@ -67,7 +67,7 @@ internal partial class Module1 {
     /// is set back to first. The storage and the capacity at offset 8 stay as they were.
     /// </summary>
     internal static unsafe void Clear(std.vector_Chromatogram_Peak_Group* self)
-     { // vector<Chromatogram_Peak_Group>::_Tidy
+     { // vector<Chromatogram_Peak_Group>::clear
         OrphanAll(((std._Container_base0*)(self)));
         Destroy(self, *(int *)(self),*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
@@ -135,7 +135,7 @@ internal partial class Module1 {
     /// Uses the same clearing order as the other _Tidy helpers, and capacity is kept.
     /// </summary>
     internal static unsafe void Clear(std.vector_Chromatogram_Peak_Group_Identify_Align* self)
-     { // vector<Chromatogram_Peak_Group_Identify_Align>::_Tidy
+     { // vector<Chromatogram_Peak_Group_Identify_Align>::clear
         OrphanAll(((std._Container_base0*)(self)));
         DestroyRange(self, (Chromatogram_Peak_Group_Identify_Align*)*(int *)(self),(Chromatogram_Peak_Group_Identify_Align*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
@@ -151,7 +151,7 @@ internal partial class Module1 {
         return self;
     }
     internal static unsafe void DestructVector(std.vector_adduct_configure_node* self)
-     { // vector<adduct_configure_node>::_Tidy_deallocate
+     { // vector<adduct_configure_node>::~vector
         Tidy(self);
     }
     /// <summary>
@@ -213,7 +213,7 @@ internal partial class Module1 {
           }
     }
     internal static unsafe void Clear(std.vector_adduct_configure_node* self)
-     { // vector<adduct_configure_node>::_Tidy
+     { // vector<adduct_configure_node>::clear
         OrphanAll(((std._Container_base0*)(self)));
         DestroyRange(self, *(int *)(self),*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
@@ -303,7 +303,7 @@ internal partial class Module1 {
         return self;
     }
     internal static unsafe void DestructVector(std.vector_Detect_Compound_Identify_Item* self)
-     { // vector<mz_ratio>::_Tidy_deallocate
+     { // vector<mz_ratio>::~vector
         Tidy(self);
     }
     /// <summary>
@@ -471,7 +471,7 @@ internal partial class Module1 {
     /// Uses the same clearing order as the other _Tidy helpers.
     /// </summary>
     internal static unsafe void Clear(std.vector_string* self)
-     { // vector<Element>::_Tidy
+     { // vector<string>::clear
         OrphanAll(((std._Container_base0*)(self)));
         DestroyRange(self, (std.basic_string*)*(int *)(self),(std.basic_string*)*(int *)(((nint)self)+4));
         *(int *)(((nint)(self))+4) = *(int *)(self);
@@ -484,7 +484,7 @@ internal partial class Module1 {
         return self;
     }
     internal static unsafe void DestructVector(std.vector_Compound_Lib_Entry_GC_MS* self)
-     { // vector<Compound_Lib_Entry_GC_MS>::_Tidy_deallocate
+     { // vector<Compound_Lib_Entry_GC_MS>::~vector
         Tidy(self);
     }
     internal static unsafe std._Vector_iterator_Compound_Lib_Entry_GC_MS* Begin(std.vector_Compound_Lib_Entry_GC_MS* self, std._Vector_iterator_Compound_Lib_Entry_GC_MS* it)
@@ -557,7 +557,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std._String_const_iterator* self, std._String_const_iterator* _Right)
-     { // std::operator!=<BinaryData, BinaryData, std::default_delete<BinaryData>>
+     {
         // Only the stored addresses are compared, so two owners of equal contents still count as
         // different.
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
@@ -566,11 +566,11 @@ internal partial class Module1 {
     /// Returns the held address as is, including null.
     /// </summary>
     internal static unsafe Chromatogram_Peak* cap(std._Vector_iterator_Chromatogram_Peak* self)
-     { // unique_ptr<Chromatogram_Peak, default_delete<Chromatogram_Peak>>::operator->
+     {
         return (Chromatogram_Peak*)(*(int *)(self));
     }
     internal static unsafe Chromatogram_Peak* caq(std._Vector_iterator_Chromatogram_Peak* self)
-     { // unique_ptr<Chromatogram_Peak, default_delete<Chromatogram_Peak>>::get
+     {
         return (Chromatogram_Peak*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -582,7 +582,7 @@ internal partial class Module1 {
     /// A zero address means nothing is held.
     /// </summary>
     internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group* ConstructIterator(std._Vector_iterator_Chromatogram_Peak_Group* self)
-     { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak>>, Chromatogram_Peak *, true>::_Compressed_pair[abi:v160]<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak>>, void>
+     {
         *(int *)(self) = 0;
         return self;
     }
@@ -590,11 +590,11 @@ internal partial class Module1 {
     /// cau and cav read the same field.
     /// </summary>
     internal static unsafe Chromatogram_Peak_Group* cau(std._Vector_iterator_Chromatogram_Peak_Group* self)
-     { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group>>, Chromatogram_Peak_Group *, true>::_Get_first[abi:v160]
+     {
         return (Chromatogram_Peak_Group*)(*(int *)(self));
     }
     internal static unsafe Chromatogram_Peak_Group* cav(std._Vector_iterator_Chromatogram_Peak_Group* self)
-     { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group>>, Chromatogram_Peak_Group *, true>::_Get_first[abi:v160]
+     {
         return (Chromatogram_Peak_Group*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -603,7 +603,7 @@ internal partial class Module1 {
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     internal static unsafe void DestructVector(std.vector_Chromatogram_Peak_Group_Compound* self)
-     { // vector<Chromatogram_Peak_Group_Compound>::_Tidy_deallocate
+     { // vector<Chromatogram_Peak_Group_Compound>::~vector
         Tidy(self);
     }
     internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Compound* Begin(std.vector_Chromatogram_Peak_Group_Compound* self, std._Vector_iterator_Chromatogram_Peak_Group_Compound* it)
@@ -752,12 +752,12 @@ internal partial class Module1 {
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     internal static unsafe std._Vector_iterator_Spectrum_Data_Point* ConstructIterator(std._Vector_iterator_Spectrum_Data_Point* self)
-     { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Spectrum_Data_Point>>, Spectrum_Data_Point *, true>::_Compressed_pair[abi:v160]<std::_Default_allocator_traits<std::allocator<Spectrum_Data_Point>>, void>
+     {
         *(int *)(self) = 0;
         return self;
     }
     internal static unsafe Spectrum_Data_Point* cbq(std._Vector_iterator_Spectrum_Data_Point* self)
-     { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Spectrum_Data_Point>>, Spectrum_Data_Point *, true>::_Get_first[abi:v160]
+     {
         return (Spectrum_Data_Point*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -767,21 +767,21 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std._Vector_const_iterator_Library_Match_Item* self, std._Vector_const_iterator_Library_Match_Item* _Right)
-     { // std::operator!=<mzPoint, mzPoint, std::_Default_allocator_traits<std::allocator<mzPoint>>, void>
+     {
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     internal static unsafe std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* ConstructIterator(std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* self)
-     { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group_Identify_Align>>, Chromatogram_Peak_Group_Identify_Align *, true>::_Compressed_pair[abi:v160]<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group_Identify_Align>>, void>
+     {
         *(int *)(self) = 0;
         return self;
     }
     internal static unsafe Chromatogram_Peak_Group_Identify_Align* cbv(std._Vector_iterator_Chromatogram_Peak_Group_Identify_Align* self)
-     { // _Compressed_pair<std::_Default_allocator_traits<std::allocator<Chromatogram_Peak_Group_Identify_Align>>, Chromatogram_Peak_Group_Identify_Align *, true>::_Get_first[abi:v160]
+     {
         return (Chromatogram_Peak_Group_Identify_Align*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std._Vector_const_iterator_Chromatogram_Peak_Group_Identify_Align* self, std._Vector_const_iterator_Chromatogram_Peak_Group_Identify_Align* _Right)
-     { // std::operator!=<Mass_Trace, Mass_Trace, std::_Default_allocator_traits<std::allocator<Mass_Trace>>, void>
+     {
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     internal static unsafe std._Vector_iterator_int* Begin(std.vector_int* self, std._Vector_iterator_int* it)
@@ -860,7 +860,7 @@ internal partial class Module1 {
         *(int *)(((nint)(self))+4) = *(int *)(self);
     }
     internal static unsafe std._Vector_iterator_double* ConstructIterator(std._Vector_iterator_double* self)
-     { // vector<double>::iterator::iterator[abi:v160]
+     {
         *(int *)(self) = 0;
         return self;
     }
@@ -876,11 +876,11 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std._Vector_const_iterator_double* self, std._Vector_const_iterator_double* _Right)
-     { // std::operator!=<double, double, std::_Default_allocator_traits<std::allocator<double>>, void>
+     {
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     internal static unsafe std._Vector_iterator_Data_Point* ConstructIterator(std._Vector_iterator_Data_Point* self)
-     { // vector<Data_Point>::iterator::iterator[abi:v160]
+     {
         *(int *)(self) = 0;
         return self;
     }
@@ -915,7 +915,7 @@ internal partial class Module1 {
         return (((uint)(*(int *)(self)) < (uint)(*(int *)(_Right))?1:0)!=0);
     }
     internal static unsafe std._Vector_iterator_float* ConstructIterator(std._Vector_iterator_float* self)
-     { // vector<float>::iterator::iterator[abi:v160]
+     {
         *(int *)(self) = 0;
         return self;
     }
@@ -925,7 +925,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std._Vector_const_iterator_float* self, std._Vector_const_iterator_float* _Right)
-     { // std::operator!=<float, float, std::_Default_allocator_traits<std::allocator<float>>, void>
+     {
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     internal static unsafe std._List_iterator_Mass_Trace* ConstructIterator(std._List_iterator_Mass_Trace* self)
@@ -949,7 +949,7 @@ internal partial class Module1 {
         return ((*(int *)(self)==*(int *)(_Right)?0:1)!=0);
     }
     internal static unsafe Spectrum_Scan* cdb(std._Vector_iterator_Spectrum_Scan* self)
-     { // unique_ptr<Spectrum_Scan, default_delete<Spectrum_Scan>>::operator->
+     {
         return (Spectrum_Scan*)(*(int *)(self));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1000,7 +1000,7 @@ internal partial class Module1 {
     /// All three addresses at zero means an empty list with no storage.
     /// </summary>
     internal static unsafe std.nw* ConstructVector(std.nw* self)
-     { // vector<DaAverageMass::Formula>::vector<DaAverageMass::Formula>
+     {
         *(int *)(self) = 0;
         *(int *)(((nint)(self))+4) = 0;
         *(int *)(((nint)(self))+8) = 0;
