@@ -1335,7 +1335,7 @@ internal partial class Module1
         uint capacity = (uint)(*((int*)this_ + 2)
             - *(int*)this_ >> 3);
         uint half = capacity >> 1;
-        // When adding half would pass the element limit, num becomes 0, so the requested count
+        // When adding half would pass the element limit, grown becomes 0, so the requested count
         // always wins.
         if (536870911u - half < capacity)
         {
