@@ -132,7 +132,7 @@ internal partial class Module1 {
           }
     }
     /// <summary>
-    /// Uses the same clearing order as the other _Tidy helpers, and capacity is kept.
+    /// Uses the same clearing order as the other Clear methods, and capacity is kept.
     /// </summary>
     internal static unsafe void Clear(std.vector_Chromatogram_Peak_Group_Identify_Align* self)
      { // vector<Chromatogram_Peak_Group_Identify_Align>::clear
@@ -468,7 +468,7 @@ internal partial class Module1 {
         return it;
     }
     /// <summary>
-    /// Uses the same clearing order as the other _Tidy helpers.
+    /// Uses the same clearing order as the other Clear methods.
     /// </summary>
     internal static unsafe void Clear(std.vector_string* self)
      { // vector<string>::clear
